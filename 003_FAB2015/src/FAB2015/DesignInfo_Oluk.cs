@@ -1,0 +1,125 @@
+namespace FAB2015
+{
+
+	/// <summary>
+	/// Check results for one gutter. The fields match the beam classes one to one.
+	/// </summary>
+	public class DesignInfo_Oluk
+	{
+		public double sigmaAKPressure;
+
+		public double sigmaAKTension;
+
+		public double sigmaSRPressure;
+
+		public double sigmaSRTension;
+
+		public double Mr;
+
+		public double Md;
+
+		public double sigmaAKUst;
+
+		public double sigmaAKAlt;
+
+		public double sigmaSRUst;
+
+		public double sigmaSRAlt;
+
+		public double tetaConc;
+
+		public double tetaConcPR;
+
+		public double tetaPS;
+
+		public double PdZati;
+
+		public double q;
+
+		public double MdZati;
+
+		public double MdTopping;
+
+		public double MdKaplama;
+
+		public double MdHrk;
+
+		public double g;
+
+		public double pd;
+
+		public double PdTopping;
+
+		public double PdKaplama;
+
+		public double b;
+
+		public double d;
+
+		public double M1;
+
+		public double M2;
+
+		/// <summary>
+		/// So, Sk and their Asw fields are paired values and should be written together.
+		/// </summary>
+		public double So;
+
+		public double Sk;
+
+		public double M3;
+
+		public double MT;
+
+		public double AswSk;
+
+		public double AswSo;
+
+		public double e1e2;
+
+		public double e;
+
+		public double a;
+
+		public double L;
+
+		public double x;
+
+		public double Aps;
+
+		public double Ast;
+
+		public double Pe;
+
+		public double Pi;
+
+		public double lload;
+
+		/// <summary>
+		/// The flags start false and the numbers start at 0 until the design step runs.
+		/// </summary>
+		public bool diff_0;
+
+		public bool boolsigmaAKAltOver;
+
+		public bool boolsigmaAKUstOver;
+
+		public bool boolsigmaSRUstOver;
+
+		public bool boolsigmaSRAltOver;
+
+		public bool Mr_Md;
+
+		public bool MrB12Mcr;
+
+		public double Mcr;
+
+		public double XO;
+
+		public double Asw1;
+
+		public double Asw2;
+
+		public bool tetaConcArtıtetaPS_025;
+	}
+}
