@@ -1,4 +1,3 @@
-using FAB2018Entegre.Resources.StatikSettings;
 using System;
 
 namespace FAB2015

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using FAB2015.sections;
-using FAB2018;
-using FAB2015.Properties;
 
 namespace FAB2015
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using FAB2018;
-using FAB2015.Properties;
-using FAB2018.kiris;
 
 namespace FAB2015
 {
@@ -192,7 +189,7 @@ namespace FAB2015
         public double gkaplama;
         public double gtesisat;
         public double gasik;
-        public System.Text.StringBuilder sbCALRIVAN4_I;
-        public System.Text.StringBuilder sbCALRIVAN4_J;
+        public System.Text.StringBuilder sbMAB4_I;
+        public System.Text.StringBuilder sbMAB4_J;
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FAB2015.sections;
-using FAB2018;
-using FAB2015.Properties;
 
 namespace FAB2015
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FAB2018;
-using FAB2015.Properties;
 
 namespace FAB2015
 {
@@ -156,7 +154,7 @@ namespace FAB2015
 
         public System.Text.StringBuilder sbSehim;
         public System.Text.StringBuilder sbElastomer;
-        public System.Text.StringBuilder sbCALRIVAN4_I;
-        public System.Text.StringBuilder sbCALRIVAN4_J;
+        public System.Text.StringBuilder sbMAB4_I;
+        public System.Text.StringBuilder sbMAB4_J;
     }
 }

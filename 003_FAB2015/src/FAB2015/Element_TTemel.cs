@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FAB2018;
-using FAB2015.Properties;
-using FAB2018.temel;
+using ProjectAnalysis.temel;
 
 namespace FAB2015
 {

@@ -1,5 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
 namespace FAB2015
 {
+    /// <summary>
+    /// The project's shared state. Types and defaults follow ProjectGlobalTTPLAKKonsol, its twin
+    /// for the TT console; a project file fills the values on load.
+    /// </summary>
     public static partial class ProjectGlobal
     {
         /// <summary>True when the program runs inside the CAD host; the stand-alone start shows the splash screen.</summary>
@@ -9,6 +17,106 @@ namespace FAB2015
 
         public static void LoadCaseS()
         {
+        }
+
+        //------------------------------Grid-----------------------------
+        /// <summary>Axis spacings in X, Y and storey heights in Z (m), in grid order.</summary>
+        public static List<double> listDX = new List<double>();
+        public static List<double> listDY = new List<double>();
+        public static List<double> listDZ = new List<double>();
+
+        //------------------------------Catalogue and take-off-----------------------------
+        /// <summary>Section catalogues of the project settings; built empty when the class is first used.</summary>
+        public static Class_Ayarlar projeAyarları = new Class_Ayarlar();
+        /// <summary>Quantity take-off records per element name.</summary>
+        public static Cls_Metraj projeMetraj = new Cls_Metraj();
+        /// <summary>Catalogue section of each element, keyed by the element's label.</summary>
+        public static Hashtable hashElementSections = new Hashtable();
+
+        //------------------------------Materials-----------------------------
+        /// <summary>Concrete classes as fck (MPa) per member family; a project file sets them.</summary>
+        public static double CToppingSınıfı;
+        public static double CTemelSınıfı;
+        public static double CÖGMakasSınıfı;
+        public static double CBTMakasSınıfı;
+        public static double CÖGAşıkSınıfı;
+        public static double CBTAşıkSınıfı;
+        public static double CÖGTTPlakSınıfı;
+        public static double CBTTTPlakSınıfı;
+        public static double CKirişSınıfı;
+        public static double COGKirişSınıfı;
+        public static double COlukSınıfı;
+        public static double COGOlukSınıfı;
+        public static double CBTSundurmaSınıfı;
+        public static double COGSundurmaSınıfı;
+        public static double CKolonSınıfı;
+        /// <summary>
+        /// Design strength factor for precast members. It scales the characteristic value, for
+        /// example 30 × 0.556 = 16.68.
+        /// </summary>
+        public static double fcdKatsayı = 0.556;
+        /// <summary>Topping thickness over the slabs, in cm (callers take topping * 10 for mm).</summary>
+        public static double topping;
+        /// <summary>Gravitational acceleration, m/s² (W / gAcc is the mass the callers take).</summary>
+        public static double gAcc = 9.81;
+
+        /// <summary>Tensile strength fctk = 0.35·√fck (TS500), MPa.</summary>
+        public static double getfctk(double fck)
+        {
+            return 0.35 * Math.Sqrt(fck);
+        }
+
+        /// <summary>Design tensile strength fctd = fctk / 1.5 (TS500, γmc = 1.5), MPa; fck = 30 gives 1.28.</summary>
+        public static double getfctd(double fck)
+        {
+            return getfctk(fck) / 1.5;
+        }
+
+        /// <summary>Modulus of elasticity Ec = 3250·√fck + 14000 (TS500), MPa; fck = 25 gives 30250.</summary>
+        public static double getEc(double fck)
+        {
+            return 3250 * Math.Sqrt(fck) + 14000;
+        }
+
+        //------------------------------Connections-----------------------------
+        /// <summary>How beams join the columns: pinned, or rigid by the MAB1/MAB2/MAB3 details, at the
+        /// intermediate floors only or at the floors and the roof.</summary>
+        public static bool isArakatMafsallıConnection;
+        public static bool isArakatRigidConnectionMAB1;
+        public static bool isArakatRigidConnectionMAB3;
+        public static bool isCompleteArakatVeCatiRigidConnectionMAB1;
+        public static bool isCompleteArakatVeCatiRigidConnectionMAB2;
+        public static bool isCompleteArakatVeCatiRigidConnectionMAB3;
+        public static bool isCompleteRigidConnectionMAB1;
+        public static bool isCompleteRigidConnectionMAB3;
+        public static bool isCompleteMafsalConnection;
+        public static bool isKirisConnection;
+        /// <summary>Footings stand on their own, with no tie beams between them.</summary>
+        public static bool isBagımsızTemel;
+
+        //------------------------------Helpers-----------------------------
+        /// <summary>value rounded to the given number of decimals, so coordinates built by summing
+        /// spacings compare equal.</summary>
+        public static double Trc(double value, int digits)
+        {
+            return Math.Round(value, digits);
+        }
+
+        /// <summary>
+        /// Text with the Turkish letters the report font cannot draw replaced by their Latin
+        /// base letters (ı→i, ş→s, ğ→g, ü→u, ö→o, ç→c and the capitals); null stays null.
+        /// </summary>
+        public static string TurkceKarakter(string text)
+        {
+            if (text == null) return null;
+            const string tr = "ıİşŞğĞüÜöÖçÇ", en = "iIsSgGuUoOcC";
+            char[] c = text.ToCharArray();
+            for (int i = 0; i < c.Length; i++)
+            {
+                int k = tr.IndexOf(c[i]);
+                if (k >= 0) c[i] = en[k];
+            }
+            return new string(c);
         }
     }
 }

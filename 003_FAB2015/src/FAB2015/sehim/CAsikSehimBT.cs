@@ -105,6 +105,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             bool isDurumIIkosulSaglaniyor = false;
 
             // Simply supported midspan moment wL^2/8; with loads in N/mm and span in mm this is

@@ -1,7 +1,5 @@
-using FAB2015.__common;
 using FAB2015.math;
 using FAB2015.sehim;
-using FAB2018Entegre.Language;
 using System;
 using System.Linq;
 using System.Text;
@@ -118,6 +116,11 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; slabWidth = sec.WebHeight; webWidth = sec.WebWidth; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ElasticModulus); effectiveDepth = flangeThickness + slabWidth + sec.BottomFlangeHeight - 35;
             bool isCracked = false;
             //load cases
 

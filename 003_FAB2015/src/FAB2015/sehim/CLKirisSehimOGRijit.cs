@@ -124,6 +124,11 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; sectionParameter = sec.WebHeight; webWidth = sec.WebWidth; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = flangeThickness + sectionParameter + sec.BottomFlangeHeight - 35;
             bool isCracked = false;
 
 

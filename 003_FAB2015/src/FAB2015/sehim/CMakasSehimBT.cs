@@ -117,6 +117,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()   
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ElasticModulus); effectiveDepth = sec.mahyaHeight - 35; webWidth = sec.bw;
             bool yuklemeler180GecmisMi = false;
             // Simply supported span moment wL²/8. With loads in N/mm and Lhes in mm the result is
             // in N·mm, hence the /1e6 for kNm. Example: 10 N/mm over 10000 mm gives 1.25e8 N·mm,

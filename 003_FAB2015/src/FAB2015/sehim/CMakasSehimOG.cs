@@ -109,6 +109,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ElasticModulus); effectiveDepth = sec.mahyaHeight - 35; webWidth = sec.bw;
             bool yuklemeler180GecmisMi = false;
             double minpg = DeadLoad * Lhes * Lhes / 8.0;
             double maxpg = LiveLoad * Lhes * Lhes / 8.0;

@@ -72,6 +72,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // both walls of the channel as the web.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = 2 * sec.bw;
             bool isCracked = false;
             // Midspan moment of a simply supported span under a uniform load, w*L^2/8. For
             // example, w = 10 over L = 6000 gives 45,000,000, which is reported as 45.

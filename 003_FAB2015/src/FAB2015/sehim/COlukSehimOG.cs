@@ -71,6 +71,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // both walls of the channel as the web.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = 2 * sec.bw;
             bool created = false;
             double g1 = DeadLoad * Lhes * Lhes / 8;
             double q1 = LiveLoad * Lhes * Lhes / 8;

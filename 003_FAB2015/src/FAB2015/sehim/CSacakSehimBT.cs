@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows;
 using System.Windows.Media.Media3D;
-using netDxf;
 using FAB2015.math;
 using FAB2015.sehim;
 using FAB2015;
@@ -63,6 +62,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // both walls as the width.
+            n = CSehimUtils.getModularRatio(ElasticModulus); csi = sec.hk - 35; zp = 2 * sec.bw;
             bool isDanLesGereksiz = false;
             // Midspan moment of a simply supported span under uniform load, q*L^2/8. For example,
             // q = 10 and L = 6000 give 45,000,000, which the report shows as 45.

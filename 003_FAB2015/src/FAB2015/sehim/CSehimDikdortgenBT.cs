@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows;
 using System.Windows.Media.Media3D;
-using netDxf;
 using FAB2015.math;
 using FAB2015.sehim;
 using FAB2015;
@@ -64,6 +63,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // width b.
+            n = CSehimUtils.getModularRatio(ElasticModulus); csi = sec.h - 35; zp = sec.b;
             bool isDanLesGereksiz = false;
             // Uniform-load midspan moment q*L^2/8. For example, q = 10 and L = 6000 give
             // 45,000,000, reported as 45 after dividing by 1,000,000.

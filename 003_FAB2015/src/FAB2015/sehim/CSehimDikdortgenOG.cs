@@ -80,6 +80,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // width b.
+            n = CSehimUtils.getModularRatio(ConcreteModulus); rf0 = sec.h - 35; Ixx = sec.b;
             bool isSehimAzalmasıVar = false;
             // Simply supported midspan moment qL^2/8. For example, q=10 N/mm and L=6000 mm give
             // 45e6 Nmm, which prints as 45 kNm after dividing by 1e6.

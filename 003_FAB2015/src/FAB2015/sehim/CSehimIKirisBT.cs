@@ -1,5 +1,4 @@
 using FAB2015.math;
-using FAB2018Structure;
 using System;
 using System.Text;
 
@@ -24,7 +23,7 @@ namespace FAB2015.sehim
         private double modularRatio;
         private double effectiveDepth;
         private double webWidth;
-        private string elementId;
+        public string elementId;
 
         public string get2Digits(double val)
         {
@@ -66,6 +65,9 @@ namespace FAB2015.sehim
         }
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ElasticModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             // The cast throws if the element under elementId is not a FrameElement2Node; the
             // element supplies the floor height for the section.
             BriefFiniteElementNet.FrameElement2Node fel = (BriefFiniteElementNet.FrameElement2Node)ProjectGlobal.model.Elements[elementId];

@@ -1,5 +1,4 @@
 using FAB2015.math;
-using FAB2018Structure;
 using System;
 using System.Text;
 
@@ -59,6 +58,9 @@ namespace FAB2015.sehim
         }
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ElasticModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             bool isDeflectionAffectCracking = false;
             //TS ökd 16.3.2
             double G = DeadLoad * Lhes * Lhes / 8;

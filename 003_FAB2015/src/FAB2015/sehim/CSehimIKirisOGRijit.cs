@@ -81,6 +81,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            n = CSehimUtils.getModularRatio(ConcreteModulus); rf0 = sec.hk - 35; Ixx = sec.bw;
             bool isSehimAzalmasıVar = false;
 
             // The divisor is 24 rather than 8, the end-fixed midspan coefficient qL^2/24. For q=10

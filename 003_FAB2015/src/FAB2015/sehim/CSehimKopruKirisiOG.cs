@@ -40,6 +40,32 @@ namespace FAB2015.sehim
         }
 
         /// <summary>
+        /// Neutral-axis depth c of the cracked section with the top flange bust × hf, from
+        /// webWidth·c² + (2·bust·hf − 2·webWidth·hf + 2·n·As)·c + (webWidth·hf² − bust·hf² − 2·n·As·d)
+        /// = 0 as in CSehimIKirisOG. It first sets n = Es/Ec, d = hk − 35 (the cover of the rebar
+        /// checks) and the web bw, which the cracked inertia reads. A positive root below hk is
+        /// kept, x2 when both are; with none c is 0.
+        /// </summary>
+        public double getcForTablali()
+        {
+            modularRatio = CSehimUtils.getModularRatio(Ec);
+            effectiveDepth = sec.hk - 35;
+            webWidth = sec.bw;
+            double c = 0;
+            FAB2015.math.CQuadEqResults res = FAB2015.math.CMath.SolveQuadratic(webWidth,
+                -2 * webWidth * sec.hf + 2 * modularRatio * As + sec.bust * sec.hf * 2,
+                sec.hf * sec.hf * webWidth - 2 * modularRatio * As * effectiveDepth - sec.bust * sec.hf * sec.hf);
+            if (res.x1 > 0 && res.x2 > 0)
+            {
+                if (res.x1 < sec.hk) c = res.x1;
+                if (res.x2 < sec.hk) c = res.x2;
+            }
+            if (res.x1 > 0 && res.x2 < 0) c = res.x1;
+            if (res.x1 < 0 && res.x2 > 0) c = res.x2;
+            return c;
+        }
+
+        /// <summary>
         /// Writes the full deflection check into sb. Units are N and mm throughout (moments are
         /// divided by 1e6 only for kNm output). sec, sb, Lhes, g, q, fck, As, Ec and Pe must be set
         /// before the call.

@@ -63,6 +63,24 @@ namespace FAB2015.sehim
             double Lamda = (lamdaT / (1 + (50 * (pA))));
             return Lamda;
         }
+        /// <summary>
+        /// Duration key of long-term load on concrete, 60 months: λT = 2.
+        /// </summary>
+        public const string MATERIAL_CONCRETE = "60";
+        /// <summary>
+        /// The duration given as a number is read as its key, e.g. 3.0 as "3" (λT = 1).
+        /// </summary>
+        public static double getLambda(double sure, double pA)
+        {
+            return getLambda(sure.ToString(System.Globalization.CultureInfo.InvariantCulture), pA);
+        }
+        /// <summary>
+        /// Modular ratio n = Es/Ec of the tension steel, Es = 200000 MPa.
+        /// </summary>
+        public static double getModularRatio(double Ec)
+        {
+            return 200000.0 / Ec;
+        }
 
     }
 }

@@ -59,6 +59,11 @@ namespace FAB2015.sehim {
         /// when the depth rule says no sag calculation is needed.
         /// </summary>
         public void performSehim() {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; compositeWidth = sec.h2; webWidth = sec.bw; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = flangeThickness + compositeWidth + sec.h1 - 35;
             bool isThrU = false;
             // Simply supported midspan moment wL²/8. For example, 5 N/mm over 10000 mm gives
             // 62.5e6 Nmm, printed as 62.5 kNm.

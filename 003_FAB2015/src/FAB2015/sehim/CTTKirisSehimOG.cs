@@ -51,6 +51,11 @@ namespace FAB2015.sehim {
         }
 
         public void performSehim() {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; compositeWidth = sec.h2; webWidth = sec.bw; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = flangeThickness + compositeWidth + sec.h1 - 35;
             bool isThrU = false;
             double gk = DeadLoad * Lhes * Lhes / 8;
             double qk = LiveLoad * Lhes * Lhes / 8;

@@ -84,6 +84,11 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            b = ProjectGlobal.topping * 10; R22 = sec.h2; r = sec.bw; p1d = r + 6 * b;
+            Ncx = CSehimUtils.getModularRatio(ElasticModulus); Eh = b + R22 + sec.h1 - 35;
             bool isMTHForSehim = false;
 
             // Moments are in N·mm when loads are in N/mm and the span in mm, hence the /1e6 to

@@ -92,6 +92,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // stems from the section.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             double qr;
             double qs;
             double qg;

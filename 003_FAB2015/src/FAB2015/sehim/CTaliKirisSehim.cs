@@ -37,6 +37,29 @@ namespace FAB2015.sehim
         }
 
         /// <summary>
+        /// Neutral-axis depth c of the cracked rectangle from (b/2)·c² + n·As·c − n·As·d = 0, as in
+        /// CSehimDikdortgenBT. It first sets n = Es/Ec, d = h − 35 (the cover of the rebar checks)
+        /// and the width b, which the cracked inertia reads. A positive root below h is kept, x2
+        /// when both are; with none c is 0.
+        /// </summary>
+        public double getcForRectangle()
+        {
+            modularRatio = CSehimUtils.getModularRatio(Ec);
+            effectiveDepth = sec.h - 35;
+            width = sec.b;
+            double c = 0;
+            FAB2015.math.CQuadEqResults res = FAB2015.math.CMath.SolveQuadratic(width / 2, modularRatio * As, -1 * modularRatio * As * effectiveDepth);
+            if (res.x1 > 0 && res.x2 > 0)
+            {
+                if (res.x1 < sec.h) c = res.x1;
+                if (res.x2 < sec.h) c = res.x2;
+            }
+            if (res.x1 > 0 && res.x2 < 0) c = res.x1;
+            if (res.x1 < 0 && res.x2 > 0) c = res.x2;
+            return c;
+        }
+
+        /// <summary>
         /// Writes the deflection check for a rectangular beam with no prestress. Only the dead load
         /// g is checked; q contributes only to the report line for Mq.
         /// </summary>

@@ -1,0 +1,25 @@
+using System;
+
+namespace FAB2015
+{
+    /// <summary>
+    /// Bridge girder from the settings catalogue: top flange bust × hf, web bw, bottom flange
+    /// balt × hl, hk deep (mm).
+    /// </summary>
+    [Serializable]
+    public class CIKopruKirisi
+    {
+        public string name;
+        public double hk;
+        public double hf;
+        public double hl;
+        public double bust;
+        public double balt;
+        public double bw;
+
+        public SectionProperties getIKesitIx()
+        {
+            return SectionInertia.ofRectangles(hk, bust, hf, 0, bw, hk - hf - hl, hf, balt, hl, hk - hl);
+        }
+    }
+}
