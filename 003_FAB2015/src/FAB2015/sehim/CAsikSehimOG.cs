@@ -182,7 +182,7 @@ namespace FAB2015.sehim
             }
             else
             {
-                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3) / 3 + sec.b * sec.hf * sec.hf * sec.hf / 12 + sec.b * sec.hf * sec.hf * Math.Pow(c - sec.hf / 2, 2) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2);
+                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3) / 3 + sec.b * sec.hf * sec.hf * sec.hf / 12 + sec.b * sec.hf * Math.Pow(c - sec.hf / 2, 2) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2);
             }
             Report.AppendLine("Icr = " + get2Digits(CrackedInertia) + " mm4");
             #endregion

@@ -221,7 +221,7 @@ namespace FAB2015.sehim
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text45);
             CrackedInertia = webWidth * System.Math.Pow(c - flangeThickness, 3) / 3 +
                 flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12 +
-                flangeWidth * flangeThickness * flangeThickness * System.Math.Pow((c - flangeThickness / 2), 2) + modularRatio * SteelArea * System.Math.Pow((effectiveDepth - c), 2);
+                flangeWidth * flangeThickness * System.Math.Pow((c - flangeThickness / 2), 2) + modularRatio * SteelArea * System.Math.Pow((effectiveDepth - c), 2);
 
             Report.AppendLine(Tx._Icr + get2Digits(CrackedInertia) + Tx._mm4);
             Report.AppendLine("");

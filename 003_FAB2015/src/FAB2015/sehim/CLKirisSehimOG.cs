@@ -241,7 +241,7 @@ namespace FAB2015.sehim
             // Cracked transformed inertia about c: web below the flange (bw·(c−hf)³/3), flange
             // self-term and parallel-axis term, plus n·As·(d−c)².
             CrackedInertia = webWidth * System.Math.Pow((tckOsur - flangeThickness), 3) / 3.0
-            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
+            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
             + modularRatio * SteelArea * (effectiveDepth - tckOsur) * (effectiveDepth - tckOsur);
 
 

@@ -238,7 +238,7 @@ namespace FAB2015.sehim
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text45);
 
             CrackedInertia = webWidth * System.Math.Pow((tckOsur - flangeThickness), 3) / 3.0
-            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
+            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
             + modularRatio * SteelArea * (effectiveDepth - tckOsur) * (effectiveDepth - tckOsur);
 
 

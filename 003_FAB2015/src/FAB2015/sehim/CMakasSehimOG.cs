@@ -188,7 +188,7 @@ namespace FAB2015.sehim
             else
             {
 
-                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3.0) / 3.0 + sec.b * sec.hf * sec.hf * sec.hf / 12.0 + sec.b * sec.hf * sec.hf * Math.Pow(c - sec.hf / 2.0, 2.0) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2.0);
+                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3.0) / 3.0 + sec.b * sec.hf * sec.hf * sec.hf / 12.0 + sec.b * sec.hf * Math.Pow(c - sec.hf / 2.0, 2.0) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2.0);
             }
 
             this.Report.AppendLine("Gerilme Momenti Icr = " + this.get2Digits(this.CrackedInertia) + " mm^4");

@@ -167,7 +167,7 @@ namespace FAB2015.sehim
                 // The flanged Icr sums four parts. They are the web below the flange about the
                 // neutral axis, the flange's own b*hf^3/12, a flange transfer term, and the
                 // transformed steel n*As*(rf0-c)^2.
-                CrackedInertia = ((Ixx * System.Math.Pow(c - sec.hf,3))/3)+ (sec.b * System.Math.Pow(sec.hf,3)/12) +(sec.b * sec.hf*sec.hf*System.Math.Pow(c- sec.hf/2,2))+ (n * SteelArea * System.Math.Pow(rf0 - c, 2));
+                CrackedInertia = ((Ixx * System.Math.Pow(c - sec.hf,3))/3)+ (sec.b * System.Math.Pow(sec.hf,3)/12) +(sec.b * sec.hf*System.Math.Pow(c- sec.hf/2,2))+ (n * SteelArea * System.Math.Pow(rf0 - c, 2));
 
             }
             Report.AppendLine("Icr= " + get2Digits(CrackedInertia) + " cm4 ");

@@ -160,7 +160,7 @@ namespace FAB2015.sehim
             {
                 Icr = webWidth * Math.Pow(c - sec.hf, 3.0) / 3.0
                     + sec.bust * sec.hf * sec.hf * sec.hf / 12.0
-                    + sec.bust * sec.hf * sec.hf * Math.Pow(c - sec.hf / 2.0, 2)
+                    + sec.bust * sec.hf * Math.Pow(c - sec.hf / 2.0, 2)
                     + modularRatio * As * Math.Pow(effectiveDepth - c, 2.0);
             }
 

@@ -140,7 +140,7 @@ namespace FAB2015.sehim {
             // the flange's own term and its parallel-axis term, plus the transformed steel
             // n·As·(d−y)².
             double _3I = webWidth * Math.Pow(cX - flangeThickness, 3) / 3.0 + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12 +
-                       flangeWidth * flangeThickness * flangeThickness * Math.Pow(cX - flangeThickness / 2.0, 2) +
+                       flangeWidth * flangeThickness * Math.Pow(cX - flangeThickness / 2.0, 2) +
                        modularRatio * SteelArea * Math.Pow(effectiveDepth - cX, 2);
             CrackedInertia = _3I;
             Report.AppendLine("Icr = " + get2Digits(CrackedInertia) + "mm4");

@@ -128,7 +128,7 @@ namespace FAB2015.sehim {
             // Cracked inertia about y: the web part below the flange, the flange's own and
             // parallel-axis terms, and the transformed steel term.
             double _3I = webWidth * Math.Pow(cX - flangeThickness, 3) / 3.0 + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12 +
-                       flangeWidth * flangeThickness * flangeThickness * Math.Pow(cX - flangeThickness / 2.0, 2) +
+                       flangeWidth * flangeThickness * Math.Pow(cX - flangeThickness / 2.0, 2) +
                        modularRatio * SteelArea * Math.Pow(effectiveDepth - cX, 2);
             CrackedInertia = _3I;
             Report.AppendLine("Icr = " + get2Digits(CrackedInertia) + "mm4");

@@ -178,7 +178,7 @@ namespace FAB2015.sehim
 
             // Cracked inertia is the web below the flange, the flange's own term plus its
             // parallel-axis term, and the transformed steel about c.
-            CrackedInertia = r * Math.Pow(c - b, 3) / 3.0 + p1d * b * b * b / 12 + p1d * b * b * Math.Pow(c - b / 2.0, 2) + Ncx * SteelArea * Math.Pow(Eh - c, 2);
+            CrackedInertia = r * Math.Pow(c - b, 3) / 3.0 + p1d * b * b * b / 12 + p1d * b * Math.Pow(c - b / 2.0, 2) + Ncx * SteelArea * Math.Pow(Eh - c, 2);
             ReportBuilder.AppendLine("Icr : " + get2Digits(CrackedInertia) + " mm4");
 
             ReportBuilder.AppendLine("");

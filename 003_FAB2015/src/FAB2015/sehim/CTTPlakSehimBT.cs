@@ -207,7 +207,7 @@ namespace FAB2015.sehim
             {
                 // Web below the flange about the neutral axis, plus flange own inertia and its
                 // transfer term, plus transformed steel n·As·(d−c)².
-                this.CrackedInertia = ((this.webWidth * Math.Pow((c - sec.hf), 3)) / 3) + (((sec.b * Math.Pow(sec.hf, 3)) / 12) + ((sec.b * (sec.hf * sec.hf)) * Math.Pow((c - sec.hf / 2), 2))) + ((this.modularRatio * SteelArea) * Math.Pow((this.effectiveDepth - c), 2));
+                this.CrackedInertia = ((this.webWidth * Math.Pow((c - sec.hf), 3)) / 3) + (((sec.b * Math.Pow(sec.hf, 3)) / 12) + ((sec.b * sec.hf) * Math.Pow((c - sec.hf / 2), 2))) + ((this.modularRatio * SteelArea) * Math.Pow((this.effectiveDepth - c), 2));
             }
             Report.AppendLine($@"{(global::__Resources.__Text56)}{get2Digits(CrackedInertia)} {(global::__Resources.__Text42)}");
             Report.AppendLine("");
