@@ -24,6 +24,8 @@ namespace FAB2015
         public static List<double> listDX = new List<double>();
         public static List<double> listDY = new List<double>();
         public static List<double> listDZ = new List<double>();
+        /// <summary>The slab bays of the project.</summary>
+        public static List<Cls_Floor> listFloor = new List<Cls_Floor>();
 
         //------------------------------Catalogue and take-off-----------------------------
         /// <summary>Section catalogues of the project settings; built empty when the class is first used.</summary>
