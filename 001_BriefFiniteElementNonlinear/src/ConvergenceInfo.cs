@@ -1,5 +1,3 @@
-using CompositeSection.Lib.NonlinearSolutionHelpers;
-
 namespace BriefFiniteElement.Nonlinear
 {
     /// <summary>

@@ -414,6 +414,7 @@ namespace BriefFiniteElement.Nonlinear
 
             for (int k = 0; ; k++)
             {
+                if (k == maxItterate) { Error = "No convergence in " + maxItterate + " iterations"; return false; }
                 fs = Double.MaxValue;
 
                 foreach (var element in Model.Elements)

@@ -79,7 +79,7 @@ namespace BriefFiniteElement.Nonlinear.Materials
         public override double GetTangentElasticModulus(double strain)
         {
             const int sign = 1;
-            strain *= sign;
+            strain = Math.Abs(strain);
 
             if (strain > _eu)
                 return 0;

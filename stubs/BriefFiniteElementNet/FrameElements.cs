@@ -1,0 +1,258 @@
+// Stand-in for BriefFiniteElementNet (not served by any registry), written from the project's callers:
+// two-node 3D frame and bar elements (Euler-Bernoulli, no shear deformation), their axes and internal forces.
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+using BriefFiniteElementNet.Materials;
+using BriefFiniteElementNet.Sections;
+
+namespace BriefFiniteElementNet
+{
+    /// <summary>
+    /// A two-node line element. Local x runs from the first node to the second; local y is
+    /// horizontal (global Z × x) and local z = x × y, so a beam's local z points up. For a vertical
+    /// element local y is global Y.
+    /// </summary>
+    [Serializable]
+    public abstract class Element1D : Element
+    {
+        protected Element1D(int nodeCount) : base(nodeCount) { }
+
+        protected Element1D(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        public Node StartNode { get => nodes[0]; set => nodes[0] = value; }
+
+        public Node EndNode { get => nodes[nodes.Length - 1]; set => nodes[nodes.Length - 1] = value; }
+
+        public double GetElementLength() => (EndNode.Location - StartNode.Location).Length;
+
+        /// <summary>Rows are the local axes in global coordinates: local = Λ · global.</summary>
+        public virtual Matrix GetLambdaMatrix() => CalcUtil.GetBarTransformationMatrix(EndNode.Location - StartNode.Location).Transpose();
+
+        public TransformManagerL2G GetTransformationManager() => new TransformManagerL2G(GetLambdaMatrix());
+
+        /// <summary>End forces that the nodes put on the element under one load case, in local axes.</summary>
+        public Force[] GetLocalEndForces(LoadCase loadCase)
+        {
+            var u = nodes.SelectMany(n => Displacement.ToVector(n.GetNodalDisplacement(loadCase))).ToArray();
+            var f = new double[u.Length];
+            Matrix.TransposeMultiply(GetGlobalStifnessMatrix(), u, f);
+            var tr = GetTransformationManager();
+            return Enumerable.Range(0, nodes.Length).Select(i => tr.TransformGlobalToLocal(Force.FromVector(f, 6 * i))).ToArray();
+        }
+
+        /// <summary>
+        /// Internal force at distance <paramref name="x"/> from the start node, in local axes: the
+        /// force that the part beyond x puts on the part before it (tension and, for a cantilever
+        /// fixed at the start under a downward tip load, My = P·(L − x) are positive).
+        /// </summary>
+        public virtual Force GetInternalForceAt(double x, LoadCombination combination)
+        {
+            var f1 = Force.Zero;
+            foreach (var kv in combination) f1 += kv.Value * GetLocalEndForces(kv.Key)[0];
+            return new Force(-f1.Fx, -f1.Fy, -f1.Fz, -f1.Mx, -f1.My - x * f1.Fz, -f1.Mz + x * f1.Fy);
+        }
+
+        public Force GetInternalForceAt(double x, LoadCase loadCase) => GetInternalForceAt(x, new LoadCombination { [loadCase] = 1 });
+
+        /// <summary>The 12x12 local stiffness of a straight prismatic member.</summary>
+        protected static Matrix FrameStiffness(double l, double e, double g, double a, double iy, double iz, double j)
+        {
+            var k = new Matrix(12, 12);
+            void Set(int r, int c, double v) { k[r, c] = v; k[c, r] = v; }
+            double l2 = l * l, l3 = l2 * l;
+            Set(0, 0, e * a / l); Set(6, 6, e * a / l); Set(0, 6, -e * a / l);
+            Set(3, 3, g * j / l); Set(9, 9, g * j / l); Set(3, 9, -g * j / l);
+            // bending in the local x-y plane (v, θz)
+            Set(1, 1, 12 * e * iz / l3); Set(7, 7, 12 * e * iz / l3); Set(1, 7, -12 * e * iz / l3);
+            Set(1, 5, 6 * e * iz / l2); Set(1, 11, 6 * e * iz / l2); Set(5, 7, -6 * e * iz / l2); Set(7, 11, -6 * e * iz / l2);
+            Set(5, 5, 4 * e * iz / l); Set(11, 11, 4 * e * iz / l); Set(5, 11, 2 * e * iz / l);
+            // bending in the local x-z plane (w, θy)
+            Set(2, 2, 12 * e * iy / l3); Set(8, 8, 12 * e * iy / l3); Set(2, 8, -12 * e * iy / l3);
+            Set(2, 4, -6 * e * iy / l2); Set(2, 10, -6 * e * iy / l2); Set(4, 8, 6 * e * iy / l2); Set(8, 10, 6 * e * iy / l2);
+            Set(4, 4, 4 * e * iy / l); Set(10, 10, 4 * e * iy / l); Set(4, 10, 2 * e * iy / l);
+            return k;
+        }
+    }
+
+    /// <summary>A 3D frame member between two nodes.</summary>
+    [Serializable]
+    public class FrameElement2Node : Element1D
+    {
+        public double E, G;
+        /// <summary>The cross-section; used when <see cref="UseOverridedProperties"/> is false.</summary>
+        public PolygonYz Geometry;
+        /// <summary>When true (the default) A, Iy, Iz and J are taken as given instead of from <see cref="Geometry"/>.</summary>
+        public bool UseOverridedProperties = true;
+        public double A, Iy, Iz, J;
+        /// <summary>A hinge releases the end's two bending rotations (Ry, Rz).</summary>
+        public bool HingedAtStart, HingedAtEnd;
+
+        public FrameElement2Node() : base(2) { }
+
+        public FrameElement2Node(Node start, Node end) : base(2)
+        {
+            nodes[0] = start;
+            nodes[1] = end;
+        }
+
+        protected FrameElement2Node(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        /// <summary>Section properties in the order Iy, Iz, J, A.</summary>
+        public double[] GetGeometricProperties() => UseOverridedProperties ? new[] { Iy, Iz, J, A } : Geometry.GetSectionGeometricalProperties();
+
+        public virtual Matrix GetLocalStiffnessMatrix()
+        {
+            var p = GetGeometricProperties();
+            var k = FrameStiffness(GetElementLength(), E, G, p[3], p[0], p[1], p[2]);
+            if (HingedAtStart) { Condense(k, 4); Condense(k, 5); }
+            if (HingedAtEnd) { Condense(k, 10); Condense(k, 11); }
+            return k;
+        }
+
+        public override Matrix GetGlobalStifnessMatrix() => GetTransformationManager().TransformLocalToGlobal(GetLocalStiffnessMatrix());
+
+        /// <summary>Static condensation of one released degree of freedom (its row and column become zero).</summary>
+        static void Condense(Matrix k, int r)
+        {
+            var krr = k[r, r];
+            if (krr == 0) return;
+            for (var i = 0; i < k.RowCount; i++)
+                for (var j = 0; j < k.ColumnCount; j++)
+                    if (i != r && j != r) k[i, j] -= k[i, r] * k[r, j] / krr;
+            for (var i = 0; i < k.RowCount; i++) k[i, r] = k[r, i] = 0;
+        }
+    }
+
+    /// <summary>Turns values between global axes and an element's local axes (see <see cref="Element1D.GetLambdaMatrix"/>).</summary>
+    public class TransformManagerL2G
+    {
+        readonly Matrix lambda;
+
+        public TransformManagerL2G(Matrix lambda) { this.lambda = lambda; }
+
+        Vector Mul(Vector v, bool transpose)
+        {
+            var r = new double[3];
+            var a = new[] { v.X, v.Y, v.Z };
+            for (var i = 0; i < 3; i++)
+                for (var j = 0; j < 3; j++)
+                    r[i] += (transpose ? lambda[j, i] : lambda[i, j]) * a[j];
+            return new Vector(r[0], r[1], r[2]);
+        }
+
+        public Vector TransformGlobalToLocal(Vector v) => Mul(v, false);
+        public Vector TransformLocalToGlobal(Vector v) => Mul(v, true);
+
+        public Force TransformGlobalToLocal(Force f) => new Force(Mul(f.Forces, false), Mul(f.Moments, false));
+        public Force TransformLocalToGlobal(Force f) => new Force(Mul(f.Forces, true), Mul(f.Moments, true));
+
+        public Displacement TransformGlobalToLocal(Displacement d) => new Displacement(Mul(d.Displacements, false), Mul(d.Rotations, false));
+        public Displacement TransformLocalToGlobal(Displacement d) => new Displacement(Mul(d.Displacements, true), Mul(d.Rotations, true));
+
+        public Displacement[] TransformGlobalToLocal(params Displacement[] ds) => ds.Select(TransformGlobalToLocal).ToArray();
+
+        /// <summary>Λᵀ · K · Λ with Λ repeated on the diagonal for every three rows.</summary>
+        public Matrix TransformLocalToGlobal(Matrix local)
+        {
+            var n = local.RowCount;
+            var t = new Matrix(n, n);
+            for (var b = 0; b < n; b += 3)
+                for (var i = 0; i < 3; i++)
+                    for (var j = 0; j < 3; j++)
+                        t[b + i, b + j] = lambda[i, j];
+            return t.Transpose() * local * t;
+        }
+    }
+
+    public static class CalcUtil
+    {
+        /// <summary>
+        /// The 3x3 matrix whose columns are the local axes of a bar along <paramref name="v"/>, in
+        /// global coordinates (global = T · local).
+        /// </summary>
+        public static Matrix GetBarTransformationMatrix(Vector v)
+        {
+            var x = v.GetUnit();
+            var y = Vector.Cross(new Vector(0, 0, 1), x);
+            y = y.Length < 1e-9 ? new Vector(0, 1, 0) : y.GetUnit();
+            var z = Vector.Cross(x, y);
+            var t = new Matrix(3, 3);
+            t.SetColumn(0, x.X, x.Y, x.Z);
+            t.SetColumn(1, y.X, y.Y, y.Z);
+            t.SetColumn(2, z.X, z.Y, z.Z);
+            return t;
+        }
+    }
+
+    public static class Extensions
+    {
+        public static Force TransformLocalToGlobal(this Element1D element, Force force) => element.GetTransformationManager().TransformLocalToGlobal(force);
+    }
+
+    /// <summary>Places an element matrix written for some degrees of freedom into the full six-per-node layout.</summary>
+    public static class FluentElementPermuteManager
+    {
+        [Serializable]
+        public struct ElementLocalDof
+        {
+            public int NodeIndex;
+            public DoF Dof;
+
+            public ElementLocalDof(int nodeIndex, DoF dof)
+            {
+                NodeIndex = nodeIndex;
+                Dof = dof;
+            }
+        }
+
+        public static Matrix FullyExpand(Matrix reduced, ElementLocalDof[] dofs, int nodeCount)
+        {
+            var full = new Matrix(6 * nodeCount, 6 * nodeCount);
+            for (var i = 0; i < dofs.Length; i++)
+                for (var j = 0; j < dofs.Length; j++)
+                    full[6 * dofs[i].NodeIndex + (int)dofs[i].Dof, 6 * dofs[j].NodeIndex + (int)dofs[j].Dof] += reduced[i, j];
+            return full;
+        }
+    }
+}
+
+namespace BriefFiniteElementNet.Elements
+{
+    /// <summary>A two-node bar whose section and material give its stiffness.</summary>
+    [Serializable]
+    public class BarElement : Element1D
+    {
+        public Base1DSection Section;
+        public BaseMaterial Material;
+
+        public BarElement() : base(2) { }
+
+        public BarElement(Node n1, Node n2) : base(2)
+        {
+            nodes[0] = n1;
+            nodes[1] = n2;
+        }
+
+        public BarElement(int nodeCount) : base(nodeCount) { }
+
+        protected BarElement(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        public int NodeCount => nodes.Length;
+
+        /// <summary>Maps the isoparametric coordinate ξ ∈ [−1, 1] to the local x along the bar.</summary>
+        public Polynomial GetIsoToLocalConverter()
+        {
+            var l = GetElementLength();
+            return new Polynomial(l / 2, l / 2);
+        }
+
+        public override Matrix GetGlobalStifnessMatrix()
+        {
+            var p = Section.GetCrossSectionPropertiesAt(0);
+            var m = Material.GetMaterialPropertiesAt(0);
+            var k = FrameStiffness(GetElementLength(), m.Ex, m.Ex / (2 * (1 + m.NuXy)), p[3], p[0], p[1], p[2]);
+            return GetTransformationManager().TransformLocalToGlobal(k);
+        }
+    }
+}

@@ -1,0 +1,95 @@
+// Stand-in for BriefFiniteElementNet (not served by any registry), written from the project's callers:
+// load cases, load combinations, nodal and element loads.
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace BriefFiniteElementNet
+{
+    public enum LoadType
+    {
+        Default = 0,
+        Dead,
+        Live,
+        Snow,
+        Wind,
+        Quake,
+        Crane,
+        Other,
+        OutOfBalance
+    }
+
+    /// <summary>A named load case; two cases with the same name and type are the same case.</summary>
+    [Serializable]
+    public struct LoadCase : IEquatable<LoadCase>
+    {
+        public string CaseName;
+        public LoadType LoadType;
+
+        public LoadCase(string caseName, LoadType loadType)
+        {
+            CaseName = caseName;
+            LoadType = loadType;
+        }
+
+        /// <summary>The case that loads and results take when none is named.</summary>
+        public static LoadCase DefaultLoadCase => new LoadCase();
+
+        public bool Equals(LoadCase other) => CaseName == other.CaseName && LoadType == other.LoadType;
+        public override bool Equals(object obj) => obj is LoadCase other && Equals(other);
+        public override int GetHashCode() => (CaseName ?? "").GetHashCode() * 31 + (int)LoadType;
+        public static bool operator ==(LoadCase a, LoadCase b) => a.Equals(b);
+        public static bool operator !=(LoadCase a, LoadCase b) => !a.Equals(b);
+        public override string ToString() => $"{CaseName} ({LoadType})";
+    }
+
+    /// <summary>Load cases with their factors.</summary>
+    [Serializable]
+    public class LoadCombination : Dictionary<LoadCase, double>
+    {
+        public LoadCombination() { }
+
+        protected LoadCombination(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        public string Name;
+
+        public LoadCombination Clone()
+        {
+            var c = new LoadCombination { Name = Name };
+            foreach (var kv in this) c[kv.Key] = kv.Value;
+            return c;
+        }
+    }
+
+    /// <summary>A load on a node, in global axes.</summary>
+    [Serializable]
+    public class NodalLoad
+    {
+        public Force Force;
+        public LoadCase Case;
+
+        public NodalLoad() { }
+
+        public NodalLoad(Force force) : this(force, LoadCase.DefaultLoadCase) { }
+
+        public NodalLoad(Force force, LoadCase @case)
+        {
+            Force = force;
+            Case = @case;
+        }
+    }
+
+    /// <summary>A load that acts on an element; the element turns it into nodal loads.</summary>
+    [Serializable]
+    public abstract class ElementalLoad
+    {
+        public LoadCase Case;
+    }
+}
+
+namespace BriefFiniteElementNet.Loads
+{
+    /// <summary>Named by the program only in type aliases; no element takes it.</summary>
+    [Serializable]
+    public class PointLoad : ElementalLoad { }
+}
