@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Resources;
 using System.Text;
 using System.Text.RegularExpressions;
+using BriefFiniteElementNet;
 using FAB2015.sehim;
 using Xunit;
 
@@ -137,6 +138,38 @@ namespace FAB2015.Tests.Model
             Assert.Equal(3.259524e9, s.GrossInertia, 1e3);
             Assert.Equal(2.129369e9, s.CrackedInertia, 1e3);
             Assert.Equal(2.179165e9, s.Iefg, 1e3);
+        }
+
+        // I beam 600 × 100 flange over a 200 × 400 web under 400 mm TT slabs with a 5 cm topping,
+        // topping and beam both C40 (n = 1). The design pass hands the element's label; the slab
+        // depth comes from the bay the beam carries. Layers from the topping top: 900 × 50 (web
+        // + 6·topping), 600 × 400 infill, 600 × 100, 200 × 400: A = 425000, ȳ = 355.59, Ic =
+        // 2.5616e10, yc = 500 − ȳ = 144.41; Mcr = 2.5·1.476·Ic/yc = 654 kNm > M, so Ic holds:
+        // δg = 5·20·8000⁴/(384·34555·Ic) = 1.205, λ = 2 ("60"), δq = 0.603: total 3.01 mm.
+        [Fact]
+        public void IBeamTakesSlabDepthFromItsBay()
+        {
+            ProjectGlobal.topping = 5;
+            ProjectGlobal.CToppingSınıfı = ProjectGlobal.COGKirişSınıfı = 40;
+            ProjectGlobal.model = new BriefFiniteElementNet.Model();
+            Node a = new Node(0, 0, 6), b = new Node(8, 0, 6);
+            ProjectGlobal.model.Nodes.Add(a);
+            ProjectGlobal.model.Nodes.Add(b);
+            ProjectGlobal.model.Elements.Add(new FrameElement2Node(a, b) { Label = "IKiris-1" });
+            ProjectGlobal.listFloor = new System.Collections.Generic.List<Cls_Floor> { new Cls_Floor {
+                isTTPlak = true, ttpSection = new Cls_TTPlakSection { hk = 400 }, n1 = new GridPointXYZ { z = 6 },
+                n2 = new GridPointXYZ { x = 8, z = 6 }, n3 = new GridPointXYZ { x = 8, y = 10, z = 6 }, n4 = new GridPointXYZ { y = 10, z = 6 } } };
+            var e = new Element_IKiris { name = "IKiris-1", sec = new CIKiris { b = 600, hf = 100, bw = 200, hk = 500 }, Lhes = 8, g = 20, q = 10, Ast = 1600, sbSehim = new StringBuilder() };
+
+            var s = new CSehimIKirisBT
+            {
+                elementId = e.name, sec = e.sec, Lhes = e.Lhes * 1000, DeadLoad = e.g, LiveLoad = e.q, SteelArea = e.Ast,
+                ConcreteStrength = 40, ElasticModulus = ProjectGlobal.getEc(40), Report = e.sbSehim
+            };
+            s.performSehim();
+
+            Assert.Equal(2.56159e10, s.UncrackedInertia, 1e5);
+            Assert.Equal(3.01, Number(e.sbSehim.ToString(), Text("ASKREPORT_Text52")), 0.005);
         }
     }
 }

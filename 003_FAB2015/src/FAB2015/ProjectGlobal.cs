@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using BriefFiniteElementNet;
 
 namespace FAB2015
 {
@@ -95,6 +96,80 @@ namespace FAB2015
         public static bool isKirisConnection;
         /// <summary>Footings stand on their own, with no tie beams between them.</summary>
         public static bool isBagımsızTemel;
+
+        //------------------------------Model-----------------------------
+        /// <summary>The analysis model of the project, labels as the model builder gives them.</summary>
+        public static Model model;
+
+        static bool isAt(Node n, double x, double y, double z)
+        {
+            return Trc(n.Location.X, 3) == Trc(x, 3) && Trc(n.Location.Y, 3) == Trc(y, 3) && Trc(n.Location.Z, 3) == Trc(z, 3);
+        }
+
+        /// <summary>The column whose top node is at (x, y, z): a vertical frame element ending there; null when none.</summary>
+        public static FrameElement2Node getColonByEndNode(double x, double y, double z)
+        {
+            foreach (Element e in model.Elements)
+            {
+                FrameElement2Node k = e as FrameElement2Node;
+                if (k != null && isAt(k.EndNode, x, y, z) && isAt(k.StartNode, x, y, k.StartNode.Location.Z))
+                    return k;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The gutter (a label holding "Oluk" in any case) that joins (x1, y1) and (x2, y2) in
+        /// either direction with its start node at level z, as the beam look-ups of the row walks
+        /// match; null when none.
+        /// </summary>
+        public static FrameElement2Node getOlukByNode(double x1, double y1, double x2, double y2, double z)
+        {
+            foreach (Element e in model.Elements)
+            {
+                FrameElement2Node k = e as FrameElement2Node;
+                if (k == null || k.Label == null || k.Label.IndexOf("OLUK", StringComparison.OrdinalIgnoreCase) < 0) continue;
+                double zs = k.StartNode.Location.Z, ze = k.EndNode.Location.Z;
+                if (Trc(zs, 3) == Trc(z, 3) && ((isAt(k.StartNode, x1, y1, zs) && isAt(k.EndNode, x2, y2, ze)) || (isAt(k.StartNode, x2, y2, zs) && isAt(k.EndNode, x1, y1, ze))))
+                    return k;
+            }
+            return null;
+        }
+
+        /// <summary>The slab bay on the beam's level whose plan, corners included, holds the beam's mid point; null when none.</summary>
+        static Cls_Floor getFloor(FrameElement2Node beam)
+        {
+            double x = (beam.StartNode.Location.X + beam.EndNode.Location.X) / 2, y = (beam.StartNode.Location.Y + beam.EndNode.Location.Y) / 2;
+            foreach (Cls_Floor f in listFloor)
+            {
+                GridPointXYZ[] p = { f.n1, f.n2, f.n3, f.n4 };
+                if (Trc(p[0].z, 3) != Trc(beam.StartNode.Location.Z, 3)) continue;
+                double minX = Math.Min(Math.Min(p[0].x, p[1].x), Math.Min(p[2].x, p[3].x)), maxX = Math.Max(Math.Max(p[0].x, p[1].x), Math.Max(p[2].x, p[3].x));
+                double minY = Math.Min(Math.Min(p[0].y, p[1].y), Math.Min(p[2].y, p[3].y)), maxY = Math.Max(Math.Max(p[0].y, p[1].y), Math.Max(p[2].y, p[3].y));
+                if (Trc(x, 3) >= Trc(minX, 3) && Trc(x, 3) <= Trc(maxX, 3) && Trc(y, 3) >= Trc(minY, 3) && Trc(y, 3) <= Trc(maxY, 3))
+                    return f;
+            }
+            return null;
+        }
+
+        /// <summary>The double-tee slab resting on the beam; null when its bay is not of TT slabs.</summary>
+        public static Cls_TTPlakSection getTTPlakSection(FrameElement2Node beam)
+        {
+            Cls_Floor f = getFloor(beam);
+            return f != null && f.isTTPlak ? f.ttpSection : null;
+        }
+
+        /// <summary>
+        /// Depth (mm) of the TT or hollow-core (BD) slab units resting on the I beam, the layer
+        /// between the beam and the topping; 0 when the bay has neither.
+        /// </summary>
+        public static double getFloorHeightTBDIKiriş(FrameElement2Node beam)
+        {
+            Cls_Floor f = getFloor(beam);
+            if (f != null && f.isTTPlak) return f.ttpSection.hk;
+            if (f != null && f.isBD) return f.bdsec.hk;
+            return 0;
+        }
 
         //------------------------------Helpers-----------------------------
         /// <summary>value rounded to the given number of decimals, so coordinates built by summing
