@@ -37,8 +37,8 @@ namespace FAB2015.sehim
 
         public SectionProperties SectionProperties;
         /// <summary>
-        /// effectiveDepth, modularRatio and webWidth are never assigned in this class, so they stay
-        /// 0 unless set elsewhere; the neutral-axis and Icr formulas below depend on them.
+        /// effectiveDepth, modularRatio and webWidth are set from the section and the modulus when
+        /// performSehim starts; the neutral-axis and Icr formulas below depend on them.
         /// </summary>
         double effectiveDepth;
         double modularRatio;

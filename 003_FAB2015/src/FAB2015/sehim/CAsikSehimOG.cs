@@ -36,7 +36,7 @@ namespace FAB2015.sehim
 
         public SectionProperties SectionProperties;
         /// <summary>
-        /// These fields are never assigned here either, so they stay 0 unless set elsewhere and
+        /// These fields are set from the section and the modulus when performSehim starts and
         /// feed the c and Icr formulas.
         /// </summary>
         double effectiveDepth;

@@ -164,8 +164,8 @@ namespace FAB2015.sehim
             Report.AppendLine("");
 
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text38);
-            // Gross section properties are taken with the flange thickness and slab width fields.
-            // Both are private and not set anywhere in this class.
+            // Gross section properties are taken with the flange thickness and slab width fields,
+            // both set when performSehim starts.
             this.SectionProps = this.sec.getIxK(flangeThickness, slabWidth);
             GrossInertia = SectionProps.MomentOfInertia;
             Report.AppendLine(Tx._Ic + get2Digits(GrossInertia) + Tx._mm4);

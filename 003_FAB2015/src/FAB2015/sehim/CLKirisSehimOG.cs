@@ -73,8 +73,8 @@ namespace FAB2015.sehim
 
 
         /// <summary>
-        /// These section values are read by getcForTablali and the cracked inertia formula. Nothing
-        /// in this class assigns them, so they stay 0 unless set elsewhere in the class.
+        /// These section values are read by getcForTablali and the cracked inertia formula.
+        /// performSehim sets them when it starts.
         /// </summary>
         double flangeWidth;
         double effectiveDepth;

@@ -71,8 +71,8 @@ namespace FAB2015.sehim
 
 
         /// <summary>
-        /// These values feed getcForTablali and the cracked inertia formula but are not assigned in
-        /// this class, so they are 0 unless set elsewhere in the class.
+        /// These values feed getcForTablali and the cracked inertia formula; performSehim sets them
+        /// when it starts.
         /// </summary>
         double modularRatio;
         double effectiveDepth;

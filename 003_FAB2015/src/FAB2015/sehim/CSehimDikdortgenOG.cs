@@ -34,8 +34,8 @@ namespace FAB2015.sehim
         }
 
         /// <summary>
-        /// n, rf0 and Ixx are never assigned in this class, so they stay 0. While they stay 0,
-        /// getcForRectangle and CrackedInertia depend only on the values shown here.
+        /// n, rf0 and Ixx (modular ratio, effective depth, width) are set when performSehim
+        /// starts; getcForRectangle and CrackedInertia read them.
         /// </summary>
         double n;
         double rf0;

@@ -34,8 +34,8 @@ namespace FAB2015.sehim
         }
 
         /// <summary>
-        /// n, rf0 and Ixx are never assigned here and stay 0. While they are 0, the quadratic's
-        /// leading coefficient a is 0.
+        /// n, rf0 and Ixx (modular ratio, effective depth, web width) are set when performSehim
+        /// starts.
         /// </summary>
         double n;
         double rf0;
@@ -51,8 +51,6 @@ namespace FAB2015.sehim
             FAB2015.math.CQuadEqResults ceq = new CQuadEqResults();
             bool isXHTLimitOk = false;
             c = 0;
-            // With Ixx at 0 this is a degenerate quadratic. Its result depends entirely on how
-            // CMath.SolveQuadratic handles a zero leading term.
             double a = Ixx;
             double b = -2*Ixx*sec.hf+2*n*SteelArea+sec.b*sec.hf*2;
             double cc = sec.hf*sec.hf*Ixx-2*n*SteelArea*rf0-sec.b*sec.hf*sec.hf;

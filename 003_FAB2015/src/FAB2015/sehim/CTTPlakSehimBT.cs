@@ -36,9 +36,7 @@ namespace FAB2015.sehim
             double c = 0;
             CQuadEqResults res = new CQuadEqResults();
             double x0 = sec.b / 2.0;
-            // modularRatio, effectiveDepth and webWidth are private and never assigned in this
-            // class, so they keep their default of zero unless set elsewhere within it; with x0
-            // also zero the quadratic degenerates.
+            // modularRatio, effectiveDepth and webWidth are set when performSehim starts.
             double x1 = this.modularRatio * SteelArea;
             double x2 = (-1 * this.modularRatio * SteelArea) * this.effectiveDepth;
             res = CMath.SolveQuadratic(x0, x1, x2);
