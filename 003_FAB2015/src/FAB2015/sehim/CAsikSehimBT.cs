@@ -37,8 +37,8 @@ namespace FAB2015.sehim
 
         public SectionProperties SectionProperties;
         /// <summary>
-        /// effectiveDepth, modularRatio and webWidth are never assigned in this class, so they stay
-        /// 0 unless set elsewhere; the neutral-axis and Icr formulas below depend on them.
+        /// effectiveDepth, modularRatio and webWidth are set from the section and the modulus when
+        /// performSehim starts; the neutral-axis and Icr formulas below depend on them.
         /// </summary>
         double effectiveDepth;
         double modularRatio;
@@ -105,6 +105,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             bool isDurumIIkosulSaglaniyor = false;
 
             // Simply supported midspan moment wL^2/8; with loads in N/mm and span in mm this is
@@ -199,7 +202,7 @@ namespace FAB2015.sehim
             {
                 // Web below the flange, flange self inertia plus its parallel-axis term about the
                 // neutral axis, and transformed steel n*As*(d-c)^2.
-                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3) / 3 + sec.b * sec.hf * sec.hf * sec.hf / 12 + sec.b * sec.hf * sec.hf * Math.Pow(c - sec.hf / 2, 2) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2);
+                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3) / 3 + sec.b * sec.hf * sec.hf * sec.hf / 12 + sec.b * sec.hf * Math.Pow(c - sec.hf / 2, 2) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2);
             }
             Report.AppendLine("Icr = " + get2Digits(CrackedInertia) + " mm4");
             #endregion

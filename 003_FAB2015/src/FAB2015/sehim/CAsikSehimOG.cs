@@ -36,7 +36,7 @@ namespace FAB2015.sehim
 
         public SectionProperties SectionProperties;
         /// <summary>
-        /// These fields are never assigned here either, so they stay 0 unless set elsewhere and
+        /// These fields are set from the section and the modulus when performSehim starts and
         /// feed the c and Icr formulas.
         /// </summary>
         double effectiveDepth;
@@ -93,6 +93,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             bool isDurumIIkosulSaglaniyor = false;
 
             double Mg = DeadLoad * Lhes * Lhes / 8;
@@ -179,7 +182,7 @@ namespace FAB2015.sehim
             }
             else
             {
-                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3) / 3 + sec.b * sec.hf * sec.hf * sec.hf / 12 + sec.b * sec.hf * sec.hf * Math.Pow(c - sec.hf / 2, 2) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2);
+                CrackedInertia = webWidth * Math.Pow(c - sec.hf, 3) / 3 + sec.b * sec.hf * sec.hf * sec.hf / 12 + sec.b * sec.hf * Math.Pow(c - sec.hf / 2, 2) + modularRatio * SteelArea * Math.Pow(effectiveDepth - c, 2);
             }
             Report.AppendLine("Icr = " + get2Digits(CrackedInertia) + " mm4");
             #endregion

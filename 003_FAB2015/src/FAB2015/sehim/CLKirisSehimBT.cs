@@ -1,7 +1,5 @@
-using FAB2015.__common;
 using FAB2015.math;
 using FAB2015.sehim;
-using FAB2018Entegre.Language;
 using System;
 using System.Linq;
 using System.Text;
@@ -118,6 +116,11 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; slabWidth = sec.WebHeight; webWidth = sec.WebWidth; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ElasticModulus); effectiveDepth = flangeThickness + slabWidth + sec.BottomFlangeHeight - 35;
             bool isCracked = false;
             //load cases
 
@@ -161,8 +164,8 @@ namespace FAB2015.sehim
             Report.AppendLine("");
 
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text38);
-            // Gross section properties are taken with the flange thickness and slab width fields.
-            // Both are private and not set anywhere in this class.
+            // Gross section properties are taken with the flange thickness and slab width fields,
+            // both set when performSehim starts.
             this.SectionProps = this.sec.getIxK(flangeThickness, slabWidth);
             GrossInertia = SectionProps.MomentOfInertia;
             Report.AppendLine(Tx._Ic + get2Digits(GrossInertia) + Tx._mm4);
@@ -218,7 +221,7 @@ namespace FAB2015.sehim
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text45);
             CrackedInertia = webWidth * System.Math.Pow(c - flangeThickness, 3) / 3 +
                 flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12 +
-                flangeWidth * flangeThickness * flangeThickness * System.Math.Pow((c - flangeThickness / 2), 2) + modularRatio * SteelArea * System.Math.Pow((effectiveDepth - c), 2);
+                flangeWidth * flangeThickness * System.Math.Pow((c - flangeThickness / 2), 2) + modularRatio * SteelArea * System.Math.Pow((effectiveDepth - c), 2);
 
             Report.AppendLine(Tx._Icr + get2Digits(CrackedInertia) + Tx._mm4);
             Report.AppendLine("");

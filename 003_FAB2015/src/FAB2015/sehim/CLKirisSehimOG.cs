@@ -73,8 +73,8 @@ namespace FAB2015.sehim
 
 
         /// <summary>
-        /// These section values are read by getcForTablali and the cracked inertia formula. Nothing
-        /// in this class assigns them, so they stay 0 unless set elsewhere in the class.
+        /// These section values are read by getcForTablali and the cracked inertia formula.
+        /// performSehim sets them when it starts.
         /// </summary>
         double flangeWidth;
         double effectiveDepth;
@@ -128,6 +128,11 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; sectionParameter = sec.WebHeight; webWidth = sec.WebWidth; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = flangeThickness + sectionParameter + sec.BottomFlangeHeight - 35;
             bool isCracked = false;
 
 
@@ -236,7 +241,7 @@ namespace FAB2015.sehim
             // Cracked transformed inertia about c: web below the flange (bw·(c−hf)³/3), flange
             // self-term and parallel-axis term, plus n·As·(d−c)².
             CrackedInertia = webWidth * System.Math.Pow((tckOsur - flangeThickness), 3) / 3.0
-            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
+            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
             + modularRatio * SteelArea * (effectiveDepth - tckOsur) * (effectiveDepth - tckOsur);
 
 

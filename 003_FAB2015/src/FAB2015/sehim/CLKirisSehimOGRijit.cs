@@ -71,8 +71,8 @@ namespace FAB2015.sehim
 
 
         /// <summary>
-        /// These values feed getcForTablali and the cracked inertia formula but are not assigned in
-        /// this class, so they are 0 unless set elsewhere in the class.
+        /// These values feed getcForTablali and the cracked inertia formula; performSehim sets them
+        /// when it starts.
         /// </summary>
         double modularRatio;
         double effectiveDepth;
@@ -124,6 +124,11 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; sectionParameter = sec.WebHeight; webWidth = sec.WebWidth; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = flangeThickness + sectionParameter + sec.BottomFlangeHeight - 35;
             bool isCracked = false;
 
 
@@ -233,7 +238,7 @@ namespace FAB2015.sehim
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text45);
 
             CrackedInertia = webWidth * System.Math.Pow((tckOsur - flangeThickness), 3) / 3.0
-            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
+            + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12.0 + flangeWidth * flangeThickness * (tckOsur - flangeThickness / 2) * (tckOsur - flangeThickness / 2.0)
             + modularRatio * SteelArea * (effectiveDepth - tckOsur) * (effectiveDepth - tckOsur);
 
 

@@ -34,8 +34,8 @@ namespace FAB2015.sehim
         }
 
         /// <summary>
-        /// n, rf0 and Ixx are never assigned in this class, so they stay 0. While they stay 0,
-        /// getcForRectangle and CrackedInertia depend only on the values shown here.
+        /// n, rf0 and Ixx (modular ratio, effective depth, width) are set when performSehim
+        /// starts; getcForRectangle and CrackedInertia read them.
         /// </summary>
         double n;
         double rf0;
@@ -80,6 +80,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // width b.
+            n = CSehimUtils.getModularRatio(ConcreteModulus); rf0 = sec.h - 35; Ixx = sec.b;
             bool isSehimAzalmasıVar = false;
             // Simply supported midspan moment qL^2/8. For example, q=10 N/mm and L=6000 mm give
             // 45e6 Nmm, which prints as 45 kNm after dividing by 1e6.

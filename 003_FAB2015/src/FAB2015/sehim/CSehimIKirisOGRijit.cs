@@ -34,8 +34,8 @@ namespace FAB2015.sehim
         }
 
         /// <summary>
-        /// n, rf0 and Ixx are never assigned here and stay 0. While they are 0, the quadratic's
-        /// leading coefficient a is 0.
+        /// n, rf0 and Ixx (modular ratio, effective depth, web width) are set when performSehim
+        /// starts.
         /// </summary>
         double n;
         double rf0;
@@ -51,8 +51,6 @@ namespace FAB2015.sehim
             FAB2015.math.CQuadEqResults ceq = new CQuadEqResults();
             bool isXHTLimitOk = false;
             c = 0;
-            // With Ixx at 0 this is a degenerate quadratic. Its result depends entirely on how
-            // CMath.SolveQuadratic handles a zero leading term.
             double a = Ixx;
             double b = -2*Ixx*sec.hf+2*n*SteelArea+sec.b*sec.hf*2;
             double cc = sec.hf*sec.hf*Ixx-2*n*SteelArea*rf0-sec.b*sec.hf*sec.hf;
@@ -81,6 +79,9 @@ namespace FAB2015.sehim
         /// </summary>
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // web from the section.
+            n = CSehimUtils.getModularRatio(ConcreteModulus); rf0 = sec.hk - 35; Ixx = sec.bw;
             bool isSehimAzalmasıVar = false;
 
             // The divisor is 24 rather than 8, the end-fixed midspan coefficient qL^2/24. For q=10
@@ -164,7 +165,7 @@ namespace FAB2015.sehim
                 // The flanged Icr sums four parts. They are the web below the flange about the
                 // neutral axis, the flange's own b*hf^3/12, a flange transfer term, and the
                 // transformed steel n*As*(rf0-c)^2.
-                CrackedInertia = ((Ixx * System.Math.Pow(c - sec.hf,3))/3)+ (sec.b * System.Math.Pow(sec.hf,3)/12) +(sec.b * sec.hf*sec.hf*System.Math.Pow(c- sec.hf/2,2))+ (n * SteelArea * System.Math.Pow(rf0 - c, 2));
+                CrackedInertia = ((Ixx * System.Math.Pow(c - sec.hf,3))/3)+ (sec.b * System.Math.Pow(sec.hf,3)/12) +(sec.b * sec.hf*System.Math.Pow(c- sec.hf/2,2))+ (n * SteelArea * System.Math.Pow(rf0 - c, 2));
 
             }
             Report.AppendLine("Icr= " + get2Digits(CrackedInertia) + " cm4 ");

@@ -51,6 +51,11 @@ namespace FAB2015.sehim {
         }
 
         public void performSehim() {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            flangeThickness = ProjectGlobal.topping * 10; compositeWidth = sec.h2; webWidth = sec.bw; flangeWidth = webWidth + 6 * flangeThickness;
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = flangeThickness + compositeWidth + sec.h1 - 35;
             bool isThrU = false;
             double gk = DeadLoad * Lhes * Lhes / 8;
             double qk = LiveLoad * Lhes * Lhes / 8;
@@ -123,7 +128,7 @@ namespace FAB2015.sehim {
             // Cracked inertia about y: the web part below the flange, the flange's own and
             // parallel-axis terms, and the transformed steel term.
             double _3I = webWidth * Math.Pow(cX - flangeThickness, 3) / 3.0 + flangeWidth * flangeThickness * flangeThickness * flangeThickness / 12 +
-                       flangeWidth * flangeThickness * flangeThickness * Math.Pow(cX - flangeThickness / 2.0, 2) +
+                       flangeWidth * flangeThickness * Math.Pow(cX - flangeThickness / 2.0, 2) +
                        modularRatio * SteelArea * Math.Pow(effectiveDepth - cX, 2);
             CrackedInertia = _3I;
             Report.AppendLine("Icr = " + get2Digits(CrackedInertia) + "mm4");

@@ -84,6 +84,11 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // The flange is the topping (ProjectGlobal.topping, cm) as wide as getIxK takes it, web + 6 ·
+            // topping; the slabs on the ledge reach the top of the web, so the slab depth is the web
+            // height. n = Es/Ec; d = composite depth less the 35 mm cover of the rebar checks.
+            b = ProjectGlobal.topping * 10; R22 = sec.h2; r = sec.bw; p1d = r + 6 * b;
+            Ncx = CSehimUtils.getModularRatio(ElasticModulus); Eh = b + R22 + sec.h1 - 35;
             bool isMTHForSehim = false;
 
             // Moments are in N·mm when loads are in N/mm and the span in mm, hence the /1e6 to
@@ -173,7 +178,7 @@ namespace FAB2015.sehim
 
             // Cracked inertia is the web below the flange, the flange's own term plus its
             // parallel-axis term, and the transformed steel about c.
-            CrackedInertia = r * Math.Pow(c - b, 3) / 3.0 + p1d * b * b * b / 12 + p1d * b * b * Math.Pow(c - b / 2.0, 2) + Ncx * SteelArea * Math.Pow(Eh - c, 2);
+            CrackedInertia = r * Math.Pow(c - b, 3) / 3.0 + p1d * b * b * b / 12 + p1d * b * Math.Pow(c - b / 2.0, 2) + Ncx * SteelArea * Math.Pow(Eh - c, 2);
             ReportBuilder.AppendLine("Icr : " + get2Digits(CrackedInertia) + " mm4");
 
             ReportBuilder.AppendLine("");

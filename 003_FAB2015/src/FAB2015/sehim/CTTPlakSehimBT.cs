@@ -36,9 +36,7 @@ namespace FAB2015.sehim
             double c = 0;
             CQuadEqResults res = new CQuadEqResults();
             double x0 = sec.b / 2.0;
-            // modularRatio, effectiveDepth and webWidth are private and never assigned in this
-            // class, so they keep their default of zero unless set elsewhere within it; with x0
-            // also zero the quadratic degenerates.
+            // modularRatio, effectiveDepth and webWidth are set when performSehim starts.
             double x1 = this.modularRatio * SteelArea;
             double x2 = (-1 * this.modularRatio * SteelArea) * this.effectiveDepth;
             res = CMath.SolveQuadratic(x0, x1, x2);
@@ -92,6 +90,9 @@ namespace FAB2015.sehim
 
         public void performSehim()
         {
+            // n = Es/Ec, d = depth less the 35 mm cover the program's shear and rebar checks take,
+            // stems from the section.
+            modularRatio = CSehimUtils.getModularRatio(ConcreteModulus); effectiveDepth = sec.hk - 35; webWidth = sec.bw;
             double qr;
             double qs;
             double qg;
@@ -204,7 +205,7 @@ namespace FAB2015.sehim
             {
                 // Web below the flange about the neutral axis, plus flange own inertia and its
                 // transfer term, plus transformed steel n·As·(d−c)².
-                this.CrackedInertia = ((this.webWidth * Math.Pow((c - sec.hf), 3)) / 3) + (((sec.b * Math.Pow(sec.hf, 3)) / 12) + ((sec.b * (sec.hf * sec.hf)) * Math.Pow((c - sec.hf / 2), 2))) + ((this.modularRatio * SteelArea) * Math.Pow((this.effectiveDepth - c), 2));
+                this.CrackedInertia = ((this.webWidth * Math.Pow((c - sec.hf), 3)) / 3) + (((sec.b * Math.Pow(sec.hf, 3)) / 12) + ((sec.b * sec.hf) * Math.Pow((c - sec.hf / 2), 2))) + ((this.modularRatio * SteelArea) * Math.Pow((this.effectiveDepth - c), 2));
             }
             Report.AppendLine($@"{(global::__Resources.__Text56)}{get2Digits(CrackedInertia)} {(global::__Resources.__Text42)}");
             Report.AppendLine("");
