@@ -165,7 +165,7 @@ namespace BriefFiniteElementNet
         }
     }
 
-    public static class CalcUtil
+    public static partial class CalcUtil
     {
         /// <summary>
         /// The 3x3 matrix whose columns are the local axes of a bar along <paramref name="v"/>, in

@@ -26,6 +26,14 @@ namespace BriefFiniteElementNet
             Array.Copy(values, CoreArray, values.Length);
         }
 
+        /// <summary>A matrix with the given rows.</summary>
+        public Matrix(double[][] rows) : this(rows.Length, rows[0].Length)
+        {
+            for (var i = 0; i < RowCount; i++)
+                for (var j = 0; j < ColumnCount; j++)
+                    this[i, j] = rows[i][j];
+        }
+
         public double this[int row, int column]
         {
             get => CoreArray[column * RowCount + row];
@@ -50,6 +58,9 @@ namespace BriefFiniteElementNet
             for (var j = 0; j < ColumnCount; j++) m[0, j] = this[row, j];
             return m;
         }
+
+        /// <summary>The first three values of a column matrix as a point.</summary>
+        public Point ToPoint() => new Point(CoreArray[0], CoreArray[1], CoreArray[2]);
 
         public Matrix Transpose()
         {

@@ -258,37 +258,25 @@ namespace BriefFiniteElementNet
         public void AddAnalysisResult(LoadCase lc)
         {
             var model = Parent;
-            model.ReIndexNodes();
-            var n = 6 * model.Nodes.Count;
-            var k = new CoordinateStorage<double>(n, n, 144 * Math.Max(1, model.Elements.Count));
+            var kc = MatrixAssemblerUtil.AssembleFullStiffnessMatrix(model);
+            var n = kc.RowCount;
             var f = new double[n];
             var diag = new double[n];
+            for (var col = 0; col < n; col++)
+                for (var p = kc.ColumnPointers[col]; p < kc.ColumnPointers[col + 1]; p++)
+                    if (kc.RowIndices[p] == col) diag[col] += kc.Values[p];
 
             foreach (var e in model.Elements)
-            {
-                var map = e.Nodes.SelectMany(nd => Enumerable.Range(6 * nd.Index, 6)).ToArray();
-                var ke = e.GetGlobalStifnessMatrix();
-                for (var i = 0; i < map.Length; i++)
-                    for (var j = 0; j < map.Length; j++)
-                    {
-                        var v = ke[i, j];
-                        if (v == 0) continue;
-                        k.At(map[i], map[j], v);
-                        if (map[i] == map[j]) diag[map[i]] += v;
-                    }
-
                 foreach (var load in e.Loads.Where(l => l.Case == lc))
                 {
                     var fe = e.GetGlobalEquivalentNodalLoads(load);
                     for (var i = 0; i < fe.Length; i++) AddForce(f, e.Nodes[i].Index, fe[i]);
                 }
-            }
 
             foreach (var nd in model.Nodes)
                 foreach (var load in nd.Loads.Where(l => l.Case == lc))
                     AddForce(f, nd.Index, load.Force);
 
-            var kc = CompressedColumnStorage<double>.OfIndexed(k);
             var freeIndex = new int[n];
             var free = new List<int>();
             for (var i = 0; i < n; i++)

@@ -49,6 +49,13 @@ namespace BriefFiniteElementNet
         /// <summary>The point as a 3x1 column matrix.</summary>
         public Matrix ToMatrix() => new Matrix(new[] { X, Y, Z });
 
+        public static implicit operator Point(Vector v) => new Point(v.X, v.Y, v.Z);
+
+        public static bool operator ==(Point a, Point b) => a.X == b.X && a.Y == b.Y && a.Z == b.Z;
+        public static bool operator !=(Point a, Point b) => !(a == b);
+        public override bool Equals(object obj) => obj is Point p && p == this;
+        public override int GetHashCode() => X.GetHashCode() ^ (Y.GetHashCode() * 397) ^ (Z.GetHashCode() * 7919);
+
         public static Vector operator -(Point a, Point b) => new Vector(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static Point operator +(Point a, Vector v) => new Point(a.X + v.X, a.Y + v.Y, a.Z + v.Z);
         public static Point operator -(Point a, Vector v) => new Point(a.X - v.X, a.Y - v.Y, a.Z - v.Z);
