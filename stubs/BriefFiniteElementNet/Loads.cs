@@ -51,11 +51,9 @@ namespace BriefFiniteElementNet
 
         protected LoadCombination(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
-        public string Name;
-
         public LoadCombination Clone()
         {
-            var c = new LoadCombination { Name = Name };
+            var c = new LoadCombination();
             foreach (var kv in this) c[kv.Key] = kv.Value;
             return c;
         }
@@ -67,10 +65,6 @@ namespace BriefFiniteElementNet
     {
         public Force Force;
         public LoadCase Case;
-
-        public NodalLoad() { }
-
-        public NodalLoad(Force force) : this(force, LoadCase.DefaultLoadCase) { }
 
         public NodalLoad(Force force, LoadCase @case)
         {

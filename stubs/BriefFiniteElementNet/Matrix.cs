@@ -115,14 +115,11 @@ namespace BriefFiniteElementNet
             return m;
         }
 
-        public static Matrix operator +(Matrix a, Matrix b) => Combine(a, b, 1);
-        public static Matrix operator -(Matrix a, Matrix b) => Combine(a, b, -1);
-
-        static Matrix Combine(Matrix a, Matrix b, double sign)
+        public static Matrix operator +(Matrix a, Matrix b)
         {
             if (a.RowCount != b.RowCount || a.ColumnCount != b.ColumnCount) throw new InvalidOperationException("Matrix sizes do not match");
             var m = a.Clone();
-            for (var i = 0; i < m.CoreArray.Length; i++) m.CoreArray[i] += sign * b.CoreArray[i];
+            for (var i = 0; i < m.CoreArray.Length; i++) m.CoreArray[i] += b.CoreArray[i];
             return m;
         }
 

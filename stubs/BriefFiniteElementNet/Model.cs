@@ -34,8 +34,6 @@ namespace BriefFiniteElementNet
 
         public static Constraint Fixed => new Constraint(DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed);
         public static Constraint Released => new Constraint();
-        public static Constraint Free => Released;
-        public static Constraint MovementFixed => new Constraint(DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, 0, 0, 0);
 
         internal DofConstraint this[int dof] => dof == 0 ? DX : dof == 1 ? DY : dof == 2 ? DZ : dof == 3 ? RX : dof == 4 ? RY : RZ;
     }
@@ -46,8 +44,6 @@ namespace BriefFiniteElementNet
     {
         public string Label;
         public object Tag;
-
-        public override string ToString() => Label ?? base.ToString();
     }
 
     [Serializable]
@@ -105,7 +101,6 @@ namespace BriefFiniteElementNet
         protected Node[] nodes;
         public int Index;
         public List<ElementalLoad> Loads = new List<ElementalLoad>();
-        public Model Parent;
 
         protected Element(int nodeCount) { nodes = new Node[nodeCount]; }
 
@@ -152,17 +147,7 @@ namespace BriefFiniteElementNet
     [Serializable]
     public class ElementCollection : Collection<Element>
     {
-        readonly Model parent;
-
-        public ElementCollection(Model parent) { this.parent = parent; }
-
         public Element this[string label] => this.FirstOrDefault(n => n.Label == label) ?? throw new KeyNotFoundException(label);
-
-        protected override void InsertItem(int index, Element item)
-        {
-            item.Parent = parent;
-            base.InsertItem(index, item);
-        }
     }
 
     [Serializable]
@@ -175,7 +160,7 @@ namespace BriefFiniteElementNet
         public Model()
         {
             Nodes = new NodeCollection(this);
-            Elements = new ElementCollection(this);
+            Elements = new ElementCollection();
         }
 
         public void ReIndexNodes()

@@ -60,8 +60,6 @@ namespace BriefFiniteElementNet
 
         public Polynomial(params double[] coefficients) { Coefficients = coefficients; }
 
-        public double Evaluate(double x) => EvaluateDerivative(x, 0);
-
         /// <summary>The <paramref name="n"/>-th derivative at <paramref name="x"/>.</summary>
         public double EvaluateDerivative(double x, int n)
         {

@@ -24,13 +24,10 @@ namespace BriefFiniteElementNet
 
         public static Vector Cross(Vector a, Vector b) => new Vector(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
 
-        public static double Dot(Vector a, Vector b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
-
         public static Vector FromPoint(Point p) => new Vector(p.X, p.Y, p.Z);
 
         public static Vector operator +(Vector a, Vector b) => new Vector(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static Vector operator -(Vector a, Vector b) => new Vector(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
-        public static Vector operator -(Vector a) => new Vector(-a.X, -a.Y, -a.Z);
         public static Vector operator *(double s, Vector a) => new Vector(s * a.X, s * a.Y, s * a.Z);
         public static Vector operator *(Vector a, double s) => s * a;
 
@@ -44,8 +41,6 @@ namespace BriefFiniteElementNet
 
         public Point(double x, double y, double z) { X = x; Y = y; Z = z; }
 
-        public static Point Origins => new Point();
-
         /// <summary>The point as a 3x1 column matrix.</summary>
         public Matrix ToMatrix() => new Matrix(new[] { X, Y, Z });
 
@@ -58,7 +53,6 @@ namespace BriefFiniteElementNet
 
         public static Vector operator -(Point a, Point b) => new Vector(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static Point operator +(Point a, Vector v) => new Point(a.X + v.X, a.Y + v.Y, a.Z + v.Z);
-        public static Point operator -(Point a, Vector v) => new Point(a.X - v.X, a.Y - v.Y, a.Z - v.Z);
 
         public override string ToString() => $"{X}, {Y}, {Z}";
     }
@@ -88,7 +82,6 @@ namespace BriefFiniteElementNet
 
         public static Force operator +(Force a, Force b) => new Force(a.Fx + b.Fx, a.Fy + b.Fy, a.Fz + b.Fz, a.Mx + b.Mx, a.My + b.My, a.Mz + b.Mz);
         public static Force operator -(Force a, Force b) => a + -1 * b;
-        public static Force operator -(Force a) => -1 * a;
         public static Force operator *(double s, Force a) => new Force(s * a.Fx, s * a.Fy, s * a.Fz, s * a.Mx, s * a.My, s * a.Mz);
         public static Force operator *(Force a, double s) => s * a;
 
