@@ -38,6 +38,22 @@ namespace BriefFiniteElementNet
         internal DofConstraint this[int dof] => dof == 0 ? DX : dof == 1 ? DY : dof == 2 ? DZ : dof == 3 ? RX : dof == 4 ? RY : RZ;
     }
 
+    /// <summary>Saves and restores every serializable field of an object's class chain.</summary>
+    internal static class FieldSerializer
+    {
+        public static void Write(object o, SerializationInfo info, StreamingContext context)
+        {
+            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(o.GetType(), context))
+                info.AddValue(f.DeclaringType.FullName + "." + f.Name, f.GetValue(o), f.FieldType);
+        }
+
+        public static void Read(object o, SerializationInfo info, StreamingContext context)
+        {
+            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(o.GetType(), context))
+                f.SetValue(o, info.GetValue(f.DeclaringType.FullName + "." + f.Name, f.FieldType));
+        }
+    }
+
     /// <summary>Anything of the model that has a label.</summary>
     [Serializable]
     public abstract class StructurePart
@@ -106,14 +122,12 @@ namespace BriefFiniteElementNet
 
         protected Element(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                f.SetValue(this, info.GetValue(f.DeclaringType.FullName + "." + f.Name, f.FieldType));
+            FieldSerializer.Read(this, info, context);
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                info.AddValue(f.DeclaringType.FullName + "." + f.Name, f.GetValue(this), f.FieldType);
+            FieldSerializer.Write(this, info, context);
         }
 
         public Node[] Nodes => nodes;

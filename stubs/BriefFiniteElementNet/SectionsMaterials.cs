@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 
 namespace BriefFiniteElementNet
@@ -115,14 +114,12 @@ namespace BriefFiniteElementNet.Materials
 
         protected BaseMaterial(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                f.SetValue(this, info.GetValue(f.DeclaringType.FullName + "." + f.Name, f.FieldType));
+            FieldSerializer.Read(this, info, context);
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                info.AddValue(f.DeclaringType.FullName + "." + f.Name, f.GetValue(this), f.FieldType);
+            FieldSerializer.Write(this, info, context);
         }
 
         public abstract AnisotropicMaterialInfo GetMaterialPropertiesAt(params double[] isoCoords);
