@@ -26,6 +26,14 @@ namespace BriefFiniteElementNet
             Array.Copy(values, CoreArray, values.Length);
         }
 
+        /// <summary>A matrix with the given rows.</summary>
+        public Matrix(double[][] rows) : this(rows.Length, rows[0].Length)
+        {
+            for (var i = 0; i < RowCount; i++)
+                for (var j = 0; j < ColumnCount; j++)
+                    this[i, j] = rows[i][j];
+        }
+
         public double this[int row, int column]
         {
             get => CoreArray[column * RowCount + row];
@@ -50,6 +58,9 @@ namespace BriefFiniteElementNet
             for (var j = 0; j < ColumnCount; j++) m[0, j] = this[row, j];
             return m;
         }
+
+        /// <summary>The first three values of a column matrix as a point.</summary>
+        public Point ToPoint() => new Point(CoreArray[0], CoreArray[1], CoreArray[2]);
 
         public Matrix Transpose()
         {
@@ -104,14 +115,11 @@ namespace BriefFiniteElementNet
             return m;
         }
 
-        public static Matrix operator +(Matrix a, Matrix b) => Combine(a, b, 1);
-        public static Matrix operator -(Matrix a, Matrix b) => Combine(a, b, -1);
-
-        static Matrix Combine(Matrix a, Matrix b, double sign)
+        public static Matrix operator +(Matrix a, Matrix b)
         {
             if (a.RowCount != b.RowCount || a.ColumnCount != b.ColumnCount) throw new InvalidOperationException("Matrix sizes do not match");
             var m = a.Clone();
-            for (var i = 0; i < m.CoreArray.Length; i++) m.CoreArray[i] += sign * b.CoreArray[i];
+            for (var i = 0; i < m.CoreArray.Length; i++) m.CoreArray[i] += b.CoreArray[i];
             return m;
         }
 

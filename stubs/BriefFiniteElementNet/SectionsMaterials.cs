@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 
 namespace BriefFiniteElementNet
@@ -60,8 +59,6 @@ namespace BriefFiniteElementNet
 
         public Polynomial(params double[] coefficients) { Coefficients = coefficients; }
 
-        public double Evaluate(double x) => EvaluateDerivative(x, 0);
-
         /// <summary>The <paramref name="n"/>-th derivative at <paramref name="x"/>.</summary>
         public double EvaluateDerivative(double x, int n)
         {
@@ -117,14 +114,12 @@ namespace BriefFiniteElementNet.Materials
 
         protected BaseMaterial(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                f.SetValue(this, info.GetValue(f.DeclaringType.FullName + "." + f.Name, f.FieldType));
+            FieldSerializer.Read(this, info, context);
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                info.AddValue(f.DeclaringType.FullName + "." + f.Name, f.GetValue(this), f.FieldType);
+            FieldSerializer.Write(this, info, context);
         }
 
         public abstract AnisotropicMaterialInfo GetMaterialPropertiesAt(params double[] isoCoords);
