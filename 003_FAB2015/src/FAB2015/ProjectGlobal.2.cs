@@ -22,11 +22,6 @@ namespace FAB2015
             EUROCODE
         }
 
-        /// <summary>Gravity acceleration (m/s²); table masses in kg/m times this give weights in N/m.</summary>
-        public static double gAcc = 9.81;
-        /// <summary>Connection flags chosen for the project; pinned variants lower the spectrum's D to 2.</summary>
-        public static bool isArakatMafsallıConnection;
-        public static bool isCompleteMafsalConnection;
 
     }
 }
