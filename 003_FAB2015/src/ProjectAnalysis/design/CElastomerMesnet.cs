@@ -7,7 +7,7 @@
  * margin. Displayed values pass through fix, and labels pass through ProjectGlobal.TurkceKarakter
  * with texts from ReportTexts.
  */
-using VELBEBEX;
+using FAB2015;
 using System;
 using System.Text;
 using static App.Localization.ReportTexts;
