@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Microsoft.VisualBasic.CompilerServices;
 
 using BriefFiniteElementNet;
@@ -20,6 +22,28 @@ namespace FAB2015
             TBDY2018,
             AZDTN,
             EUROCODE
+        }
+
+        /// <summary>Nodes of the model being built, one per location; the model takes its nodes from here.</summary>
+        public static List<Node> listNode = new List<Node>();
+        /// <summary>Label of the next node that <see cref="addNodeXYZ2"/> makes.</summary>
+        public static int nodeNumber = 0;
+        /// <summary>Label of the next shell element a mesh generator makes.</summary>
+        public static int eName = 0;
+
+        /// <summary>
+        /// The node of <see cref="listNode"/> at (x, y, z), coordinates compared to 3 decimals;
+        /// when there is none, a new node labelled with nodeNumber is added and returned.
+        /// </summary>
+        public static Node addNodeXYZ2(double x, double y, double z)
+        {
+            foreach (Node n in listNode)
+                if (Trc(n.Location.X, 3) == Trc(x, 3) && Trc(n.Location.Y, 3) == Trc(y, 3) && Trc(n.Location.Z, 3) == Trc(z, 3))
+                    return n;
+            Node node = new Node(x, y, z);
+            node.Label = Convert.ToString(nodeNumber++);
+            listNode.Add(node);
+            return node;
         }
 
 

@@ -136,7 +136,7 @@ namespace QuadrilaturalFlatShell
             List<Point[]> recPoints = GriddyMeshXy2(
                     Math.Abs(tr2.X - tr1.X),
                     Math.Abs(tr3.Y - tr1.Y), numX, numY,
-                    trCenter,
+                    new Point(trCenter.X - p0.X, trCenter.Y - p0.Y, 0), // the grid starts at p0
                     openingW,
                     openingH
                 );
@@ -354,7 +354,7 @@ namespace QuadrilaturalFlatShell
             List<Point[]> recPoints = GriddyMeshXy2(
                     Math.Abs(tr2.X - tr1.X),
                     Math.Abs(tr3.Y - tr1.Y), numX, numY,
-                    trCenter,
+                    new Point(trCenter.X - p0.X, trCenter.Y - p0.Y, 0), // the grid starts at p0
                     openingW,
                     openingH
                 );
