@@ -1,4 +1,3 @@
-using FAB2018Entegre.Resources.StatikSettings;
 using netDxf.Entities;
 using System;
 using System.Collections.Generic;
@@ -198,7 +197,7 @@ namespace FAB2015
             double f_z = Math.Min(h2, w2);
             double Sz = _VdQim / f_z;
             double Sa = (3 * _VdA0) / (2 * f_z);
-            double τ = (Sz / 2.0 * Math.Sqrt(Sz * Sz / 2.0 + Sa * Sa));
+            double τ = (Sz / 2.0 + Math.Sqrt(Sz * Sz / 2.0 + Sa * Sa));
             double τc = (0.75 * ConcreteStrength / 17.5);
             if (τ <= τc)
             {
