@@ -1,6 +1,4 @@
-using FAB2015.kvm;
 using FAB2015;
-using FAB2015.materials;
 using MathNet.Numerics.LinearAlgebra.Double;
 using System;
 using System.Linq;
@@ -49,8 +47,8 @@ namespace FAB2015.kesme
 
             //formül (5.7) ~ (5.8) eşdeğeri formülüne göre betonarme pargunun katkısı
             double Vbetonparke = 0.65 * fctd * bw * d;
-            double fywd = FAB2018.materials.CElemanSteelClasses.olukEtriyeClass.fyd;
-            double fywk = FAB2018.materials.CElemanSteelClasses.olukEtriyeClass.fyk;
+            double fywd = ProjectAnalysis.materials.CElemanSteelClasses.olukEtriyeClass.fyd;
+            double fywk = ProjectAnalysis.materials.CElemanSteelClasses.olukEtriyeClass.fyk;
             rpt.AppendLine("Malzeme, fck = " + fck.ToString() + ", fcd = " + Math.Round(fcd, 2).ToString() + ", fctd = " + fctd.ToString());
             rpt.AppendLine(", fyk = " + fywk.ToString() + ", fyd = " + fywd.ToString());
 
@@ -283,8 +281,8 @@ namespace FAB2015.kesme
 
             //formül (5.7) ~ (5.8) eşdeğeri formülüne göre betonarme pargunun katkısı
             double Vbetonparke = 0.65 * fctd * bw * d;
-            double fywd = FAB2018.materials.CElemanSteelClasses.olukEtriyeClass.fyd;
-            double fywk = FAB2018.materials.CElemanSteelClasses.olukEtriyeClass.fyk;
+            double fywd = ProjectAnalysis.materials.CElemanSteelClasses.olukEtriyeClass.fyd;
+            double fywk = ProjectAnalysis.materials.CElemanSteelClasses.olukEtriyeClass.fyk;
             rpt.AppendLine("Malzeme, fck = " + fck.ToString() + ", fcd = " + Math.Round(fcd, 2).ToString() + ", fctd = " + fctd.ToString());
             rpt.AppendLine(", fyk = " + fywk.ToString() + ", fyd = " + fywd.ToString());
 
@@ -490,6 +488,24 @@ namespace BeamShearDesign
         private double fck;
 
         /// <summary>
+        /// Takes the beam's inputs, in the order of the fields: the line load on the beam (N/mm),
+        /// the support width and the longitudinal bar diameter (mm), the catalogue section (hk,
+        /// L, sideLength) and the model element (span L), the design shear (N) and fck (MPa).
+        /// </summary>
+        public BeamStirrupDesigner(string label, double distributedLoad, double supportWidth, double longitudinalBarDiameter,
+            FAB2015.CIKiris beam, FAB2015.Element_IKiris beamElement, double designShear, double fck)
+        {
+            this.label = label;
+            this.distributedLoad = distributedLoad;
+            this.supportWidth = supportWidth;
+            this.longitudinalBarDiameter = longitudinalBarDiameter;
+            this.beam = beam;
+            this.beamElement = beamElement;
+            this.designShear = designShear;
+            this.fck = fck;
+        }
+
+        /// <summary>
         /// Half of the difference between the element length and the beam length without both side
         /// lengths. Example: beam.L = 12000, sideLength = 1000, element L = 12400 gives (12400 -
         /// 10000)/2 = 1200.
@@ -524,8 +540,8 @@ namespace BeamShearDesign
             double SO = -1;
             double fcd = fck / FAB2015.ProjectGlobal.fcdKatsayı;
             double fctd = FAB2015.ProjectGlobal.getfctd(fck);
-            double fywk = FAB2018.materials.CElemanSteelClasses.kirisEtriyeClass.fyk;
-            double fywd = FAB2018.materials.CElemanSteelClasses.kirisEtriyeClass.fyd;
+            double fywk = ProjectAnalysis.materials.CElemanSteelClasses.kirisEtriyeClass.fyk;
+            double fywd = ProjectAnalysis.materials.CElemanSteelClasses.kirisEtriyeClass.fyd;
             rpt1.AppendLine("Malzeme, fck = " + fck.ToString() + ", fcd = " + Math.Round(fcd, 2).ToString() + ", fctd = " + fctd.ToString());
 
             rpt1.AppendLine(", fyk = " + fywk.ToString() + ", fyd = " + fywd.ToString());
@@ -763,8 +779,8 @@ namespace BeamShearDesign
             double SO = -1;
             double fcd = fck / FAB2015.ProjectGlobal.fcdKatsayı;
             double fctd = FAB2015.ProjectGlobal.getfctd(fck);
-            double fywk = FAB2018.materials.CElemanSteelClasses.kirisEtriyeClass.fyk;
-            double fywd = FAB2018.materials.CElemanSteelClasses.kirisEtriyeClass.fyd;
+            double fywk = ProjectAnalysis.materials.CElemanSteelClasses.kirisEtriyeClass.fyk;
+            double fywd = ProjectAnalysis.materials.CElemanSteelClasses.kirisEtriyeClass.fyd;
             rpt1.AppendLine("Malzeme, fck = " + fck.ToString() + ", fcd = " + Math.Round(fcd, 2).ToString() + ", fctd = " + fctd.ToString());
 
             rpt1.AppendLine(", fyk = " + fywk.ToString() + ", fyd = " + fywd.ToString());

@@ -50,6 +50,9 @@ namespace ProjectAnalysis.materials
     {
         public string label;
         public double CharacteristicYieldStrength, DesignYieldStrength;
+        /// <summary>The two strengths under the names the stirrup designs read them.</summary>
+        public double fyk => CharacteristicYieldStrength;
+        public double fyd => DesignYieldStrength;
         /// <summary>
         /// Default grade. Subclass constructors run after this one and overwrite all three values.
         /// </summary>
