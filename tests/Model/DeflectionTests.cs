@@ -8,7 +8,7 @@ using BriefFiniteElementNet;
 using FAB2015.sehim;
 using Xunit;
 
-namespace FAB2015.Tests.Model
+namespace FAB2015.Tests
 {
     /// <summary>
     /// Job 1, the deflection checks, driven as the design pass does: the element's catalogue section,

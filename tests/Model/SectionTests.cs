@@ -1,6 +1,6 @@
 using Xunit;
 
-namespace FAB2015.Tests.Model
+namespace FAB2015.Tests
 {
     /// <summary>
     /// Job 6, section properties, on catalogue sections as the settings hold them; each value is
