@@ -34,10 +34,24 @@ namespace BriefFiniteElementNet
 
         public static Constraint Fixed => new Constraint(DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed);
         public static Constraint Released => new Constraint();
-        public static Constraint Free => Released;
-        public static Constraint MovementFixed => new Constraint(DofConstraint.Fixed, DofConstraint.Fixed, DofConstraint.Fixed, 0, 0, 0);
 
         internal DofConstraint this[int dof] => dof == 0 ? DX : dof == 1 ? DY : dof == 2 ? DZ : dof == 3 ? RX : dof == 4 ? RY : RZ;
+    }
+
+    /// <summary>Saves and restores every serializable field of an object's class chain.</summary>
+    internal static class FieldSerializer
+    {
+        public static void Write(object o, SerializationInfo info, StreamingContext context)
+        {
+            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(o.GetType(), context))
+                info.AddValue(f.DeclaringType.FullName + "." + f.Name, f.GetValue(o), f.FieldType);
+        }
+
+        public static void Read(object o, SerializationInfo info, StreamingContext context)
+        {
+            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(o.GetType(), context))
+                f.SetValue(o, info.GetValue(f.DeclaringType.FullName + "." + f.Name, f.FieldType));
+        }
     }
 
     /// <summary>Anything of the model that has a label.</summary>
@@ -46,8 +60,6 @@ namespace BriefFiniteElementNet
     {
         public string Label;
         public object Tag;
-
-        public override string ToString() => Label ?? base.ToString();
     }
 
     [Serializable]
@@ -105,20 +117,17 @@ namespace BriefFiniteElementNet
         protected Node[] nodes;
         public int Index;
         public List<ElementalLoad> Loads = new List<ElementalLoad>();
-        public Model Parent;
 
         protected Element(int nodeCount) { nodes = new Node[nodeCount]; }
 
         protected Element(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                f.SetValue(this, info.GetValue(f.DeclaringType.FullName + "." + f.Name, f.FieldType));
+            FieldSerializer.Read(this, info, context);
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            foreach (FieldInfo f in FormatterServices.GetSerializableMembers(GetType(), context))
-                info.AddValue(f.DeclaringType.FullName + "." + f.Name, f.GetValue(this), f.FieldType);
+            FieldSerializer.Write(this, info, context);
         }
 
         public Node[] Nodes => nodes;
@@ -152,17 +161,7 @@ namespace BriefFiniteElementNet
     [Serializable]
     public class ElementCollection : Collection<Element>
     {
-        readonly Model parent;
-
-        public ElementCollection(Model parent) { this.parent = parent; }
-
         public Element this[string label] => this.FirstOrDefault(n => n.Label == label) ?? throw new KeyNotFoundException(label);
-
-        protected override void InsertItem(int index, Element item)
-        {
-            item.Parent = parent;
-            base.InsertItem(index, item);
-        }
     }
 
     [Serializable]
@@ -175,7 +174,7 @@ namespace BriefFiniteElementNet
         public Model()
         {
             Nodes = new NodeCollection(this);
-            Elements = new ElementCollection(this);
+            Elements = new ElementCollection();
         }
 
         public void ReIndexNodes()
@@ -258,37 +257,25 @@ namespace BriefFiniteElementNet
         public void AddAnalysisResult(LoadCase lc)
         {
             var model = Parent;
-            model.ReIndexNodes();
-            var n = 6 * model.Nodes.Count;
-            var k = new CoordinateStorage<double>(n, n, 144 * Math.Max(1, model.Elements.Count));
+            var kc = MatrixAssemblerUtil.AssembleFullStiffnessMatrix(model);
+            var n = kc.RowCount;
             var f = new double[n];
             var diag = new double[n];
+            for (var col = 0; col < n; col++)
+                for (var p = kc.ColumnPointers[col]; p < kc.ColumnPointers[col + 1]; p++)
+                    if (kc.RowIndices[p] == col) diag[col] += kc.Values[p];
 
             foreach (var e in model.Elements)
-            {
-                var map = e.Nodes.SelectMany(nd => Enumerable.Range(6 * nd.Index, 6)).ToArray();
-                var ke = e.GetGlobalStifnessMatrix();
-                for (var i = 0; i < map.Length; i++)
-                    for (var j = 0; j < map.Length; j++)
-                    {
-                        var v = ke[i, j];
-                        if (v == 0) continue;
-                        k.At(map[i], map[j], v);
-                        if (map[i] == map[j]) diag[map[i]] += v;
-                    }
-
                 foreach (var load in e.Loads.Where(l => l.Case == lc))
                 {
                     var fe = e.GetGlobalEquivalentNodalLoads(load);
                     for (var i = 0; i < fe.Length; i++) AddForce(f, e.Nodes[i].Index, fe[i]);
                 }
-            }
 
             foreach (var nd in model.Nodes)
                 foreach (var load in nd.Loads.Where(l => l.Case == lc))
                     AddForce(f, nd.Index, load.Force);
 
-            var kc = CompressedColumnStorage<double>.OfIndexed(k);
             var freeIndex = new int[n];
             var free = new List<int>();
             for (var i = 0; i < n; i++)
