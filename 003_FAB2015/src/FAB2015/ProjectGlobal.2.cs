@@ -10,6 +10,8 @@ using System.Windows.Media.Media3D;
 
 using BriefFiniteElementNet.Elements;
 
+using ProjectAnalysis.mesh;
+
 namespace FAB2015
 {
     public static partial class ProjectGlobal
@@ -30,6 +32,34 @@ namespace FAB2015
         public static int nodeNumber = 0;
         /// <summary>Label of the next shell element a mesh generator makes.</summary>
         public static int eName = 0;
+
+        /// <summary>The roof trusses and supported beams of the project, each modelled by the elements carrying its label.</summary>
+        public static List<CMeshedMakas> listMakas = new List<CMeshedMakas>();
+        public static List<CMeshedIKiris> listIKiris = new List<CMeshedIKiris>();
+        public static List<CMeshedDikdortgenKiris> listDikdortgentKiris = new List<CMeshedDikdortgenKiris>();
+        public static List<CMeshedKopruKiris> listKopruKiris = new List<CMeshedKopruKiris>();
+
+        /// <summary>Earthquake combinations in X and in Y that the drift checks and the dowel sizing read.</summary>
+        public static LoadCombination combEX1;
+        public static LoadCombination combEY1;
+
+        /// <summary>The supported rectangular beam with this label; null when none.</summary>
+        public static CMeshedDikdortgenKiris getCMeshedDKiris(string label)
+        {
+            return listDikdortgentKiris.Find(k => k.Label == label);
+        }
+
+        /// <summary>The supported I beam with this label; null when none.</summary>
+        public static CMeshedIKiris getCMeshedIKiris(string label)
+        {
+            return listIKiris.Find(k => k.Label == label);
+        }
+
+        /// <summary>The supported bridge girder with this label; null when none.</summary>
+        public static CMeshedKopruKiris getCMeshedKKiris(string label)
+        {
+            return listKopruKiris.Find(k => k.Label == label);
+        }
 
         /// <summary>
         /// The node of <see cref="listNode"/> at (x, y, z), coordinates compared to 3 decimals;

@@ -16,6 +16,8 @@ using System.Text;
 
 namespace FAB2015.design
 {
+    using ReportTexts = global::App.Localization.ReportTexts;
+
     public class CMeshedDBeamPimHesabı
     {
 

@@ -15,6 +15,8 @@ using System.Text;
 
 namespace FAB2015.design
 {
+    using ReportTexts = global::App.Localization.ReportTexts;
+
     public class CMeshedIBeamPimHesabı
     {
 
