@@ -93,7 +93,7 @@ namespace ReportGeneration
             // The result bys steers every threshold warning below. Its inputs are Ss_DD2, S1_DD2,
             // the soil class, getHN() and BKS, so changing any of them can move a building across
             // a threshold.
-            FAB2015.tbdy2016.CDepremYerHareketi db= new FAB2015.tbdy2016.CDepremYerHareketi(AppResources.StringTable.zGovT11BYak(19856), FAB2015.ProjectGlobal.Ss_DD2, FAB2015.ProjectGlobal.S1_DD2, FAB2015.ProjectGlobal.zeminSınıfı, 0, FAB2015.ProjectGlobal.getHN(),FAB2015.ProjectGlobal.BKS);
+            FAB2015.tbdy2016.CDepremYerHareketiPerformance db= new FAB2015.tbdy2016.CDepremYerHareketiPerformance(AppResources.StringTable.zGovT11BYak(19856), FAB2015.ProjectGlobal.Ss_DD2, FAB2015.ProjectGlobal.S1_DD2, FAB2015.ProjectGlobal.zeminSınıfı, 0, FAB2015.ProjectGlobal.getHN(),FAB2015.ProjectGlobal.BKS);
 
             int bys =db.getBYS();
 

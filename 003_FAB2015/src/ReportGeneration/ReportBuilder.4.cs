@@ -37,7 +37,7 @@ namespace ReportGeneration
                 // Holds the ground-motion values read through the getters below. It is built from
                 // the same ProjectGlobal inputs that the rows beside it print, so the values it
                 // shows match those settings.
-                CDepremYerHareketi a = new CDepremYerHareketi(FAB2015.ProjectGlobal.sehirAdi, FAB2015.ProjectGlobal.Ss_DD2, FAB2015.ProjectGlobal.S1_DD2, FAB2015.ProjectGlobal.zeminSınıfı, 0, FAB2015.ProjectGlobal.getHN(), FAB2015.ProjectGlobal.BKS);
+                CDepremYerHareketiPerformance a = new CDepremYerHareketiPerformance(FAB2015.ProjectGlobal.sehirAdi, FAB2015.ProjectGlobal.Ss_DD2, FAB2015.ProjectGlobal.S1_DD2, FAB2015.ProjectGlobal.zeminSınıfı, 0, FAB2015.ProjectGlobal.getHN(), FAB2015.ProjectGlobal.BKS);
                 dataGridView1.Rows.Add(new string[] { "Enlem", (FAB2015.ProjectGlobal.enlemY.ToString()) });
                 dataGridView1.Rows.Add(new string[] { FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC19), (FAB2015.ProjectGlobal.boylamX.ToString()) });
                 dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text39, FAB2015.ProjectGlobal.BKS.ToString() });
@@ -200,7 +200,7 @@ namespace ReportGeneration
 
             if (FAB2015.ProjectGlobal.currentDesignCode == 0)
             {
-                CDepremYerHareketi a = new CDepremYerHareketi(FAB2015.ProjectGlobal.sehirAdi, FAB2015.ProjectGlobal.Ss_DD2, FAB2015.ProjectGlobal.S1_DD2, FAB2015.ProjectGlobal.zeminSınıfı, 0, FAB2015.ProjectGlobal.getHN(), FAB2015.ProjectGlobal.BKS);
+                CDepremYerHareketiPerformance a = new CDepremYerHareketiPerformance(FAB2015.ProjectGlobal.sehirAdi, FAB2015.ProjectGlobal.Ss_DD2, FAB2015.ProjectGlobal.S1_DD2, FAB2015.ProjectGlobal.zeminSınıfı, 0, FAB2015.ProjectGlobal.getHN(), FAB2015.ProjectGlobal.BKS);
                 dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text49, FAB2015.ProjectGlobal.zeminSınıfı });
                 // Both corner periods go into one value cell as text, for example "TA=0.1 TB=0.5".
                 // The grid row therefore keeps two columns.

@@ -293,7 +293,7 @@ namespace ReportGeneration
             AddTextParagraph(document, ProjectGlobal.TurkceKarakter(LimitationRules));
             // gh1 is the integer from getBYS on an object built from ProjectGlobal values, and it
             // drives the thresholds below.
-            CDepremYerHareketi depremYerHareket = new CDepremYerHareketi(AppResources.StringTable.GetString(19856), ProjectGlobal.Ss_DD2, ProjectGlobal.S1_DD2, ProjectGlobal.zeminSınıfı, 0, ProjectGlobal.getHN(), ProjectGlobal.BKS);
+            CDepremYerHareketiPerformance depremYerHareket = new CDepremYerHareketiPerformance(AppResources.StringTable.GetString(19856), ProjectGlobal.Ss_DD2, ProjectGlobal.S1_DD2, ProjectGlobal.zeminSınıfı, 0, ProjectGlobal.getHN(), ProjectGlobal.BKS);
             int gh1 = depremYerHareket.getBYS();
             // Any rigid flag leads here. The MAB1 test comes first, so when MAB1 and MAB3 flags
             // are both set, the MAB1 thresholds apply.
