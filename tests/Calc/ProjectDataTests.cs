@@ -32,7 +32,7 @@ namespace FAB2015.Tests.Calc
             finally { File.Delete(file); }
         }
 
-        // A TT-console project: model with a column, a supported beam on its top node, steel
+        // A TT-console project: model with a column and a slab shell, a supported beam on its top node, steel
         // classes, footings, truss catalogue section, hinge records, moment-curvature points and
         // footing results in the tables. After the round trip the values are back and the beam
         // still holds the model's own node (one object graph).
@@ -44,6 +44,9 @@ namespace FAB2015.Tests.Calc
             model.Nodes.Add(bottom);
             model.Nodes.Add(top);
             model.Elements.Add(new FrameElement2Node(bottom, top) { Label = "COLON1", E = 3e10, A = 0.25, Iy = 0.0052, Iz = 0.0052 });
+            var slab = new QuadrilaturalFlatShell.QuadrilaturalElement { Label = "S1", Section = new BriefFiniteElementNet.Sections.UniformParametric2DSection { T = 0.2 }, Material = new BriefFiniteElementNet.Materials.UniformIsotropicMaterial(3e10, 0.2) };
+            slab.Nodes[0] = top; slab.Nodes[1] = new Node(4, 0, 5); slab.Nodes[2] = new Node(4, 4, 5); slab.Nodes[3] = new Node(0, 4, 5);
+            model.Elements.Add(slab);
 
             var truss = new CTrussMakasSection { Label = "M20", Span = 20, RidgeHeight = 2.5, sideH = 1, secUst = new ProjectAnalysis.steel.CEqualLSteelSection { name = "L100x10", h = 100, t = 10 } };
             var data = new MyDataTTPKONSOL
@@ -76,6 +79,9 @@ namespace FAB2015.Tests.Calc
             Assert.Equal(2, back.model.Nodes.Count);
             Assert.Equal(5, back.model.Elements[0].Nodes[1].Location.Z);
             Assert.Same(back.model.Nodes[1], back.listIKiris[0].StartNode);
+            var shell = (QuadrilaturalFlatShell.QuadrilaturalElement)back.model.Elements[1];
+            Assert.Same(back.model.Nodes[1], shell.Nodes[0]);
+            Assert.Equal(0.2, shell.Section.GetThicknessAt(0, 0));
             Assert.Equal(10, back.listIKiris[0].GetElementLength());
             Element_SteelTruss t = back.listSteelTrussMakas[0];
             Assert.Equal(20, t.EndNode.Location.X - t.StartNode.Location.X);
