@@ -37,5 +37,20 @@ namespace AppResources
         public static bool IsDisabled(long id) { return Guard(id); }
         public static bool GetBoolean(long id) { return Guard(id); }
         public static bool GetBool(long id) { return Guard(id); }
+
+        /// <summary>The licence code's hash: MD5 (16 bytes; the fingerprint reads bytes 0 to 15).</summary>
+        public static byte[] HashBytes(byte[] data)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create()) { return md5.ComputeHash(data); }
+        }
+
+        /// <summary>
+        /// The licence code's cipher: AES (Rijndael with 128-bit blocks), which takes the 32-byte keys
+        /// and 16-byte IVs the callers pass; the callers set the mode and hand in key and IV.
+        /// </summary>
+        public static System.Security.Cryptography.SymmetricAlgorithm CreateCipher()
+        {
+            return new System.Security.Cryptography.RijndaelManaged();
+        }
     }
 }
