@@ -246,12 +246,14 @@ namespace Licensing
 
 		/// <summary>
 		/// Fills a resource format string: {0} is text for the current license context, {1} is the
-		/// assembly name, then a resource separator, then the caller's text.
+		/// assembly name, then a resource separator, then the caller's text. The assembly was
+		/// found through the original build's TypeDef token 33555220, which this build's type table
+		/// does not hold; any TypeDef of this module names the same assembly.
 		/// </summary>
 		internal static string FormatErrorMessage(string a)
 		{
 			string value = jWRvUAHcgV7(LicenseManager.CurrentContext);
-			return string.Format(AppResources.StringTable.zGovT11BYak(442898), value, Type.GetTypeFromHandle(MetadataHandleResolver.GetTypeHandle(33555220)).Assembly.GetName().Name + AppResources.StringTable.zGovT11BYak(442924) + a);
+			return string.Format(AppResources.StringTable.zGovT11BYak(442898), value, typeof(MetadataHandleResolver).Assembly.GetName().Name + AppResources.StringTable.zGovT11BYak(442924) + a);
 		}
 
 		/// <summary>
@@ -261,7 +263,7 @@ namespace Licensing
 		internal static string FormatWarningMessage(string a)
 		{
 			string value = jWRvUAHcgV7(LicenseManager.CurrentContext);
-			return string.Format(AppResources.StringTable.zGovT11BYak(442930), value, Type.GetTypeFromHandle(MetadataHandleResolver.GetTypeHandle(33555220)).Assembly.GetName().Name + AppResources.StringTable.zGovT11BYak(442924) + a);
+			return string.Format(AppResources.StringTable.zGovT11BYak(442930), value, typeof(MetadataHandleResolver).Assembly.GetName().Name + AppResources.StringTable.zGovT11BYak(442924) + a);
 		}
 
 		[DllImport("user32.dll", EntryPoint = "EnableWindow")]
