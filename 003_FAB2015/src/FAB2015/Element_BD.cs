@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FAB2018;
-using FAB2015.Properties;
 
 namespace FAB2015
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using FAB2018;
-using FAB2015.Properties;
 namespace FAB2015
 {
     /// <summary>
