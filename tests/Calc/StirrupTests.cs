@@ -64,13 +64,12 @@ namespace FAB2015.Tests.Calc
         {
             var beam = new CIKiris { hk = 1000, L = 12000, sideLength = 1000 };
             var element = new Element_IKiris { L = 12400 };
-            Type t = typeof(COlukKesmeHesabı).Assembly.GetType("BeamShearDesign.BeamStirrupDesigner");
-            object d = Activator.CreateInstance(t, "K1", 40.0, 300.0, 16.0, beam, element, 195400.0, 40.0);
-            var e = (Etriye)t.GetMethod("DesignStirrups").Invoke(d, new object[] { 150.0, 0.0 });
+            var d = new BeamShearDesign.BeamStirrupDesigner("K1", 40.0, 300.0, 16.0, beam, element, 195400.0, 40.0);
+            Etriye e = d.DesignStirrups(150.0, 0.0);
             Assert.Equal(150, e.Sk, 9);
             Assert.Equal(350, e.So, 9);
             Assert.Equal(100.53, e.Asw, 2);
-            Assert.Equal(1200, (double)t.GetMethod("ComputeEdgeDistance").Invoke(d, null), 9);
+            Assert.Equal(1200, d.ComputeEdgeDistance(), 9);
         }
     }
 }
