@@ -16,7 +16,6 @@ using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms;
 using System.Windows.Forms;
 using System.IO.Pipes;
-using Syncfusion.Windows.Forms.Tools.XPMenus;
 
 partial class PdfReportBuilder
 {

@@ -59,7 +59,8 @@ namespace BriefFiniteElementNet
     public abstract class StructurePart
     {
         public string Label;
-        public object Tag;
+        /// <summary>A free text the program attaches (the part a truss member is, a slab's section name, ...).</summary>
+        public string Tag;
     }
 
     [Serializable]

@@ -49,12 +49,10 @@ namespace BriefFiniteElementNet.Elements
     }
 
     /// <summary>
-    /// A three-node flat shell. The program reads and sets its modulus but never creates one;
-    /// shell stiffness is not part of this stand-in, so solving a model that holds one stops with
-    /// <see cref="NotSupportedException"/>.
+    /// A three-node flat shell (the triangular slabs); its stiffness is in TriangleShell.cs.
     /// </summary>
     [Serializable]
-    public class TriangleFlatShell : Element
+    public partial class TriangleFlatShell : Element
     {
         public double ElasticModulus, PoissonRatio, Thickness;
         public FlatShellBehaviours Behaviour = FlatShellBehaviours.FullThinShell;
@@ -62,8 +60,6 @@ namespace BriefFiniteElementNet.Elements
         public TriangleFlatShell() : base(3) { }
 
         protected TriangleFlatShell(SerializationInfo info, StreamingContext context) : base(info, context) { }
-
-        public override Matrix GetGlobalStifnessMatrix() => throw new NotSupportedException("Shell elements are not part of the BriefFiniteElementNet stand-in");
     }
 }
 

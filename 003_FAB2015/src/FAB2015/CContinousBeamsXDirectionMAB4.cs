@@ -7,8 +7,8 @@
  * same side, so the Ust variant should run first.
  */
 using BriefFiniteElementNet;
-using FAB2018.rigidconn;
-using FAB2018.rigidconn.MAB4;
+using ProjectAnalysis.rigidconn;
+using ProjectAnalysis.rigidconn.MAB4;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,9 +10,8 @@
 using BriefFiniteElementNet;
 using BriefFiniteElementNet.CrossSections;
 using CSparse.Ordering;
-using FAB2018.rigidconn;
+using ProjectAnalysis.rigidconn;
 using HelixToolkit.Wpf;
-using Syncfusion.Collections;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

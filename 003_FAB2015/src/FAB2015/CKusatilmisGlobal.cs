@@ -12,7 +12,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using BriefFiniteElementNet;
-using FAB2018;
+using ProjectAnalysis;
 
 namespace FAB2015
 {
@@ -66,8 +66,8 @@ namespace FAB2015
 
                             if (list.Count > 0)
                             {
-                                FAB2018.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new FAB2018.CKusatilmisKusatilmamisBirlesim(k.Label);
-                                FAB2018.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
+                                ProjectAnalysis.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new ProjectAnalysis.CKusatilmisKusatilmamisBirlesim(k.Label);
+                                ProjectAnalysis.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
                                 // The isKusatilmisBirlesim result chooses VeLimit: true uses
                                 // getKusatilmisLimitVeXY and false uses getKusatilMAmisLimitVeXY.
                                 // All four passes call the same two limit methods; only Ve and the
@@ -138,8 +138,8 @@ namespace FAB2015
 
                             if (list.Count > 0)
                             {
-                                FAB2018.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new FAB2018.CKusatilmisKusatilmamisBirlesim(k.Label);
-                                FAB2018.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
+                                ProjectAnalysis.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new ProjectAnalysis.CKusatilmisKusatilmamisBirlesim(k.Label);
+                                ProjectAnalysis.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
                                 cKusatilmisKusatilmamisResults.isKusatilmis = cKusatilmisKusatilmamisBirlesim.isKusatilmisBirlesim();
 
 
@@ -204,8 +204,8 @@ namespace FAB2015
 
                             if (list.Count > 0)
                             {
-                                FAB2018.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new FAB2018.CKusatilmisKusatilmamisBirlesim(k.Label);
-                                FAB2018.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
+                                ProjectAnalysis.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new ProjectAnalysis.CKusatilmisKusatilmamisBirlesim(k.Label);
+                                ProjectAnalysis.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
                                 cKusatilmisKusatilmamisResults.isKusatilmis = cKusatilmisKusatilmamisBirlesim.isKusatilmisBirlesim();
 
 
@@ -267,8 +267,8 @@ namespace FAB2015
 
                             if (list.Count > 0)
                             {
-                                FAB2018.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new FAB2018.CKusatilmisKusatilmamisBirlesim(k.Label);
-                                FAB2018.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
+                                ProjectAnalysis.CKusatilmisKusatilmamisBirlesim cKusatilmisKusatilmamisBirlesim = new ProjectAnalysis.CKusatilmisKusatilmamisBirlesim(k.Label);
+                                ProjectAnalysis.CKusatilmisKusatilmamisResults cKusatilmisKusatilmamisResults = new CKusatilmisKusatilmamisResults();
                                 cKusatilmisKusatilmamisResults.isKusatilmis = cKusatilmisKusatilmamisBirlesim.isKusatilmisBirlesim();
 
 

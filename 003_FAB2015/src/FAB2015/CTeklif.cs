@@ -1,12 +1,5 @@
-using FAB2018Entegre.Controls;
 using FAB2015;
-using FAB2015.SolverDocument;
-using FAB2016;
-using FAB2016.Others;
-using FAB2018Entegre;
-using IS_FADBM3.ViewModels;
 using Microsoft.Win32;
-using Syncfusion.Windows.Tools.Controls;
 using System;
 using System.Linq;
 using System.Windows;

@@ -1,15 +1,4 @@
 using FAB2015.sections;
-using FAB2015.Stock;
-using FAB2019_NEW;
-using FAB2019_NEW.database;
-using FAB2019_NEW.forces0;
-using FAB2019_NEW.forces1;
-using FAB2019_NEW.forces2;
-using FAB2019_NEW.forces3;
-using FAB2019_NEW.geometry.forces;
-using FAB2019_NEW.geometry.model0;
-using FAB2019_NEW.geometry.model1;
-using FAB2019_NEW.geometry.model2;
 using System.Collections.Generic;
 
 namespace FAB2015

@@ -1,7 +1,5 @@
-using FAB2015.temel;
 using ProjectAnalysis;
 using ProjectAnalysis.elements;
-using ProjectAnalysis.model;
 using System;
 using System.Windows.Controls;
 using System.Windows.Media.Media3D;

@@ -11,12 +11,9 @@ using System.Drawing;
 using System.Windows.Media;
 using ProjectAnalysis.elements;
 using System.Windows.Interop;
-using PdfReport;
 using System.Drawing.Drawing2D;
-using KESTLIBRARY.Class;
 using System.Web.Services;
 using System.ServiceModel;
-using CS;
 using MathNet.Numerics.LinearAlgebra.Factorization;
 using HelixToolkit.Wpf;
 

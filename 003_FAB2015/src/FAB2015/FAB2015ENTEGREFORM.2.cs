@@ -1,13 +1,6 @@
-using AutoUpdaterDotNET;
 using ProjectAnalysis;
-using ProjectAnalysis.Columns;
-using ProjectAnalysis.connections;
 using ProjectAnalysis.elements;
-using ProjectAnalysis.joints;
 using ProjectAnalysis.mesh;
-using ProjectAnalysis.Properties;
-using ProjectAnalysis.reportHelper;
-using ProjectAnalysis.recep;
 using ProjectAnalysis.sections;
 using Syncfusion.Windows.Forms.Tools;
 using System;
@@ -18,9 +11,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Media3D;
 using SD = System.Drawing;
-using HES = ProjectAnalysis.HESAP;
 using HelixToolkit.Wpf;
-using ProjectAnalysis.khesap;
 
 namespace FAB2015
 {

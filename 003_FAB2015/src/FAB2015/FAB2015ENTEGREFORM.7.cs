@@ -40,7 +40,7 @@ namespace FAB2015
                     ProjectGlobal.dtindex = 0;
                     animationTimer.Stop();
                     MainTabControl.Visible = false;
-                    Invoke(new System.Windows.Forms.MethodInvoker(GctNq6lACms));
+                    Invoke(new System.Windows.Forms.MethodInvoker(UpdateUi));
                 }
                 else
                 {
@@ -88,7 +88,7 @@ namespace FAB2015
             ProjectGlobal.dtindex = 0;
             animationTimer.Stop();
             MainTabControl.Visible = false;
-            Invoke(new System.Windows.Forms.MethodInvoker(A48NqEKGOQI));
+            Invoke(new System.Windows.Forms.MethodInvoker(UpdateUi));
         }
         private void OnPanelNameLinkClicked(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
@@ -126,7 +126,7 @@ namespace FAB2015
 
         private void OnOfferFormClick(object a, System.EventArgs b)
         {
-            FAB2018.mab2.CMab2FormTeklif cMab2FormTeklif = new FAB2018.mab2.CMab2FormTeklif();
+            CTeklif cMab2FormTeklif = new CTeklif();
             cMab2FormTeklif.ShowDialog();
         }
 
@@ -187,7 +187,7 @@ namespace FAB2015
 
         private void OnRigidBeamDesignClick(object a, System.EventArgs b)
         {
-            System.Windows.Forms.Form frmDesignDikdortgenKiris = new FAB2018.design.bagimsiz.DesignBagimsizDikdortgenKirisRijit();
+            System.Windows.Forms.Form frmDesignDikdortgenKiris = new ProjectAnalysis.design.bagimsiz.DesignBagimsizDikdortgenKirisRijit();
             frmDesignDikdortgenKiris.ShowDialog();
         }
 
@@ -209,7 +209,7 @@ namespace FAB2015
 
         private void OnBasementClick(object a, System.EventArgs b)
         {
-            FAB2018.FormBodrum formBodrum = new FAB2018.FormBodrum();
+            ProjectAnalysis.FormBodrum formBodrum = new ProjectAnalysis.FormBodrum();
             formBodrum.frmMain = this;
             formBodrum.ShowDialog();
         }
@@ -669,7 +669,7 @@ namespace FAB2015
                                 ProjectGlobal.beamNameIndependentKiris++;
                             }
 
-                            FAB2018.steel.CISteelSection iSteelSection = null;
+                            ProjectAnalysis.steel.CISteelSection iSteelSection = null;
                             for (int dd = 0; dd < SteelSectionTables.SteelSectionCatalog.ISections.Count(); dd++)
                             {
                                 if (SteelSectionTables.SteelSectionCatalog.ISections[dd].name.Equals(comboBeamSection.Text)) iSteelSection = SteelSectionTables.SteelSectionCatalog.ISections[dd];
@@ -713,7 +713,7 @@ namespace FAB2015
 
         private void OnColumnPerformanceClick(object a, System.EventArgs b)
         {
-            FAB2018.performance.kolon.CKolonLineerPerformansResults frm = new FAB2018.performance.kolon.CKolonLineerPerformansResults();
+            ProjectAnalysis.performance.kolon.CKolonLineerPerformansResults frm = new ProjectAnalysis.performance.kolon.CKolonLineerPerformansResults();
             frm.ShowDialog();
         }
 
@@ -797,7 +797,7 @@ namespace FAB2015
         private void OnNonlinearClick(object a, System.EventArgs b)
         {
 
-            FAB2018.posttension.forms.FormNonlinear frmNonlienar = new FAB2018.posttension.forms.FormNonlinear();
+            ProjectAnalysis.posttension.forms.FormNonlinear frmNonlienar = new ProjectAnalysis.posttension.forms.FormNonlinear();
             frmNonlienar.frmMain = this;
             frmNonlienar.Show();
         }

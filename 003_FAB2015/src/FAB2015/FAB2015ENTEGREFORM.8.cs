@@ -3,9 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Drawing;
 using ProjectAnalysis.aitmesnetler;
 using ProjectAnalysis.moduller;
 using ProjectAnalysis;
@@ -123,7 +121,7 @@ namespace FAB2015
         /// <summary>
         /// Only the displayed text is cleared. The item lists stay as they are.
         /// </summary>
-        private void ClearLoadCombos()
+        private void clearCombos()
         {
             #region otonom body
             loadCombo2.Text = "";
@@ -135,7 +133,7 @@ namespace FAB2015
         /// Both combo boxes get the same names. They come in Hashtable enumeration order, which is
         /// not sorted and not insertion order. The list is rebuilt only when results exist.
         /// </summary>
-        private void FillLoadCombos()
+        private void refreshLoadCombos()
         {
             #region otonom body
             if (ProjectGlobal.results != null)

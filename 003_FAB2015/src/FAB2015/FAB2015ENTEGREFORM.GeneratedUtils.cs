@@ -124,7 +124,7 @@ namespace FAB2015
             MainTabControl.Visible = false;
 
             // The redraw is run through Invoke, so it executes on the thread that owns the form.
-            Invoke(new MethodInvoker(silNqC7UvCi));
+            Invoke(new MethodInvoker(UpdateUi));
         }
 
         private void ExportAxes(object a, System.EventArgs b)
@@ -134,7 +134,7 @@ namespace FAB2015
 
         private void ShowLinearInfoForm(object a, System.EventArgs b)
         {
-            FAB2018.posttension.forms.FormLineerBilgi formLineerBilgi = new FAB2018.posttension.forms.FormLineerBilgi();
+            ProjectAnalysis.posttension.forms.FormLineerBilgi formLineerBilgi = new ProjectAnalysis.posttension.forms.FormLineerBilgi();
             formLineerBilgi.frmMain = this;
             formLineerBilgi.ShowDialog();
         }
@@ -146,7 +146,7 @@ namespace FAB2015
 
         private void ShowColumnPerformanceResults(object a, System.EventArgs b)
         {
-            FAB2018.performance.kolon.CKolonLineerPerformansResults CKolonLineerPerformansResults = new FAB2018.performance.kolon.CKolonLineerPerformansResults();
+            ProjectAnalysis.performance.kolon.CKolonLineerPerformansResults CKolonLineerPerformansResults = new ProjectAnalysis.performance.kolon.CKolonLineerPerformansResults();
             CKolonLineerPerformansResults.ShowDialog();
         }
 
@@ -181,7 +181,7 @@ namespace FAB2015
 
         private void ShowDilatationReactions(object a, EventArgs b)
         {
-            FAB2018.dilatasyon.FormDilatasyonReaksiyonlar formDilatasyonReaksiyonlar = new FAB2018.dilatasyon.FormDilatasyonReaksiyonlar();
+            ProjectAnalysis.dilatasyon.FormDilatasyonReaksiyonlar formDilatasyonReaksiyonlar = new ProjectAnalysis.dilatasyon.FormDilatasyonReaksiyonlar();
             formDilatasyonReaksiyonlar.ShowDialog();
         }
 
@@ -244,7 +244,7 @@ namespace FAB2015
 
         private void ShowConcreteClassForm(object a, System.EventArgs b)
         {
-            FAB2018.performance.lineerperformans.FormBetonSinifi f = new FAB2018.performance.lineerperformans.FormBetonSinifi();
+            ProjectAnalysis.performance.lineerperformans.FormBetonSinifi f = new ProjectAnalysis.performance.lineerperformans.FormBetonSinifi();
             f.ShowDialog();
         }
 
@@ -278,7 +278,7 @@ namespace FAB2015
 
         private void ShowFormUtils(object a, System.EventArgs b)
         {
-            FAB2018.design.FormUtils formUtils = new FAB2018.design.FormUtils();
+            ProjectAnalysis.design.FormUtils formUtils = new ProjectAnalysis.design.FormUtils();
             formUtils.ShowDialog();
         }
 
@@ -396,9 +396,9 @@ namespace FAB2015
         {
             // Index 0 sets the knowledge-level factor to 1. Any other selection sets it to 0.75.
             if (go6N1IupsW5.SelectedIndex == 0)
-                FAB2018.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı = 1;
+                ProjectAnalysis.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı = 1;
             else
-                FAB2018.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı = 0.75;
+                ProjectAnalysis.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı = 0.75;
         }
 
         private void HandleReservedEvent27(object a, System.EventArgs b)
@@ -415,7 +415,7 @@ namespace FAB2015
 
         private void ShowConcreteDesignPanel(object a, System.EventArgs b)
         {
-            FAB2018.design.DesignConcretePanel DesignConcretePanel = new FAB2018.design.DesignConcretePanel();
+            ProjectAnalysis.design.DesignConcretePanel DesignConcretePanel = new ProjectAnalysis.design.DesignConcretePanel();
             DesignConcretePanel.ShowDialog();
         }
 
@@ -457,7 +457,7 @@ namespace FAB2015
 
         private void ShowUserForm(object a, EventArgs b)
         {
-            FAB2018.users.FormsUser formsUser = new FAB2018.users.FormsUser();
+            ProjectAnalysis.users.FormsUser formsUser = new ProjectAnalysis.users.FormsUser();
             formsUser.ShowDialog();
         }
 
@@ -490,7 +490,7 @@ namespace FAB2015
 
         private void ShowMergeReports(object a, EventArgs b)
         {
-            FAB2018.report.MergeRaporlar mergeRaporlar = new FAB2018.report.MergeRaporlar();
+            ProjectAnalysis.report.MergeRaporlar mergeRaporlar = new ProjectAnalysis.report.MergeRaporlar();
             mergeRaporlar.ShowDialog();
         }
 
@@ -512,7 +512,7 @@ namespace FAB2015
                 // current tree walk are applied.
                 ProjectGlobal._valueList.Clear();
                 System.Windows.Forms.TreeNodeCollection rootNode = structureTree.Nodes;
-                xkQNynlYyQ7(rootNode);
+                CollectCheckedNodeTexts(rootNode);
                 foreach (string s in ProjectGlobal._valueList)
                 {
                     // Entries whose name contains the marker text are not columns and are skipped.
@@ -536,13 +536,13 @@ namespace FAB2015
 
         private void ShowSteelIBeamDesign(object a, EventArgs b)
         {
-            FAB2018.design.DesignSteelIBeam DesignSteelIBeam = new FAB2018.design.DesignSteelIBeam();
+            ProjectAnalysis.design.DesignSteelIBeam DesignSteelIBeam = new ProjectAnalysis.design.DesignSteelIBeam();
             DesignSteelIBeam.ShowDialog();
         }
 
         private void ShowLinearConcreteClassForm(object a, EventArgs b)
         {
-            FAB2018.performance.lineerperformans.FormBetonSinifi f = new FAB2018.performance.lineerperformans.FormBetonSinifi();
+            ProjectAnalysis.performance.lineerperformans.FormBetonSinifi f = new ProjectAnalysis.performance.lineerperformans.FormBetonSinifi();
             f.ShowDialog();
         }
 
@@ -573,21 +573,21 @@ namespace FAB2015
 
                     // If no section label matches the selected text, trussSection stays null and
                     // is passed on as null. When several labels match, the last match wins.
-                    FAB2018.sections.CTrussMakasSectionTersV trussSection = null;
-                    foreach (FAB2018.sections.CTrussMakasSectionTersV section in ProjectGlobal.projeAyarları.listTrussMakasSectionTersV)
+                    ProjectAnalysis.sections.CTrussMakasSectionTersV trussSection = null;
+                    foreach (ProjectAnalysis.sections.CTrussMakasSectionTersV section in ProjectGlobal.projeAyarları.listTrussMakasSectionTersV)
                     {
                         if (trussSectionComboBox.Text.Equals(section.Label))
                             trussSection = section;
                     }
 
-                    FAB2018.steel.CBoxSteelSection boxSection = null;
-                    foreach (FAB2018.steel.CBoxSteelSection section in SteelSectionTables.SteelSectionCatalog.BoxSections)
+                    ProjectAnalysis.steel.CBoxSteelSection boxSection = null;
+                    foreach (ProjectAnalysis.steel.CBoxSteelSection section in SteelSectionTables.SteelSectionCatalog.BoxSections)
                     {
                         if (boxSectionComboBox.Text.Equals(section.name))
                             boxSection = section;
                     }
 
-                    List<FAB2018.elements.Element_SteelTrussTersV> trusses = new List<FAB2018.elements.Element_SteelTrussTersV>();
+                    List<ProjectAnalysis.elements.Element_SteelTrussTersV> trusses = new List<ProjectAnalysis.elements.Element_SteelTrussTersV>();
                     // One inverted-V truss is placed on each Y grid line from start to finish,
                     // inclusive. Each truss spans the full X range at level z_.
                     for (int j = startindexY; j <= finishindexY; j++)
@@ -595,7 +595,7 @@ namespace FAB2015
                         double rowY = findOfAralıkY(j);
                         double startX = findOfAralıkX(startindexX);
                         double finishX = findOfAralıkX(finishindexX);
-                        FAB2018.elements.Element_SteelTrussTersV truss = addMakasCelikTersV(startX, rowY, z_, finishX, rowY, z_, trussSection);
+                        ProjectAnalysis.elements.Element_SteelTrussTersV truss = addMakasCelikTersV(startX, rowY, z_, finishX, rowY, z_, trussSection);
                         // Every pass writes the box section under the same single key, so the
                         // table keeps one entry no matter how many trusses are placed.
                         ProjectGlobal.hashElementSections[AppResources.StringTable.zGovT11BYak(147090)] = boxSection;
@@ -634,7 +634,7 @@ namespace FAB2015
 
         private void ShowSteelTrussSectionForm(object a, EventArgs b)
         {
-            FAB2018.kesitler.KesitSteelTrussTersV KesitSteelTrussTersV = new FAB2018.kesitler.KesitSteelTrussTersV();
+            ProjectAnalysis.kesitler.KesitSteelTrussTersV KesitSteelTrussTersV = new ProjectAnalysis.kesitler.KesitSteelTrussTersV();
             KesitSteelTrussTersV.frmMain = this;
             KesitSteelTrussTersV.ShowDialog();
             // The geometry is saved after the dialog closes, so any section edits made in it are
@@ -648,14 +648,14 @@ namespace FAB2015
 
         private void ShowTrussDesignForm(object a, System.EventArgs b)
         {
-            FAB2018.design.DesignTrussTersV DesignTrussTersV = new FAB2018.design.DesignTrussTersV();
+            ProjectAnalysis.design.DesignTrussTersV DesignTrussTersV = new ProjectAnalysis.design.DesignTrussTersV();
             DesignTrussTersV.ShowDialog();
             UpdateUi();
         }
 
         private void ShowSteelBeamDesignForm(object a, EventArgs b)
         {
-            FAB2018.design.DesignSteelIBeam DesignSteelIBeam = new FAB2018.design.DesignSteelIBeam();
+            ProjectAnalysis.design.DesignSteelIBeam DesignSteelIBeam = new ProjectAnalysis.design.DesignSteelIBeam();
             DesignSteelIBeam.ShowDialog();
         }
 
@@ -667,7 +667,7 @@ namespace FAB2015
         {
             if (AppResources.StringTable.T0JvTHAdiZy(8972))
             {
-                FAB2018.steel.CISteelSection item = null;
+                ProjectAnalysis.steel.CISteelSection item = null;
                 // The last catalog entry whose name matches wins. If none matches, item stays null
                 // and the loop below dereferences it for the first element that matches.
                 for (int i = 0; i < SteelSectionTables.SteelSectionCatalog.ISections.Count(); i++)

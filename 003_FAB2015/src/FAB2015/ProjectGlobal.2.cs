@@ -26,22 +26,8 @@ namespace FAB2015
             EUROCODE
         }
 
-        /// <summary>Nodes of the model being built, one per location; the model takes its nodes from here.</summary>
-        public static List<Node> listNode = new List<Node>();
-        /// <summary>Label of the next node that <see cref="addNodeXYZ2"/> makes.</summary>
-        public static int nodeNumber = 0;
-        /// <summary>Label of the next shell element a mesh generator makes.</summary>
-        public static int eName = 0;
 
-        /// <summary>The roof trusses and supported beams of the project, each modelled by the elements carrying its label.</summary>
-        public static List<CMeshedMakas> listMakas = new List<CMeshedMakas>();
-        public static List<CMeshedIKiris> listIKiris = new List<CMeshedIKiris>();
-        public static List<CMeshedDikdortgenKiris> listDikdortgentKiris = new List<CMeshedDikdortgenKiris>();
-        public static List<CMeshedKopruKiris> listKopruKiris = new List<CMeshedKopruKiris>();
 
-        /// <summary>Earthquake combinations in X and in Y that the drift checks and the dowel sizing read.</summary>
-        public static LoadCombination combEX1;
-        public static LoadCombination combEY1;
 
         /// <summary>The supported rectangular beam with this label; null when none.</summary>
         public static CMeshedDikdortgenKiris getCMeshedDKiris(string label)

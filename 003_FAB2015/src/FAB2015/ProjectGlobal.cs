@@ -6,8 +6,8 @@ using BriefFiniteElementNet;
 namespace FAB2015
 {
     /// <summary>
-    /// The project's shared state. Types and defaults follow ProjectGlobalTTPLAKKonsol, its twin
-    /// for the TT console; a project file fills the values on load.
+    /// The project's shared state, one for the main window and the TT console (its declarations
+    /// stand in ProjectGlobalTTPLAKKonsol.cs); a project file fills the values on load.
     /// </summary>
     public static partial class ProjectGlobal
     {
@@ -20,46 +20,7 @@ namespace FAB2015
         {
         }
 
-        //------------------------------Grid-----------------------------
-        /// <summary>Axis spacings in X, Y and storey heights in Z (m), in grid order.</summary>
-        public static List<double> listDX = new List<double>();
-        public static List<double> listDY = new List<double>();
-        public static List<double> listDZ = new List<double>();
-        /// <summary>The slab bays of the project.</summary>
-        public static List<Cls_Floor> listFloor = new List<Cls_Floor>();
-
-        //------------------------------Catalogue and take-off-----------------------------
-        /// <summary>Section catalogues of the project settings; built empty when the class is first used.</summary>
-        public static Class_Ayarlar projeAyarları = new Class_Ayarlar();
-        /// <summary>Quantity take-off records per element name.</summary>
-        public static Cls_Metraj projeMetraj = new Cls_Metraj();
-        /// <summary>Catalogue section of each element, keyed by the element's label.</summary>
-        public static Hashtable hashElementSections = new Hashtable();
-
         //------------------------------Materials-----------------------------
-        /// <summary>Concrete classes as fck (MPa) per member family; a project file sets them.</summary>
-        public static double CToppingSınıfı;
-        public static double CTemelSınıfı;
-        public static double CÖGMakasSınıfı;
-        public static double CBTMakasSınıfı;
-        public static double CÖGAşıkSınıfı;
-        public static double CBTAşıkSınıfı;
-        public static double CÖGTTPlakSınıfı;
-        public static double CBTTTPlakSınıfı;
-        public static double CKirişSınıfı;
-        public static double COGKirişSınıfı;
-        public static double COlukSınıfı;
-        public static double COGOlukSınıfı;
-        public static double CBTSundurmaSınıfı;
-        public static double COGSundurmaSınıfı;
-        public static double CKolonSınıfı;
-        /// <summary>
-        /// Design strength factor for precast members. It scales the characteristic value, for
-        /// example 30 × 0.556 = 16.68.
-        /// </summary>
-        public static double fcdKatsayı = 0.556;
-        /// <summary>Topping thickness over the slabs, in cm (callers take topping * 10 for mm).</summary>
-        public static double topping;
         /// <summary>Gravitational acceleration, m/s² (W / gAcc is the mass the callers take).</summary>
         public static double gAcc = 9.81;
 
@@ -82,25 +43,9 @@ namespace FAB2015
         }
 
         //------------------------------Connections-----------------------------
-        /// <summary>How beams join the columns: pinned, or rigid by the MAB1/MAB2/MAB3 details, at the
-        /// intermediate floors only or at the floors and the roof.</summary>
-        public static bool isArakatMafsallıConnection;
-        public static bool isArakatRigidConnectionMAB1;
-        public static bool isArakatRigidConnectionMAB3;
-        public static bool isCompleteArakatVeCatiRigidConnectionMAB1;
         public static bool isCompleteArakatVeCatiRigidConnectionMAB2;
-        public static bool isCompleteArakatVeCatiRigidConnectionMAB3;
-        public static bool isCompleteRigidConnectionMAB1;
-        public static bool isCompleteRigidConnectionMAB3;
-        public static bool isCompleteMafsalConnection;
-        public static bool isKirisConnection;
-        /// <summary>Footings stand on their own, with no tie beams between them.</summary>
-        public static bool isBagımsızTemel;
 
         //------------------------------Model-----------------------------
-        /// <summary>The analysis model of the project, labels as the model builder gives them.</summary>
-        public static Model model;
-
         static bool isAt(Node n, double x, double y, double z)
         {
             return Trc(n.Location.X, 3) == Trc(x, 3) && Trc(n.Location.Y, 3) == Trc(y, 3) && Trc(n.Location.Z, 3) == Trc(z, 3);

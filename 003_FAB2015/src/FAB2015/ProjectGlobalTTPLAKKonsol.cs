@@ -24,7 +24,7 @@ using BriefFiniteElementNet.Yielding;
 
 namespace FAB2015
 {
-    public static partial class ProjectGlobalTTPLAKKonsol
+    public static partial class ProjectGlobal
     {
         /// <summary>
         /// Non-generic Hashtable. Keys and values are stored as object, so readers must cast and
@@ -288,7 +288,6 @@ namespace FAB2015
 		public static List<Element_MatFoundation> listMatTemel = new List<Element_MatFoundation>();
 		
 		public static double unitWeightOfConcrete;
-		public static double gAcc;
 		public static double dosemeDL;
 		public static SplashForm frm;
 		public static double n;
@@ -690,7 +689,6 @@ namespace FAB2015
         public static string programNameVersion = "FAB 2023 15.08.2023";
 		public static bool use09GTemel;
 		public static bool useNegativeTemelCheck;
-		public static string fabFilename;
 		/// <summary>
 		/// The first settings object is built when the class is first used. The second stays null
 		/// until it is assigned.

@@ -1,4 +1,5 @@
-using FAB2018.elements;
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
+using ProjectAnalysis.elements;
 using HelixToolkit.Wpf;
 using Syncfusion.Windows.Forms.Tools;
 using System;

@@ -1,3 +1,4 @@
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 using System.Linq;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;

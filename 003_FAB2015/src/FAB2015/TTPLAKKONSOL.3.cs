@@ -1,3 +1,4 @@
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 /*
  * Runs one complete analysis and design pass over the shared static state in
  * ProjectGlobalTTPLAKKonsol, in a fixed order. Nearly every call reads or writes fields on that

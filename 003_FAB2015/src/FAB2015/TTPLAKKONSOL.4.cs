@@ -1,3 +1,4 @@
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 using BriefFiniteElementNet;
 using Syncfusion.Windows.Forms.Tools;
 using System;

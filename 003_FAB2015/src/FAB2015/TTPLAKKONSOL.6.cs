@@ -1,3 +1,4 @@
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 using System;
 using System.Drawing;
 using System.Linq;

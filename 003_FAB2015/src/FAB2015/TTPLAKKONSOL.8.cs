@@ -1,3 +1,4 @@
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 /*
  * Turns mouse events on the 3D view into model edits and hover feedback.
  * PointHoverHandler.OnMouseLeftButtonDown reads the mode flags in ProjectGlobalTTPLAKKonsol to

@@ -1,18 +1,19 @@
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 using BriefFiniteElementNet;
 using BriefFiniteElementNet.Elements;
 using FAB2009;
 using FAB2015;
 using FAB2015.elements;
-using FAB2018;
-using FAB2018.catidiyafram;
-using FAB2018.elements;
-using FAB2018.helper;
-using FAB2018.main;
-using FAB2018.materials;
-using FAB2018.mesh;
-using FAB2018.performance;
-using FAB2018.performance.nonlineerperformans;
-using FAB2018.rebar;
+using ProjectAnalysis;
+using ProjectAnalysis.catidiyafram;
+using ProjectAnalysis.elements;
+using ProjectAnalysis.helper;
+using ProjectAnalysis.main;
+using ProjectAnalysis.materials;
+using ProjectAnalysis.mesh;
+using ProjectAnalysis.performance;
+using ProjectAnalysis.performance.nonlineerperformans;
+using ProjectAnalysis.rebar;
 using MathNet.Numerics.LinearAlgebra.Double;
 using System;
 using System.Collections;
@@ -64,7 +65,7 @@ namespace FAB2015
                         Binder = new FemNetSerializationBinderFAB()
                     };
 
-                    FAB2018.main.MyDataTTPKONSOL myData = (FAB2018.main.MyDataTTPKONSOL)binaryFormatter.Deserialize(stream);
+                    ProjectAnalysis.main.MyDataTTPKONSOL myData = (ProjectAnalysis.main.MyDataTTPKONSOL)binaryFormatter.Deserialize(stream);
                     if (myData.hashJointRestraints == null)
                     {
                         myData.hashJointRestraints = new Hashtable();

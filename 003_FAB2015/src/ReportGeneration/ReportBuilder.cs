@@ -27,7 +27,6 @@ using netDxf.Tables;
 using netDxf.Units;
 using QuadrilaturalFlatShell;
 using QuadrilaturalFlatShell.BasicGeometry;
-using Syncfusion.Windows.Tools.Controls;
 using System.Web;
 using System.Linq;
 using FAB2015.Properties;

@@ -1,4 +1,5 @@
-namespace VELBEBEX
+using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
+namespace FAB2015
 {
 	#region Using directives
 
@@ -14,15 +15,15 @@ namespace VELBEBEX
 	using System.Windows.Controls;
 	using System.Windows.Forms;
 	using System.Windows.Media;
-	using ALTAVO.araclar;
+	using ProjectAnalysis.araclar;
 	using buckling;
 	using design;
-	using ALTAVO.diyagramlar;
-    using ALTAVO.responsespectrum;
+	using ProjectAnalysis.diyagramlar;
+    using ProjectAnalysis.responsespectrum;
     using System.Diagnostics;
     using System.IO;
     using HelixToolkit.Wpf;
-    using ALTAVO;
+    using ProjectAnalysis;
 
     #endregion
 
@@ -271,13 +272,13 @@ namespace VELBEBEX
 
 		private void ShowQuadFoundationDiagramX(object sender, EventArgs e)
 		{
-			ALTAVO.design.CQuadTemelsDiagramX diagram = new ALTAVO.design.CQuadTemelsDiagramX();
+			ProjectAnalysis.design.CQuadTemelsDiagramX diagram = new ProjectAnalysis.design.CQuadTemelsDiagramX();
 			diagram.ShowDialog();
 		}
 
 		private void ShowQuadFoundationDiagramY(object sender, EventArgs e)
 		{
-			ALTAVO.design.CQuadTemelsDiagramY diagram = new ALTAVO.design.CQuadTemelsDiagramY();
+			ProjectAnalysis.design.CQuadTemelsDiagramY diagram = new ProjectAnalysis.design.CQuadTemelsDiagramY();
 			diagram.ShowDialog();
 		}
 
@@ -441,13 +442,13 @@ namespace VELBEBEX
 
 		private void ShowWallFootingTrussDesign(object sender, EventArgs e)
 		{
-			Form DesignDuvarAltıTemelMakas = new ALTAVO.design.DesignDuvarAltıTemelMakas();
+			Form DesignDuvarAltıTemelMakas = new ProjectAnalysis.design.DesignDuvarAltıTemelMakas();
 			DesignDuvarAltıTemelMakas.ShowDialog();
 		}
 
 		private void ShowWallFootingGrooveDesign(object sender, EventArgs e)
 		{
-			Form DesignDuvarAltıTemelOluk = new ALTAVO.design.DesignDuvarAltıTemelOluk();
+			Form DesignDuvarAltıTemelOluk = new ProjectAnalysis.design.DesignDuvarAltıTemelOluk();
 			DesignDuvarAltıTemelOluk.ShowDialog();
 		}
 
@@ -464,7 +465,7 @@ namespace VELBEBEX
 			}
 			else
 			{
-				Form tekilTekTemel = new ALTAVO.design.DesignTekilTemelWinkler();
+				Form tekilTekTemel = new ProjectAnalysis.design.DesignTekilTemelWinkler();
 				tekilTekTemel.ShowDialog();
 				Cursor.Current = Cursors.Default;
 			}
@@ -472,25 +473,25 @@ namespace VELBEBEX
 
 		private void ShowBagBeamDesign(object sender, EventArgs e)
 		{
-			Form form = new ALTAVO.design.DesignBagKirisi();
+			Form form = new ProjectAnalysis.design.DesignBagKirisi();
 			form.ShowDialog();
 		}
 
 		private void ShowStripFootingX(object sender, EventArgs e)
 		{
-			ALTAVO.design.DesignSeritXForm form = new ALTAVO.design.DesignSeritXForm();
+			ProjectAnalysis.design.DesignSeritXForm form = new ProjectAnalysis.design.DesignSeritXForm();
 			form.ShowDialog();
 		}
 
 		private void ShowStripFootingY(object sender, EventArgs e)
 		{
-			ALTAVO.design.DesignSeritYForm form = new ALTAVO.design.DesignSeritYForm();
+			ProjectAnalysis.design.DesignSeritYForm form = new ProjectAnalysis.design.DesignSeritYForm();
 			form.ShowDialog();
 		}
 
 		private void ShowMatFoundationDesign(object sender, EventArgs e) // Design MatFoundation
 		{
-			ALTAVO.design.DesignMatFoundation DesignMatFoundation_ = new ALTAVO.design.DesignMatFoundation();
+			ProjectAnalysis.design.DesignMatFoundation DesignMatFoundation_ = new ProjectAnalysis.design.DesignMatFoundation();
 			DesignMatFoundation_.ShowDialog();
 		}
 

@@ -5,13 +5,13 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-using ZALVOZO2018.elements;
+using ProjectAnalysis.elements;
 using HelixToolkit.Wpf;
 using Syncfusion.Windows.Forms.Tools;
 
-namespace VELBEBEX
+namespace FAB2015
 {
-	public partial class VELBEBEXENTEGREFORM : RibbonForm
+	public partial class FAB2015ENTEGREFORM : RibbonForm
 	{
 		private sealed partial class SeritTemelYHoverHandlers
 		{

@@ -5,15 +5,15 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using HelixToolkit.Wpf;
 using BriefFiniteElementNet;
-using VELBEBEX.design;
-using ALTAVO.elements;
+using FAB2015.design;
+using ProjectAnalysis.elements;
 
-namespace VELBEBEX
+namespace FAB2015
 {
 
     #region VELBEBEXENTEGREFORM
 
-    public partial class VELBEBEXENTEGREFORM : RibbonForm
+    public partial class FAB2015ENTEGREFORM : RibbonForm
     {
         #region Local Functions
 
@@ -285,19 +285,19 @@ namespace VELBEBEX
         }
         private void OnOpenQuadStripDiagramX (object sender, EventArgs e)
         {
-            ALTAVO.design.CQuadTemelsDiagramX frm = new ALTAVO.design.CQuadTemelsDiagramX();
+            ProjectAnalysis.design.CQuadTemelsDiagramX frm = new ProjectAnalysis.design.CQuadTemelsDiagramX();
             frm.ShowDialog();
         }
 
         private void OnOpenQuadStripDiagramXAlt(object sender, EventArgs e)
         {
-            ALTAVO.design.CQuadTemelsDiagramX frm = new ALTAVO.design.CQuadTemelsDiagramX();
+            ProjectAnalysis.design.CQuadTemelsDiagramX frm = new ProjectAnalysis.design.CQuadTemelsDiagramX();
             frm.ShowDialog();
         }
 
         private void OnOpenQuadStripDiagramY(object sender, EventArgs e)
         {
-            ALTAVO.design.CQuadTemelsDiagramY frm = new ALTAVO.design.CQuadTemelsDiagramY();
+            ProjectAnalysis.design.CQuadTemelsDiagramY frm = new ProjectAnalysis.design.CQuadTemelsDiagramY();
             frm.ShowDialog();
         }
 
@@ -311,7 +311,7 @@ namespace VELBEBEX
 
         private void OnOpenQuadMatDiagram(object sender, EventArgs e)
         {
-            ALTAVO.diyagramlar.CQuadMatDiyagram frm = new ALTAVO.diyagramlar.CQuadMatDiyagram();
+            ProjectAnalysis.diyagramlar.CQuadMatDiyagram frm = new ProjectAnalysis.diyagramlar.CQuadMatDiyagram();
             frm.ShowDialog();
         }
 
@@ -454,13 +454,13 @@ namespace VELBEBEX
 
         private void OnOpenWallMakasFoundation(object sender, EventArgs e)
         {
-            Form frm = new ALTAVO.design.DesignDuvarAltıTemelMakas();
+            Form frm = new ProjectAnalysis.design.DesignDuvarAltıTemelMakas();
             frm.ShowDialog();
         }
 
         private void OnOpenWallOlukFoundation(object sender, EventArgs e)
         {
-            Form frm = new ALTAVO.design.DesignDuvarAltıTemelOluk();
+            Form frm = new ProjectAnalysis.design.DesignDuvarAltıTemelOluk();
             frm.ShowDialog();
         }
 
@@ -473,13 +473,13 @@ namespace VELBEBEX
         }
         private void OnOpenBagKirisiDesign(object sender, EventArgs e)
         {
-            Form frm = new ALTAVO.design.DesignBagKirisi();
+            Form frm = new ProjectAnalysis.design.DesignBagKirisi();
             frm.ShowDialog();
         }
 
         private void OnOpenStripXDesign(object sender, EventArgs e)
         {
-            ALTAVO.design.DesignSeritXForm frm = new ALTAVO.design.DesignSeritXForm();
+            ProjectAnalysis.design.DesignSeritXForm frm = new ProjectAnalysis.design.DesignSeritXForm();
             frm.ShowDialog();
         }
         private void OnReservedEvent21(object sender, EventArgs e)
@@ -489,7 +489,7 @@ namespace VELBEBEX
         private void OnOpenMatFoundationDesign(object sender, EventArgs e)
         {
             {
-                ALTAVO.design.DesignMatFoundation frm = new ALTAVO.design.DesignMatFoundation();
+                ProjectAnalysis.design.DesignMatFoundation frm = new ProjectAnalysis.design.DesignMatFoundation();
                 frm.ShowDialog();
             }
         }
@@ -505,13 +505,13 @@ namespace VELBEBEX
         }
         private void OnOpenHorizontalElasticSpectrum(object sender, EventArgs e)
         {
-            VELBEBEX.responsespectrum.YatayElasticİvmeSpektrum frm
-                = new VELBEBEX.responsespectrum.YatayElasticİvmeSpektrum();
+            FAB2015.responsespectrum.YatayElasticİvmeSpektrum frm
+                = new FAB2015.responsespectrum.YatayElasticİvmeSpektrum();
             frm.ShowDialog();
         }
         private void OnOpenReducedHorizontalDesignAcc(object sender, EventArgs e)
         {
-            Form frm = new ALTAVO.responsespectrum.AzaltılmısYatayTasarımİvme();
+            Form frm = new ProjectAnalysis.responsespectrum.AzaltılmısYatayTasarımİvme();
             frm.ShowDialog();
 
         }
@@ -523,13 +523,13 @@ namespace VELBEBEX
         {
             if (ProjectGlobal.currentDesignCode == 0)
             {
-                Form frm = new ALTAVO.responsespectrum.DuseyElastikTasarımİvmeSpektrum();
+                Form frm = new ProjectAnalysis.responsespectrum.DuseyElastikTasarımİvmeSpektrum();
                 frm.ShowDialog();
 
             }
             else if (ProjectGlobal.currentDesignCode == 2)
             {
-                Form frm = new ALTAVO.responsespectrum.DuseyElastikTasarımİvmeSpektrumEUROCODE();
+                Form frm = new ProjectAnalysis.responsespectrum.DuseyElastikTasarımİvmeSpektrumEUROCODE();
                 frm.ShowDialog();
 
             }
@@ -606,12 +606,12 @@ namespace VELBEBEX
         }
         private void OnOpenDonatiCalculator(object sender, EventArgs e)
         {
-            Form frm = new ALTAVO.araclar.FormHesapDonatıMakinesi();
+            Form frm = new ProjectAnalysis.araclar.FormHesapDonatıMakinesi();
             frm.ShowDialog();
         }
         private void OnOpenIGuse(object sender, EventArgs e)
         {
-            Form frm = new VELBEBEX.independent.IGuse();
+            Form frm = new FAB2015.independent.IGuse();
             frm.ShowDialog();
         }
         private void OnReservedEvent28(object sender, EventArgs e)
@@ -768,7 +768,7 @@ namespace VELBEBEX
         }
         private void OnOpenSectionOluk2(object sender, EventArgs e)
         {
-            VELBEBEX.kesitler.KesitOluk2 frm = new VELBEBEX.kesitler.KesitOluk2();
+            FAB2015.kesitler.KesitOluk2 frm = new FAB2015.kesitler.KesitOluk2();
             frm.frmMain = this;
             frm.ShowDialog();
             string appData = ProjectGlobal.localApppDataPath;

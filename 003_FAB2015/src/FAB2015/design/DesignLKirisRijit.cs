@@ -172,7 +172,7 @@ namespace FAB2015.design
             // 
             // m_picBox
             // 
-            this.m_picBox.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("m_picBox.Image")));
+            this.m_picBox.Image = null; // no image resource ships; the selected beam's section is drawn here
             this.m_picBox.Location = new System.Drawing.Point(6, 6);
             this.m_picBox.Name = "m_picBox";
             this.m_picBox.Size = new System.Drawing.Size(454, 393);

@@ -35,7 +35,7 @@ namespace FAB2015.design
                 
                 string userLabel = ProjectGlobal.getUserLabel(elementSelector.Text);
                 sectionGrid.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text1  , userLabel , "" );
-                sectionGrid.Rows.Add(AppResources.StringTable.zGovT11BYak(128720) , AppResources.StringTable.zGovT11BYak(13408) + ProjectGlobal.CKirişSınıfı.ToString() + AppResources.StringTable.zGovT11BYak(15236) +  FAB2018.materials.CElemanSteelClasses.kirisBoyunaClass.label , "");
+                sectionGrid.Rows.Add(AppResources.StringTable.zGovT11BYak(128720) , AppResources.StringTable.zGovT11BYak(13408) + ProjectGlobal.CKirişSınıfı.ToString() + AppResources.StringTable.zGovT11BYak(15236) +  ProjectAnalysis.materials.CElemanSteelClasses.kirisBoyunaClass.label , "");
                 // The live load is divided by 1000 and rounded to two places, e.g. 3456 becomes
                 // 3.46.
                 sectionGrid.Rows.Add(AppResources.StringTable.zGovT11BYak(128820), Convert.ToString(Math.Round(ProjectGlobal.getKirisLiveLoad(el) / 1000, 2)), AppResources.StringTable.zGovT11BYak(128858));
@@ -113,7 +113,7 @@ namespace FAB2015.design
                         mab4Text.AppendText(kirişElementi.sbMAB4_J.ToString() as string);
                     }
                 }
-                else
+                else if (CContinousBeamsXDirectionTTPDoseme.list != null)
                 {
 
                     // Every continuous X-direction line is scanned for the selected label. Rows
@@ -157,7 +157,7 @@ namespace FAB2015.design
                                 if (ProjectGlobal.isArakatRigidConnectionMAB3 || ProjectGlobal.isCompleteRigidConnectionMAB3 || ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB3)
                                 {
                                     //plaka kalınlığı
-                                    sectionGrid.Rows.Add(AppResources.StringTable.zGovT11BYak(246002), FAB2018.materials.CElemanSteelClasses.plakaKalinligi.ToString(), AppResources.StringTable.zGovT11BYak(15282));
+                                    sectionGrid.Rows.Add(AppResources.StringTable.zGovT11BYak(246002), ProjectAnalysis.materials.CElemanSteelClasses.plakaKalinligi.ToString(), AppResources.StringTable.zGovT11BYak(15282));
                                     // Each end gets its own calculator, so the left end's results
                                     // cannot carry over into the right end's rows.
                                     CKaynakHesabi KH = new CKaynakHesabi();
@@ -165,8 +165,8 @@ namespace FAB2015.design
                                     // The left end uses only the left bottom bars, and the right
                                     // end below uses only the right bottom bars. Top bars do not
                                     // enter the weld calculation.
-                                    KH.donatıPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SolAlt, kirişElementi.numAs_SolAlt, true, true, FAB2018.materials.CElemanSteelClasses.plakaKalinligi);
-                                    KH.plakaPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SolAlt, kirişElementi.numAs_SolAlt, true, true, FAB2018.materials.CElemanSteelClasses.plakaKalinligi);
+                                    KH.donatıPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SolAlt, kirişElementi.numAs_SolAlt, true, true, ProjectAnalysis.materials.CElemanSteelClasses.plakaKalinligi);
+                                    KH.plakaPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SolAlt, kirişElementi.numAs_SolAlt, true, true, ProjectAnalysis.materials.CElemanSteelClasses.plakaKalinligi);
                                     // The results are read from fields that the two calls above
                                     // fill in, so these calls must come before the reads.
                                     double length = Math.Round(KH.finalKaynakLengthdonatıPlaka, 2);
@@ -182,8 +182,8 @@ namespace FAB2015.design
 
                                     // The same steps as the left end, using the right end's bottom
                                     // bar diameter and count.
-                                    KH2.donatıPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SagAlt, kirişElementi.numAs_SagAlt, true, true, FAB2018.materials.CElemanSteelClasses.plakaKalinligi);
-                                    KH2.plakaPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SagAlt, kirişElementi.numAs_SagAlt, true, true, FAB2018.materials.CElemanSteelClasses.plakaKalinligi);
+                                    KH2.donatıPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SagAlt, kirişElementi.numAs_SagAlt, true, true, ProjectAnalysis.materials.CElemanSteelClasses.plakaKalinligi);
+                                    KH2.plakaPlakaKaynakHesap(fps, el.Label, kirişElementi.diaAs_SagAlt, kirişElementi.numAs_SagAlt, true, true, ProjectAnalysis.materials.CElemanSteelClasses.plakaKalinligi);
                                     length = Math.Round(KH2.finalKaynakLengthdonatıPlaka, 2);
                                     flangeLength = Math.Round(KH2.finallkhesapPlakaPlaka, 2);
                                     sectionGrid.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text23, length.ToString(), AppResources.StringTable.zGovT11BYak(15282));

@@ -27,6 +27,16 @@ namespace ProjectAnalysis.elements
             StartNode = new Node(x, y, z);
             EndNode = new Node(x + L, y, z);
         }
+
+        /// <summary>
+        /// Builds the truss's chords, posts and diagonals into the analysis model on the shared
+        /// nodes (ProjectGlobal.addSteelTrussElements); the record itself stays where it is.
+        /// </summary>
+        public void addElementstoModel()
+        {
+            FAB2015.ProjectGlobal.addSteelTrussElements(Label, StartNode.Location.X, StartNode.Location.Y, StartNode.Location.Z, L, sideH, mahyaH,
+                sec.numberOfDikmeOnEachSideWithoutMahyaDikme, false, sec.secUst, sec.secAlt, sec.secDikme, sec.secCapraz, sec);
+        }
     }
 
     /// <summary>Roof lantern, saved with the project.</summary>

@@ -31,7 +31,7 @@ namespace App.Reporting.SteelQuantities
             double mTot = 0;
             // Modes are numbered from 1 in the dictionary's enumeration order, not by the value of
             // the key.
-            foreach (KeyValuePair<double, FAB2018.jaggedmatrix.MatrixJagged> kvp in ProjectGlobal.results.eigenDict)
+            foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> kvp in ProjectGlobal.results.eigenDict)
             {
                 double key = kvp.Key;
                 table.Rows.Add(new string[] { (i+1).ToString(), key.ToString() });
@@ -41,7 +41,7 @@ namespace App.Reporting.SteelQuantities
             mTot = 0;
             // MStari is read by position in this loop, so it must hold at least as many entries as
             // eigenDict has, or the indexer throws.
-            foreach (KeyValuePair<double, FAB2018.jaggedmatrix.MatrixJagged> kvp in ProjectGlobal.resultsX.eigenDict)
+            foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> kvp in ProjectGlobal.resultsX.eigenDict)
             {
                 double key = kvp.Key;
                 mTot += ProjectGlobal.resultsX.MStari[i];
@@ -63,7 +63,7 @@ namespace App.Reporting.SteelQuantities
             // the Y results.
             i= 0;
             mTot = 0;
-            foreach (KeyValuePair<double, FAB2018.jaggedmatrix.MatrixJagged> kvp in ProjectGlobal.resultsY.eigenDict)
+            foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> kvp in ProjectGlobal.resultsY.eigenDict)
             {
                 double key = kvp.Key;
                 mTot += ProjectGlobal.resultsY.MStari[i];
@@ -238,11 +238,11 @@ namespace App.Reporting.SteelQuantities
             // leaves only the heading above.
             for (int i = 0; i < ProjectGlobal.listOfColonsLoadAnalysis.Count; i++)
             {
-                FAB2018.load.CLoadAnalysisMain lAnalysis = ProjectGlobal.listOfColonsLoadAnalysis[i];
+                ProjectAnalysis.load.CLoadAnalysisMain lAnalysis = ProjectGlobal.listOfColonsLoadAnalysis[i];
                 qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43454)) + lAnalysis.nodeName);
                 qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(lAnalysis.report));
             }
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(FAB2018.catidiyafram.CCatiDiyafram.report));
+            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(ProjectAnalysis.catidiyafram.CCatiDiyafram.report));
             
         }
 

@@ -10,7 +10,6 @@ using ProjectAnalysis.opensees;
 using System.IO;
 using BriefFiniteElementNet.Common;
 using BriefFiniteElementNet.ElementHelpers;
-using Syncfusion.Windows.Forms.Grid;
 using System.Threading;
 using BriefFiniteElement.Nonlinear.Formulation;
 using BriefFiniteElement.Nonlinear;

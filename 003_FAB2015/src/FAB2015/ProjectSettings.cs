@@ -1,0 +1,68 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace FAB2015
+{
+    /// <summary>
+    /// Project settings (ProjectGlobal): the connection type of the building (exactly one of the
+    /// connection flags is set by the choice at the top) and the project's design, seismic, load and
+    /// material values, edited in place. Opened by the main window (OnOpenProjectSettings), which
+    /// then rebuilds the tree and shows the connection type in its status label.
+    /// </summary>
+    public class ProjectSettings : FieldEditForm
+    {
+        /// <summary>The connection flags of ProjectGlobal, one of which describes the building.</summary>
+        private static readonly string[] connectionFlags = new string[]
+        {
+            "isArakatMafsallıConnection", "isCompleteMafsalConnection",
+            "isArakatRigidConnectionMAB1", "isArakatRigidConnectionMAB2", "isArakatRigidConnectionMAB3",
+            "isCompleteRigidConnectionMAB1", "isCompleteRigidConnectionMAB2", "isCompleteRigidConnectionMAB3",
+            "isCompleteArakatVeCatiRigidConnectionMAB1", "isCompleteArakatVeCatiRigidConnectionMAB2", "isCompleteArakatVeCatiRigidConnectionMAB3",
+            "isBagımsızTemel"
+        };
+
+        private ComboBox connectionCombo;
+
+        /// <summary>Builds the window from the current project values.</summary>
+        public ProjectSettings()
+        {
+            Text = "Project settings";
+            connectionCombo = new ComboBox();
+            connectionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            connectionCombo.Dock = DockStyle.Top;
+            foreach (string name in connectionFlags)
+            {
+                FieldInfo f = flag(name);
+                if (f == null) continue;
+                connectionCombo.Items.Add(name);
+                if ((bool)f.GetValue(null) && connectionCombo.SelectedIndex < 0) connectionCombo.SelectedIndex = connectionCombo.Items.Count - 1;
+            }
+            connectionCombo.SelectedIndexChanged += new EventHandler(OnConnectionChanged);
+            Controls.Add(connectionCombo);
+            connectionCombo.BringToFront();
+            fieldGrid.BringToFront();
+            EditStatics(typeof(ProjectGlobal),
+                "currentDesignCode", "Ss_DD2", "S1_DD2", "Ss_DD3", "S1_DD3", "zeminSınıfı", "BKS", "DD", "I", "D", "Ra",
+                "yatakKatsayısı", "temelderinligi", "topping", "unitWeightOfConcrete", "dosemeDL", "döşemekaplama",
+                "karYükü", "catıKaplamaYükü", "catıTesisatYükü", "catıEgim", "calculateWindLoadsAutomatically",
+                "fcdKatsayı", "fcdKatsayıYerindeDökme", "useRigidTekilTemel", "use09GTemel", "useNegativeTemelCheck",
+                "useRoofDiyafram", "isRitzVectors", "isNonlineerOpensees", "rijitlikKirisiWidth", "rijitlikKirisiHeight",
+                "bagKirisiWidth", "bagKirisiHeight", "duvarBirimKütle", "duvarEni", "aşıkAralıgı", "otomatikKayıtYapsın");
+        }
+
+        private static FieldInfo flag(string name)
+        {
+            FieldInfo f = typeof(ProjectGlobal).GetField(name, BindingFlags.Public | BindingFlags.Static);
+            return f != null && f.FieldType == typeof(bool) ? f : null;
+        }
+
+        /// <summary>Sets the chosen connection flag and clears the others.</summary>
+        private void OnConnectionChanged(object sender, EventArgs e)
+        {
+            foreach (object item in connectionCombo.Items)
+                flag((string)item).SetValue(null, item.Equals(connectionCombo.SelectedItem));
+            RefreshValues();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using FAB2015;
+using FAB2015.design;
+
+namespace ProjectAnalysis.design
+{
+    /// <summary>
+    /// Results of the strip foundations along X (ProjectGlobal.projeMetraj.seritTemellerX; the strips
+    /// themselves when no result is there yet). Opened by the main window's VELBEBEX part and the TT
+    /// console.
+    /// </summary>
+    public class CQuadTemelsDiagramX : DesignRecordForm
+    {
+        /// <summary>Lists the elements that have a record.</summary>
+        public CQuadTemelsDiagramX()
+        {
+            Text = "Strip foundations X";
+            if (ProjectGlobal.projeMetraj != null) ListTable(ProjectGlobal.projeMetraj.seritTemellerX);
+            if (elementSelector.Items.Count == 0)
+            {
+                ListItems(ProjectGlobal.listSeritTemelX);
+                ListItems(ProjectGlobal.listKirisSeritTemelX);
+            }
+        }
+    }
+}
