@@ -83,7 +83,12 @@ namespace BriefFiniteElementNet
 
 namespace BriefFiniteElementNet.Solver
 {
-    /// <summary>Sparse Cholesky (CSparse) for symmetric positive definite matrices.</summary>
+    /// <summary>
+    /// Sparse Cholesky (CSparse) for symmetric positive definite matrices. A freedom that nothing
+    /// stiffens (zero on the diagonal, as a released rotation where only hinges meet) is held by a
+    /// unit spring, so it stays out of the system as in the static solve: a zero load on it gives
+    /// a zero displacement.
+    /// </summary>
     public class CholeskySolver : ISolver
     {
         readonly CompressedColumnStorage<double> a;
@@ -91,7 +96,27 @@ namespace BriefFiniteElementNet.Solver
 
         public CholeskySolver(CompressedColumnStorage<double> a) { this.a = a; }
 
-        public void Initialize() => cholesky = CSparse.Double.Factorization.SparseCholesky.Create(a, ColumnOrdering.MinimumDegreeAtPlusA);
+        public void Initialize()
+        {
+            var n = a.ColumnCount;
+            var diag = new double[n];
+            for (var col = 0; col < n; col++)
+                for (var p = a.ColumnPointers[col]; p < a.ColumnPointers[col + 1]; p++)
+                    if (a.RowIndices[p] == col) diag[col] += a.Values[p];
+            var m = a;
+            if (diag.Any(d => d == 0))
+            {
+                var c = new CoordinateStorage<double>(n, n, a.NonZerosCount + n);
+                for (var col = 0; col < n; col++)
+                {
+                    for (var p = a.ColumnPointers[col]; p < a.ColumnPointers[col + 1]; p++)
+                        c.At(a.RowIndices[p], col, a.Values[p]);
+                    if (diag[col] == 0) c.At(col, col, 1);
+                }
+                m = CompressedColumnStorage<double>.OfIndexed(c);
+            }
+            cholesky = CSparse.Double.Factorization.SparseCholesky.Create(m, ColumnOrdering.MinimumDegreeAtPlusA);
+        }
 
         public void Solve(double[] rhs, double[] result)
         {

@@ -31,26 +31,62 @@ namespace BriefFiniteElementNet
 
         public TransformManagerL2G GetTransformationManager() => new TransformManagerL2G(GetLambdaMatrix());
 
-        /// <summary>End forces that the nodes put on the element under one load case, in local axes.</summary>
+        /// <summary>
+        /// End forces that the nodes put on the element under one load case, in local axes: K·u
+        /// less the nodal loads that the element's own loads of that case stand for.
+        /// </summary>
         public Force[] GetLocalEndForces(LoadCase loadCase)
         {
             var u = nodes.SelectMany(n => Displacement.ToVector(n.GetNodalDisplacement(loadCase))).ToArray();
             var f = new double[u.Length];
             Matrix.TransposeMultiply(GetGlobalStifnessMatrix(), u, f);
+            foreach (var load in Loads.Where(l => l.Case == loadCase))
+            {
+                var fe = GetGlobalEquivalentNodalLoads(load);
+                for (var i = 0; i < fe.Length; i++)
+                {
+                    var v = Force.ToVector(fe[i]);
+                    for (var j = 0; j < 6; j++) f[6 * i + j] -= v[j];
+                }
+            }
             var tr = GetTransformationManager();
             return Enumerable.Range(0, nodes.Length).Select(i => tr.TransformGlobalToLocal(Force.FromVector(f, 6 * i))).ToArray();
+        }
+
+        /// <summary>The uniform load (N/m) of the element's loads of a case, in local axes.</summary>
+        public Vector GetLocalUniformLoad(LoadCase loadCase)
+        {
+            var w = new Vector();
+            foreach (var load in Loads.OfType<UniformLoad1D>().Where(l => l.Case == loadCase))
+                w = w + GetLocalVector(load);
+            return w;
+        }
+
+        /// <summary>One uniform load (N/m) in local axes.</summary>
+        public Vector GetLocalVector(UniformLoad1D load)
+        {
+            var d = load.Direction == LoadDirection.X ? new Vector(1, 0, 0) : load.Direction == LoadDirection.Y ? new Vector(0, 1, 0) : new Vector(0, 0, 1);
+            var v = load.Magnitude * d;
+            return load.CoordinationSystem == CoordinationSystem.Local ? v : GetTransformationManager().TransformGlobalToLocal(v);
         }
 
         /// <summary>
         /// Internal force at distance <paramref name="x"/> from the start node, in local axes: the
         /// force that the part beyond x puts on the part before it (tension and, for a cantilever
-        /// fixed at the start under a downward tip load, My = P·(L − x) are positive).
+        /// fixed at the start under a downward tip load, My = P·(L − x) are positive). The
+        /// element's uniform loads over [0, x] enter the balance.
         /// </summary>
         public virtual Force GetInternalForceAt(double x, LoadCombination combination)
         {
             var f1 = Force.Zero;
-            foreach (var kv in combination) f1 += kv.Value * GetLocalEndForces(kv.Key)[0];
-            return new Force(-f1.Fx, -f1.Fy, -f1.Fz, -f1.Mx, -f1.My - x * f1.Fz, -f1.Mz + x * f1.Fy);
+            var w = new Vector();
+            foreach (var kv in combination)
+            {
+                f1 += kv.Value * GetLocalEndForces(kv.Key)[0];
+                w = w + kv.Value * GetLocalUniformLoad(kv.Key);
+            }
+            return new Force(-f1.Fx - w.X * x, -f1.Fy - w.Y * x, -f1.Fz - w.Z * x, -f1.Mx,
+                -f1.My - x * f1.Fz - w.Z * x * x / 2, -f1.Mz + x * f1.Fy + w.Y * x * x / 2);
         }
 
         public Force GetInternalForceAt(double x, LoadCase loadCase) => GetInternalForceAt(x, new LoadCombination { [loadCase] = 1 });
@@ -101,22 +137,68 @@ namespace BriefFiniteElementNet
         /// <summary>Section properties in the order Iy, Iz, J, A.</summary>
         public double[] GetGeometricProperties() => UseOverridedProperties ? new[] { Iy, Iz, J, A } : Geometry.GetSectionGeometricalProperties();
 
-        public virtual Matrix GetLocalStiffnessMatrix()
+        public virtual Matrix GetLocalStiffnessMatrix() => GetLocalStiffnessMatrix(null);
+
+        /// <summary>
+        /// The local stiffness; the hinges' released freedoms are condensed out of it and, when
+        /// given, out of the local load vector <paramref name="f"/> too.
+        /// </summary>
+        Matrix GetLocalStiffnessMatrix(double[] f)
         {
             var p = GetGeometricProperties();
             var k = FrameStiffness(GetElementLength(), E, G, p[3], p[0], p[1], p[2]);
-            if (HingedAtStart) { Condense(k, 4); Condense(k, 5); }
-            if (HingedAtEnd) { Condense(k, 10); Condense(k, 11); }
+            if (HingedAtStart) { Condense(k, f, 4); Condense(k, f, 5); }
+            if (HingedAtEnd) { Condense(k, f, 10); Condense(k, f, 11); }
             return k;
         }
 
         public override Matrix GetGlobalStifnessMatrix() => GetTransformationManager().TransformLocalToGlobal(GetLocalStiffnessMatrix());
 
-        /// <summary>Static condensation of one released degree of freedom (its row and column become zero).</summary>
-        static void Condense(Matrix k, int r)
+        /// <summary>
+        /// The nodal loads, in global axes, that stand for a <see cref="UniformLoad1D"/> (the
+        /// fixed-end forces of a uniform load: wL/2 and wL²/12) or a
+        /// <see cref="UniformTemperatureLoad1D"/> (∓E·A·α·ΔT along the axis), hinges condensed.
+        /// </summary>
+        public override Force[] GetGlobalEquivalentNodalLoads(ElementalLoad load)
+        {
+            var l = GetElementLength();
+            var f = new double[12];
+            if (load is UniformLoad1D)
+            {
+                var w = GetLocalVector((UniformLoad1D)load);
+                f[0] = f[6] = w.X * l / 2;
+                f[1] = f[7] = w.Y * l / 2;
+                f[2] = f[8] = w.Z * l / 2;
+                f[5] = w.Y * l * l / 12; f[11] = -w.Y * l * l / 12;
+                f[4] = -w.Z * l * l / 12; f[10] = w.Z * l * l / 12;
+            }
+            else if (load is UniformTemperatureLoad1D)
+            {
+                var t = (UniformTemperatureLoad1D)load;
+                var n = E * GetGeometricProperties()[3] * t.Alpha * t.DeltaT;
+                f[0] = -n;
+                f[6] = n;
+            }
+            else return base.GetGlobalEquivalentNodalLoads(load);
+            GetLocalStiffnessMatrix(f);
+            var tr = GetTransformationManager();
+            return new[] { tr.TransformLocalToGlobal(Force.FromVector(f, 0)), tr.TransformLocalToGlobal(Force.FromVector(f, 6)) };
+        }
+
+        /// <summary>
+        /// Static condensation of one released degree of freedom (its row and column become zero);
+        /// the load vector, when given, is condensed with it.
+        /// </summary>
+        static void Condense(Matrix k, double[] f, int r)
         {
             var krr = k[r, r];
             if (krr == 0) return;
+            if (f != null)
+            {
+                for (var i = 0; i < k.RowCount; i++)
+                    if (i != r) f[i] -= k[i, r] * f[r] / krr;
+                f[r] = 0;
+            }
             for (var i = 0; i < k.RowCount; i++)
                 for (var j = 0; j < k.ColumnCount; j++)
                     if (i != r && j != r) k[i, j] -= k[i, r] * k[r, j] / krr;
@@ -188,6 +270,9 @@ namespace BriefFiniteElementNet
     public static class Extensions
     {
         public static Force TransformLocalToGlobal(this Element1D element, Force force) => element.GetTransformationManager().TransformLocalToGlobal(force);
+
+        /// <summary>Distance from the element's first node to its last (m); the member length of a bar.</summary>
+        public static double GetElementLength(this Element element) => (element.Nodes[element.Nodes.Length - 1].Location - element.Nodes[0].Location).Length;
     }
 
     /// <summary>Places an element matrix written for some degrees of freedom into the full six-per-node layout.</summary>

@@ -79,6 +79,56 @@ namespace BriefFiniteElementNet
     {
         public LoadCase Case;
     }
+
+    public enum LoadDirection
+    {
+        X,
+        Y,
+        Z
+    }
+
+    public enum CoordinationSystem
+    {
+        Global,
+        Local
+    }
+
+    /// <summary>
+    /// A load spread evenly over a line element's length (N/m), along a global or a local axis
+    /// (local axes as <see cref="Element1D"/> defines them).
+    /// </summary>
+    [Serializable]
+    public class UniformLoad1D : ElementalLoad
+    {
+        public double Magnitude;
+        public LoadDirection Direction;
+        public CoordinationSystem CoordinationSystem;
+
+        public UniformLoad1D(double magnitude, LoadDirection direction, CoordinationSystem coordinationSystem, LoadCase @case)
+        {
+            Magnitude = magnitude;
+            Direction = direction;
+            CoordinationSystem = coordinationSystem;
+            Case = @case;
+        }
+    }
+
+    /// <summary>
+    /// A uniform change of temperature of a line element (°C): restrained, it pushes its ends
+    /// apart with E·A·α·ΔT.
+    /// </summary>
+    [Serializable]
+    public class UniformTemperatureLoad1D : ElementalLoad
+    {
+        public double DeltaT, Alpha;
+
+        public UniformTemperatureLoad1D(double deltaT, double alpha, LoadCase @case)
+        {
+            DeltaT = deltaT;
+            Alpha = alpha;
+            Case = @case;
+        }
+    }
 }
 
 namespace BriefFiniteElementNet.Loads

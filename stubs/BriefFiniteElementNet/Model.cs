@@ -152,6 +152,12 @@ namespace BriefFiniteElementNet
 
         public Node this[string label] => this.FirstOrDefault(n => n.Label == label) ?? throw new KeyNotFoundException(label);
 
+        /// <summary>Adds the nodes in the order given.</summary>
+        public void Add(params Node[] items)
+        {
+            foreach (var n in items) Add(n);
+        }
+
         protected override void InsertItem(int index, Node item)
         {
             item.Parent = parent;
@@ -235,6 +241,7 @@ namespace BriefFiniteElementNet
         {
             Displacements.Clear();
             Forces.Clear();
+            kc = null;
         }
 
         internal double[] GetDisplacements(LoadCase lc)
@@ -258,13 +265,11 @@ namespace BriefFiniteElementNet
         public void AddAnalysisResult(LoadCase lc)
         {
             var model = Parent;
-            var kc = MatrixAssemblerUtil.AssembleFullStiffnessMatrix(model);
+            // The stiffness, the split of the freedoms and the factorization are made once and
+            // serve every load case of this result (the model is the one solved).
+            if (kc == null) Factorize();
             var n = kc.RowCount;
             var f = new double[n];
-            var diag = new double[n];
-            for (var col = 0; col < n; col++)
-                for (var p = kc.ColumnPointers[col]; p < kc.ColumnPointers[col + 1]; p++)
-                    if (kc.RowIndices[p] == col) diag[col] += kc.Values[p];
 
             foreach (var e in model.Elements)
                 foreach (var load in e.Loads.Where(l => l.Case == lc))
@@ -277,30 +282,12 @@ namespace BriefFiniteElementNet
                 foreach (var load in nd.Loads.Where(l => l.Case == lc))
                     AddForce(f, nd.Index, load.Force);
 
-            var freeIndex = new int[n];
-            var free = new List<int>();
-            for (var i = 0; i < n; i++)
-            {
-                var released = model.Nodes[i / 6].Constraints[i % 6] == DofConstraint.Released;
-                freeIndex[i] = released && diag[i] != 0 ? free.Count : -1;
-                if (freeIndex[i] >= 0) free.Add(i);
-            }
-
             var u = new double[n];
             if (free.Count > 0)
             {
-                var kff = new CoordinateStorage<double>(free.Count, free.Count, kc.NonZerosCount);
-                for (var col = 0; col < n; col++)
-                {
-                    if (freeIndex[col] < 0) continue;
-                    for (var p = kc.ColumnPointers[col]; p < kc.ColumnPointers[col + 1]; p++)
-                        if (freeIndex[kc.RowIndices[p]] >= 0)
-                            kff.At(freeIndex[kc.RowIndices[p]], freeIndex[col], kc.Values[p]);
-                }
-
                 var ff = free.Select(i => f[i]).ToArray();
                 var uf = new double[free.Count];
-                SolverFactory.CreateSolver(CompressedColumnStorage<double>.OfIndexed(kff)).Solve(ff, uf);
+                solver.Solve(ff, uf);
                 for (var i = 0; i < free.Count; i++) u[free[i]] = uf[i];
             }
 
@@ -310,6 +297,43 @@ namespace BriefFiniteElementNet
 
             Displacements[lc] = u;
             Forces[lc] = r;
+        }
+
+        [NonSerialized] CSparse.Double.SparseMatrix kc;
+        [NonSerialized] List<int> free;
+        [NonSerialized] ISolver solver;
+
+        /// <summary>
+        /// Assembles the stiffness, keeps the released freedoms that something stiffens and
+        /// factorizes their block.
+        /// </summary>
+        void Factorize()
+        {
+            var model = Parent;
+            kc = MatrixAssemblerUtil.AssembleFullStiffnessMatrix(model);
+            var n = kc.RowCount;
+            var diag = new double[n];
+            for (var col = 0; col < n; col++)
+                for (var p = kc.ColumnPointers[col]; p < kc.ColumnPointers[col + 1]; p++)
+                    if (kc.RowIndices[p] == col) diag[col] += kc.Values[p];
+            var freeIndex = new int[n];
+            free = new List<int>();
+            for (var i = 0; i < n; i++)
+            {
+                var released = model.Nodes[i / 6].Constraints[i % 6] == DofConstraint.Released;
+                freeIndex[i] = released && diag[i] != 0 ? free.Count : -1;
+                if (freeIndex[i] >= 0) free.Add(i);
+            }
+            if (free.Count == 0) return;
+            var kff = new CoordinateStorage<double>(free.Count, free.Count, kc.NonZerosCount);
+            for (var col = 0; col < n; col++)
+            {
+                if (freeIndex[col] < 0) continue;
+                for (var p = kc.ColumnPointers[col]; p < kc.ColumnPointers[col + 1]; p++)
+                    if (freeIndex[kc.RowIndices[p]] >= 0)
+                        kff.At(freeIndex[kc.RowIndices[p]], freeIndex[col], kc.Values[p]);
+            }
+            solver = SolverFactory.CreateSolver(CompressedColumnStorage<double>.OfIndexed(kff));
         }
 
         static void AddForce(double[] f, int node, Force force)

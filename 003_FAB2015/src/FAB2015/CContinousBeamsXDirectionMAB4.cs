@@ -163,7 +163,7 @@ namespace FAB2015
             CRebar cRebar = new CRebar();
 
 
-            double topping = ProjectGlobal.topping / 10;
+            double topping = ProjectGlobal.topping * 10;
             double floorHeight = ProjectGlobal.getFloorHeightTBDIKiriş(elm);
 
             double ks = ik.sec.hk + topping + floorHeight;
@@ -184,7 +184,7 @@ namespace FAB2015
         public static void setRebarsBeamSagAlt(double M, Element_IKiris ik, FrameElement2Node elm)
         {
             CRebar cRebar = new CRebar();
-            double topping = ProjectGlobal.topping / 10;
+            double topping = ProjectGlobal.topping * 10;
             double floorHeight = ProjectGlobal.getFloorHeightTBDIKiriş(elm);
 
             double ks = ik.sec.hk + topping + floorHeight;
@@ -250,7 +250,7 @@ namespace FAB2015
                         // every beam in a row needs an entry there.
                         Element_IKiris ik = (Element_IKiris)ProjectGlobal.projeMetraj.ikirişler[item.Label];
 
-                        double topping = ProjectGlobal.topping / 10;
+                        double topping = ProjectGlobal.topping * 10;
                         double floorheight = ProjectGlobal.getFloorHeightTBDIKiriş(item);
 
                         double ks = ik.sec.hk + topping + floorheight;

@@ -5,7 +5,6 @@
  * matching element of ProjectGlobal.model, so that model must be filled before processBeams runs.
  * processBeams stores the rows in the shared list field.
  */
-using HelixToolkit.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +13,7 @@ using System.Windows.Media.Media3D;
 
 namespace FAB2015
 {
-    public static class CContinousBeamsXDirectionTTPDosemeBagımsız
+    public static class CContinousBeamsXDirectionTTPDoseme
     {
         /// <summary>
         /// Null until processBeams runs. After that it holds one inner list per unbroken run of

@@ -5,7 +5,6 @@
  * grid spacings in ProjectGlobal.listDX, listDY and listDZ, and both rely on ProjectGlobal.model
  * being filled. processBeams keeps only the result of getBeamsInRows in the shared list field.
  */
-using HelixToolkit.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +13,7 @@ using System.Windows.Media.Media3D;
 
 namespace FAB2015
 {
-    public static class CContinousBeamsYDirectionBagımsız
+    public static class CContinousBeamsYDirection
     {
         /// <summary>
         /// Null before processBeams is called. After the call it holds rows from getBeamsInRows

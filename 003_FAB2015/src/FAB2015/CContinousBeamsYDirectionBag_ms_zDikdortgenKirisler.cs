@@ -11,7 +11,6 @@ using BriefFiniteElementNet;
 using BriefFiniteElementNet.CrossSections;
 using CSparse.Ordering;
 using ProjectAnalysis.rigidconn;
-using HelixToolkit.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -283,9 +282,9 @@ namespace FAB2015
                 CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSagAlt(MminJA, dkirisLast);
 
                 // These Sol-end calls run after the loop, so for the last beam they replace the
-                // bars chosen at its joint with values taken from CRijitKirisMy.
-                MmaxJO = CRijitKirisMy.getMaximumCekmeUstte(last, true);
-                MminJO = CRijitKirisMy.getMaximumCekmeAltta(last, true);
+                // bars chosen at its joint with values taken from CRijitKirisMx.
+                MmaxJO = CRijitKirisMx.getMaximumCekmeUstte(last, true);
+                MminJO = CRijitKirisMx.getMaximumCekmeAltta(last, true);
                 CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSolUst(MmaxJO, dkirisLast);
                 CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSolAlt(MminJO, dkirisLast);
             }

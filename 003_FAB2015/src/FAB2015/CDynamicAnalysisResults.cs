@@ -12,6 +12,16 @@ namespace FAB2015
 	/// </summary>
 	public class CDynamicAnalysisResults
 	{ 
+		/// <summary>Every list, dictionary and table starts empty, so an analysis can add to them.</summary>
+		public CDynamicAnalysisResults()
+		{
+			eigenDict = new SortedDictionary<double, MatrixJagged>(); eigenDict2 = new SortedDictionary<double, MatrixJagged>(); hashMassNodeIndex = new Hashtable();
+			hN = new List<double>(); UModBirlesim = new List<double>(); VModBirlesim = new List<double>(); periodMods = new List<double>(); Mi = new List<double>(); Vbi = new List<double>(); massList = new List<double>();
+			hStari = new List<double>(); MStari = new List<double>(); Ki = new List<double>(); Li = new List<double>(); LiTeta = new List<double>(); Gi = new List<double>();
+			fiMods = new List<MatrixJagged>(); listMassKuvvetleriVector = new List<MatrixJagged>(); listMassDeplasmanlarıVector = new List<MatrixJagged>();
+			vxyustList = new List<double>(); RaUstList = new List<double>(); RaAltList = new List<double>(); vxyaltList = new List<double>(); vxyList = new List<double>(); RaAltSuperList = new List<double>();
+		}
+
 		/// <summary>
 		/// A SortedDictionary iterates in ascending key order. Adding a key that is already present
 		/// throws, so two modes with an identical key cannot both be stored.

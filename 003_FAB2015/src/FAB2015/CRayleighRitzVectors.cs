@@ -14,7 +14,6 @@ using System.Linq;
 using BriefFiniteElementNet.Solver;
 using MathNet.Numerics.LinearAlgebra;
 using ProjectAnalysis;
-using ProjectAnalysis.jaggedmatrix.linearsolver;
 using BriefFiniteElementNet;
 using ProjectAnalysis.jaggedmatrix;
 using FAB2015;
@@ -150,6 +149,7 @@ namespace FAB2015
 
                                 // Modes are keyed by period, and the loop below reads them back
                                 // through this dictionary.
+                                while (results.eigenDict.ContainsKey(periyot)) periyot += Math.Max(periyot, 1e-9) * 1e-12; // two equal periods (a symmetric plan) keep both modes
                                 results.eigenDict.Add(periyot, newEigenVector);                            // vector found but not mass normalized yet.
                             }
 
@@ -300,6 +300,7 @@ namespace FAB2015
                 // combination below.
                 if (steplast > i3Yw6PIvry) break;
                 if (steplast > 1) break;
+                if (R.Count >= ritzVektorSiniri) break; // no more vectors than massed freedoms: the basis spans them all
 
 
                 lastLoopSiEigenmode = Ris.Clone();

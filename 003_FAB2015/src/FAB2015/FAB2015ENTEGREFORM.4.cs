@@ -23,6 +23,7 @@ using FAB2015.tbdy2016;
 
 namespace FAB2015
 {
+    using ReportTexts;
     /// <summary>
     /// Bu dosyada sadece makas ve beton tasiyicisiz durum hesaplanır. Bu da mafsallı bir case oluşturmak anlamna gelmektedir.
     /// </summary>

@@ -125,7 +125,7 @@ namespace FAB2015
                 TextBlock sp = borderna.Child as TextBlock;
                 // The node index is looked up from the coordinates on each move and shown as the
                 // node number in the tooltip.
-                int index=ProjectGlobalTTPLAKKonsol.getNodeXYZ(x1, y1, z1).Index;
+                int index=ProjectGlobal.getNodeXYZ(x1, y1, z1).Index;
                 if (sp != null)
                 {
                     // A position outside every X interval returns -1; the handler stops before the

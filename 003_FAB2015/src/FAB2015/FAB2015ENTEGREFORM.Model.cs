@@ -452,6 +452,18 @@ namespace FAB2015
             ProjectGlobal.listMatTemel.Remove(element);
         }
 
+        /// <summary>Deletes a combined footing along X.</summary>
+        public void removeElementBirlesikTemelX(Element_BirlesikTemelX element)
+        {
+            ProjectGlobal.listBirlesikTemelX.Remove(element);
+        }
+
+        /// <summary>Deletes a combined footing along Y.</summary>
+        public void removeElementBirlesikTemelY(Element_BirlesikTemelY element)
+        {
+            ProjectGlobal.listBirlesikTemelY.Remove(element);
+        }
+
         /// <summary>Deletes the single footings of this name and their design result.</summary>
         public void removeTemel(string name)
         {

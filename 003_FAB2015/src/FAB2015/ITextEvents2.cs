@@ -50,9 +50,9 @@ namespace FAB2015
             base.OnEndPage(writer, document);
             BaseFont bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font iTextFont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL);
-            iTextSharp.text.Font footerFont1 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-            iTextSharp.text.Font footerFont2 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-            iTextSharp.text.Font footerFont3 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font footerFont1 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+            iTextSharp.text.Font footerFont2 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+            iTextSharp.text.Font footerFont3 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
             Phrase phrase = new Phrase(ProjectGlobal.TurkceKarakter(ProjectGlobal.programNameVersion), iTextFont);
             PdfPTable headerTable = new PdfPTable(3);

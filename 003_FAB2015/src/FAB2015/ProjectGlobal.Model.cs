@@ -23,6 +23,10 @@ namespace FAB2015
         /// <summary>The inverted-V steel roof trusses of the project, saved with it.</summary>
         public static List<Element_SteelTrussTersV> listSteelTrussMakasTersV = new List<Element_SteelTrussTersV>();
 
+        /// <summary>The combined footings along X and along Y the foundation views show and delete.</summary>
+        public static List<Element_BirlesikTemelX> listBirlesikTemelX = new List<Element_BirlesikTemelX>();
+        public static List<Element_BirlesikTemelY> listBirlesikTemelY = new List<Element_BirlesikTemelY>();
+
         /// <summary>
         /// Project record each shell was built from, by element label (Cls_Floor, CTriangleFloor,
         /// Element_PerdeX, Element_PerdeY); removing the shell removes the record. Rebuilt when a
@@ -226,6 +230,8 @@ namespace FAB2015
             foreach (Element_KirisSeritTemelX t in listKirisSeritTemelX) if (t.Label == name) return false;
             foreach (Element_KirisSeritTemelY t in listKirisSeritTemelY) if (t.Label == name) return false;
             foreach (Element_MatFoundation t in listMatTemel) if (t.Label == name) return false;
+            foreach (Element_BirlesikTemelX t in listBirlesikTemelX) if (t.Label == name) return false;
+            foreach (Element_BirlesikTemelY t in listBirlesikTemelY) if (t.Label == name) return false;
             foreach (Element_DuvarPerdeAltıTemelX t in listDuvarPerdeAltıX) if (t.name == name) return false;
             foreach (Element_DuvarPerdeAltıTemelY t in listDuvarPerdeAltıY) if (t.name == name) return false;
             foreach (Element_BagKirişi t in listBkX) if (t.name == name) return false;

@@ -15,6 +15,7 @@ using App.Localization;
 using FAB2015.tbdy2016;
 using Syncfusion.Windows.Forms.Tools;
 namespace FAB2015 {
+    using ReportTexts;
     public partial class TTPLAKKONSOL : RibbonForm {
         /// <summary>
         /// Returns nothing; the caller learns how the run ended only from progress text, alerts and

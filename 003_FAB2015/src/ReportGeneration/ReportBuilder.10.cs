@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using iTextSharp.text;
+using Element = iTextSharp.text.Element;
 using BriefFiniteElementNet;
 using iTextSharp.text.pdf;
 

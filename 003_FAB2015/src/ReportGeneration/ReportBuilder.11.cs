@@ -21,6 +21,7 @@ using Element = iTextSharp.text.Element;
 
 namespace ReportGeneration
 {
+    using ReportTexts;
     internal partial class ReportBuilder
     {
         /// <summary>

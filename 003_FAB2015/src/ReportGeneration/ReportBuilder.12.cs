@@ -15,7 +15,7 @@ namespace ReportGeneration
             // behind in the document.
             if (ExportClass.NotReport || ExportClass.TolerantConnection) return;
             // Türkçe karakterler için uygun bir font seçin
-            BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1254, true);
+            BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", true);
             iTextSharp.text.Font normalFont = new iTextSharp.text.Font(baseFont, 8, iTextSharp.text.Font.NORMAL);
 
             odoNVOXnwWG(document, Name.litera41009);
@@ -138,7 +138,7 @@ namespace ReportGeneration
         {
             if (ExportClass.NotReport) return;
             // Türkçe karakterler için uygun bir font seçin
-            BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1254, true);
+            BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", true);
             iTextSharp.text.Font normalFont = new iTextSharp.text.Font(baseFont, 8, iTextSharp.text.Font.NORMAL);
 
             odoNVOXnwWG(document, ReportTexts.ReportTexts.ALLREPORT_Text22);

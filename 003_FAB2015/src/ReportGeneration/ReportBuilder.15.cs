@@ -3,6 +3,7 @@ using FAB2015;
 using ProjectAnalysis;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
+using ITextEvents = FAB2015.ITextEvents2;
 using System;
 using System.IO;
 using System.Linq;

@@ -23,6 +23,7 @@ using App.Localization;
 
 namespace ReportGeneration
 {
+    using ReportTexts;
     partial class ReportBuilder
     {
         /// <summary>
@@ -34,7 +35,7 @@ namespace ReportGeneration
         {
             // Times Roman with the Windows Turkish code page (CP1254), so Turkish letters in
             // labels and values can be encoded; 8 pt is used for every cell in the table.
-            BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1254, BaseFont.EMBEDDED);
+            BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", BaseFont.EMBEDDED);
             iTextSharp.text.Font normalfont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL);
 
             // The heading goes into the document before the table, so it appears even when no data
@@ -145,7 +146,7 @@ namespace ReportGeneration
         /// </summary>
         public void AddSoilDataTable(Document doc)
         {
-            BaseFont fontBase = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1254, BaseFont.EMBEDDED);
+            BaseFont fontBase = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", BaseFont.EMBEDDED);
             iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(fontBase, 8, iTextSharp.text.Font.NORMAL);
 
             AddTextParagraph(doc, ReportTexts.ALLREPORT_Text18);
@@ -232,7 +233,7 @@ namespace ReportGeneration
             // while the table after it does not, and the caller gets no sign of the failure.
             try
             {
-                BaseFont factorBase = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1254, BaseFont.EMBEDDED);
+                BaseFont factorBase = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", BaseFont.EMBEDDED);
                 iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(factorBase, 8, iTextSharp.text.Font.NORMAL);
                 // Four columns: node index, load case name, Fx and Fy.
                 DataGridView dgv2 = CreateEmptyGrid(4);

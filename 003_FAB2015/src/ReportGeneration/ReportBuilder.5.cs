@@ -16,7 +16,7 @@ namespace ReportGeneration
                 // CP1254 is the Windows Turkish code page, and the font is embedded. This lets
                 // Turkish letters render in the PDF without depending on the fonts installed on
                 // the reader's machine.
-                iTextSharp.text.pdf.BaseFont bfTimes = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1254, iTextSharp.text.pdf.BaseFont.EMBEDDED);
+                iTextSharp.text.pdf.BaseFont bfTimes = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, "Cp1254", iTextSharp.text.pdf.BaseFont.EMBEDDED);
                 iTextSharp.text.Font fonttablebody = new iTextSharp.text.Font(bfTimes, 8f, iTextSharp.text.Font.NORMAL);
 
                 makeTitle(doc, ReportTexts.ReportTexts.ALLREPORT_NETBETONORTUSU1);
@@ -93,7 +93,7 @@ namespace ReportGeneration
         {
             if (false)
             {
-                iTextSharp.text.pdf.BaseFont bfTimes = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1254, iTextSharp.text.pdf.BaseFont.EMBEDDED);
+                iTextSharp.text.pdf.BaseFont bfTimes = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, "Cp1254", iTextSharp.text.pdf.BaseFont.EMBEDDED);
                 iTextSharp.text.Font fonttablebody = new iTextSharp.text.Font(bfTimes, 8f, iTextSharp.text.Font.NORMAL);
 
                 makeTitle(doc, ReportTexts.ReportTexts.ALLREPORT_Text19);

@@ -36,7 +36,8 @@ using iTextSharp.text.pdf;
 
 namespace ReportGeneration 
 {
-    class ReportBuilder
+    using ReportTexts;
+    partial class ReportBuilder
     {
         public FAB2015ENTEGREFORM MainForm;
         /// <summary>
@@ -151,7 +152,7 @@ namespace ReportGeneration
                 iTextSharp.text.pdf.BaseFont arialBaseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.GetString(15114), AppResources.StringTable.GetString(15170), true);
                 Font font1 = new Font(arialBaseFont, fontSize, 0);
                 Paragraph paragraph = new Paragraph();
-                ((Phrase)paragraph).SetLeading(0, 2);
+                paragraph.SetLeading(0, 2);
                 ((Phrase)paragraph).Font = font1;
                 string aaa = ProjectGlobal.TurkceKarakter(text);
                 ((Phrase)paragraph).Add((aaa));

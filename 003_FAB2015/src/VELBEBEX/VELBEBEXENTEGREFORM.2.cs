@@ -166,7 +166,7 @@ namespace FAB2015
 		/// </summary>
 		private sealed class BirlesikTemelXHoverHandlers
 		{
-			public VELBEBEXENTEGREFORM Owner;
+			public FAB2015ENTEGREFORM Owner;
 
 			public string tagGuid;
 
@@ -296,7 +296,7 @@ namespace FAB2015
 		/// </summary>
 		private sealed class MatFoundationHoverHandlers
 		{
-			public VELBEBEXENTEGREFORM Owner;
+			public FAB2015ENTEGREFORM Owner;
 
 			public string tagGuid;
 
@@ -416,7 +416,7 @@ namespace FAB2015
 		/// </summary>
 		private sealed class BirlesikTemelYHoverHandlers
 		{
-			public VELBEBEXENTEGREFORM Owner;
+			public FAB2015ENTEGREFORM Owner;
 
 			public string tagGuid;
 
@@ -528,7 +528,7 @@ namespace FAB2015
 			/// This class holds the hover handlers for an axis model. It creates a label Border
 			/// with an empty TextBlock and highlights the model in red.
 			/// </summary>
-			public VELBEBEXENTEGREFORM Owner;
+			public FAB2015ENTEGREFORM Owner;
 
 			public string tagGuid;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BriefFiniteElementNet;
 using iTextSharp.text;
+using Element = iTextSharp.text.Element;
 using iTextSharp.text.pdf;
 using System.Windows.Forms;
 using FAB2015.tbdy2016;

@@ -25,6 +25,7 @@ using iTextSharp.text.pdf;
 
 namespace App.Reporting
 {
+    using ReportTexts;
     internal partial class ColumnDriftReport
     {
         /// <summary>

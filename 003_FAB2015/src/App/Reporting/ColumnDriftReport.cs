@@ -144,7 +144,7 @@ namespace App.Reporting
                 var xlsTable = new PdfPTable(rcDataGridView.ColumnCount);
                 xlsTable.DefaultCell.Padding = 3;
                 xlsTable.WidthPercentage = 100;
-                xlsTable.HorizontalAlignment = PdfPTable.ALIGN_LEFT;
+                xlsTable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
                 xlsTable.DefaultCell.BorderWidth = 1;
                 foreach (DataGridViewColumn column in rcDataGridView.Columns)
                 {

@@ -424,6 +424,106 @@ namespace FAB2015.design
             return e;
         }
 
+        /// <summary>
+        /// Section sizes (mm) of a column: its KolonSection (m), or from its stiffness bx = √(12·Iy/A)
+        /// along X and by = √(12·Iz/A) along Y (a vertical member's local y is global Y), as a
+        /// rectangle has.
+        /// </summary>
+        public static void columnSize(FrameElement2Node col, out double bx, out double by)
+        {
+            KolonSection k = ProjectGlobal.getKolonSection(col.Label);
+            if (k != null && k.bx > 0 && k.by > 0)
+            {
+                bx = k.bx * 1000;
+                by = k.by * 1000;
+                return;
+            }
+            double[] p = col.GetGeometricProperties();
+            double A = Math.Abs(p[3]);
+            bx = A > 0 ? Math.Sqrt(12 * Math.Abs(p[0]) / A) * 1000 : 0;
+            by = A > 0 ? Math.Sqrt(12 * Math.Abs(p[1]) / A) * 1000 : 0;
+        }
+
+        /// <summary>The columns of the model: vertical two-node frames.</summary>
+        public static List<FrameElement2Node> columns()
+        {
+            return frames().Where(isVertical).ToList();
+        }
+
+        /// <summary>The column whose bottom node is at the node's place; null when none.</summary>
+        public static FrameElement2Node columnAbove(Node n)
+        {
+            foreach (FrameElement2Node c in columns())
+                if (at(c.StartNode, n) && c.EndNode.Location.Z > c.StartNode.Location.Z) return c;
+            return null;
+        }
+
+        /// <summary>The column whose top node is at the node's place; null when none.</summary>
+        public static FrameElement2Node columnBelow(Node n)
+        {
+            foreach (FrameElement2Node c in columns())
+                if (at(c.EndNode, n) && c.EndNode.Location.Z > c.StartNode.Location.Z) return c;
+            return null;
+        }
+
+        /// <summary>True when two nodes stand at the same place (millimetre rounding).</summary>
+        public static bool at(Node a, Node b)
+        {
+            return ProjectGlobal.Trc(a.Location.X, 3) == ProjectGlobal.Trc(b.Location.X, 3) && ProjectGlobal.Trc(a.Location.Y, 3) == ProjectGlobal.Trc(b.Location.Y, 3)
+                && ProjectGlobal.Trc(a.Location.Z, 3) == ProjectGlobal.Trc(b.Location.Z, 3);
+        }
+
+        /// <summary>The beams (horizontal frames) with an end at the node, along X (alongXAxis) or along Y.</summary>
+        public static List<FrameElement2Node> beamsAt(Node n, bool alongXAxis)
+        {
+            List<FrameElement2Node> r = new List<FrameElement2Node>();
+            foreach (FrameElement2Node f in frames())
+                if (isHorizontal(f) && alongX(f) == alongXAxis && (at(f.StartNode, n) || at(f.EndNode, n))) r.Add(f);
+            return r;
+        }
+
+        /// <summary>The design record of a beam, whichever take-off table holds it; null when none.</summary>
+        public static object beamRecord(string label)
+        {
+            Cls_Metraj m = metraj();
+            foreach (Hashtable t in new[] { m.ttkirişler, m.lkirişler, m.ikirişler, m.dkirişler, m.dkirişlerBDD, m.koprukirişler })
+                if (t[label] != null) return t[label];
+            return null;
+        }
+
+        static int intField(object o, string name)
+        {
+            System.Reflection.FieldInfo f = o.GetType().GetField(name);
+            return f != null && f.FieldType == typeof(int) ? (int)f.GetValue(o) : 0;
+        }
+
+        /// <summary>
+        /// Top and bottom bar areas (mm²) of a beam at its start (Sol) or end (Sağ) from its
+        /// record's numAs_/diaAs_ fields; 0 when the beam has no record.
+        /// </summary>
+        public static void endBars(string label, bool atStart, out double top, out double bottom)
+        {
+            top = bottom = 0;
+            object r = beamRecord(label);
+            if (r == null) return;
+            string s = atStart ? "Sol" : "Sag";
+            top = intField(r, "numAs_" + s + "Ust") * barArea(intField(r, "diaAs_" + s + "Ust"));
+            bottom = intField(r, "numAs_" + s + "Alt") * barArea(intField(r, "diaAs_" + s + "Alt"));
+        }
+
+        /// <summary>Web width (mm) of a beam from its catalogue section; 0 when unknown.</summary>
+        public static double beamWidth(string label)
+        {
+            object s = ProjectGlobal.hashElementSections != null ? ProjectGlobal.hashElementSections[label] : null;
+            if (s is CDikdortgenKiris) return ((CDikdortgenKiris)s).b;
+            if (s is Cls_TTKirisSection) return ((Cls_TTKirisSection)s).bw;
+            if (s is Cls_LKirisSection) return ((Cls_LKirisSection)s).WebWidth;
+            if (s is Cls_TShapeSection) return ((Cls_TShapeSection)s).bw;
+            if (s is CIKopruKirisi) return ((CIKopruKirisi)s).bw;
+            if (s is Cls_BDosemeSection || s is Cls_TTPlakSection) return ProjectGlobal.rijitlikKirisiWidth * 10;
+            return 0;
+        }
+
         /// <summary>Bearing pad report of a member end: pad under the web (w ≤ 400 mm) and 200 mm along the member, 20 mm rubber, 100 mm seat.</summary>
         public static StringBuilder bearing(bool prestressed, double Lmm, double VselfN, double VserviceN, double webWidth)
         {

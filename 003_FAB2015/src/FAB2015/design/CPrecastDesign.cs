@@ -32,6 +32,10 @@ namespace FAB2015.design
         public static Hashtable asikDesignInfo = new Hashtable();
         /// <summary>Purlin deflection reports by the purlin key.</summary>
         public static Hashtable asikSehim = new Hashtable();
+        /// <summary>Dowel reports of the canopy beams by label (StringBuilder; null for a rigid connection or before any earthquake result).</summary>
+        public static Hashtable pimRaporlari = new Hashtable();
+        /// <summary>The connection of the canopy beams of the last design: rigid (no dowels) or pinned.</summary>
+        static bool lastRigid;
 
         /// <summary>A member between two nodes: its label and ends (m).</summary>
         class Member
@@ -155,7 +159,7 @@ namespace FAB2015.design
                 Element_Makas em = new Element_Makas();
                 em.name = mb.label; em.ogname = mb.label; em.sec = sec; em.secOriginal = sec; em.makasIndex = i;
                 em.L = mb.length; em.Lhes = mb.length; em.sideHeight = side / 1000; em.mahyaHeight = ridge / 1000; em.sideLength = mb.length / 2;
-                em.betonSınıfı = fck; em.isÖngermeli = og; em.numPS = c.numPS; em.numPSPerRow = c.perRow; em.Aps = c.numPS * c.Aps1; em.tipÖngerme = og ? type : "";
+                em.betonSınıfı = fck; em.isÖngermeli = og; em.numPS = c.numPS + c.numPSUst; em.numPSPerRow = c.perRow; em.Aps = (c.numPS + c.numPSUst) * c.Aps1; em.tipÖngerme = og ? type : "";
                 em.Pi = c.Pi / 1000; em.Pe = c.Pe / 1000; em.aşıkL = ProjectGlobal.aşıkAralıgı;
                 em.gzati = c.gZati; em.gkaplama = gK; em.gtesisat = gT; em.gasik = gA; em.q = q;
                 em.volume = c.gZati / CDesignCommon.unitWeight() * L / 1e9; em.kutle = em.volume * CDesignCommon.unitWeight() * 1e9 / ProjectGlobal.gAcc / 1000;
@@ -169,7 +173,7 @@ namespace FAB2015.design
                     DesignMakasInfo info = s.copyTo<DesignMakasInfo>();
                     SectionProperties sp = c.sectionAt(s.x * 1000);
                     info.Ix_concrete = sp.MomentOfInertia;
-                    info.Ix_transformed = sp.MomentOfInertia + (Ep / ProjectGlobal.getEc(fck) - 1) * c.numPS * c.Aps1 * s.e * s.e;
+                    info.Ix_transformed = sp.MomentOfInertia + (Ep / ProjectGlobal.getEc(fck) - 1) * (c.numPS + c.numPSUst) * c.Aps1 * s.e * s.e;
                     em.listInfo.Add(info);
                 }
                 double Vd = (1.4 * (c.gZati + c.gKaplama) + 1.6 * q) * L / 2;
@@ -247,7 +251,7 @@ namespace FAB2015.design
                 asikDesignInfo[key] = infos;
                 StringBuilder sb = new StringBuilder();
                 if (og)
-                    new CAsikSehimOG { sec = sec, Lhes = span * 1000, DeadLoad = chosen.gZati + chosen.gKaplama, LiveLoad = chosen.q, ConcreteStrength = fck, SteelArea = chosen.numPS * chosen.Aps1, ConcreteModulus = ProjectGlobal.getEc(fck), PrestressForce = chosen.Pe, Report = sb }.performSehim();
+                    new CAsikSehimOG { sec = sec, Lhes = span * 1000, DeadLoad = chosen.gZati + chosen.gKaplama, LiveLoad = chosen.q, ConcreteStrength = fck, SteelArea = (chosen.numPS + chosen.numPSUst) * chosen.Aps1, ConcreteModulus = ProjectGlobal.getEc(fck), PrestressForce = chosen.Pe, Report = sb }.performSehim();
                 else
                     new CAsikSehimBT { sec = sec, Lhes = span * 1000, DeadLoad = chosen.gZati + chosen.gKaplama, LiveLoad = chosen.q, ConcreteStrength = fck, SteelArea = chosen.Ast, ConcreteModulus = ProjectGlobal.getEc(fck), Report = sb }.performSehim();
                 asikSehim[key] = sb;
@@ -338,9 +342,9 @@ namespace FAB2015.design
 
                 Element_Oluk eo = new Element_Oluk();
                 eo.name = f.Label; eo.sec = os; eo.sec2 = os2; eo.sacakSec = ss; eo.isOngermeli = og;
-                eo.numPSAlt = c.numPS; eo.numPSUst = 0; eo.Lhes = L / 1000; eo.L = L / 1000;
+                eo.numPSAlt = c.numPS; eo.numPSUst = c.numPSUst; eo.Lhes = L / 1000; eo.L = L / 1000;
                 eo.g = c.gZati + c.gKaplama; eo.q = c.q; eo.pd = 1.4 * eo.g + 1.6 * eo.q;
-                eo.Aps = c.numPS * c.Aps1 / 100; eo.Pi = c.Pi / 1000; eo.Xo = c.critical.XO; eo.ogtype = og ? strand05 : "";
+                eo.Aps = (c.numPS + c.numPSUst) * c.Aps1 / 100; eo.Pi = c.Pi / 1000; eo.Xo = c.critical.XO; eo.ogtype = og ? strand05 : "";
                 int dia, num;
                 CDesignCommon.bars(Math.Max(c.Ast, 2 * CDesignCommon.barArea(10)), web, new[] { 10, 12, 14, 16, 18, 20 }, out dia, out num);
                 eo.diaAs = dia; eo.numAs = num; eo.Ast = num * CDesignCommon.barArea(dia) / 100; eo.diaAsA = 8; eo.numAsA = 2;
@@ -355,9 +359,9 @@ namespace FAB2015.design
                 c.grids(out eo.dataGridView1, out eo.dataGridView2);
                 eo.sbSehim = new StringBuilder();
                 if (ss != null)
-                    new CSacakSehimBT { sec = ss, Lhes = L, DeadLoad = eo.g, LiveLoad = eo.q, ConcreteStrength = fck, TensileSteelArea = eo.Ast * 100 + c.numPS * c.Aps1, ElasticModulus = ProjectGlobal.getEc(fck), Report = eo.sbSehim }.performSehim();
+                    new CSacakSehimBT { sec = ss, Lhes = L, DeadLoad = eo.g, LiveLoad = eo.q, ConcreteStrength = fck, TensileSteelArea = eo.Ast * 100 + (c.numPS + c.numPSUst) * c.Aps1, ElasticModulus = ProjectGlobal.getEc(fck), Report = eo.sbSehim }.performSehim();
                 else if (os != null && og)
-                    new COlukSehimOG { sec = os, Lhes = L, DeadLoad = eo.g, LiveLoad = eo.q, fck = fck, SteelArea = c.numPS * c.Aps1, ConcreteModulus = ProjectGlobal.getEc(fck), PrestressForce = c.Pe, Report = eo.sbSehim }.performSehim();
+                    new COlukSehimOG { sec = os, Lhes = L, DeadLoad = eo.g, LiveLoad = eo.q, fck = fck, SteelArea = (c.numPS + c.numPSUst) * c.Aps1, ConcreteModulus = ProjectGlobal.getEc(fck), PrestressForce = c.Pe, Report = eo.sbSehim }.performSehim();
                 else if (os != null)
                     new COlukSehimBT { sec = os, Lhes = L, DeadLoad = eo.g, LiveLoad = eo.q, fck = fck, SteelArea = eo.Ast * 100, ConcreteModulus = ProjectGlobal.getEc(fck), Report = eo.sbSehim }.performSehim();
                 eo.sbElastomer = CDesignCommon.bearing(og, L, c.gZati * L / 2, (eo.g + eo.q) * L / 2, web);
@@ -441,7 +445,7 @@ namespace FAB2015.design
             bool pass = og ? c.designStrands(2, 16) : c.designReinforced();
             Element_TTPlak et = new Element_TTPlak();
             et.name = key; et.sec = s; et.L = span; et.Lhes = span; et.isÖngermeli = og;
-            et.numPS = et.numPSAlt = c.numPS; et.Aps = c.numPS * c.Aps1; et.Pi = c.Pi / 1000; et.tipÖngerme = et.ogtype = og ? (c.Aps1 == area06 ? strand06 : strand05) : "";
+            et.numPS = et.numPSAlt = c.numPS; et.numPSUst = c.numPSUst; et.Aps = (c.numPS + c.numPSUst) * c.Aps1; et.Pi = c.Pi / 1000; et.tipÖngerme = et.ogtype = og ? (c.Aps1 == area06 ? strand06 : strand05) : "";
             int dia, num;
             CDesignCommon.bars(Math.Max(c.Ast, 2 * CDesignCommon.barArea(10)), s.bw, new[] { 10, 12, 14, 16, 18, 20, 22 }, out dia, out num);
             et.diaAs = dia; et.numAs = num; et.Ast = num * CDesignCommon.barArea(dia);
@@ -487,7 +491,7 @@ namespace FAB2015.design
             c.q = ProjectGlobal.katHareketliYükü * w / 1e6;
             bool pass = c.designStrands(Math.Max(2, (int)s.ps), 20);
             Element_BD eb = new Element_BD();
-            eb.name = key; eb.sec = s; eb.L = span; eb.isÖngermeli = true; eb.numPSAlt = c.numPS; eb.Aps = c.numPS * c.Aps1;
+            eb.name = key; eb.sec = s; eb.L = span; eb.isÖngermeli = true; eb.numPSAlt = c.numPS; eb.numPSUst = c.numPSUst; eb.Aps = (c.numPS + c.numPSUst) * c.Aps1;
             eb.topping = ProjectGlobal.topping; eb.kaplamaYuksekligi = ProjectGlobal.topping; eb.q = c.q; eb.tipÖngerme = strand05;
             eb.designInfo = c.critical.copyTo<DesignInfo_BD>();
             eb.designInfo.sigmaAKAlt_sigmaAKPressure = c.critical.sigmaAKAlt <= c.critical.sigmaAKPressure;
@@ -512,6 +516,7 @@ namespace FAB2015.design
         /// </summary>
         public static int designSundurmaKirişler(bool rigid)
         {
+            lastRigid = rigid;
             Cls_Metraj mt = CDesignCommon.metraj();
             bool og = ProjectGlobal.COGSundurmaSınıfı > 0;
             double fck = og ? ProjectGlobal.COGSundurmaSınıfı : CDesignCommon.concrete(ProjectGlobal.CBTSundurmaSınıfı, 30);
@@ -566,7 +571,7 @@ namespace FAB2015.design
                 {
                     Element_IKiris e = new Element_IKiris();
                     e.name = m.Label; e.sec = ik; e.L = L; e.Lhes = L / 1000; e.sideLength = ik.sideLength; e.hk = hk; e.isOngermeli = og; e.ogtype = ogtype;
-                    e.numPSAlt = c.numPS; e.Aps = c.numPS * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
+                    e.numPSAlt = c.numPS; e.numPSUst = c.numPSUst; e.Aps = (c.numPS + c.numPSUst) * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
                     e.g = c.gZati + c.gKaplama; e.gServis = e.g; e.gMontaj = c.gZati; e.q = q; e.gzati = c.gZati; e.gkaplama = gK; e.gtesisat = gT; e.gasik = gA;
                     e.Ast = num * CDesignCommon.barArea(dia); e.diaAst = dia; e.diaAstNum = num; e.Mr = c.critical.Mr; e.Md = c.critical.Md;
                     e.needOzelDonatı = ozel;
@@ -581,7 +586,7 @@ namespace FAB2015.design
                     e.zatiSehim = c.selfDeflection(); e.öngermeSehim = og ? c.camber() : 0;
                     new CSehimIKirisOG { sec = ik, Lhes = L, DeadLoad = e.g, LiveLoad = q, ConcreteStrength = fck, SteelArea = og ? e.Aps : e.Ast, ElasticModulus = ProjectGlobal.getEc(fck), PrestressForce = og ? c.Pe : 0, Report = sehim }.performSehim();
                     e.sbSehim = sehim; e.sbElastomer = elast;
-                    e.sbUstBaslik = dowelText(m, rigid, fck);
+                    pimRaporlari[m.Label] = dowelText(m, rigid, fck);
                     if (!pass) e.errorMessages.Add(c.reason);
                     mt.ikirişler[m.Label] = e;
                 }
@@ -589,7 +594,7 @@ namespace FAB2015.design
                 {
                     Element_Dikdortgen e = new Element_Dikdortgen();
                     e.name = m.Label; e.sec = dk; e.L = L; e.Lhes = L / 1000; e.isOngermeli = og; e.ogtype = ogtype;
-                    e.numPSAlt = c.numPS; e.Aps = c.numPS * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
+                    e.numPSAlt = c.numPS; e.numPSUst = c.numPSUst; e.Aps = (c.numPS + c.numPSUst) * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
                     e.g = c.gZati + c.gKaplama; e.gServis = e.g; e.gMontaj = c.gZati; e.q = q; e.gzati = c.gZati; e.gkaplama = gK; e.gtesisat = gT; e.gasik = gA;
                     e.Ast = num * CDesignCommon.barArea(dia); e.diaAst = dia; e.diaAstNum = num; e.diaAstA = 12; e.diaAstNumA = 2;
                     e.Mr = c.critical.Mr; e.Md = c.critical.Md; e.needOzelDonatı = ozel;
@@ -601,6 +606,7 @@ namespace FAB2015.design
                     else
                         new CSehimDikdortgenBT { sec = dk, Lhes = L, DeadLoad = e.g, LiveLoad = q, ConcreteStrength = fck, TensileSteelArea = e.Ast, ElasticModulus = ProjectGlobal.getEc(fck), Report = sehim }.performSehim();
                     e.sbSehim = sehim; e.sbElastomer = elast;
+                    pimRaporlari[m.Label] = dowelText(m, rigid, fck);
                     if (!pass) e.errorMessages.Add(c.reason);
                     mt.dkirişler[m.Label] = e;
                 }
@@ -608,7 +614,7 @@ namespace FAB2015.design
                 {
                     Element_KopruKiris e = new Element_KopruKiris();
                     e.sec = kk; e.L = L; e.Lhes = L / 1000; e.isOngermeli = og; e.ogtype = ogtype; e.ogDia = og ? type : "";
-                    e.numPS = e.numPSAlt = c.numPS; e.Aps = c.numPS * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
+                    e.numPS = e.numPSAlt = c.numPS; e.numPSUst = c.numPSUst; e.numPSUst = c.numPSUst; e.Aps = (c.numPS + c.numPSUst) * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
                     e.g = c.gZati + c.gKaplama; e.gServis = e.g; e.gMontaj = c.gZati; e.q = q;
                     e.Ast = num * CDesignCommon.barArea(dia); e.diaAst = dia; e.diaAstNum = num; e.Mr = c.critical.Mr;
                     e.needOzelDonatı = ozel; e.etr = etr; e.etrÇap = etr.dia; e.Sk = etr.Sk; e.So = etr.So;
@@ -617,7 +623,7 @@ namespace FAB2015.design
                     CSehimKopruKirisiOG kd = new CSehimKopruKirisiOG { sec = kk, Lhes = L, g = e.g, q = q, fck = fck, As = og ? e.Aps : e.Ast, Ec = ProjectGlobal.getEc(fck), Pe = og ? c.Pe : 0, sb = sehim };
                     kd.performSehim();
                     e.sbSehim = sehim; e.sbElastomer = elast;
-                    e.sbUstBaslik = dowelText(m, rigid, fck);
+                    pimRaporlari[m.Label] = dowelText(m, rigid, fck);
                     if (!pass) e.errorMessages.Add(c.reason);
                     mt.koprukirişler[m.Label] = e;
                 }
@@ -637,6 +643,27 @@ namespace FAB2015.design
             if (ProjectGlobal.getColonByEndNode(m.StartNode.Location.X, m.StartNode.Location.Y, m.StartNode.Location.Z) == null
                 || ProjectGlobal.getColonByEndNode(m.EndNode.Location.X, m.EndNode.Location.Y, m.EndNode.Location.Z) == null) return null;
             return new StringBuilder(new CMeshedDBeamPimHesabı().getPim(m.Label));
+        }
+
+        /// <summary>
+        /// Works the dowels again from the final frame (its EX1 / EY1 column shears): the canopy
+        /// beams' reports (<see cref="pimRaporlari"/>) and the girders' sbPim / numFiPim.
+        /// </summary>
+        public static void refreshDowels()
+        {
+            Cls_Metraj mt = CDesignCommon.metraj();
+            foreach (CMeshedMember m in ProjectGlobal.listIKiris.Cast<CMeshedMember>().Concat(ProjectGlobal.listDikdortgentKiris).Concat(ProjectGlobal.listKopruKiris))
+            {
+                double fck = ProjectGlobal.COGSundurmaSınıfı > 0 ? ProjectGlobal.COGSundurmaSınıfı : CDesignCommon.concrete(ProjectGlobal.CBTSundurmaSınıfı, 30);
+                pimRaporlari[m.Label] = dowelText(m, lastRigid, fck);
+            }
+            foreach (DictionaryEntry d in mt.makaslar)
+            {
+                Element_Makas em = d.Value as Element_Makas;
+                if (em == null || em.fiPim <= 0) continue;
+                Member mb = members(ProjectGlobal.listMakas, l => CDesignCommon.section<Cls_MakasShapeSection>(l) != null).FirstOrDefault(x => x.label == em.name);
+                if (mb != null) em.sbPim = dowels(mb.s, mb.e, em.fiPim, em.betonSınıfı, out em.numFiPim);
+            }
         }
 
         //------------------------------------------------------------------ secondary members

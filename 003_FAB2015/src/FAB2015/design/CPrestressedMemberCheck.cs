@@ -62,6 +62,8 @@ namespace FAB2015.design
         public double fpk = 1860, Aps1 = 140;
         /// <summary>Bottom strands, strands per row, cover to the first row and row spacing (mm).</summary>
         public int numPS, perRow = 4;
+        /// <summary>Top strands, at the cover below the top; they hold the top fibre at transfer.</summary>
+        public int numPSUst;
         public double cover = 50, rowSpacing = 50;
         /// <summary>Mild tension steel (mm²), its depth from the bottom (mm) and design strength (MPa).</summary>
         public double Ast, astCover = 40, fyd = 365;
@@ -81,7 +83,7 @@ namespace FAB2015.design
         /// <summary>The station with the largest Md (mid span of a uniform member).</summary>
         public CPrestressStation critical;
 
-        double Aps { get { return numPS * Aps1; } }
+        double Aps { get { return (numPS + numPSUst) * Aps1; } }
 
         /// <summary>TS500 k1 of the concrete: 0.85 up to C25, 0.006 less per MPa above, at least 0.70.</summary>
         public static double k1(double fck)
@@ -89,8 +91,16 @@ namespace FAB2015.design
             return Math.Max(0.70, Math.Min(0.85, 0.85 - 0.006 * (fck - 25)));
         }
 
-        /// <summary>Height of the strand centroid above the bottom (mm), rows filled from the bottom.</summary>
-        public double strandCentroid()
+        /// <summary>Height above the bottom (mm) of the centroid of all strands, bottom rows and top strands, for a depth h.</summary>
+        public double strandCentroid(double h)
+        {
+            int n = numPS + numPSUst;
+            if (n <= 0) return cover;
+            return (bottomCentroid() * numPS + (h - cover) * numPSUst) / n;
+        }
+
+        /// <summary>Height of the bottom strands' centroid above the bottom (mm), rows filled from the bottom.</summary>
+        public double bottomCentroid()
         {
             if (numPS <= 0) return cover;
             int left = numPS, row = 0;
@@ -115,24 +125,24 @@ namespace FAB2015.design
             ok = true;
             reason = "";
             double Ec = ProjectGlobal.getEc(fck), Eci = ProjectGlobal.getEc(fci);
-            double ys = strandCentroid();
+            int nAll = numPS + numPSUst;
 
             // losses at mid span
             SectionProperties sm = sectionAt(L / 2);
             double hm = heightAt(L / 2);
-            double em = hm - sm.CentroidFromTop - ys;
+            double em = hm - sm.CentroidFromTop - strandCentroid(hm);
             double fpj = 0.75 * fpk;
             Pj = Aps * fpj;
             double Mg = m(gZati, L / 2, L), Msd = m(gTopping + gKaplama, L / 2, L);
             double fcgp = Pj / sm.Area + Pj * em * em / sm.MomentOfInertia - Mg * em / sm.MomentOfInertia;
-            lossES = numPS > 0 ? Ep / Eci * Math.Max(0, fcgp) : 0;
+            lossES = nAll > 0 ? Ep / Eci * Math.Max(0, fcgp) : 0;
             double fcds = Msd * em / sm.MomentOfInertia;
-            lossCR = numPS > 0 ? Math.Max(0, 2.0 * Ep / Ec * (fcgp - fcds)) : 0;
-            lossSH = numPS > 0 ? Ep * shrinkageStrain : 0;
-            lossRE = numPS > 0 ? relaxation * fpj : 0;
+            lossCR = nAll > 0 ? Math.Max(0, 2.0 * Ep / Ec * (fcgp - fcds)) : 0;
+            lossSH = nAll > 0 ? Ep * shrinkageStrain : 0;
+            lossRE = nAll > 0 ? relaxation * fpj : 0;
             Pi = Aps * (fpj - lossES);
             Pe = Aps * (fpj - lossES - lossCR - lossSH - lossRE);
-            double tetaConc = numPS > 0 ? (lossES + lossCR + lossSH) / fpj : 0, tetaPR = numPS > 0 ? lossCR / fpj : 0, tetaPS = numPS > 0 ? lossRE / fpj : 0;
+            double tetaConc = nAll > 0 ? (lossES + lossCR + lossSH) / fpj : 0, tetaPR = nAll > 0 ? lossCR / fpj : 0, tetaPS = nAll > 0 ? lossRE / fpj : 0;
 
             double[] fr = { 0.05, 0.1, 0.2, 0.3, 0.4, 0.5 };
             double lt = 50 * 12.7; // transfer length of a strand, 50 diameters
@@ -144,7 +154,7 @@ namespace FAB2015.design
                 double h = heightAt(x);
                 double yt = s.CentroidFromTop, yb = h - yt;
                 double Wt = s.MomentOfInertia / yt, Wb = s.MomentOfInertia / yb;
-                double e = yb - ys;
+                double e = yb - strandCentroid(h);
                 double f = Math.Min(1.0, x / lt);
                 double pI = Pi * f, pE = Pe * f;
                 double M1 = m(gZati, x, L), M2 = m(gTopping + gKaplama, x, L), M3 = m(q, x, L);
@@ -173,16 +183,17 @@ namespace FAB2015.design
                 st.boolsigmaAKAltOver = st.sigmaAKAlt > st.sigmaAKPressure || st.sigmaAKAlt < -st.sigmaAKTension;
                 st.boolsigmaSRUstOver = st.sigmaSRUst > st.sigmaSRPressure || st.sigmaSRUst < -st.sigmaSRTension;
                 st.boolsigmaSRAltOver = st.sigmaSRAlt > st.sigmaSRPressure || st.sigmaSRAlt < -st.sigmaSRTension;
-                if (numPS == 0)
+                if (nAll == 0)
                     st.boolsigmaAKUstOver = st.boolsigmaAKAltOver = st.boolsigmaSRUstOver = st.boolsigmaSRAltOver = false;
 
-                // capacity
-                double dp = h - ys, ds = h - astCover;
+                // capacity: the bottom strands and the mild steel in tension
+                double ApsB = numPS * Aps1;
+                double dp = h - bottomCentroid(), ds = h - astCover;
                 double bb = bFlange > 0 ? bFlange : bw;
                 st.b = bb; st.d = numPS > 0 ? dp : ds;
-                double fps = numPS > 0 ? fpk * (1 - 0.28 / k1(fck) * Aps / (bb * dp) * fpk / fck) : 0;
+                double fps = numPS > 0 ? fpk * (1 - 0.28 / k1(fck) * ApsB / (bb * dp) * fpk / fck) : 0;
                 double fpd = fps / 1.15;
-                double T = Aps * fpd + Ast * fyd;
+                double T = ApsB * fpd + Ast * fyd;
                 double a = T / (0.85 * fcd * bb), Mr;
                 if (hf > 0 && a > hf && bb > bw)
                 {
@@ -192,17 +203,18 @@ namespace FAB2015.design
                     a = aw;
                 }
                 else
-                    Mr = Aps * fpd * (dp - a / 2) + Ast * fyd * (ds - a / 2);
+                    Mr = ApsB * fpd * (dp - a / 2) + Ast * fyd * (ds - a / 2);
                 st.XO = a / k1(fck);
                 st.Mr = Mr / 1e6;
                 st.Mcr = (2 * fctd + pE / s.Area + pE * e / Wb) * Wb / 1e6;
                 st.Mr_Md = st.Mr >= st.Md;
                 st.MrB12Mcr = st.Mr >= 1.2 * st.Mcr || st.Mr >= 1.33 * st.Md;
-                st.diff_0 = st.Mr_Md && st.MrB12Mcr && !st.boolsigmaAKUstOver && !st.boolsigmaAKAltOver && !st.boolsigmaSRUstOver && !st.boolsigmaSRAltOver;
+                // 1.2·Mcr binds prestressed members; reinforced ones keep the TS500 minimum steel instead
+                st.diff_0 = st.Mr_Md && (nAll == 0 || st.MrB12Mcr) && !st.boolsigmaAKUstOver && !st.boolsigmaAKAltOver && !st.boolsigmaSRUstOver && !st.boolsigmaSRAltOver;
                 if (ok && !st.diff_0)
                 {
                     ok = false;
-                    reason = !st.Mr_Md ? "Mr < Md" : !st.MrB12Mcr ? "Mr < 1.2 Mcr" : (st.boolsigmaAKUstOver || st.boolsigmaAKAltOver) ? "transfer stress" : "service stress";
+                    reason = !st.Mr_Md ? "Mr < Md" : (nAll > 0 && !st.MrB12Mcr) ? "Mr < 1.2 Mcr" : (st.boolsigmaAKUstOver || st.boolsigmaAKAltOver) ? "transfer stress" : "service stress";
                     reason += " (x = " + CDesignCommon.f2(st.x) + " m)";
                 }
                 stations.Add(st);
@@ -211,18 +223,20 @@ namespace FAB2015.design
         }
 
         /// <summary>
-        /// Finds the fewest bottom strands, from minPS to maxPS, for which every check passes;
-        /// false (with the last count tried) when none does.
+        /// Finds the fewest bottom strands, from minPS to maxPS, with the fewest top strands (0 to
+        /// maxTop) for which every check passes; false (with the last counts tried) when none does.
         /// </summary>
-        public bool designStrands(int minPS, int maxPS)
+        public bool designStrands(int minPS, int maxPS, int maxTop = 4)
         {
             for (int n = Math.Max(1, minPS); n <= maxPS; n++)
-            {
-                numPS = n;
-                critical = null;
-                run();
-                if (ok) return true;
-            }
+                for (int t = 0; t <= maxTop; t++)
+                {
+                    numPS = n;
+                    numPSUst = t;
+                    critical = null;
+                    run();
+                    if (ok) return true;
+                }
             return false;
         }
 
@@ -232,7 +246,7 @@ namespace FAB2015.design
         /// </summary>
         public bool designReinforced()
         {
-            numPS = 0;
+            numPS = numPSUst = 0;
             critical = null;
             double best = 0;
             double[] fr = { 0.1, 0.2, 0.3, 0.4, 0.5 };
@@ -245,6 +259,13 @@ namespace FAB2015.design
             }
             Ast = best;
             run();
+            // the T block or the station's own depth can leave Mr just under Md: add 5 % at a time
+            for (int i = 0; i < 20 && !ok && reason.StartsWith("Mr < Md"); i++)
+            {
+                Ast *= 1.05;
+                critical = null;
+                run();
+            }
             return ok;
         }
 
@@ -265,7 +286,7 @@ namespace FAB2015.design
             summaryGrid.Rows.Add("fck / fci", CDesignCommon.f2(fck) + " / " + CDesignCommon.f2(fci), "MPa");
             summaryGrid.Rows.Add("g (self / topping / cladding)", CDesignCommon.f2(gZati) + " / " + CDesignCommon.f2(gTopping) + " / " + CDesignCommon.f2(gKaplama), "kN/m");
             summaryGrid.Rows.Add("q", CDesignCommon.f2(q), "kN/m");
-            summaryGrid.Rows.Add("nPS", numPS.ToString(), "");
+            summaryGrid.Rows.Add("nPS (bottom / top)", numPS + " / " + numPSUst, "");
             summaryGrid.Rows.Add("Aps", CDesignCommon.f2(Aps), "mm²");
             summaryGrid.Rows.Add("As", CDesignCommon.f2(Ast), "mm²");
             summaryGrid.Rows.Add("Pj / Pi / Pe", CDesignCommon.f2(Pj / 1000) + " / " + CDesignCommon.f2(Pi / 1000) + " / " + CDesignCommon.f2(Pe / 1000), "kN");
@@ -284,7 +305,7 @@ namespace FAB2015.design
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("L = " + CDesignCommon.f2(L / 1000) + " m, fck = " + CDesignCommon.f2(fck) + " MPa, fci = " + CDesignCommon.f2(fci) + " MPa");
-            sb.AppendLine("nPS = " + numPS + ", Aps = " + CDesignCommon.f2(Aps) + " mm², As = " + CDesignCommon.f2(Ast) + " mm²");
+            sb.AppendLine("nPS = " + numPS + " + " + numPSUst + ", Aps = " + CDesignCommon.f2(Aps) + " mm², As = " + CDesignCommon.f2(Ast) + " mm²");
             sb.AppendLine("Pi = " + CDesignCommon.f2(Pi / 1000) + " kN, Pe = " + CDesignCommon.f2(Pe / 1000) + " kN");
             if (critical != null)
                 sb.AppendLine("Md = " + CDesignCommon.f2(critical.Md) + " kNm, Mr = " + CDesignCommon.f2(critical.Mr) + " kNm, Mcr = " + CDesignCommon.f2(critical.Mcr) + " kNm");
@@ -296,7 +317,7 @@ namespace FAB2015.design
         public double camber()
         {
             SectionProperties s = sectionAt(L / 2);
-            double e = heightAt(L / 2) - s.CentroidFromTop - strandCentroid();
+            double e = heightAt(L / 2) - s.CentroidFromTop - strandCentroid(heightAt(L / 2));
             return Pe * e * L * L / (8 * ProjectGlobal.getEc(fck) * s.MomentOfInertia);
         }
 

@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using iTextSharp.text;
+using Element = iTextSharp.text.Element;
 using iTextSharp.text.pdf;
 
 using BriefFiniteElementNet;
@@ -21,6 +22,7 @@ using App.Localization;
 
 namespace App.Reporting.SteelQuantities
 {
+    using ReportTexts;
     internal partial class DataGridPdfExporter
     {
         /// <summary>

@@ -7,6 +7,7 @@ using FAB2015;
 
 namespace App.Reporting.SteelQuantities
 {
+    using ReportTexts;
     internal partial class DataGridPdfExporter
     {
         public void AddQuantityTable(Document document)
