@@ -155,7 +155,7 @@ namespace BriefFiniteElementNet
         /// <summary>Adds the nodes in the order given.</summary>
         public void Add(params Node[] items)
         {
-            foreach (var n in items) Add(n);
+            foreach (var n in items) base.Add(n);
         }
 
         protected override void InsertItem(int index, Node item)

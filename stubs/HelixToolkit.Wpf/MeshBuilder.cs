@@ -205,11 +205,5 @@ namespace HelixToolkit.Wpf
             if (freeze) mg.Freeze();
             return mg;
         }
-
-        /// <summary>A diffuse material of one colour.</summary>
-        public static Material CreateMaterial(Color color)
-        {
-            return CreateMaterial(new SolidColorBrush(color));
-        }
     }
 }

@@ -29,8 +29,6 @@ namespace HelixToolkit.Wpf
         public Point3D Center { get; set; }
         /// <summary>Radius of the sphere (model units).</summary>
         public double Radius { get; set; } = 1;
-        /// <summary>Surface brush.</summary>
-        public Brush Fill { get; set; }
     }
 
     /// <summary>

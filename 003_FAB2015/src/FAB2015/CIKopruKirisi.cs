@@ -16,6 +16,10 @@ namespace FAB2015
         public double bust;
         public double balt;
         public double bw;
+        /// <summary>Depth of the haunch between each flange and the web (mm); 0 for a plain I.</summary>
+        public double hm;
+        /// <summary>Chamfers at the edges of the bottom and top flanges (mm).</summary>
+        public double pahAlt, pahUst;
 
         public SectionProperties getIKesitIx()
         {

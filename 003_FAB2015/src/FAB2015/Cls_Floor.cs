@@ -17,5 +17,15 @@ namespace FAB2015
         public bool isBD;
         public Cls_TTPlakSection ttpSection;
         public Cls_BDosemeSection bdsec;
+        /// <summary>A cast-in-place flat slab with no precast units (the loader's "хр" slabs).</summary>
+        public bool isKirissiz;
+        /// <summary>A crane bay: no slab is built over it, the crane beams run along its edges.</summary>
+        public bool isVinc;
+        /// <summary>The L beam section carrying the bay's double-tee units at its edge beams.</summary>
+        public Cls_LKirisSection lsec;
+        /// <summary>The TT beam section carrying the bay's double-tee units at its inner beams.</summary>
+        public Cls_TTKirisSection ttsec;
+        /// <summary>Live load of the bay (N/m²; the hover label shows it /10, in daN/m²).</summary>
+        public double liveLoad;
     }
 }

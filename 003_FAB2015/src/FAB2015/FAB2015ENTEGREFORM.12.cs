@@ -131,7 +131,7 @@ namespace FAB2015
                         }
                         else
                         {
-                            textBlock.Text = kes.name;
+                            childBorder.Child = new TextBlock { Text = kes.name };
                         }
 
                         // Make it visible now

@@ -14,7 +14,7 @@ namespace FAB2015
     {
         public void showDeformedShapeNodeQuadNL(QuadrilaturalElement shell)
         {
-            String nodeResult = "";
+            String nodeResult = cmbDeformedShapeCase.Text;
             // The step index is the text after the first '-' in the result name.
             int dtIndex = Convert.ToInt32(nodeResult.Split(new char[] { '-' })[1]);
 
@@ -309,7 +309,7 @@ namespace FAB2015
         {
 
 
-            string nodeResult = "";
+            string nodeResult = cmbDeformedShapeCase.Text;
             int dtIndex = Convert.ToInt32(nodeResult.Split(new char[] { '-' })[1]);
 
             double[] dsps = new double[1];

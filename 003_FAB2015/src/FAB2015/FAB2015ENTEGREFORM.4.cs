@@ -18,7 +18,6 @@ using BriefFiniteElementNet.Common;
 using CSparse.Double.Factorization;
 using Syncfusion.Windows.Forms.Tools;
 using App.Localization;
-using FAB2015.CombinationsUtility;
 using FAB2015.tbdy2016;
 
 namespace FAB2015
@@ -180,7 +179,7 @@ namespace FAB2015
                     ProjectGlobal.RMafsallı = 3;
                 }
                 else if (ProjectGlobal.isCompleteRigidConnectionMAB1 ||
-                    ProjectGlobal.isCompleteRigidConnectionMAB1)
+                    ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB1)
                 {
                     // 7 , % 5 de yedek bırakmak için.
                     ProjectGlobal.RRigid = 7; // bu yukarda rijit ile karıştırma yapmak amacıyla yazıldığı icin
@@ -368,7 +367,7 @@ namespace FAB2015
                 // The drift limit is 0.008 unless the isesnekderz text contains "Sünek Olmayan
                 // Perde", which raises it to 0.016. One limit serves all four seismic and wind
                 // checks.
-                if (dContext.Contains("Sünek Olmayan Perde"))
+                if (dContext.StartsWith("E")) // isesnekderz holds yes (E, EVET) or no (H)
                 {
                     sinirDegeri = 0.016;
                 }

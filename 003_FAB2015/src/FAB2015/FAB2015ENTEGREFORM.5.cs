@@ -198,7 +198,7 @@ namespace FAB2015
             // is 0.016. Both seismic and wind drift ratios are compared against it.
             string yonetmelik = ProjectGlobal.isesnekderz;
             double sinir = 0.008;
-            if (yonetmelik.Contains("TBDY 2018"))
+            if (yonetmelik.StartsWith("E")) // isesnekderz holds yes (E, EVET) or no (H)
             {
                 sinir = 0.016;
             }
@@ -662,7 +662,8 @@ namespace FAB2015
 
             if (isUse45R)
             {
-                ProjectGlobal.RRigid = 0.8 * ProjectGlobal.RRigid;
+                if (ProjectGlobal.isArakatMafsallıConnection || ProjectGlobal.isCompleteMafsalConnection) ProjectGlobal.RMafsallı = 0.8 * ProjectGlobal.RMafsallı; // the pinned run's R, as .4.cs:197 reduces
+                else ProjectGlobal.RRigid = 0.8 * ProjectGlobal.RRigid;
                 addtoProgress("45 Derece Duvarlar modellendigi için, I(R=0.8Ra) kesit atalet momenti kullanılmıştır");
             }
             else
@@ -793,7 +794,7 @@ namespace FAB2015
             else if (ProjectGlobal.isArakatMafsallıConnection || ProjectGlobal.isCompleteMafsalConnection)
             {
                 ProjectGlobal.RMafsallı = 3;
-            }else if (ProjectGlobal.isCompleteRigidConnectionMAB1 || ProjectGlobal.isCompleteRigidConnectionMAB1)
+            }else if (ProjectGlobal.isCompleteRigidConnectionMAB1 || ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB1)
             {
                 ProjectGlobal.RRigid = 7;
             }

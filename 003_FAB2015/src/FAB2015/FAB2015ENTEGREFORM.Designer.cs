@@ -353,7 +353,6 @@ namespace FAB2015
             this.inputTabControl = new System.Windows.Forms.TabControl();
             this.sidePanel = new System.Windows.Forms.Panel();
             this.viewportPanel = new System.Windows.Forms.Panel();
-            this.resultChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.chartPage = new System.Windows.Forms.TabPage();
             this.MainTabControl = new System.Windows.Forms.TabControl();
             this.animationTimer = new System.Windows.Forms.Timer(this.components);
@@ -1366,12 +1365,6 @@ namespace FAB2015
             this.treePage.Click += new System.EventHandler(this.OnReservedEvent40);
             this.viewportPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.viewportPanel.Name = "viewportPanel";
-            this.resultChart.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
-            this.resultChart.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series("Series1"));
-            this.resultChart.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            this.resultChart.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.resultChart.Name = "resultChart";
-            this.chartPage.Controls.Add(this.resultChart);
             this.chartPage.Name = "chartPage";
             this.chartPage.Text = "Record";
             this.chartPage.UseVisualStyleBackColor = true;
@@ -1729,7 +1722,6 @@ namespace FAB2015
         private System.Windows.Forms.TabControl inputTabControl;
         private System.Windows.Forms.Panel sidePanel;
         private System.Windows.Forms.Panel viewportPanel;
-        private System.Windows.Forms.DataVisualization.Charting.Chart resultChart;
         private System.Windows.Forms.TabPage chartPage;
         private System.Windows.Forms.TabControl MainTabControl;
         private System.Windows.Forms.Timer animationTimer;

@@ -17,6 +17,31 @@ namespace FAB2015
         /// <summary>How far one analysis stage (updateProgress) moves the progress bar, in percent.</summary>
         private const int ProgressStep = 10;
 
+        private System.Windows.Forms.DataVisualization.Charting.Chart resultChartControl;
+
+        /// <summary>
+        /// The record chart of the animation tab, made with its chart area and line series the first
+        /// time the window's code shows it (LoadDeformationData), not while the window is built: Mono's
+        /// chart library throws when a chart area or series is added.
+        /// </summary>
+        private System.Windows.Forms.DataVisualization.Charting.Chart resultChart
+        {
+            get
+            {
+                if (resultChartControl == null)
+                {
+                    resultChartControl = new System.Windows.Forms.DataVisualization.Charting.Chart();
+                    resultChartControl.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
+                    resultChartControl.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series("Series1"));
+                    resultChartControl.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+                    resultChartControl.Dock = DockStyle.Fill;
+                    resultChartControl.Name = "resultChart";
+                    chartPage.Controls.Add(resultChartControl);
+                }
+                return resultChartControl;
+            }
+        }
+
         //------------------------------Axis grid-----------------------------
 
         /// <summary>

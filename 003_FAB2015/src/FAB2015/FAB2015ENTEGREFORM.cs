@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using BriefFiniteElementNet;
 using System.Windows.Forms;
-using UI.Commands;
 using ProjectAnalysis;
 using ProjectAnalysis.opensees;
 using ProjectAnalysis.sections;
@@ -17,26 +16,16 @@ using BriefFiniteElementNet.Sections;
 using HelixToolkit.Wpf;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using ProjectAnalysis.displacement;
 using System.Windows;
 using ProjectAnalysis.mesh;
 using ProjectAnalysis.info;
 using ProjectAnalysis.materials;
-using ProjectAnalysis.hazard;
 using ProjectAnalysis.performance;
 using ProjectAnalysis.performance.nonlineerperformans;
-using ProjectAnalysis.results;
-using ProjectAnalysis.loadcases;
 using ProjectAnalysis.seismic;
 using ProjectAnalysis.main;
 using ProjectAnalysis.catidiyafram;
 using ProjectAnalysis.rebar;
-using ProjectAnalysis.elements.hexaelements;
-using ProjectAnalysis.elements.beams;
-using ProjectAnalysis.elements.slabs;
-using ProjectAnalysis.elements.columns;
-using ProjectAnalysis.elements.foundations;
-using ProjectAnalysis.elements.walls;
 using FAB2015.elements;
 using System.Windows.Media.Media3D;
 
@@ -1121,7 +1110,7 @@ namespace FAB2015
                             if (count > matTemel_counter)
                                 matTemel_counter = count;
                         }
-                        ProjectGlobal.matTemel = matTemel_counter++;
+                        ProjectGlobal.matTemel = ++matTemel_counter;
 
 
                         foreach (var item in ProjectGlobal.listTriangleCati)

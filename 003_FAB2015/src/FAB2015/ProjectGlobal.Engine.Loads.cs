@@ -694,11 +694,5 @@ namespace FAB2015
             }
             return area;
         }
-
-        /// <summary>LoadCaseS's work: the snow load (see applySnow).</summary>
-        static void loadCaseSnow()
-        {
-            applySnow();
-        }
     }
 }

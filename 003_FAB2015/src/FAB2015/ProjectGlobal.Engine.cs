@@ -155,6 +155,11 @@ namespace FAB2015
         {
             nameCases();
             if (model == null) model = new Model();
+            // every node an element stands on belongs to the model (the builders keep nodes in listNode)
+            HashSet<Node> known = new HashSet<Node>(model.Nodes);
+            foreach (Element e in model.Elements)
+                foreach (Node n in e.Nodes)
+                    if (n != null && known.Add(n)) model.Nodes.Add(n);
             model.ReIndexNodes();
             model.ReIndexElements();
             if (danaRayleighRitz == null) danaRayleighRitz = new CRayleighRitzVectors();

@@ -169,8 +169,21 @@ namespace FAB2015
             return null;
         }
 
+        /// <summary>The column standing at plan point (x, y): the vertical frame element there with the lowest base; null when none.</summary>
+        public static FrameElement2Node getKolonByNode(double x, double y)
+        {
+            FrameElement2Node found = null;
+            foreach (Element e in model.Elements)
+            {
+                FrameElement2Node k = e as FrameElement2Node;
+                if (k == null || !isVertical(k) || Trc(k.StartNode.Location.X, 3) != Trc(x, 3) || Trc(k.StartNode.Location.Y, 3) != Trc(y, 3)) continue;
+                if (found == null || k.StartNode.Location.Z < found.StartNode.Location.Z) found = k;
+            }
+            return found;
+        }
+
         /// <summary>True when every degree of freedom of the column's bottom node is fixed (a socket base).</summary>
-        public static bool isColumnFixed(FrameElement2Node column)
+        public static bool isColumnFixed(Element1D column)
         {
             Constraint c = column.StartNode.Constraints;
             return c.DX == DofConstraint.Fixed && c.DY == DofConstraint.Fixed && c.DZ == DofConstraint.Fixed

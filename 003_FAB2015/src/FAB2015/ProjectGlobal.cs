@@ -16,8 +16,10 @@ namespace FAB2015
         /// <summary>The project file given on the command line; empty when none.</summary>
         public static string fabFilename = "";
 
+        /// <summary>Snow (S) on the roof (ProjectGlobal.Engine.Loads.cs, applySnow).</summary>
         public static void LoadCaseS()
         {
+            applySnow();
         }
 
         //------------------------------Materials-----------------------------

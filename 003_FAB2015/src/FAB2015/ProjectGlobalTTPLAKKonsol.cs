@@ -17,7 +17,6 @@ using BriefFiniteElementNet.CalculationRelatives.SecondOrder;
 using ProjectAnalysis.mesh;
 using Point = System.Windows.Point;
 using BriefFiniteElementNet.Sections;
-using Triangle;
 using BriefFiniteElementNet.Yielding;
 
 
@@ -117,7 +116,6 @@ namespace FAB2015
         /// null until some code assigns them. The numeric fields start at 0 and the bools at false.
         /// </summary>
         public static List<string> _valueList;
-        public static System.Windows.Media.Brush mainviewportBackgroundColor;
 		public static double caprazax;//EXPERIMENTAL
 		public static double beta2MertebeX, beta2MertebeY;
 		public static string kolonlarYDK;
@@ -183,7 +181,7 @@ namespace FAB2015
 		//1.) ---------------------------------------------------------------
 		public static List<CLoadAnalysisMain> listOfColonsLoadAnalysis;
 		public static List<string> listElementsToChange;
-		public static string localApppDataPath;
+		public static string localApppDataPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "FAB2015");
 		public static bool isDemo;
         /// <summary>
         /// These case lists and the arrays below hold LoadCase references that also appear in the

@@ -230,6 +230,19 @@ namespace FAB2015 {
                     // called on it further down.
                     CBuckle cB = new CBuckle();
                     cB.findColumnsAsperFloor();
+                    // valuesX/Y take the θ of each column line's top storey over 0.12·D/(Ch·R), as
+                    // runAnalysisNDesignMafsallıGoreliOteleme fills its lists (left empty, the
+                    // factors below were always reset to 1).
+                    for (int k = 0; k < cB.realFloorColumnsList.Count; k++) {
+                        List<BriefFiniteElementNet.FrameElement2Node> line = cB.realFloorColumnsList[k];
+                        int storey = ProjectGlobalTTPLAKKonsol.findZIndex(line[line.Count - 1].EndNode.Location.Z);
+                        if (storey < 0) continue;
+                        double height = line[line.Count - 1].EndNode.Location.Z - line[0].StartNode.Location.Z;
+                        double thetaX = System.Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiXLessThan012(storey, height), 4);
+                        double thetaY = System.Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiYLessThan012(storey, height), 4);
+                        if (thetaX > 0.12 * D / (ch * R)) valuesX.Add(thetaX);
+                        if (thetaY > 0.12 * D / (ch * R)) valuesY.Add(thetaY);
+                    }
                     List<string> lst_col_names;
                     // beta2 is 0.88 + ch·R/D·max, with a floor of 1. With ch·R/D = 2, a max of
                     // 0.03 gives 0.94, which is raised to 1, while a max of 0.1 gives 1.08. An

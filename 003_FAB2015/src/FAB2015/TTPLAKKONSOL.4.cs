@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using static AppResources.StringTable;
-using static ReportTexts.ReportTexts;
+using static App.Localization.ReportTexts;
 
 namespace FAB2015
 {
@@ -315,7 +315,7 @@ namespace FAB2015
 							addtoProgress(str);
 							addtoProgress("");
 							bool flag26 = false;
-							double num25 = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiXLessThan012(num12), 4);
+							double num25 = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiXLessThan012(num12, num10), 4);
 							// This is the second-order stability limit. For example, with d 2.5,
 							// ch 1 and r 8, it is 0.12 × 2.5 / 8 = 0.0375.
 							double num26 = 0.12 * d / (ch * r);
@@ -336,7 +336,7 @@ namespace FAB2015
 							str = GetString(92906) + Math.Round(num25, 4).ToString();
 							addtoProgress(str);
 							bool flag28 = false;
-							double num27 = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiYLessThan012(num12), 4);
+							double num27 = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiYLessThan012(num12, num10), 4);
 							bool flag29 = num27 <= num26;
 							if (flag29)
 							{

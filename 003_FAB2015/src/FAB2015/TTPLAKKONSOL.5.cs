@@ -4,13 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using FAB2015.ExtensionMethods;
-using FAB2015.GlobalVariables;
-using FAB2015.Properties;
-using FAB2015.HelpyClasses;
-using FAB2015.HelpyClasses.ConversionHelperClasses;
-using FAB2015.Test;
-using FAB2015.ExtendedControls;
 
 namespace FAB2015
 {
@@ -51,7 +44,7 @@ namespace FAB2015
             // The font is embedded in the PDF so the converted Turkish header and cell text
             // renders the same on machines without it.
             BaseFont bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), BaseFont.EMBEDDED);
-            Font arialFont = new Font(bf, 8, Font.NORMAL);
+            Font arialFont = new Font(bf, 8, iTextSharp.text.Font.NORMAL);
 
             // Tablo nesnesi oluşturuluyor
             PdfPTable Tablo = new PdfPTable(resultsGrid.ColumnCount);

@@ -16,8 +16,6 @@ using BriefFiniteElementNet.Loads;
 
 using bFSection = BriefFiniteElementNet.Loads.PointLoad;
 using bFSectionFaceLoad = BriefFiniteElementNet.Loads.PointLoad;
-using static FAB2015.ProgFunc;
-using static FAB2015.visualFunc;
 using BriefFiniteElementNet.Elements;
 using BriefFiniteElementNet.CustomLinkerLibrary2015.Elements;
 using BriefFiniteElementNet.SectionHelpers;

@@ -167,7 +167,7 @@ namespace FAB2015
 					{
 						return;
 					}
-					string xAxis = Form.XAks[xIndex];
+					string xAxis = Form.AxisLabels[xIndex];
 					// The Y axis is shown 1-based: interval index 0 becomes axis "1". A not-found
 					// result of -1 gives 0, which aborts the same way as above.
 					int yAxisNumber = 1 + Form.findIndexOfAralıkY(Y);

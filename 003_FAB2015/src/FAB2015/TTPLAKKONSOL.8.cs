@@ -9,14 +9,11 @@ using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
  * sphere red on mouse move. It places that Border near the pointer, and it hides the Border and
  * restores the saved materials when the mouse leaves.
  */
-using AutoUpdaterDotNET;
 using BriefFiniteElementNet;
 using BriefFiniteElementNet.Elements;
 using BriefFiniteElementNet.IO;
 using BriefFiniteElementNet.Loads;
 using BriefFiniteElementNet.Sections;
-using Form_Alttaki_Kisim;
-using FAB2015.AppParts;
 using FAB2015.load;
 using HelixToolkit.Wpf;
 using Microsoft.VisualBasic;
@@ -32,7 +29,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-using mbs;
+using Point = System.Windows.Point;
 
 namespace FAB2015
 {
@@ -146,7 +143,7 @@ namespace FAB2015
                                     if (ProjectGlobalTTPLAKKonsol.z1 > ProjectGlobalTTPLAKKonsol.z2) return;
                                     if (ProjectGlobalTTPLAKKonsol.x1 != ProjectGlobalTTPLAKKonsol.x2 || ProjectGlobalTTPLAKKonsol.y1 != ProjectGlobalTTPLAKKonsol.y2) return;
                                     
-                                    double W = 0.0, H = 0.0; 
+                                    double W = System.Convert.ToDouble(Form.columnBxBox.Text) / 100.0, H = System.Convert.ToDouble(Form.columnByBox.Text) / 100.0; // cm in the boxes
                                     PolygonYz section= KesitUret.GetRectangularSectionColumn(W, H);
                                     // The column is split at the grid Z levels between the two
                                     // clicks. If z1 has index 0 and z2 has index 2, k runs 0 and 1
@@ -257,6 +254,20 @@ namespace FAB2015
                             {
                                 string name = "";
                                 bool MAB1_complete = false;
+                                // As the TT branch: the rectangular beam section chosen in
+                                // beamSectionCombo, kept under the new name, concrete from GPKhdn3G2r.
+                                CDikdortgenKiris beamSection = null;
+                                for (int k = 0; k < ProjectGlobal.projeAyarları.listDikdortgenKirisSection.Count; k++)
+                                    if (ProjectGlobal.projeAyarları.listDikdortgenKirisSection[k].name.Equals(Form.beamSectionCombo.Text))
+                                        beamSection = ProjectGlobal.projeAyarları.listDikdortgenKirisSection[k];
+                                if (beamSection == null) return;
+                                name = "KIRIS" + ProjectGlobalTTPLAKKonsol.beamNameIndependentKiris.ToString();
+                                ProjectGlobalTTPLAKKonsol.hashElementSections[name] = beamSection;
+                                ProjectGlobalTTPLAKKonsol.CKirişSınıfı = System.Convert.ToDouble(Form.GPKhdn3G2r.Text);
+                                Form.addElement6(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1, ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2,
+                                    KesitUret.GetRectangularSection(beamSection.h / 1000.0, beamSection.b / 1000.0), ProjectGlobalTTPLAKKonsol.CKirişSınıfı, name, MAB1_complete);
+                                ProjectGlobalTTPLAKKonsol.beamNameIndependentKiris++;
+                                Form.updateHistoryForward();
                             }
                             else if (ProjectGlobalTTPLAKKonsol.addMakasMode)
                             {
@@ -272,7 +283,7 @@ namespace FAB2015
                                 // be clicked in increasing x order.
                                 if (ProjectGlobalTTPLAKKonsol.x1 > ProjectGlobalTTPLAKKonsol.x2 ) return;
                                 
-                                string name = "MAK" + ProjectGlobalTTPLAKKonsol.makName.ToString();
+                                string name = "MAKs" + ProjectGlobalTTPLAKKonsol.makName.ToString(); // the loader reads the number after the "s"
                                 Cls_MakasShapeSection selectedSection = null;
                                 // The section is matched by the text of OlukProfileSelectButton;
                                 // the last matching entry in listMakasSection wins.
@@ -595,7 +606,7 @@ namespace FAB2015
                     // An index of -1 ends the method here, so the red highlight below is not
                     // applied for this move.
                     if (aksXIndex == -1) return;
-                    string aksX = Owner.XAks[aksXIndex];
+                    string aksX = Owner.AxisLabels[aksXIndex];
                     // The Y label is the 1-based position of the grid line: index 0 is shown as
                     // "1".
                     int aksYNumber = 1 + Owner.findIndexOfAralıkY(NodeSphere.Center.Y);

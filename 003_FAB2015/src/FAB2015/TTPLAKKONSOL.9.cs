@@ -298,7 +298,7 @@ namespace FAB2015
                         double h = 0;
                         // Creating a CBagKirisi and reading A happens inside the try block, so any
                         // exception it throws is reported through alertUser.
-                        temel.CBagKirisi t = new temel.CBagKirisi();
+                        CBagKirisi t = new CBagKirisi();
                         double area = t.A;
 
                         // This writes w and h as 0 onto the element before history, tree and view
@@ -449,7 +449,7 @@ namespace FAB2015
                 {
                     // This uses its own cached filter slot, BorderFilter12, while the match
                     // delegate stays per instance.
-                    Border tp = (Owner.MainCanvas.Children.Cast<UIElement>().Where(HandlerCache.BorderFilter12 ?? (HandlerCache.BorderFilter12 = new Func<UIElement, bool>(HandlerCache.Instance.Ks9v3pEttaf)))).Cast<Border>().FirstOrDefault(BorderMatch ?? (BorderMatch = new Func<Border, bool>(MatchesTag)));
+                    Border tp = (Owner.MainCanvas.Children.Cast<UIElement>().Where(HandlerCache.BorderFilter12 ?? (HandlerCache.BorderFilter12 = new Func<UIElement, bool>(HandlerCache.Instance.BorderTypeCheck12)))).Cast<Border>().FirstOrDefault(BorderMatch ?? (BorderMatch = new Func<Border, bool>(MatchesTag)));
                     if (tp == null)
                     {
                         tp = new Border() { Tag = tagGuid };

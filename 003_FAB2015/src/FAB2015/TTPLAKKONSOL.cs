@@ -1,13 +1,11 @@
 using ProjectGlobalTTPLAKKonsol = FAB2015.ProjectGlobal;
 using BriefFiniteElementNet;
 using BriefFiniteElementNet.Elements;
-using FAB2009;
 using FAB2015;
 using FAB2015.elements;
 using ProjectAnalysis;
 using ProjectAnalysis.catidiyafram;
 using ProjectAnalysis.elements;
-using ProjectAnalysis.helper;
 using ProjectAnalysis.main;
 using ProjectAnalysis.materials;
 using ProjectAnalysis.mesh;
@@ -27,20 +25,6 @@ using System.Windows.Media;
 using System.Windows.Media.Media3D;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using utils;
-using static FAB2009.drawing.DrawCrossSections;
-using static FAB2009.Public;
-using static FAB2010.operations.charts;
-using static FAB2010.operations.dataGridViewCopyPaste;
-using static FAB2010.operations.interactive_code;
-using static FAB2010.operations.live_operations.live_model_operations;
-using static FAB2010.operations.live_operations.live_view_management;
-using static FAB2010.operations.model_operations;
-using static FAB2010.operations.view_3d;
-using static FAB2010.operations.view_3d.viewer_operations;
-using static FAB2010.operations.viewer;
-using static FAB2010.operations.visibility_of_element_elevation;
-using static FAB2011.variables.pz_4;
 
 namespace FAB2015
 {
@@ -898,7 +882,7 @@ namespace FAB2015
                         if (currNameIndex > matTemelIndex)
                             matTemelIndex = currNameIndex;
                     }
-                    ProjectGlobalTTPLAKKonsol.matTemel = matTemelIndex++;
+                    ProjectGlobalTTPLAKKonsol.matTemel = ++matTemelIndex;
 
 
 

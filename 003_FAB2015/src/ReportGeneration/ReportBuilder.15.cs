@@ -4,6 +4,7 @@ using ProjectAnalysis;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using ITextEvents = FAB2015.ITextEvents2;
+using DesignCodes = FAB2015.ProjectGlobal.DesignCodes;
 using System;
 using System.IO;
 using System.Linq;

@@ -47,7 +47,7 @@ namespace ReportGeneration
                 // Default drift limit is 0.008; it is doubled to 0.016 when the analysis
                 // description contains "Eşdeğer".
                 double thetaMaksimum = 0.008;
-                if (deprem_olup_olamadığı.Contains("Eşdeğer"))
+                if (deprem_olup_olamadığı.StartsWith("E")) // isesnekderz holds yes (E, EVET) or no (H)
                 {
                     thetaMaksimum = 0.016;
                 }

@@ -12,8 +12,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FAB2015;
 
-namespace Reporting
-{
     internal partial class PdfReportBuilder
     {
         /// <summary>
@@ -443,4 +441,3 @@ namespace Reporting
             return Math.Round(value / 9810, 3).ToString() + AppResources.StringTable.GetString(41590);
         }
     }
-}

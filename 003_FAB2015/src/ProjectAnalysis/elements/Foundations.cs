@@ -25,6 +25,9 @@ namespace ProjectAnalysis.elements
         public List<string> listOfKolons;
         public double x1, x2, y1, y2;
         public double Genislik, H, soketHeight, AmpatmanFront, AmpatmanBack;
+        /// <summary>The identity the 3D view tags the footing's hover label with (ElementFeature's when it has one).</summary>
+        public CElementFeature ElementFeature;
+        public Guid elementID = Guid.NewGuid();
     }
 
     /// <summary>Beam-stiffened strip footing along an X axis.</summary>
@@ -57,6 +60,9 @@ namespace ProjectAnalysis.elements
         public List<List<string>> rows;
         public double x1, x2, y1, y2;
         public double H, soketHeight, AmpatmanX, AmpatmanY;
+        /// <summary>The identity the 3D view tags the footing's hover label with (ElementFeature's when it has one).</summary>
+        public CElementFeature ElementFeature;
+        public Guid elementID = Guid.NewGuid();
     }
 
     /// <summary>Footing under a shear wall in the X direction.</summary>

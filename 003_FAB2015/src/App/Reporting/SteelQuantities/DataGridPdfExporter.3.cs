@@ -17,7 +17,7 @@ using Element = iTextSharp.text.Element;
 using iTextSharp.text.pdf;
 
 using BriefFiniteElementNet;
-using VELBEBEX;
+using FAB2015;
 using App.Localization;
 
 namespace App.Reporting.SteelQuantities

@@ -4,6 +4,7 @@ using iTextSharp.text.pdf;
 using System;
 using System.Windows.Forms;
 using FAB2015;
+using AppResources;
 
 namespace App.Reporting.SteelQuantities
 {

@@ -1,15 +1,5 @@
-using System.Windows.Media.Media3D;
 using netDxf;
 using netDxf.Collections;
-using netDxf.Entities;
-using DWG = netDxf;
-using System.Windows;
-using FAB2015.IO_;
-using FAB2015.drawing;
-using HelixToolkit.Wpf;
-using netDxf.Tables;
-using visualizing.Forms;
-using dcts.logging;
 
 namespace FAB2015.drawing.asik
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BriefFiniteElementNet;
 using ProjectAnalysis.performance.momentcurvature;
-using ProjectAnalysis.calculation_matrices;
 using BriefFiniteElementNet.ElementHelpers.SectionHelpers;
 using System.Windows.Controls;
 

@@ -1,17 +1,23 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 namespace ProjectAnalysis.performance.nonlineerperformans
 {
     /// <summary>
     /// Hinge of a confined (Mander) concrete section, saved with the project: section bx × by,
-    /// stirrups Ø etrcap at s, bars dA/db, steel type and concrete fco; the capacity grid over
-    /// listIntervalX × listIntervalY holds listCap at the cells (listCapYCoord, listCapXcoord);
-    /// optional FRP wrap of nf layers.
+    /// stirrups Ø etrcap at s, bars dA/db, steel type and concrete fco; optional FRP wrap of nf
+    /// layers. The grid is the section's bar layout: listIntervalX and
+    /// listIntervalY the bars' x and y (mm from the left and top faces), listCap the bar diameters
+    /// ("çap", mm) at the cells (listCapYCoord, listCapXcoord), counted from 1 past the header row
+    /// and column.
     /// </summary>
     [Serializable]
     public class CManderHingeInfo
     {
+        /// <summary>The hinge's name in the window's lists (the column label for computed hinges).</summary>
+        [OptionalField]
+        public string hingeName;
         public double s, etrcap, dA, db, bx, by, fco;
         public string celikTip;
         public List<double> listIntervalX = new List<double>();

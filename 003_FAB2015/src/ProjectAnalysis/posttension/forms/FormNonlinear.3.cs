@@ -90,7 +90,7 @@ namespace ProjectAnalysis.posttension.forms
             string Ap1TypeOfHalat = KR5ZRDw7WVV.Text;
 
             double Ap2NumberOfHalat = Convert.ToDouble(GK9Z2o2WKPa.Text.Split(new[] { '-' })[1].ToString());
-            string Ap2TypeOfHalat = KR5ZRDw7WVV.Text;
+            string Ap2TypeOfHalat = strandType2ComboBox.Text;
 
 
             MyMAB2ClassValues settings = new MyMAB2ClassValues();
@@ -220,7 +220,7 @@ namespace ProjectAnalysis.posttension.forms
                     pd0Z24shTIT.Text = "Ap1-" + ((decimal)settings.Ap1NumberOfHalat).ToString();
                     KR5ZRDw7WVV.Text = settings.Ap1TypeOfHalat;
                     GK9Z2o2WKPa.Text = "Ap1-" + ((decimal)settings.Ap2NumberOfHalat).ToString();
-                    KR5ZRDw7WVV.Text = settings.Ap2TypeOfHalat;
+                    strandType2ComboBox.Text = settings.Ap2TypeOfHalat;
                 }
             }
         }
@@ -228,7 +228,7 @@ namespace ProjectAnalysis.posttension.forms
         private void ExportGridToPdf(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             iTextSharp.text.pdf.BaseFont f1 = iTextSharp.text.pdf.BaseFont.CreateFont(ProjectAnalysis.posttension.messages.CPTMessages.fontsArialTTF,
-                                                                                             iTextSharp.text.pdf.BaseFont.CP1253, true);
+                                                                                             "Cp1253", true);
 
             iTextSharp.text.Font iTextSharpFont1 = new iTextSharp.text.Font(f1, 8, iTextSharp.text.Font.NORMAL);
 
@@ -415,7 +415,7 @@ namespace ProjectAnalysis.posttension.forms
 
 
 
-                OQDZhu7Bjbr(this.D2wZgqwXB7d, ProjectAnalysis.posttension.messages.CPTMessages.x_comp_name, this.WN1ZRpEPKA4, this.KNCZ1UNKheF);
+                loadRecord(this.D2wZgqwXB7d, ProjectAnalysis.posttension.messages.CPTMessages.x_comp_name, this.WN1ZRpEPKA4, this.KNCZ1UNKheF);
 
             }
         }
@@ -472,7 +472,7 @@ namespace ProjectAnalysis.posttension.forms
 
                 System.Windows.Forms.TreeNodeCollection tnc = this.elementTree.Nodes;
 
-                meXZhLa7ZaN(tnc);
+                traverseTreeNodesForHinge(tnc);
 
                 foreach (string st in collectedLabels) {
                     ProjectAnalysis.performance.CPerformanceGlobal.hashKolonKirisPerformans[st] = selectedSpring;
@@ -519,7 +519,7 @@ namespace ProjectAnalysis.posttension.forms
 
                 System.Windows.Forms.TreeNodeCollection tnc = this.elementTree.Nodes;
 
-                meXZhLa7ZaN(tnc);
+                traverseTreeNodesForHinge(tnc);
 
                 foreach (string st in collectedLabels) {
                     ProjectAnalysis.performance.CPerformanceGlobal.hashKolonKirisPerformans[st] = selectedSpring;

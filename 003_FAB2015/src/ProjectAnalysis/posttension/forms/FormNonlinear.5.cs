@@ -3,24 +3,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ZALVOZO2015.Drafting;
-using ZALVOZO2015;
-using ProjectAnalysis.Analysis.ARM;
+using FAB2015;
 using ProjectAnalysis.opensees;
 using System.IO;
 using BriefFiniteElementNet.Common;
 using BriefFiniteElementNet.ElementHelpers;
 using System.Threading;
-using BriefFiniteElement.Nonlinear.Formulation;
 using BriefFiniteElement.Nonlinear;
 using BriefFiniteElementNet;
-using Dicrit;
-using BriefFiniteElement.Nonlinear.ARM;
 using BriefFiniteElementNet.Elements;
-using ZALVOZO2015.CalcMat.ARM;
 using ProjectAnalysis.prestressed.materials;
 using ProjectAnalysis.performance;
-using BriefFiniteElement.Nonlinear.SAO;
 
 namespace ProjectAnalysis.posttension.forms
 {
@@ -295,7 +288,7 @@ namespace ProjectAnalysis.posttension.forms
                 // selection are not assigned again.
                 collectedLabels.Clear();
                 System.Windows.Forms.TreeNodeCollection nodeArr = elementTree.Nodes;
-                setSelect(nodeArr);
+                traverseTreeNodesForHinge(nodeArr);
                 foreach (string item in collectedLabels)
                 {
                     CPerformanceGlobal.hashSurtunmeliSarkacIsolator[item] = iso;
@@ -401,7 +394,7 @@ namespace ProjectAnalysis.posttension.forms
                 // This handler clears the shared info list before plotting. The north-south
                 // handler appends to the same list without clearing it.
                 lstEqRecordInfo.Items.Clear();
-                plotEqRecord(chartDoguBati, "Doğu-Batı", eqFilePath, lstEqRecordInfo);
+                loadRecord(chartDoguBati, "Doğu-Batı", eqFilePath, lstEqRecordInfo);
             }
         }
 
@@ -413,7 +406,7 @@ namespace ProjectAnalysis.posttension.forms
                 eqFilePath = openEqDialog.FileName;
                 ProjectGlobal.eqivmefilenameDusey = eqFilePath;
                 txtEqFileDusey.Text = ProjectGlobal.eqivmefilenameDusey;
-                plotEqRecord(chartDusey, "Düşey", eqFilePath, lstEqRecordInfo);
+                loadRecord(chartDusey, "Düşey", eqFilePath, lstEqRecordInfo);
             }
         }
 
@@ -538,7 +531,7 @@ namespace ProjectAnalysis.posttension.forms
                     double dxTot = dispx1 - dispx2;
                     bool isOkx = false;
                     // The check compares the signed difference, not its absolute value.
-                    if (dxTot <= 0.005 * elHeight)
+                    if (Math.Abs(dxTot) <= 0.005 * elHeight)
                     {
                         isOkx = true;
                     }
@@ -555,7 +548,7 @@ namespace ProjectAnalysis.posttension.forms
 
                     double dyTot = dispy1 - dispy2;
                     bool isOky = false;
-                    if (dyTot <= 0.005 * elHeight)
+                    if (Math.Abs(dyTot) <= 0.005 * elHeight)
                     {
                         isOky = true;
                     }

@@ -1,0 +1,153 @@
+using FAB2015.design;
+
+namespace FAB2015
+{
+    /// <summary>
+    /// The member designs the TT console's analysis run calls, by the names it calls them. The
+    /// work is in the design classes the main window's designs hand on to (CPrecastDesign before
+    /// the frame analysis, CFrameBeamDesign and CColumnDesign after it); these pass the call on
+    /// and write the designs' messages to the console's log.
+    /// </summary>
+    public partial class TTPLAKKONSOL
+    {
+        /// <summary>Writes the messages the designs left to the log.</summary>
+        private void showDesignMessages()
+        {
+            foreach (string s in CDesignCommon.takeMessages()) addtoProgress(s);
+        }
+
+        /// <summary>Canopy beams; rigid: the connection is rigid (no dowels). −1 when one fails.</summary>
+        public int analizDizaynSundurmaKirişler(bool rigid = false)
+        {
+            int r = CPrecastDesign.designSundurmaKirişler(rigid);
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Roof girders; withReports: build their grids and texts (the combined pass). −1 when one fails: the run stops.</summary>
+        public int analizDizaynMakaslar(bool withReports)
+        {
+            int r = CPrecastDesign.designMakaslar(withReports);
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Purlins of every span. −1 when no purlin of the catalogue carries a span: the run stops.</summary>
+        public int analizDizaynAşıklar()
+        {
+            int r = CPrecastDesign.designAşıklar();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Gutters. −1 when one fails.</summary>
+        public int analizDizaynOluklar()
+        {
+            int r = CPrecastDesign.designOluklar();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Double-tee slabs and hollow-core planks of the slab bays (projeMetraj.ttplaklar). −1 when one fails.</summary>
+        public int analizDizaynTTPlaklarMafsallı()
+        {
+            int r = CPrecastDesign.designTTPlaklar();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>−1: a precast member has no section (stop); 0: run the analysis; 1: no column to analyse (skip).</summary>
+        public int runTaliElemanlar()
+        {
+            int r = CPrecastDesign.runTaliElemanlar();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Axial-load limit of the columns, TBDY-2018 7.3.1.2. −1 when a column exceeds it.</summary>
+        public int runNBI()
+        {
+            int r = CColumnDesign.checkAxialLimit();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Independent (frame) beams of the hinged frame. −1 when one fails.</summary>
+        public int analizDizaynBagımsızElemanKirisMafsallı()
+        {
+            int r = CFrameBeamDesign.designBagımsızElemanKirisMafsallı();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Stiffening beams of the hinged frame. −1 when one fails.</summary>
+        public int analizDizaynRijitlikKirisleriMafsallı()
+        {
+            int r = CFrameBeamDesign.designRijitlikKirisleriMafsallı();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Inverted-T beams of the hinged frame. −1 when one fails.</summary>
+        public int analizDizaynTersTKirişlerMafsallı()
+        {
+            int r = CFrameBeamDesign.designTersTKirişlerMafsallı();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>L beams of the hinged frame. −1 when one fails.</summary>
+        public int analizDizaynLKirişlerMafsallı()
+        {
+            int r = CFrameBeamDesign.designLKirişlerMafsallı();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Crane runway I beams. −1 when one fails.</summary>
+        public int analizDizaynVincIKirişler()
+        {
+            int r = CFrameBeamDesign.designVincIKirişler();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>BD (hollow-core bearing) beams of the hinged frame. −1 when one fails.</summary>
+        public int analizDizaynBDKirişlerMafsallı()
+        {
+            int r = CFrameBeamDesign.designBDKirişlerMafsallı();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>
+        /// Columns, then the checks that close the design pass: strong column / weak beam, joint
+        /// shear and the dowels from the final frame.
+        /// </summary>
+        public int analizDizaynKolonlarMafsallı()
+        {
+            int r = CColumnDesign.designKolonlar();
+            CCheckGucluKolonZayifKiris.check();
+            CKusatilmisGlobal.checkKusatilmisKusatilmamis();
+            CPrecastDesign.refreshDowels();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Single footings and their sockets. −1 when one fails.</summary>
+        public int makeTemelDesignMafsallı()
+        {
+            int r = CColumnDesign.designTemeller();
+            showDesignMessages();
+            return r;
+        }
+
+        /// <summary>Overturning check; −1 when Mo/ΣM ≥ 0.5 in a direction.</summary>
+        public int runDevrilmeMoment()
+        {
+            int r = CColumnDesign.checkDevrilme();
+            showDesignMessages();
+            return r;
+        }
+    }
+}

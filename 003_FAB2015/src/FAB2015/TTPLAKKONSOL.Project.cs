@@ -1,0 +1,240 @@
+/*
+ * The TT console's project files: new, open (by dialog or from the recent list), save and save
+ * as, the undo history and the section catalogue files. The project file is the main window's
+ * (ProjectAnalysis.main.MyData, which holds every field of the console's MyDataTTPKONSOL its
+ * loader deserializeData reads), so either window opens what the other saved; the recent list
+ * and the catalogue files are the main window's too (CRecentProjects, CGeometryFile). No
+ * lambdas (see ../shared/WINDOWS.md).
+ */
+namespace FAB2015
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using ProjectAnalysis.main;
+
+    public partial class TTPLAKKONSOL
+    {
+        /// <summary>The file filter of the console's project dialogs.</summary>
+        private const string ProjectFileFilter = "Project (*.fab)|*.fab|All files (*.*)|*.*";
+
+        //------------------------------New, open, save-----------------------------
+
+        /// <summary>
+        /// Starts an empty project: every list and table of ProjectGlobal emptied, the spacing
+        /// grids, results and log cleared, no file name; the window is brought up to date.
+        /// </summary>
+        public void yeniProje()
+        {
+            ProjectGlobal.clearAllLists();
+            ProjectGlobal.fabFilename = "";
+            dataGridView1.Columns.Clear();
+            dataGridView2.Columns.Clear();
+            dataGridView3.Columns.Clear();
+            resultsGrid.Columns.Clear();
+            bJsuuGMwJx.listBox1.Items.Clear();
+            progressBar.Value = 0;
+            fillTreeView();
+            UpdateUi();
+        }
+
+        /// <summary>Asks for a project file and opens it (projeAç2); nothing happens when the user cancels.</summary>
+        public void projeAç()
+        {
+            openFileDialog.Filter = ProjectFileFilter;
+            if (openFileDialog.ShowDialog(this) != DialogResult.OK || string.IsNullOrEmpty(openFileDialog.FileName)) return;
+            projeAç2(openFileDialog.FileName);
+        }
+
+        /// <summary>
+        /// Opens the project file: the loader (deserializeData) fills ProjectGlobal and the grids,
+        /// the file becomes the project's name and heads the recent list, and the window is
+        /// brought up to date. A file that no longer exists is taken off the recent list.
+        /// </summary>
+        public void projeAç2(string fileName)
+        {
+            if (!File.Exists(fileName))
+            {
+                RemoveRecentFile(fileName);
+                qNlblDmvQ9();
+                alertUser(fileName);
+                return;
+            }
+            Cursor.Current = Cursors.WaitCursor;
+            deserializeData(fileName);
+            ProjectGlobal.fabFilename = fileName;
+            AddRecentFile(fileName);
+            fillTreeView();
+            UpdateUi();
+            Cursor.Current = Cursors.Default;
+        }
+
+        /// <summary>Saves the project under its file name; a project without one is saved as (projeFarklıKaydet).</summary>
+        public void projeKaydet()
+        {
+            if (string.IsNullOrEmpty(ProjectGlobal.fabFilename))
+            {
+                projeFarklıKaydet();
+                return;
+            }
+            getProjectData().Save(ProjectGlobal.fabFilename);
+            AddRecentFile(ProjectGlobal.fabFilename);
+        }
+
+        /// <summary>Asks for a file name and saves the project there, which becomes its name.</summary>
+        public void projeFarklıKaydet()
+        {
+            saveFileDialog.Filter = ProjectFileFilter;
+            if (saveFileDialog.ShowDialog(this) != DialogResult.OK || string.IsNullOrEmpty(saveFileDialog.FileName)) return;
+            ProjectGlobal.fabFilename = saveFileDialog.FileName;
+            getProjectData().Save(ProjectGlobal.fabFilename);
+            AddRecentFile(ProjectGlobal.fabFilename);
+        }
+
+        /// <summary>
+        /// The project as the file holds it (MyData.Capture: every field both loaders read). The X
+        /// spacing of a roof-truss axis carries both loaders' marks after its value: the main
+        /// window's "-м" and the console's "İ" (the console's loader puts such an axis in
+        /// listDXMakas when the text holds "İ"; both take the value before the first '-').
+        /// </summary>
+        public MyData getProjectData()
+        {
+            MyData d = MyData.Capture();
+            for (int i = 0; i < d.listDX.Count; i++)
+                if (d.listDX[i].Contains("м")) d.listDX[i] = d.listDX[i] + "İ";
+            return d;
+        }
+
+        //------------------------------Recent projects-----------------------------
+
+        /// <summary>Puts the file at the head of the recent projects (the main window's list) and shows the list.</summary>
+        public void AddRecentFile(string fileName)
+        {
+            CRecentProjects.Add(fileName);
+            qNlblDmvQ9();
+        }
+
+        /// <summary>Takes the file off the recent projects.</summary>
+        public void RemoveRecentFile(string fileName)
+        {
+            CRecentProjects.Remove(fileName);
+        }
+
+        /// <summary>Rebuilds the backstage's recent projects list.</summary>
+        private void qNlblDmvQ9()
+        {
+            recentFilesList.BeginUpdate();
+            recentFilesList.Items.Clear();
+            foreach (string file in CRecentProjects.Files)
+                recentFilesList.Items.Add(new ListViewItem(file));
+            recentFilesList.EndUpdate();
+        }
+
+        //------------------------------Undo history-----------------------------
+
+        /// <summary>The undo states (project file bytes), oldest first.</summary>
+        private readonly List<byte[]> historyStates = new List<byte[]>();
+        /// <summary>The state the project is at (−1 before the first).</summary>
+        private int historyIndex = -1;
+
+        /// <summary>Forgets the undo history.</summary>
+        public void clearHistory()
+        {
+            historyStates.Clear();
+            historyIndex = -1;
+        }
+
+        /// <summary>
+        /// Records the project as it stands as the newest undo state: the states undone before are
+        /// dropped and at most CProjectHistory.MaxCount are kept (as the main window's history).
+        /// </summary>
+        public void updateHistoryForward()
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                getProjectData().Write(stream);
+                if (historyIndex < historyStates.Count - 1) historyStates.RemoveRange(historyIndex + 1, historyStates.Count - historyIndex - 1);
+                historyStates.Add(stream.ToArray());
+            }
+            while (historyStates.Count > CProjectHistory.MaxCount) historyStates.RemoveAt(0);
+            historyIndex = historyStates.Count - 1;
+        }
+
+        /// <summary>Goes back one undo state (read back through the loader); nothing before the first.</summary>
+        public void geriAl()
+        {
+            if (historyIndex <= 0) return;
+            historyIndex--;
+            restoreState(historyStates[historyIndex]);
+        }
+
+        /// <summary>Goes forward one undone state; nothing after the newest.</summary>
+        public void ileriAl()
+        {
+            if (historyIndex < 0 || historyIndex >= historyStates.Count - 1) return;
+            historyIndex++;
+            restoreState(historyStates[historyIndex]);
+        }
+
+        /// <summary>Reads the project back from an undo state (through a temporary file the loader reads), keeping its file name, and redraws.</summary>
+        private void restoreState(byte[] state)
+        {
+            string fileName = ProjectGlobal.fabFilename;
+            string temp = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(temp, state);
+                deserializeData(temp);
+            }
+            finally
+            {
+                File.Delete(temp);
+            }
+            ProjectGlobal.fabFilename = fileName;
+            fillTreeView();
+            UpdateUi();
+        }
+
+        //------------------------------Section catalogues-----------------------------
+
+        /// <summary>Writes the section catalogue (ProjectGlobal.projeAyarları) to the file (the main window's catalogue file, CGeometryFile).</summary>
+        public void serializeGeometry(string path)
+        {
+            CGeometryFile.Save(path, ProjectGlobal.projeAyarları);
+        }
+
+        /// <summary>Writes the second gutter catalogue (ProjectGlobal.projeAyarları2) to the file; an empty one when the project has none.</summary>
+        public void serializeGeometry2(string path)
+        {
+            if (ProjectGlobal.projeAyarları2 == null) ProjectGlobal.projeAyarları2 = new Class_Ayarlar2();
+            CGeometryFile.Save(path, ProjectGlobal.projeAyarları2);
+        }
+
+        /// <summary>The lists the file lacked (null after reading) are the empty lists of a new catalogue.</summary>
+        private static void fillMissingLists(object read, object empty)
+        {
+            foreach (FieldInfo f in read.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                if (typeof(IList).IsAssignableFrom(f.FieldType) && f.GetValue(read) == null)
+                    f.SetValue(read, f.GetValue(empty));
+        }
+
+        /// <summary>Reads the section catalogue written by serializeGeometry into ProjectGlobal.projeAyarları.</summary>
+        public void deserializeGeometry(string path)
+        {
+            Class_Ayarlar read = CGeometryFile.Load<Class_Ayarlar>(path);
+            fillMissingLists(read, new Class_Ayarlar());
+            ProjectGlobal.projeAyarları = read;
+        }
+
+        /// <summary>Reads the second gutter catalogue written by serializeGeometry2 into ProjectGlobal.projeAyarları2.</summary>
+        public void deserializeGeometry2(string path)
+        {
+            Class_Ayarlar2 read = CGeometryFile.Load<Class_Ayarlar2>(path);
+            if (read.listOlukSection2 == null) read.listOlukSection2 = new List<FAB2015.sections.COlukSection2>();
+            ProjectGlobal.projeAyarları2 = read;
+        }
+    }
+}
