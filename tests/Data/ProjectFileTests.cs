@@ -39,7 +39,7 @@ namespace FAB2015.Tests.Data
             ProjectGlobal.fiA = 30;
             ProjectGlobal.cohesion = "Kohezyonlu";
             ProjectGlobal.Ss_DD1 = 1.1;
-            ProjectGlobal.isArakatMafsallıConnection = false;
+            TestState.NoConnectionType();
             ProjectGlobal.isArakatRigidConnectionMAB2 = true;
             CElemanSteelClasses.colonBoyunaClass = new CSteelB500C();
         }

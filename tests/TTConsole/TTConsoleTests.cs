@@ -51,7 +51,7 @@ namespace FAB2015.Tests.TTConsole
             Grid(new double[] { 0, 6, 6 }, new double[] { 0, 8 }, new double[] { 0, 5 });
             ProjectGlobal.listDXMakas.Add(0);
             ProjectGlobal.listDXMakas.Add(12);
-            ProjectGlobal.isArakatMafsallıConnection = false;
+            TestState.NoConnectionType();
             ProjectGlobal.isArakatRigidConnectionMAB3 = true;
             ProjectGlobal.topping = 7;
             using (TTPLAKKONSOL console = new TTPLAKKONSOL())

@@ -105,7 +105,27 @@ namespace FAB2015
             MyData d = MyData.Capture();
             for (int i = 0; i < d.listDX.Count; i++)
                 if (d.listDX[i].Contains("м")) d.listDX[i] = d.listDX[i] + "İ";
+            string rigid = consoleConnectionText();
+            if (rigid != null) d.rigid = rigid;
             return d;
+        }
+
+        /// <summary>
+        /// The connection type as the console's loader reads it back (its own texts, not the main
+        /// window's): the text of the first flag set; null for a type the console does not offer.
+        /// </summary>
+        static string consoleConnectionText()
+        {
+            if (ProjectGlobal.isArakatMafsallıConnection) return "Sadece Dişi Kolonlara Mafsallı";
+            if (ProjectGlobal.isArakatRigidConnectionMAB3) return "Sadece Dişi Kolonlara Rijit(MAB_3)";
+            if (ProjectGlobal.isArakatRigidConnectionMAB1) return "Sadece Dişi Kolonlara Rijit(MAB_1)";
+            if (ProjectGlobal.isCompleteRigidConnectionMAB3) return "Bütün Kolonlara Rijit(MAB_3)";
+            if (ProjectGlobal.isCompleteRigidConnectionMAB1) return "Bütün Kolonlara Rijit(MAB_1)";
+            if (ProjectGlobal.isCompleteMafsalConnection) return "Tüm Bağlantı Noktaları Mafsallı";
+            if (ProjectGlobal.isBagımsızTemel) return "Bağımsız Temel";
+            if (ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB3) return "Dişi Kolon Çatı Mertek Rijit(MAB_3)";
+            if (ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB1) return "Dişi Kolon Çatı Mertek Rijit(MAB_1)";
+            return null;
         }
 
         //------------------------------Recent projects-----------------------------

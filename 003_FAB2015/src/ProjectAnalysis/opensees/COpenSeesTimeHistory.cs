@@ -7,6 +7,7 @@ using System.IO;
 using System.Text;
 using BriefFiniteElementNet;
 using BriefFiniteElementNet.Elements;
+using BriefFiniteElementNet.Materials;
 using BriefFiniteElementNet.Sections;
 using FAB2015;
 using ProjectAnalysis.performance;

@@ -120,9 +120,10 @@ namespace ProjectAnalysis.performance.momentcurvature
         }
 
         /// <summary>
-        /// Runs the analysis: raises the top strain in 100 steps up to 1.2·εcu and keeps the points
-        /// until the core's outer fibre passes εcu or a tension bar ruptures, then forms the
-        /// bilinear curve.
+        /// Runs the analysis: raises the curvature in steps of εcu/(20·h), finds each step's strain
+        /// plane from equilibrium with the axial force (prestrained strands included) and keeps the
+        /// points until the core's outer fibre passes εcu or a bar ruptures (at most 2000 steps), then
+        /// forms the bilinear curve.
         /// </summary>
         public void run()
         {
@@ -131,25 +132,26 @@ namespace ProjectAnalysis.performance.momentcurvature
             double Nn = N * 1000;
             double yRef = referenceDepth();
             double coreDepthFromTop = coreTop;
-            int steps = 100;
-            double epsMax = 1.2 * epscu;
-                bool yielded = false;
+            double dPhi = epscu / h / 20;
+            bool yielded = false;
             Mfy = 0; phiFy = 0;
-            for (int k = 1; k <= steps; k++)
+            for (int k = 1; k <= 2000; k++)
             {
-                double et = epsMax * k / steps;
-                double lo = 1e-4 * h, hi = 1e3 * h, c = 0;
+                double phi = dPhi * k;
+                // strain at the reference depth from axial equilibrium (compression +)
+                double lo = -0.1, hi = epscu, e0 = 0, F, M;
+                forces(phi, yRef + hi / phi, yRef, out F, out M);
+                if (F < Nn) break;
                 for (int it = 0; it < 80; it++)
                 {
-                    c = 0.5 * (lo + hi);
-                    double F, M;
-                    forces(et / c, c, yRef, out F, out M);
-                    if (F > Nn) hi = c; else lo = c;
+                    e0 = 0.5 * (lo + hi);
+                    forces(phi, yRef + e0 / phi, yRef, out F, out M);
+                    if (F > Nn) hi = e0; else lo = e0;
                 }
-                double phi = et / c;
+                double c = yRef + e0 / phi;
+                double et = phi * c;
                 double Fm, Mm;
                 forces(phi, c, yRef, out Fm, out Mm);
-                if (Math.Abs(Fm - Nn) > 0.01 * Math.Max(1, Math.Abs(Nn)) + 1000) break;
 
                 // end checks: core outer fibre, bar rupture
                 double eCore = phi * (c - coreDepthFromTop);

@@ -25,9 +25,8 @@ namespace ProjectAnalysis.posttension.forms
             if (AppResources.StringTable.GetFlag(13592))
             {
                 FrameElement2Node elm = (FrameElement2Node) ProjectGlobal.model.Elements[elementComboBox.Text];
-                // Tests run in this order, so a label containing ">" is always treated as a
-                // column, even one that also contains "B>".
-                if (elm.Label.Contains(">"))
+                // A label containing ">" is a column unless it is a rigid beam's "B>".
+                if (elm.Label.Contains(">") && !elm.Label.Contains("B>"))
                 {
                     KolonSection sect = ProjectGlobal.getKolonSection(elm.Label);
                     widthTextBox.Text = (sect.bx * 1000).ToString();
@@ -231,11 +230,9 @@ namespace ProjectAnalysis.posttension.forms
                 {
                     FrameElement2Node elm2 = (FrameElement2Node)elm;
                     // bu bir kolon mu?
-                    if (elm2.Label.Contains(">"))
+                    if (elm2.Label.Contains(">") && !elm2.Label.Contains("B>"))
                     {
-                        // Any label containing ">" lands in this branch first, including labels
-                        // that also contain "B>", so the branch order decides which class a label
-                        // gets. Modulus is 3250·√fc + 14000, scaled by 1,000,000. With a class of
+                        // A rigid beam's "B>" goes on to the beam branch. Modulus is 3250·√fc + 14000, scaled by 1,000,000. With a class of
                         // 40: √40 ≈ 6.325, 3250·6.325 ≈ 20555, plus 14000 gives 34555, so E ≈
                         // 3.4555e10.
                         double E = 3250*Math.Sqrt(FAB2015.ProjectGlobal.CKolonSınıfı) + 14000;
@@ -353,7 +350,7 @@ namespace ProjectAnalysis.posttension.forms
             }
             catch (Exception a1)
             {
-                System.Windows.MessageBox.Show(AppResources.StringTable.GetString(482));
+                System.Windows.Forms.MessageBox.Show(AppResources.StringTable.GetString(482));
             }
             alertUser(AppResources.StringTable.GetString(402320));
             Cursor.Current = Cursors.Default;
@@ -377,7 +374,7 @@ namespace ProjectAnalysis.posttension.forms
                     {
                         FrameElement2Node elm2 = (FrameElement2Node)elm;
                         // bu bir kolon mu?
-                        if (elm2.Label.Contains(">"))
+                        if (elm2.Label.Contains(">") && !elm2.Label.Contains("B>"))
                         {
                             // Only an end node whose Z is exactly 6.0 gets DT = 7.95; any other
                             // height, even one very close to it, gets 25. With DT = 25: √25 = 5,
@@ -533,7 +530,7 @@ namespace ProjectAnalysis.posttension.forms
             }
             catch (Exception a1)
             {
-                System.Windows.MessageBox.Show(AppResources.StringTable.GetString(482));
+                System.Windows.Forms.MessageBox.Show(AppResources.StringTable.GetString(482));
             }
             // This message is shown whether or not the catch block ran.
             alertUser(AppResources.StringTable.GetString(402320));

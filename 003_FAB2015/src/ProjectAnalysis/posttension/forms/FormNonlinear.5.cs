@@ -530,7 +530,7 @@ namespace ProjectAnalysis.posttension.forms
                     double dispy2 = disps[el2.StartNode.Index * 6 + 1];
                     double dxTot = dispx1 - dispx2;
                     bool isOkx = false;
-                    // The check compares the signed difference, not its absolute value.
+                    // The check compares the size of the difference, so a drift either way counts.
                     if (Math.Abs(dxTot) <= 0.005 * elHeight)
                     {
                         isOkx = true;
