@@ -709,6 +709,7 @@ namespace FAB2015
         private void OnOpenScratchFormClick(object a, System.EventArgs b)
         {
             App.Reporting.SteelQuantities.DataGridPdfExporter pdfExporter = new App.Reporting.SteelQuantities.DataGridPdfExporter();
+            pdfExporter.ExportPdfReport();
         }
 
         private void OnColumnPerformanceClick(object a, System.EventArgs b)

@@ -292,6 +292,7 @@ namespace FAB2015
             this.mergeReportsButton = new System.Windows.Forms.ToolStripButton("Merge reports", null, new System.EventHandler(this.ShowMergeReports), "mergeReportsButton");
             this.offerButton = new System.Windows.Forms.ToolStripButton("Offer", null, new System.EventHandler(this.OnOfferFormClick), "offerButton");
             this.quantitiesPdfButton = new System.Windows.Forms.ToolStripButton("Quantities PDF", null, new System.EventHandler(this.OnOpenScratchFormClick), "quantitiesPdfButton");
+            this.rigidReportButton = new System.Windows.Forms.ToolStripButton("Rigid connection report", null, new System.EventHandler(this.RunRigidConnectionReport), "rigidReportButton");
             this.reportToolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.gutterDetailButton = new System.Windows.Forms.ToolStripButton("Gutter detail", null, new System.EventHandler(this.DrawGutterDetail), "gutterDetailButton");
             this.columnDetailButton = new System.Windows.Forms.ToolStripButton("Column detail", null, new System.EventHandler(this.DrawColumnDetail), "columnDetailButton");
@@ -1022,7 +1023,7 @@ namespace FAB2015
             this.performanceRibbonPage.UseVisualStyleBackColor = true;
             this.reportToolStrip.Dock = System.Windows.Forms.DockStyle.Fill;
             this.reportToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.reportToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.calculationReportButton, this.mergeReportsButton, this.offerButton, this.quantitiesPdfButton, this.reportToolStripSeparator1, this.gutterDetailButton, this.columnDetailButton, this.reportToolStripSeparator2, this.utilitiesButton, this.rebarCalculatorButton });
+            this.reportToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.calculationReportButton, this.rigidReportButton, this.mergeReportsButton, this.offerButton, this.quantitiesPdfButton, this.reportToolStripSeparator1, this.gutterDetailButton, this.columnDetailButton, this.reportToolStripSeparator2, this.utilitiesButton, this.rebarCalculatorButton });
             this.reportToolStrip.Name = "reportToolStrip";
             this.reportRibbonPage.Controls.Add(this.reportToolStrip);
             this.reportRibbonPage.Name = "reportRibbonPage";
@@ -1661,6 +1662,7 @@ namespace FAB2015
         private System.Windows.Forms.ToolStripButton mergeReportsButton;
         private System.Windows.Forms.ToolStripButton offerButton;
         private System.Windows.Forms.ToolStripButton quantitiesPdfButton;
+        private System.Windows.Forms.ToolStripButton rigidReportButton;
         private System.Windows.Forms.ToolStripSeparator reportToolStripSeparator1;
         private System.Windows.Forms.ToolStripButton gutterDetailButton;
         private System.Windows.Forms.ToolStripButton columnDetailButton;

@@ -17,6 +17,13 @@ namespace FAB2015
         /// <summary>How far one analysis stage (updateProgress) moves the progress bar, in percent.</summary>
         private const int ProgressStep = 10;
 
+        /// <summary>The rigid-connection calculation report (R2), offered beside the calculation report for the rigid runs' results.</summary>
+        private void RunRigidConnectionReport(object a, EventArgs b)
+        {
+            ReportGeneration.ReportBuilder reportBuilder = new ReportGeneration.ReportBuilder();
+            reportBuilder.ExportRigidConnectionReport();
+        }
+
         private System.Windows.Forms.DataVisualization.Charting.Chart resultChartControl;
 
         /// <summary>
