@@ -17,17 +17,7 @@ namespace AppResources
             3412, 3876, 8924, 8928, 8944, 8948, 8956, 8968, 9036, 9040, 9044, 9048, 9052, 9104, 9116,
             9120, 9124, 9132, 9136, 9152, 9168, 9216, 9220, 9224, 13596, 13612, 13616, 13620, 14844,
             14952, 14960, 14964, 14972, 14980, 14992, 15228, 15236, 15244, 15252, 15268, 15288, 15296,
-            15300, 15308, 15328, 15332, 15336, 15508, 15520, 15524,
-            // main window, 3D view and hover handlers:
-            // main window, designer and UI glue:
-            // project files and records:
-            // model building:
-            // analysis engine:
-            // member designs:
-            // dialogs:
-            // reports:
-            // TT console:
-            // nonlinear window:
+            15300, 15308, 15328, 15332, 15336, 15508, 15520, 15524
         };
 
         /// <summary>The placeholder for hidden string number <paramref name="id"/>.</summary>

@@ -286,7 +286,7 @@ namespace FAB2015
         public void setcolnames()
         {
             for (int j = 1; j < ResultsGrid.ColumnCount; j++)
-                ResultsGrid.Columns[j].HeaderText = AxisLabel(j - 1) + "-" + AxisLabel(j);
+                ResultsGrid.Columns[j].HeaderText = ProjectGlobal.getAxisLabel(j - 1) + "-" + ProjectGlobal.getAxisLabel(j);
             for (int j = 1; j < NodesGrid.ColumnCount; j++)
                 NodesGrid.Columns[j].HeaderText = j.ToString() + "-" + (j + 1).ToString();
             for (int j = 1; j < ElementsGrid.ColumnCount; j++)

@@ -76,9 +76,10 @@ namespace FAB2015
 
         /// <summary>
         /// Gives a new hover label its look: a light box with a thin dark frame and a small text,
-        /// drawn above everything else on the canvas. Called once, when the label is made.
+        /// drawn above everything else on the canvas. Called once, when the label is made; the TT
+        /// console's labels take the same look.
         /// </summary>
-        private void ShowInfoNotification(Border border)
+        internal static void ShowInfoNotification(Border border)
         {
             border.Background = new SolidColorBrush(Color.FromArgb(230, 255, 255, 225));
             border.BorderBrush = Brushes.DimGray;

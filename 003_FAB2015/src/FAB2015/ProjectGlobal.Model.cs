@@ -35,6 +35,30 @@ namespace FAB2015
         public static Hashtable hashElementRecords = new Hashtable();
 
         //------------------------------Grid-----------------------------
+        /// <summary>
+        /// Names of the X axes in grid order, as the combos and labels show them: A, B, ..., Z, AA,
+        /// AB, ... One name per X grid line (at least 26), so an index from findIndexOfAralıkX
+        /// always finds its name. Y axes are numbered from 1 instead (index + 1).
+        /// </summary>
+        public static string[] getAxisLabels()
+        {
+            int count = listDX == null ? 0 : listDX.Count;
+            if (count < 26) count = 26;
+            string[] labels = new string[count];
+            for (int i = 0; i < count; i++)
+                labels[i] = getAxisLabel(i);
+            return labels;
+        }
+
+        /// <summary>The name of X axis <paramref name="index"/> (0 is A, 25 is Z, 26 is AA).</summary>
+        public static string getAxisLabel(int index)
+        {
+            string name = "";
+            for (int n = index + 1; n > 0; n = (n - 1) / 26)
+                name = (char)('A' + (n - 1) % 26) + name;
+            return name;
+        }
+
         /// <summary>Coordinate of grid line <paramref name="index"/>: the sum of spacings 0..index (m).</summary>
         public static double getGridCoordinate(List<double> spacings, int index)
         {

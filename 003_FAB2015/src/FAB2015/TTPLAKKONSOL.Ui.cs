@@ -25,29 +25,7 @@ namespace FAB2015
         /// </summary>
         public string[] AxisLabels
         {
-            get
-            {
-                int count = ProjectGlobal.listDX == null ? 0 : ProjectGlobal.listDX.Count;
-                if (count < 26) count = 26;
-                string[] labels = new string[count];
-                for (int i = 0; i < count; i++)
-                    labels[i] = AxisLabel(i);
-                return labels;
-            }
-        }
-
-        /// <summary>The name of X axis <paramref name="index"/> (0 is A, 25 is Z, 26 is AA).</summary>
-        private static string AxisLabel(int index)
-        {
-            string name = "";
-            int n = index + 1;
-            while (n > 0)
-            {
-                int r = (n - 1) % 26;
-                name = (char)('A' + r) + name;
-                n = (n - 1) / 26;
-            }
-            return name;
+            get { return ProjectGlobal.getAxisLabels(); }
         }
 
         /// <summary>Index of the X grid line at x (m, to 3 decimals); −1 when x is on no X line.</summary>
@@ -93,7 +71,7 @@ namespace FAB2015
         public void setcolnames()
         {
             for (int i = 1; i < dataGridView1.ColumnCount; i++)
-                dataGridView1.Columns[i].HeaderText = AxisLabel(i - 1) + "-" + AxisLabel(i);
+                dataGridView1.Columns[i].HeaderText = ProjectGlobal.getAxisLabel(i - 1) + "-" + ProjectGlobal.getAxisLabel(i);
             for (int i = 1; i < dataGridView2.ColumnCount; i++)
                 dataGridView2.Columns[i].HeaderText = i.ToString() + "-" + (i + 1).ToString();
             for (int i = 1; i < dataGridView3.ColumnCount; i++)

@@ -84,25 +84,12 @@ namespace FAB2015
         //------------------------------Hover labels-----------------------------
 
         /// <summary>
-        /// Gives a new hover label its look (as the main window's labels): a light box with a thin
-        /// dark frame and a small text, drawn above everything else on the canvas. Called once,
-        /// when the label is made.
+        /// Gives a new hover label its look: the main window's hover label helper
+        /// (ShowInfoNotification). Called once, when the label is made.
         /// </summary>
         internal void dx5YtrlFQk(Border border)
         {
-            border.Background = new SolidColorBrush(Color.FromArgb(230, 255, 255, 225));
-            border.BorderBrush = Brushes.DimGray;
-            border.BorderThickness = new Thickness(1);
-            border.CornerRadius = new CornerRadius(3);
-            border.Padding = new Thickness(5, 3, 5, 3);
-            Panel.SetZIndex(border, 1000);
-            TextBlock text = border.Child as TextBlock;
-            if (text != null)
-            {
-                text.FontSize = 11;
-                text.Foreground = Brushes.Black;
-                text.TextWrapping = TextWrapping.NoWrap;
-            }
+            FAB2015ENTEGREFORM.ShowInfoNotification(border);
         }
 
         /// <summary>The hover label helper under the name the foundation handlers call (dx5YtrlFQk).</summary>
