@@ -120,5 +120,21 @@ namespace FAB2015.Tests.Calc
             Roof(new Cls_AsikSection { name = "A10", b = 100, hf = 0, bw = 100, hk = 100 });
             Assert.Equal(-1, CPrecastDesign.designAşıklar());
         }
+
+        // Girders laid in the model are meshed into segments that carry the girder's section too:
+        // each girder is designed once, under its own label, and its segments are not girders.
+        [Fact]
+        public void GirdersOfTheModelAreDesignedOnceEach()
+        {
+            Roof(new Cls_AsikSection { name = "A40", b = 300, hf = 100, bw = 120, hk = 400 });
+            ProjectGlobal.listMakas.Clear();
+            Cls_MakasShapeSection g = new Cls_MakasShapeSection { name = "G", b = 400, hf = 120, bw = 160, hk = 900, mahyaHeight = 1800 };
+            ProjectGlobal.addMeshedMakas(0, 0, 6, 20, 0, 6, "M1", g);
+            ProjectGlobal.addMeshedMakas(0, 6, 6, 20, 6, 6, "M2", g);
+            Assert.True(ProjectGlobal.model.Elements.Count > 2);
+            Assert.Equal(0, CPrecastDesign.designMakaslar(false));
+            Assert.Equal(2, ProjectGlobal.projeMetraj.makaslar.Count);
+            Assert.NotNull(ProjectGlobal.projeMetraj.makaslar["M2"]);
+        }
     }
 }

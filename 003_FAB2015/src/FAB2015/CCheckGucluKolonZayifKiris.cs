@@ -67,7 +67,7 @@ namespace FAB2015
             if (k == null) return 0;
             double bx, by;
             CDesignCommon.columnSize(col, out bx, out by);
-            double fck = CDesignCommon.concrete(ProjectGlobal.CKolonSınıfı, 30), fyd = CDesignCommon.steel(CElemanSteelClasses.colonBoyunaClass).fyd;
+            double fck = CDesignCommon.concrete(ProjectGlobal.CKolonSınıfı, 30), fyd = CElemanSteelClasses.colonBoyunaClass.fyd;
             return (xDir ? CColumnDesign.capacity(by, bx, k.areaAs * 1e6, N, fck, fyd) : CColumnDesign.capacity(bx, by, k.areaAs * 1e6, N, fck, fyd)) / 1000;
         }
 
@@ -78,7 +78,7 @@ namespace FAB2015
             double t, bo;
             CDesignCommon.endBars(b.Label, CDesignCommon.at(b.StartNode, joint), out t, out bo);
             double w = CDesignCommon.beamWidth(b.Label), h = CContinousBeamsRows.compositeDepth(b);
-            double fck = CDesignCommon.concrete(ProjectGlobal.CKirişSınıfı, 30), fyd = CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass).fyd;
+            double fck = CDesignCommon.concrete(ProjectGlobal.CKirişSınıfı, 30), fyd = CElemanSteelClasses.kirisBoyunaClass.fyd;
             return w > 0 && h > 0 ? CDesignCommon.capacity(top ? t : bo, w, h - 40, fck, fyd) / 1000 : 0;
         }
 

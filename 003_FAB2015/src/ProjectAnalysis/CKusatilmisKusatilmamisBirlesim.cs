@@ -55,7 +55,7 @@ namespace ProjectAnalysis
                 if (other.Location.Y < joint.Location.Y) minusY = f; else plusY = f;
             }
             fck = CDesignCommon.concrete(ProjectGlobal.CKolonSınıfı, 30);
-            fyk = CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass).fyk;
+            fyk = CElemanSteelClasses.kirisBoyunaClass.fyk;
         }
 
         /// <summary>True when all four faces take a beam at least 3/4 of the face wide.</summary>

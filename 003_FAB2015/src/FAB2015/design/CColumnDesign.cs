@@ -75,7 +75,7 @@ namespace FAB2015.design
             Cls_Metraj mt = CDesignCommon.metraj();
             kolonLoads.Clear();
             double fck = CDesignCommon.concrete(ProjectGlobal.CKolonSınıfı, 30);
-            CSteelMaterial st = CDesignCommon.steel(CElemanSteelClasses.colonBoyunaClass), se = CDesignCommon.steel(CElemanSteelClasses.colonEtriyeClass);
+            CSteelMaterial st = CElemanSteelClasses.colonBoyunaClass, se = CElemanSteelClasses.colonEtriyeClass;
             double bx2 = ProjectGlobal.beta2MertebeX > 1 ? ProjectGlobal.beta2MertebeX : 1, by2 = ProjectGlobal.beta2MertebeY > 1 ? ProjectGlobal.beta2MertebeY : 1;
             List<KeyValuePair<string, LoadCombination>> combos = CDesignCommon.combinations(ProjectGlobal.hashLoadCombos);
             int result = 0;
@@ -259,7 +259,7 @@ namespace FAB2015.design
         {
             Cls_Metraj mt = CDesignCommon.metraj();
             double fck = CDesignCommon.concrete(ProjectGlobal.CTemelSınıfı, 25), fctd = ProjectGlobal.getfctd(fck);
-            CSteelMaterial st = CDesignCommon.steel(CElemanSteelClasses.temelClass);
+            CSteelMaterial st = CElemanSteelClasses.temelClass;
             double qt = ProjectGlobal.qt > 0 ? ProjectGlobal.qt : 200000;
             double mu = ProjectGlobal.fiA > 0 ? Math.Tan(ProjectGlobal.fiA * Math.PI / 180) : 0.4;
             List<KeyValuePair<string, LoadCombination>> combos = CDesignCommon.combinations(ProjectGlobal.hashLoadCombos);

@@ -36,12 +36,6 @@ namespace FAB2015.design
             }
         }
 
-        /// <summary>The steel class of the project, B420C when the project has none set.</summary>
-        public static CSteelMaterial steel(CSteelMaterial m)
-        {
-            return m ?? new CSteelB420C();
-        }
-
         /// <summary>The concrete class given, or the fallback when the project leaves it 0 (MPa).</summary>
         public static double concrete(double fck, double fallback)
         {
@@ -392,7 +386,7 @@ namespace FAB2015.design
         /// </summary>
         public static Etriye stirrups(double bw, double d, double VdSupport, double VdSpan, double fck, CSteelMaterial st, int dia)
         {
-            CSteelMaterial s = steel(st);
+            CSteelMaterial s = st;
             Etriye e = new Etriye();
             StringBuilder r = new StringBuilder();
             double fctd = ProjectGlobal.getfctd(fck), fcd = fck / 1.5, fywd = s.fyd;

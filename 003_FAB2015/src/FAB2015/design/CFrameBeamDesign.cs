@@ -109,7 +109,7 @@ namespace FAB2015.design
 
             bool og = ProjectGlobal.COGKirişSınıfı > 0;
             double fck = og ? ProjectGlobal.COGKirişSınıfı : CDesignCommon.concrete(ProjectGlobal.CKirişSınıfı, 30);
-            CSteelMaterial st = CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass);
+            CSteelMaterial st = CElemanSteelClasses.kirisBoyunaClass;
             double L = e.GetElementLength() * 1000;
             SectionProperties p; double hk, bw, bBottom, bTop = 0, hf = 0;
             if (tt != null) { Cls_LKirisSection g = new Cls_LKirisSection(tt.name, tt.bw, tt.bwl, tt.h1, tt.h2, 0, 0, 0, 0, 0); p = g.getIx(); hk = tt.hk; bw = tt.bw; bBottom = tt.bwl; }
@@ -349,7 +349,7 @@ namespace FAB2015.design
         public static Element_Dikdortgen designCastBeam(FrameElement2Node e, CDikdortgenKiris sec)
         {
             double fck = CDesignCommon.concrete(ProjectGlobal.CKirişSınıfı, 30);
-            CSteelMaterial st = CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass);
+            CSteelMaterial st = CElemanSteelClasses.kirisBoyunaClass;
             double L = e.GetElementLength() * 1000, b = sec.b, h = sec.h + sec.hdoseme, d = h - 40;
             bool hinged = e.HingedAtStart || e.HingedAtEnd;
             double gS, gT, gK, q, w;

@@ -58,7 +58,7 @@ namespace FAB2015.design
                 foreach (CMeshedMember m in list)
                     if (m != null && seen.Add(m.Label)) r.Add(new Member { label = m.Label, s = m.StartNode, e = m.EndNode });
             foreach (FrameElement2Node f in CDesignCommon.frames())
-                if (!seen.Contains(f.Label) && hasSection(f.Label) && CDesignCommon.isHorizontal(f) && seen.Add(f.Label))
+                if (!seen.Contains(f.Label) && hasSection(f.Label) && CDesignCommon.isHorizontal(f) && ProjectGlobal.getMeshedMemberOf(f) == null && seen.Add(f.Label))
                     r.Add(new Member { label = f.Label, s = f.StartNode, e = f.EndNode });
             return r;
         }
@@ -150,7 +150,7 @@ namespace FAB2015.design
                 c.bFlange = sec.b; c.hf = sec.hf; c.bw = sec.bw; c.fck = fck; c.fpk = fpk();
                 c.gZati = CDesignCommon.unitWeight() * sec.calculateIxMakas(sec.bw, (side + ridge) / 2).Area;
                 c.gKaplama = gK + gT + gA; c.q = q;
-                c.fyd = CDesignCommon.steel(CElemanSteelClasses.mksBoyunaClass).fyd;
+                c.fyd = CElemanSteelClasses.mksBoyunaClass.fyd;
                 string type; double a1;
                 strandFor(side, out type, out a1);
                 c.Aps1 = a1; c.perRow = Math.Max(2, (int)Math.Floor((sec.bw - 60) / 50) + 1);
@@ -275,7 +275,7 @@ namespace FAB2015.design
             c.L = L; c.sectionAt = x => p; c.heightAt = x => s.hk;
             c.bFlange = s.b; c.hf = s.hf; c.bw = s.bw; c.fck = fck; c.fpk = fpk();
             c.gZati = CDesignCommon.unitWeight() * p.Area; c.gKaplama = gK + gT; c.q = q;
-            c.fyd = CDesignCommon.steel(CElemanSteelClasses.askBoyunaClass).fyd;
+            c.fyd = CElemanSteelClasses.askBoyunaClass.fyd;
             c.Aps1 = s.hk >= 300 ? area05 : area0375;
             c.perRow = Math.Max(1, (int)Math.Floor((s.bw - 60) / 50) + 1);
             c.cover = 40;
@@ -337,7 +337,7 @@ namespace FAB2015.design
                 c.gZati = CDesignCommon.unitWeight() * p.Area;
                 c.gKaplama = ProjectGlobal.catıKaplamaYükü * width / 1e6;
                 c.q = 1e-5 * inner + ProjectGlobal.karYükü * width / 1e6;
-                c.fyd = CDesignCommon.steel(CElemanSteelClasses.olukBoyunaClass).fyd;
+                c.fyd = CElemanSteelClasses.olukBoyunaClass.fyd;
                 bool pass = og ? c.designStrands(2, 12) : c.designReinforced();
 
                 Element_Oluk eo = new Element_Oluk();
@@ -441,7 +441,7 @@ namespace FAB2015.design
             c.gTopping = CDesignCommon.unitWeight() * CDesignCommon.toppingMm() * s.b;
             c.gKaplama = ProjectGlobal.döşemekaplama * s.b / 1e6;
             c.q = ProjectGlobal.katHareketliYükü * s.b / 1e6;
-            c.fyd = CDesignCommon.steel(CElemanSteelClasses.ttpBoyunaClass).fyd;
+            c.fyd = CElemanSteelClasses.ttpBoyunaClass.fyd;
             bool pass = og ? c.designStrands(2, 16) : c.designReinforced();
             Element_TTPlak et = new Element_TTPlak();
             et.name = key; et.sec = s; et.L = span; et.Lhes = span; et.isÖngermeli = og;
@@ -541,7 +541,7 @@ namespace FAB2015.design
                 double gA = purlinWeight() * CDesignCommon.tributary(m.StartNode.Location.Y, ys) / 1000.0;
                 CPrestressedMemberCheck c = new CPrestressedMemberCheck();
                 c.L = L; c.fck = fck; c.fpk = fpk(); c.gKaplama = gK + gT + gA; c.q = q;
-                c.fyd = CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass).fyd;
+                c.fyd = CElemanSteelClasses.kirisBoyunaClass.fyd;
                 double hk, bw;
                 CIKiris ik = o as CIKiris; CDikdortgenKiris dk = o as CDikdortgenKiris; CIKopruKirisi kk = o as CIKopruKirisi;
                 SectionProperties p;
@@ -563,7 +563,7 @@ namespace FAB2015.design
                 Etriye etr = CDesignCommon.stirrups(bw, hk - 50, Vd - pd * (hk - 50), Vd / 2, fck, CElemanSteelClasses.kirisEtriyeClass, 8);
                 if (etr.Sk < 0) { pass = false; c.reason = "shear"; }
                 ShearEndDesign se = new ShearEndDesign();
-                bool ozel = se.needOzelDonatı(bw, hk, L, Vd, 0.2 * Vd, fck, CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass).fyk, c.supportLength);
+                bool ozel = se.needOzelDonatı(bw, hk, L, Vd, 0.2 * Vd, fck, CElemanSteelClasses.kirisBoyunaClass.fyk, c.supportLength);
                 StringBuilder sehim = new StringBuilder();
                 StringBuilder elast = CDesignCommon.bearing(og, L, c.gZati * L / 2, (c.gZati + c.gKaplama + q) * L / 2, bw);
                 string ogtype = og ? type : "";

@@ -79,7 +79,7 @@ namespace ProjectAnalysis.performance
             double Ra = (pinned ? ProjectGlobal.RMafsallı : ProjectGlobal.RRigid) / Math.Max(ProjectGlobal.I, 1.0);
             LoadCombination G = ProjectGlobal.combG, Q = ProjectGlobal.combQ;
             double fcmC = CDesignCommon.concrete(ProjectGlobal.CKolonSınıfı, 30) * bdk, fcmB = CDesignCommon.concrete(ProjectGlobal.CKirişSınıfı, 30) * bdk;
-            double fyC = CDesignCommon.steel(CElemanSteelClasses.colonBoyunaClass).fyk * bdk, fyB = CDesignCommon.steel(CElemanSteelClasses.kirisBoyunaClass).fyk * bdk;
+            double fyC = CElemanSteelClasses.colonBoyunaClass.fyk * bdk, fyB = CElemanSteelClasses.kirisBoyunaClass.fyk * bdk;
             int fails = 0;
             LoadCombination[] eqs = { ProjectGlobal.combEX1, ProjectGlobal.combEY1 };
             string[] eqNames = { "EX", "EY" };
