@@ -134,5 +134,43 @@ namespace FAB2015.Tests.TTConsole
             }
             ProjectGlobal.ZBodrumKatlarinToplamYuksekligi = 0;
         }
+
+        // T2, the Solve button on a new project: a 12 × 12 m pinned hall, 5 m high, with two TT
+        // bays. The driver designs the TT units and the columns from the solved frame and ends at
+        // the 3D redraw (WPF is not under Mono).
+        [Fact]
+        public void SolveButtonRunsThePinnedDriver()
+        {
+            Grid(new double[] { 0, 6, 6 }, new double[] { 0, 12 }, new double[] { 0, 5 });
+            TestState.NoConnectionType();
+            ProjectGlobal.isCompleteMafsalConnection = true;
+            ProjectGlobal.Ss_DD2 = 1.0; ProjectGlobal.S1_DD2 = 0.3; ProjectGlobal.Ss_DD3 = 0.4; ProjectGlobal.S1_DD3 = 0.12;
+            ProjectGlobal.zeminSınıfı = "ZC"; ProjectGlobal.BKS = 3; ProjectGlobal.I = 1; ProjectGlobal.n = 0.3;
+            ProjectGlobal.model = new BriefFiniteElementNet.Model();
+            using (TTPLAKKONSOL console = new TTPLAKKONSOL())
+            {
+                System.IntPtr h = console.Handle;
+                int k = 1;
+                foreach (double x in new[] { 0.0, 6, 12 })
+                    foreach (double y in new[] { 0.0, 12 })
+                        console.addElement6(x, y, 0, x, y, 5, KesitUret.GetRectangularSectionColumn(0.5, 0.5), 30, "kolon" + k++, false);
+                foreach (double y in new[] { 0.0, 12 })
+                    foreach (double x in new[] { 0.0, 6 })
+                        console.addElement6(x, y, 5, x + 6, y, 5, KesitUret.GetRectangularSection(0.7, 0.4), 40, "kiris" + k++, true);
+                Cls_TTPlakSection tt = new Cls_TTPlakSection { name = "TT60", b = 2400, hf = 50, bw = 150, hk = 600 };
+                foreach (double x in new[] { 0.0, 6 })
+                {
+                    Cls_Floor f = new Cls_Floor { n1 = new GridPointXYZ(x, 0, 5, true), n2 = new GridPointXYZ(x + 6, 0, 5, true), n3 = new GridPointXYZ(x + 6, 12, 5, true), n4 = new GridPointXYZ(x, 12, 5, true), isTTPlak = true, ttpSection = tt };
+                    ProjectGlobal.listFloor.Add(f);
+                    console.addSlabReleasedFile(x, 0, 5, x + 6, 0, 5, x + 6, 12, 5, x, 12, 5, 0.07, 30, "TT", f);
+                }
+                try { typeof(TTPLAKKONSOL).GetMethod("RunAnalysisAndDesign", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(console, new object[] { null, System.EventArgs.Empty }); }
+                catch (TargetInvocationException e) when (e.InnerException is System.TypeLoadException || e.InnerException is FileNotFoundException) { }
+            }
+            Assert.True(ProjectGlobal.resultsX.Vtx > 0 && ProjectGlobal.resultsY.Vty > 0);
+            Assert.True(ProjectGlobal.hashLoadCombos.Count > 20);
+            Assert.NotNull(ProjectGlobal.projeMetraj.ttplaklar["TT60 L=12"]);
+            Assert.Equal(6, ProjectGlobal.projeMetraj.kolonlar.Count);
+        }
     }
 }

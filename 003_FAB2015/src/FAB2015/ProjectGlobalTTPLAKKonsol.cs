@@ -137,7 +137,7 @@ namespace FAB2015
 		public static double RMafsallı=6d;
 		public static double RUst=3d;
 		public static double ZBodrumKatlarinToplamYuksekligi;
-		public static string isBodrumluBina;
+		public static string isBodrumluBina = "Hayır";
         public static bool bodrumluBinaCozumu = false;
 		/// <summary>
 		/// One- and two-letter fields are global values that many parts of the program share. They
