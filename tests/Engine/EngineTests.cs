@@ -228,7 +228,7 @@ namespace FAB2015.Tests.Engine
             Assert.True(beam.HingedAtStart && beam.HingedAtEnd);
         }
 
-        // The main window's Analysis button: a two-storey hall with trusses and gutters, pinned,
+        // The main window's Analysis button: a two-storey hall with trusses and a canopy beam, pinned,
         // through RunSectionStiffnessAnalysis. The run ends at the 3D redraw (WPF is not under
         // Mono); the frame's results and the design records stand.
         [Fact]
@@ -245,9 +245,12 @@ namespace FAB2015.Tests.Engine
             Cls_MakasShapeSection sec = new Cls_MakasShapeSection { name = "M", b = 400, hf = 150, bw = 150, hk = 600, mahyaHeight = 1200 };
             k = 1;
             foreach (double x in new[] { 0.0, 6, 12 }) ProjectGlobal.addMeshedMakas(x, 0, 7, x, 7.5, 7, "MAKs" + k++, sec);
+            ProjectGlobal.hashElementSections["IK1"] = new CIKiris { name = "I60", b = 400, hf = 150, bw = 200, hk = 600 };
+            ProjectGlobal.listIKiris.Add(new ProjectAnalysis.mesh.CMeshedIKiris("IK1", ProjectGlobal.addNodeXYZ2(0, 0, 4), ProjectGlobal.addNodeXYZ2(6, 0, 4)));
             using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
             {
                 IntPtr h = f.Handle;
+                f.addElement6IKiris(0, 0, 4, 6, 0, 4, 40, "IK1", true, true);
                 MethodInfo run = typeof(FAB2015ENTEGREFORM).GetMethod("RunSectionStiffnessAnalysis", BindingFlags.NonPublic | BindingFlags.Instance);
                 try { run.Invoke(f, null); }
                 catch (TargetInvocationException e) when (e.InnerException is TypeLoadException || e.InnerException is System.IO.FileNotFoundException) { }
@@ -256,6 +259,8 @@ namespace FAB2015.Tests.Engine
             Assert.True(ProjectGlobal.getXPeriodNoTpa() > 0);
             Assert.True(ProjectGlobal.hashLoadCombos.Count > 20);
             Assert.Equal(12, ProjectGlobal.projeMetraj.kolonlar.Count);
+            // the canopy beam is designed once, before the frame; its mesh segments are no frame beams
+            Assert.Single(ProjectGlobal.projeMetraj.ikirişler.Keys);
         }
     }
 }

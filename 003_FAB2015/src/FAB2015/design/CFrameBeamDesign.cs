@@ -62,7 +62,7 @@ namespace FAB2015.design
             }
         }
 
-        /// <summary>The canopy beams (designed before the frame), which these passes leave alone.</summary>
+        /// <summary>The canopy beams and trusses (designed before the frame), which these passes leave alone with their mesh segments.</summary>
         static HashSet<string> canopy()
         {
             HashSet<string> s = new HashSet<string>();
@@ -259,7 +259,7 @@ namespace FAB2015.design
             int r = 0;
             foreach (FrameElement2Node e in CDesignCommon.framesOf<T>())
             {
-                if (skip.Contains(e.Label) || !CDesignCommon.isHorizontal(e)) continue;
+                if (skip.Contains(e.Label) || ProjectGlobal.getMeshedMemberOf(e) != null || !CDesignCommon.isHorizontal(e)) continue;
                 if (alongXAxis.HasValue && CDesignCommon.alongX(e) != alongXAxis.Value) continue;
                 if (filter != null && !filter(e)) continue;
                 bool crane = isCraneBeam(e);
