@@ -397,7 +397,7 @@ namespace FAB2015.design
             int res = 0;
             foreach (FrameElement2Node e in CDesignCommon.framesOf<CDikdortgenKiris>())
             {
-                if (skip.Contains(e.Label) || !CDesignCommon.isHorizontal(e) || carriesBD(e)) continue;
+                if (skip.Contains(e.Label) || ProjectGlobal.getMeshedMemberOf(e) != null || !CDesignCommon.isHorizontal(e) || carriesBD(e)) continue;
                 Element_Dikdortgen r = designCastBeam(e, CDesignCommon.section<CDikdortgenKiris>(e.Label));
                 if (r.errorMessages.Count > 0) res = -1;
             }
