@@ -202,35 +202,7 @@ namespace FAB2015
             analizDizaynOluklar();
             analizDizaynTTPlaklarMafsallı();
 
-            ProjectGlobal.findW_mi();
-            ProjectGlobal.findMassCenter();
-            ProjectGlobal.findRigidityCenter();
-
-            double oW = ProjectGlobal.W / ProjectGlobal.gAcc;
-            ProjectGlobal.danaRayleighRitz.performLDR_G_YDirection(oW);
-
-            ProjectGlobal.LoadCaseGQ();
-            ProjectGlobal.LoadCaseS();
-            ProjectGlobal.LoadCaseT();
-            ProjectGlobal.LoadCaseEZ();
-            ProjectGlobal.LoadCaseMEZ();
-
-            ProjectGlobal.LoadCaseEY1_E1();
-            ProjectGlobal.LoadCaseEY1_E1_Mz();
-            ProjectGlobal.LoadCaseMEY1_E1();
-            ProjectGlobal.LoadCaseMEY1_E1_Mz();
-            ProjectGlobal.LoadCaseMEY2_E1();
-            ProjectGlobal.LoadCaseMEY2_E1_Mz();
-            ProjectGlobal.LoadCaseEY2_E1();
-            ProjectGlobal.LoadCaseEY2_E1_Mz();
-
-            ProjectGlobal.LoadCaseVinc();
-            ProjectGlobal.LoadCaseWY();
-            ProjectGlobal.LoadCaseMWY();
-            ProjectGlobal.LoadCaseCustomNodalAndSurfaceLoads();
-            ProjectGlobal.solveModelMafsallıRigid();
-            ProjectGlobal.resultsY.Vty = ProjectGlobal.getBaseShearEsdegerY();
-            ProjectGlobal.resultsY.VtBy = ProjectGlobal.getBaseShearModY();
+            ProjectGlobal.solveYDirectionPass();
         }
 
         /// <summary>

@@ -95,6 +95,44 @@ namespace FAB2015
 
         //------------------------------Set-up-----------------------------
         /// <summary>
+        /// The Y-direction pass of both windows after their precast designs: masses, mass and
+        /// rigidity centres, the Y Ritz vectors (W/g, as the X pass), the gravity, Y earthquake and
+        /// Y wind cases, the solve, and the equivalent and modal base shears kept in resultsY.
+        /// </summary>
+        public static void solveYDirectionPass()
+        {
+            findW_mi();
+            findMassCenter();
+            findRigidityCenter();
+
+            double oW = W / gAcc;
+            danaRayleighRitz.performLDR_G_YDirection(oW);
+
+            LoadCaseGQ();
+            LoadCaseS();
+            LoadCaseT();
+            LoadCaseEZ();
+            LoadCaseMEZ();
+
+            LoadCaseEY1_E1();
+            LoadCaseEY1_E1_Mz();
+            LoadCaseMEY1_E1();
+            LoadCaseMEY1_E1_Mz();
+            LoadCaseMEY2_E1();
+            LoadCaseMEY2_E1_Mz();
+            LoadCaseEY2_E1();
+            LoadCaseEY2_E1_Mz();
+
+            LoadCaseVinc();
+            LoadCaseWY();
+            LoadCaseMWY();
+            LoadCaseCustomNodalAndSurfaceLoads();
+            solveModelMafsallıRigid();
+            resultsY.Vty = getBaseShearEsdegerY();
+            resultsY.VtBy = getBaseShearModY();
+        }
+
+        /// <summary>
         /// Takes every load off the model's nodes and elements and empties the load-case lists,
         /// the combinations and the crane lists, so the next stage builds its cases anew.
         /// </summary>

@@ -69,32 +69,7 @@ namespace FAB2015
             }
             analizDizaynOluklar();
             analizDizaynTTPlaklarMafsallı();
-            ProjectGlobal.findW_mi();
-            ProjectGlobal.findMassCenter();
-            ProjectGlobal.findRigidityCenter();
-            // W/gAcc, as the X pass, with the Y-direction Ritz vectors.
-            double g = ProjectGlobal.W / ProjectGlobal.gAcc;
-            ProjectGlobal.danaRayleighRitz.performLDR_G_YDirection(g);
-            ProjectGlobal.LoadCaseGQ();
-            ProjectGlobal.LoadCaseS();
-            ProjectGlobal.LoadCaseT();
-            ProjectGlobal.LoadCaseEZ();
-            ProjectGlobal.LoadCaseMEZ();
-            ProjectGlobal.LoadCaseMEY1_E1();
-            ProjectGlobal.LoadCaseMEY1_E1_Mz();
-            ProjectGlobal.LoadCaseMEY2_E1();
-            ProjectGlobal.LoadCaseMEY2_E1_Mz();
-            ProjectGlobal.LoadCaseEY1_E1();
-            ProjectGlobal.LoadCaseEY1_E1_Mz();
-            ProjectGlobal.LoadCaseEY2_E1();
-            ProjectGlobal.LoadCaseEY2_E1_Mz();
-            ProjectGlobal.LoadCaseVinc();
-            ProjectGlobal.LoadCaseWY();
-            ProjectGlobal.LoadCaseMWY();
-            ProjectGlobal.LoadCaseCustomNodalAndSurfaceLoads();
-            ProjectGlobal.solveModelMafsallıRigid();
-            ProjectGlobal.resultsY.Vty = ProjectGlobal.getBaseShearEsdegerY();
-            ProjectGlobal.resultsY.VtBy = ProjectGlobal.getBaseShearModY();
+            ProjectGlobal.solveYDirectionPass();
         }
 
         /// <summary>
