@@ -57,7 +57,7 @@ namespace FAB2015.Tests.Data
                 MyData.Capture().Save(file);
                 MyData back;
                 using (FileStream fs = File.OpenRead(file))
-                    back = MyData.Read(fs);
+                    back = (MyData)new BinaryFormatter { Binder = new FemNetSerializationBinderFAB() }.Deserialize(fs);
                 Assert.Equal(new List<string> { "6", "6-м" }, back.listDX);
                 Assert.Equal(new List<string> { "5", "5" }, back.listDY);
                 Assert.Equal(new List<string> { "4", "3" }, back.listDZ);

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -11,7 +10,7 @@ namespace FAB2015
 {
     /// <summary>
     /// Shared pieces of the plain dialog windows (design results, section catalogues, offer):
-    /// read-only grids, a record's fields as rows, its text reports, and grid export to CSV or PDF.
+    /// read-only grids, a record's fields as rows, and its text reports.
     /// Records are read through their public fields, the way the design classes fill them.
     /// </summary>
     public static class CDialogKit
@@ -161,85 +160,6 @@ namespace FAB2015
                 grid.Rows.Add(row);
             }
             return grid;
-        }
-
-        /// <summary>The cell texts of a grid, header row first; blank cells as empty strings.</summary>
-        public static List<string[]> Table(DataGridView grid)
-        {
-            List<string[]> rows = new List<string[]>();
-            string[] head = new string[grid.Columns.Count];
-            for (int c = 0; c < grid.Columns.Count; c++) head[c] = grid.Columns[c].HeaderText ?? grid.Columns[c].Name ?? "";
-            rows.Add(head);
-            foreach (DataGridViewRow r in grid.Rows)
-            {
-                if (r.IsNewRow) continue;
-                string[] cells = new string[grid.Columns.Count];
-                for (int c = 0; c < grid.Columns.Count; c++) cells[c] = Convert.ToString(r.Cells[c].Value) ?? "";
-                rows.Add(cells);
-            }
-            return rows;
-        }
-
-        /// <summary>Writes a grid as a semicolon-separated text file (opens in a spreadsheet), UTF-8.</summary>
-        public static void ExportCsv(DataGridView grid, string path)
-        {
-            using (StreamWriter w = new StreamWriter(path, false, new UTF8Encoding(true)))
-            {
-                foreach (string[] row in Table(grid))
-                {
-                    for (int i = 0; i < row.Length; i++)
-                    {
-                        string cell = row[i].Replace("\"", "\"\"");
-                        if (cell.IndexOf(';') >= 0 || cell.IndexOf('"') >= 0 || cell.IndexOf('\n') >= 0) cell = "\"" + cell + "\"";
-                        if (i > 0) w.Write(';');
-                        w.Write(cell);
-                    }
-                    w.WriteLine();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Writes a grid as a PDF table under a title line (A4, landscape when wide); Turkish letters
-        /// go through ProjectGlobal.TurkceKarakter as the reports do.
-        /// </summary>
-        public static void ExportPdf(DataGridView grid, string path, string title)
-        {
-            List<string[]> rows = Table(grid);
-            int cols = Math.Max(1, grid.Columns.Count);
-            iTextSharp.text.Rectangle page = cols > 8 ? iTextSharp.text.PageSize.A4.Rotate() : iTextSharp.text.PageSize.A4;
-            iTextSharp.text.Document doc = new iTextSharp.text.Document(page, 20, 20, 30, 30);
-            using (FileStream fs = new FileStream(path, FileMode.Create))
-            {
-                iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs);
-                doc.Open();
-                iTextSharp.text.Font titleFont = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.HELVETICA_BOLD, 10f);
-                iTextSharp.text.Font cellFont = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.HELVETICA, cols > 14 ? 5f : 7f);
-                doc.Add(new iTextSharp.text.Paragraph(ProjectGlobal.TurkceKarakter(title ?? ""), titleFont));
-                doc.Add(new iTextSharp.text.Paragraph(" "));
-                iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(cols);
-                table.WidthPercentage = 100;
-                table.HeaderRows = 1;
-                foreach (string[] row in rows)
-                    for (int c = 0; c < cols; c++)
-                        table.AddCell(new iTextSharp.text.Phrase(ProjectGlobal.TurkceKarakter(c < row.Length ? row[c] : ""), cellFont));
-                doc.Add(table);
-                doc.Close();
-            }
-        }
-
-        /// <summary>
-        /// Asks for a file name with the dialog and exports the grid there as PDF or CSV; returns
-        /// the path written, or null when the user cancelled.
-        /// </summary>
-        public static string SaveGrid(DataGridView grid, SaveFileDialog dialog, bool pdf, string title)
-        {
-            dialog.Filter = pdf ? "PDF (*.pdf)|*.pdf" : "CSV (*.csv)|*.csv";
-            dialog.DefaultExt = pdf ? "pdf" : "csv";
-            if (dialog.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(dialog.FileName)) return null;
-            if (pdf) ExportPdf(grid, dialog.FileName, title);
-            else ExportCsv(grid, dialog.FileName);
-            return dialog.FileName;
         }
 
         /// <summary>Parses a number typed in either decimal separator; false when it is not a number.</summary>

@@ -78,16 +78,6 @@ namespace FAB2015
             write(files);
         }
 
-        /// <summary>The folder of the newest file of the list; null when the list is empty.</summary>
-        public static string LastFolder
-        {
-            get
-            {
-                List<string> files = Files;
-                return files.Count == 0 ? null : Path.GetDirectoryName(files[0]);
-            }
-        }
-
         static void write(List<string> files)
         {
             Directory.CreateDirectory(ProjectGlobal.localApppDataPath);

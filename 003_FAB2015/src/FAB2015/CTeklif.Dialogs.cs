@@ -122,34 +122,32 @@ namespace FAB2015
             fillSummary();
         }
 
+        /// <summary>The left links save their tab's table as PDF; the right links (hidden texts, and no first-commit line says what they write) do nothing.</summary>
         private void mainLeftLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(mainGrid, saveFileDialog, true, mainTab.Text);
+            TTPLAKKONSOL.ExportGridToPdf(mainGrid, saveFileDialog, mainTab.Text);
         }
 
         private void mainRightLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(mainGrid, saveFileDialog, false, mainTab.Text);
         }
 
         private void secondLeftLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(secondGrid, saveFileDialog, true, secondTab.Text);
+            TTPLAKKONSOL.ExportGridToPdf(secondGrid, saveFileDialog, secondTab.Text);
         }
 
         private void secondRightLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(secondGrid, saveFileDialog, false, secondTab.Text);
         }
 
         private void thirdLeftLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(thirdGrid, saveFileDialog, true, thirdTab.Text);
+            TTPLAKKONSOL.ExportGridToPdf(thirdGrid, saveFileDialog, thirdTab.Text);
         }
 
         private void thirdRightLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(thirdGrid, saveFileDialog, false, thirdTab.Text);
         }
 
         /// <summary>kg shown with two decimals; zero shows as an empty cell.</summary>

@@ -10,9 +10,9 @@ namespace FAB2015
     using ProjectAnalysis.rebar;
 
     /// <summary>
-    /// The main window's project files: open (with the recent-files list), new, save and save as
+    /// The main window's project files: open, new, save and save as
     /// (the MyData record deserializeData reads), the section catalogue ("geometry") files and the
-    /// undo history. The file work itself is in MyData, CGeometryFile, CRecentProjects and
+    /// undo history. The file work itself is in MyData, CGeometryFile and
     /// CProjectHistory; written with plain loops (no lambdas), as the window's WPF view asks.
     /// </summary>
     public partial class FAB2015ENTEGREFORM
@@ -29,12 +29,9 @@ namespace FAB2015
         /// <summary>The window's title without a project name.</summary>
         private string baseTitle;
 
-        /// <summary>The File menu's list of recent projects (made when the window loads).</summary>
-        private ToolStripMenuItem recentProjectsItem;
-
         /// <summary>
         /// When the window loads: the working section catalogues saved by the section windows
-        /// are read back, the recent-projects menu is made, and the project file given on the
+        /// are read back and the project file given on the
         /// command line (ProjectGlobal.fabFilename) is opened.
         /// </summary>
         protected override void OnLoad(EventArgs e)
@@ -54,9 +51,6 @@ namespace FAB2015
             {
                 addtoProgress(ex.Message);
             }
-            recentProjectsItem = new ToolStripMenuItem("Recent");
-            fileMenuItem.DropDownItems.Insert(4, recentProjectsItem);
-            fillRecentProjects();
             string file = ProjectGlobal.fabFilename;
             if (!string.IsNullOrEmpty(file) && File.Exists(file))
                 projeAç2(file, false);
@@ -64,14 +58,12 @@ namespace FAB2015
 
         //------------------------------Open-----------------------------
 
-        /// <summary>Asks for a project file (starting in the folder of the newest recent project) and opens it.</summary>
+        /// <summary>Asks for a project file and opens it.</summary>
         public void projeAç()
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = ProjectFileFilter;
-                string folder = CRecentProjects.LastFolder;
-                if (folder != null && Directory.Exists(folder)) dialog.InitialDirectory = folder;
                 if (dialog.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(dialog.FileName)) return;
                 projeAç2(dialog.FileName, false);
             }
@@ -79,17 +71,14 @@ namespace FAB2015
 
         /// <summary>
         /// Opens the project file: deserializeData reads it (only while the licence allows it);
-        /// the file then becomes the project's file, goes to the top of the recent projects and
-        /// the tree, levels and view are refreshed. With yenidenAç (the same project opened again
-        /// after a save) the undo history goes on; otherwise it starts at the opened state.
+        /// the file then becomes the project's file and the tree, levels and view are refreshed.
+        /// With yenidenAç (the same project opened again after a save) the undo history goes on; otherwise it starts at the opened state.
         /// </summary>
         public void projeAç2(string fileName, bool yenidenAç = false)
         {
             if (string.IsNullOrEmpty(fileName)) return;
             if (!File.Exists(fileName))
             {
-                CRecentProjects.Remove(fileName);
-                fillRecentProjects();
                 alertUser("File not found: " + fileName);
                 return;
             }
@@ -100,8 +89,6 @@ namespace FAB2015
                 return;
             }
             ProjectGlobal.fabFilename = fileName;
-            CRecentProjects.Add(fileName);
-            fillRecentProjects();
             showProjectName();
             if (!yenidenAç) projectHistory.Clear();
             projectHistory.Record();
@@ -121,8 +108,6 @@ namespace FAB2015
                 return;
             }
             MyData.Capture().Save(ProjectGlobal.fabFilename);
-            CRecentProjects.Add(ProjectGlobal.fabFilename);
-            fillRecentProjects();
             showProjectName();
         }
 
@@ -174,32 +159,6 @@ namespace FAB2015
         {
             if (baseTitle == null) baseTitle = Text;
             Text = string.IsNullOrEmpty(ProjectGlobal.fabFilename) ? baseTitle : baseTitle + " - " + Path.GetFileName(ProjectGlobal.fabFilename);
-        }
-
-        //------------------------------Recent projects-----------------------------
-
-        /// <summary>Fills the File menu's recent projects, one item per file (its Tag the path).</summary>
-        private void fillRecentProjects()
-        {
-            if (recentProjectsItem == null) return;
-            recentProjectsItem.DropDownItems.Clear();
-            List<string> files = CRecentProjects.Files;
-            for (int i = 0; i < files.Count; i++)
-            {
-                ToolStripMenuItem item = new ToolStripMenuItem((i + 1).ToString() + " " + files[i]);
-                item.Tag = files[i];
-                item.Click += OnRecentProjectClick;
-                recentProjectsItem.DropDownItems.Add(item);
-            }
-            recentProjectsItem.Enabled = files.Count > 0;
-        }
-
-        /// <summary>Opens the recent project the clicked item names.</summary>
-        private void OnRecentProjectClick(object sender, EventArgs e)
-        {
-            ToolStripItem item = sender as ToolStripItem;
-            if (item == null || item.Tag == null) return;
-            projeAç2(item.Tag.ToString(), false);
         }
 
         //------------------------------Section catalogues-----------------------------

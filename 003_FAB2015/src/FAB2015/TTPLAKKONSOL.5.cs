@@ -36,6 +36,12 @@ namespace FAB2015
         }
         private void ExportGridToPdf(object sender, EventArgs e)
         {
+            ExportGridToPdf(resultsGrid, saveFileDialog, Text);
+        }
+
+        /// <summary>Asks for a file with the dialog and writes the grid there as a PDF table under the title (also the dialogs' grids).</summary>
+        public static void ExportGridToPdf(DataGridView resultsGrid, SaveFileDialog saveFileDialog, string Text)
+        {
             // A true result from this resource check ends the export before any font, table or
             // dialog is created.
             if (AppResources.StringTable.T0JvTHAdiZy(3876)) return;

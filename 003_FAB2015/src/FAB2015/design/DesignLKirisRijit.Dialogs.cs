@@ -348,27 +348,27 @@ namespace FAB2015.design
         /// <summary>Each tab's link saves that tab's table as a PDF file.</summary>
         private void lnkLinBay1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(dataGridViewYukler, saveFileDialog1, true, cboRowCol.Text + " " + tabLineerKabul.Text);
+            TTPLAKKONSOL.ExportGridToPdf(dataGridViewYukler, saveFileDialog1, cboRowCol.Text + " " + tabLineerKabul.Text);
         }
 
         private void lnkLinBay2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(cmBIgIdxList, saveFileDialog1, true, cboRowCol.Text + " " + tabKesitHesap.Text);
+            TTPLAKKONSOL.ExportGridToPdf(cmBIgIdxList, saveFileDialog1, cboRowCol.Text + " " + tabKesitHesap.Text);
         }
 
         private void lnklinbay5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(dataGridViewKatbilgi, saveFileDialog1, true, cboRowCol.Text + " " + pViewTabYukler.Text);
+            TTPLAKKONSOL.ExportGridToPdf(dataGridViewKatbilgi, saveFileDialog1, cboRowCol.Text + " " + pViewTabYukler.Text);
         }
 
         private void lnklinbay6_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(dataGridViewKatlar, saveFileDialog1, true, cboRowCol.Text + " " + pViewTabKatlar.Text);
+            TTPLAKKONSOL.ExportGridToPdf(dataGridViewKatlar, saveFileDialog1, cboRowCol.Text + " " + pViewTabKatlar.Text);
         }
 
         private void lnklinbay3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(dgYukSonucKolonlar, saveFileDialog1, true, cboRowCol.Text + " " + GrpTabYukSonucKolonlar.Text);
+            TTPLAKKONSOL.ExportGridToPdf(dgYukSonucKolonlar, saveFileDialog1, cboRowCol.Text + " " + GrpTabYukSonucKolonlar.Text);
         }
     }
 }

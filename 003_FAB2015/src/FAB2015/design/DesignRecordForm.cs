@@ -140,7 +140,7 @@ namespace FAB2015.design
 
         private void OnPdfClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(fieldsGrid, saveDialog, true, Text + " " + elementSelector.Text);
+            TTPLAKKONSOL.ExportGridToPdf(fieldsGrid, saveDialog, Text + " " + elementSelector.Text);
         }
     }
 }

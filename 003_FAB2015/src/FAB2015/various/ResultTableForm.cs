@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace FAB2015.various
 {
     /// <summary>
-    /// The plain results window the TT console's result views share: one read-only table and two
-    /// links that save it as PDF or CSV. Each view fills the table from the analysis results the
+    /// The plain results window the TT console's result views share: one read-only table and a
+    /// link that saves it as PDF. Each view fills the table from the analysis results the
     /// last run left in ProjectGlobal (empty before a run).
     /// </summary>
     public class ResultTableForm : Form
@@ -23,10 +23,7 @@ namespace FAB2015.various
             links.Height = 28;
             LinkLabel pdf = new LinkLabel() { Text = "PDF", AutoSize = true };
             pdf.LinkClicked += new LinkLabelLinkClickedEventHandler(OnPdfClicked);
-            LinkLabel csv = new LinkLabel() { Text = "CSV", AutoSize = true };
-            csv.LinkClicked += new LinkLabelLinkClickedEventHandler(OnCsvClicked);
             links.Controls.Add(pdf);
-            links.Controls.Add(csv);
             Controls.Add(table);
             Controls.Add(links);
             ClientSize = new System.Drawing.Size(900, 560);
@@ -41,12 +38,7 @@ namespace FAB2015.various
 
         private void OnPdfClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(table, saveDialog, true, Text);
-        }
-
-        private void OnCsvClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            CDialogKit.SaveGrid(table, saveDialog, false, Text);
+            TTPLAKKONSOL.ExportGridToPdf(table, saveDialog, Text);
         }
     }
 }

@@ -59,7 +59,7 @@ namespace ProjectAnalysis.dilatasyon
 
         private void OnPdfClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CDialogKit.SaveGrid(reactionGrid, saveDialog, true, Text);
+            FAB2015.TTPLAKKONSOL.ExportGridToPdf(reactionGrid, saveDialog, Text);
         }
     }
 }

@@ -309,20 +309,11 @@ namespace ProjectAnalysis.main
             new BinaryFormatter().Serialize(stream, this);
         }
 
-        /// <summary>Writes the record to the file, replacing it (through a temporary file, so a failed write leaves the old file).</summary>
+        /// <summary>Writes the record to the file.</summary>
         public void Save(string fileName)
         {
-            string temp = fileName + ".tmp";
-            using (FileStream stream = File.Create(temp))
+            using (FileStream stream = File.Create(fileName))
                 Write(stream);
-            if (File.Exists(fileName)) File.Delete(fileName);
-            File.Move(temp, fileName);
-        }
-
-        /// <summary>Reads a project record written by <see cref="Write"/> (or by the original program) from the stream.</summary>
-        public static MyData Read(Stream stream)
-        {
-            return (MyData)new BinaryFormatter { Binder = new FemNetSerializationBinderFAB() }.Deserialize(stream);
         }
     }
 
