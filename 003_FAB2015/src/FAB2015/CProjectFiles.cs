@@ -123,17 +123,25 @@ namespace FAB2015
             get { return current; }
         }
 
-        /// <summary>Records the project as it stands now as the newest state.</summary>
-        public void Record()
+        /// <summary>Records the project as it stands now (or the given record of it) as the newest state.</summary>
+        public void Record(ProjectAnalysis.main.MyData data = null)
         {
             using (MemoryStream stream = new MemoryStream())
             {
-                ProjectAnalysis.main.MyData.Capture().Write(stream);
+                (data ?? ProjectAnalysis.main.MyData.Capture()).Write(stream);
                 if (current < states.Count - 1) states.RemoveRange(current + 1, states.Count - current - 1);
                 states.Add(stream.ToArray());
             }
             while (states.Count > MaxCount) states.RemoveAt(0);
             current = states.Count - 1;
+        }
+
+        /// <summary>Moves the current state by step (−1 back, 1 forward) and returns it; null when there is none that way.</summary>
+        public byte[] Move(int step)
+        {
+            if (current < 0 || current + step < 0 || current + step >= states.Count) return null;
+            current += step;
+            return states[current];
         }
 
         /// <summary>Forgets every state.</summary>

@@ -155,48 +155,33 @@ namespace FAB2015
 
         //------------------------------Undo history-----------------------------
 
-        /// <summary>The undo states (project file bytes), oldest first.</summary>
-        private readonly List<byte[]> historyStates = new List<byte[]>();
-        /// <summary>The state the project is at (−1 before the first).</summary>
-        private int historyIndex = -1;
+        /// <summary>The undo history (states of getProjectData, as the console's loader reads them).</summary>
+        private readonly CProjectHistory history = new CProjectHistory();
 
         /// <summary>Forgets the undo history.</summary>
         public void clearHistory()
         {
-            historyStates.Clear();
-            historyIndex = -1;
+            history.Clear();
         }
 
-        /// <summary>
-        /// Records the project as it stands as the newest undo state: the states undone before are
-        /// dropped and at most CProjectHistory.MaxCount are kept (as the main window's history).
-        /// </summary>
+        /// <summary>Records the project as it stands as the newest undo state.</summary>
         public void updateHistoryForward()
         {
-            using (MemoryStream stream = new MemoryStream())
-            {
-                getProjectData().Write(stream);
-                if (historyIndex < historyStates.Count - 1) historyStates.RemoveRange(historyIndex + 1, historyStates.Count - historyIndex - 1);
-                historyStates.Add(stream.ToArray());
-            }
-            while (historyStates.Count > CProjectHistory.MaxCount) historyStates.RemoveAt(0);
-            historyIndex = historyStates.Count - 1;
+            history.Record(getProjectData());
         }
 
         /// <summary>Goes back one undo state (read back through the loader); nothing before the first.</summary>
         public void geriAl()
         {
-            if (historyIndex <= 0) return;
-            historyIndex--;
-            restoreState(historyStates[historyIndex]);
+            byte[] state = history.Move(-1);
+            if (state != null) restoreState(state);
         }
 
         /// <summary>Goes forward one undone state; nothing after the newest.</summary>
         public void ileriAl()
         {
-            if (historyIndex < 0 || historyIndex >= historyStates.Count - 1) return;
-            historyIndex++;
-            restoreState(historyStates[historyIndex]);
+            byte[] state = history.Move(1);
+            if (state != null) restoreState(state);
         }
 
         /// <summary>Reads the project back from an undo state (through a temporary file the loader reads), keeping its file name, and redraws.</summary>
