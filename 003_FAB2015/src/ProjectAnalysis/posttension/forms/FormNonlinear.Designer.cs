@@ -1334,7 +1334,6 @@ namespace ProjectAnalysis.posttension.forms
             this.barCountUpDown1.Maximum = new decimal(50);
             this.barCountUpDown1.DecimalPlaces = 0;
             this.barCountUpDown1.Value = new decimal(4);
-            this.barCountUpDown1.ValueChanged += new System.EventHandler(this.OnBarsChanged);
             this.barDiameterUpDown1Label.AutoSize = true;
             this.barDiameterUpDown1Label.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.barDiameterUpDown1Label.Text = "Diameter 1 (mm)";
@@ -1344,7 +1343,6 @@ namespace ProjectAnalysis.posttension.forms
             this.barDiameterUpDown1.Maximum = new decimal(50);
             this.barDiameterUpDown1.DecimalPlaces = 0;
             this.barDiameterUpDown1.Value = new decimal(16);
-            this.barDiameterUpDown1.ValueChanged += new System.EventHandler(this.OnBarsChanged);
             this.barAreaTextBox1Label.AutoSize = true;
             this.barAreaTextBox1Label.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.barAreaTextBox1Label.Text = "Area 1 (mm2)";
@@ -1359,7 +1357,6 @@ namespace ProjectAnalysis.posttension.forms
             this.barCountUpDown2.Maximum = new decimal(50);
             this.barCountUpDown2.DecimalPlaces = 0;
             this.barCountUpDown2.Value = new decimal(2);
-            this.barCountUpDown2.ValueChanged += new System.EventHandler(this.OnBarsChanged);
             this.barDiameterUpDown2Label.AutoSize = true;
             this.barDiameterUpDown2Label.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.barDiameterUpDown2Label.Text = "Diameter 2 (mm)";
@@ -1369,7 +1366,6 @@ namespace ProjectAnalysis.posttension.forms
             this.barDiameterUpDown2.Maximum = new decimal(50);
             this.barDiameterUpDown2.DecimalPlaces = 0;
             this.barDiameterUpDown2.Value = new decimal(16);
-            this.barDiameterUpDown2.ValueChanged += new System.EventHandler(this.OnBarsChanged);
             this.barAreaTextBox2Label.AutoSize = true;
             this.barAreaTextBox2Label.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.barAreaTextBox2Label.Text = "Area 2 (mm2)";

@@ -466,13 +466,6 @@ namespace ProjectAnalysis.posttension.forms
             PlotStressStrain();
         }
 
-        /// <summary>Shows the areas of the two bar groups as their counts or diameters change.</summary>
-        private void OnBarsChanged(object sender, EventArgs e)
-        {
-            barAreaTextBox1.Text = Math.Round((double)barCountUpDown1.Value * Math.PI * Math.Pow((double)barDiameterUpDown1.Value / 2, 2), 2).ToString();
-            barAreaTextBox2.Text = Math.Round((double)barCountUpDown2.Value * Math.PI * Math.Pow((double)barDiameterUpDown2.Value / 2, 2), 2).ToString();
-        }
-
         // ------------------------------------------------------------------ performance table
 
         /// <summary>
