@@ -230,7 +230,6 @@ namespace BriefFiniteElementNet
         public Force TransformLocalToGlobal(Force f) => new Force(Mul(f.Forces, true), Mul(f.Moments, true));
 
         public Displacement TransformGlobalToLocal(Displacement d) => new Displacement(Mul(d.Displacements, false), Mul(d.Rotations, false));
-        public Displacement TransformLocalToGlobal(Displacement d) => new Displacement(Mul(d.Displacements, true), Mul(d.Rotations, true));
 
         public Displacement[] TransformGlobalToLocal(params Displacement[] ds) => ds.Select(TransformGlobalToLocal).ToArray();
 

@@ -8,8 +8,7 @@ namespace BriefFiniteElementNet
 {
     public enum LoadType
     {
-        Default = 0,
-        Dead,
+        Dead = 1,
         Live,
         Snow,
         Wind,

@@ -108,13 +108,6 @@ namespace BriefFiniteElementNet
             return m;
         }
 
-        public static Matrix operator *(double s, Matrix a)
-        {
-            var m = a.Clone();
-            m.MultiplyByConstant(s);
-            return m;
-        }
-
         public static Matrix operator +(Matrix a, Matrix b)
         {
             if (a.RowCount != b.RowCount || a.ColumnCount != b.ColumnCount) throw new InvalidOperationException("Matrix sizes do not match");

@@ -6,7 +6,6 @@ namespace BriefFiniteElementNet.CalculationRelatives.SecondOrder { internal stat
 namespace BriefFiniteElementNet.Common { internal static class NamespaceMarker { } }
 namespace BriefFiniteElementNet.CrossPlatform { internal static class NamespaceMarker { } }
 namespace BriefFiniteElementNet.CrossSections { internal static class NamespaceMarker { } }
-namespace BriefFiniteElementNet.CustomLinkerLibrary2015 { internal static class NamespaceMarker { } }
 namespace BriefFiniteElementNet.CustomLinkerLibrary2015.Elements { internal static class NamespaceMarker { } }
 namespace BriefFiniteElementNet.ElementHelpers.SectionHelpers { internal static class NamespaceMarker { } }
 namespace BriefFiniteElementNet.IO { internal static class NamespaceMarker { } }

@@ -113,7 +113,6 @@ namespace BriefFiniteElementNet
         public static Displacement operator +(Displacement a, Displacement b) => new Displacement(a.DX + b.DX, a.DY + b.DY, a.DZ + b.DZ, a.RX + b.RX, a.RY + b.RY, a.RZ + b.RZ);
         public static Displacement operator -(Displacement a, Displacement b) => a + -1 * b;
         public static Displacement operator *(double s, Displacement a) => new Displacement(s * a.DX, s * a.DY, s * a.DZ, s * a.RX, s * a.RY, s * a.RZ);
-        public static Displacement operator *(Displacement a, double s) => s * a;
 
         public override string ToString() => $"D: {DX}, {DY}, {DZ}; R: {RX}, {RY}, {RZ}";
     }

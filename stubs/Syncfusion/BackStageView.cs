@@ -26,12 +26,6 @@ namespace Syncfusion.Windows.Forms
         /// <summary>The page the view shows and hides.</summary>
         public Control BackStage { get; set; }
 
-        /// <summary>True while the page is shown.</summary>
-        public bool IsShown
-        {
-            get { return BackStage != null && BackStage.Visible; }
-        }
-
         /// <summary>Shows the page over the window's other controls.</summary>
         public void ShowBackStage()
         {

@@ -53,10 +53,7 @@ namespace netDxf
         public static AciColor ByLayer { get { return new AciColor(256); } }
         public static AciColor Red { get { return new AciColor(1); } }
         public static AciColor Yellow { get { return new AciColor(2); } }
-        public static AciColor Green { get { return new AciColor(3); } }
-        public static AciColor Cyan { get { return new AciColor(4); } }
         public static AciColor Blue { get { return new AciColor(5); } }
-        public static AciColor Magenta { get { return new AciColor(6); } }
         public static AciColor Default { get { return new AciColor(7); } }
     }
 
@@ -94,7 +91,6 @@ namespace netDxf
 
         public double Width { get { return Max.X - Min.X; } }
         public double Height { get { return Max.Y - Min.Y; } }
-        public Vector2 Center { get { return new Vector2((Min.X + Max.X) / 2, (Min.Y + Max.Y) / 2); } }
 
         static IEnumerable<Vector2> extentPoints(IEnumerable<EntityObject> entities)
         {
@@ -116,11 +112,6 @@ namespace netDxf
         public void AddEntity(EntityObject entity)
         {
             Entities.Add(entity);
-        }
-
-        public void AddEntities(IEnumerable<EntityObject> entities)
-        {
-            foreach (EntityObject e in entities) Entities.Add(e);
         }
 
         /// <summary>Writes the drawing to the file as ASCII DXF (R12), replacing it.</summary>
@@ -168,11 +159,6 @@ namespace netDxf
         void pair(int code, double value)
         {
             pair(code, value.ToString("0.0#########", CultureInfo.InvariantCulture));
-        }
-
-        void pair(int code, int value)
-        {
-            pair(code, value.ToString(CultureInfo.InvariantCulture).PadLeft(6));
         }
 
         /// <summary>A text value with the characters outside ASCII written as \U+XXXX escapes.</summary>

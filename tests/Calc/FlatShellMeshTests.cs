@@ -99,7 +99,7 @@ namespace FAB2015.Tests.Calc
             var model = new Model();
             foreach (Node n in mesh.Nodes) model.Nodes.Add(n);
             foreach (Element e in mesh.Elements) model.Elements.Add(e);
-            var lc = new LoadCase("q", LoadType.Default);
+            var lc = new LoadCase("q", LoadType.Dead);
             foreach (Node n in mesh.Nodes)
             {
                 bool ex = n.Location.X < 1e-9 || n.Location.X > a - 1e-9, ey = n.Location.Y < 1e-9 || n.Location.Y > a - 1e-9;

@@ -17,7 +17,6 @@ namespace FAB2015
         public static class DesignCodes
         {
             public const int TBDY2018 = (int)CountryDesignCodes.TBDY2018;
-            public const int AZDTN = (int)CountryDesignCodes.AZDTN;
             public const int EUROCODE = (int)CountryDesignCodes.EUROCODE;
             /// <summary>TS 500 concrete design with the Turkish earthquake code: the TBDY-2018 code value.</summary>
             public const int TS500_deprem500 = TBDY2018;

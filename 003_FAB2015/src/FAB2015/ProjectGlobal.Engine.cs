@@ -40,10 +40,14 @@ namespace FAB2015
         /// <summary>Hinges of the frame members as built, kept while the G2 stage makes connections rigid.</summary>
         static readonly Dictionary<FrameElement2Node, bool[]> savedHinges = new Dictionary<FrameElement2Node, bool[]>();
 
-        static readonly bool casesNamed = nameCases();
+        /// <summary>The load cases are named when ProjectGlobal is first used: the load tools pick them before a run.</summary>
+        static ProjectGlobal()
+        {
+            nameCases();
+        }
 
         /// <summary>Gives every load case field its name and type, so the load tools and the run name the same cases.</summary>
-        static bool nameCases()
+        static void nameCases()
         {
             caseG = new LoadCase("G", LoadType.Dead);
             caseG2 = new LoadCase("G2", LoadType.Dead);
@@ -66,7 +70,6 @@ namespace FAB2015
             caseWY = new LoadCase("WY", LoadType.Wind);
             caseMWX = new LoadCase("MWX", LoadType.Wind);
             caseMWY = new LoadCase("MWY", LoadType.Wind);
-            return true;
         }
 
         /// <summary>The list the load cases of the current stage go to (G2 stage or main).</summary>

@@ -57,10 +57,6 @@ namespace FAB2015
             plot.Invalidate();
         }
 
-        /// <summary>The tabulated values (periods in s, values in g).</summary>
-        public double[] Periods { get { return periods; } }
-        public double[] Values { get { return values; } }
-
         private void OnPlotResize(object sender, EventArgs e)
         {
             plot.Invalidate();

@@ -219,25 +219,6 @@ namespace FAB2015.design
         }
 
         /// <summary>
-        /// Dead load a slab bay puts on each m² (N/m²): its precast units, the topping
-        /// (ProjectGlobal.topping cm) and the floor finish (ProjectGlobal.döşemekaplama).
-        /// </summary>
-        public static double floorDeadLoad(Cls_Floor f)
-        {
-            if (f == null) return 0;
-            return slabWeight(f) + unitWeight() * 1e9 * toppingMm() / 1000.0 + ProjectGlobal.döşemekaplama;
-        }
-
-        /// <summary>Depth of the precast slab units of a bay (mm); 0 for a bay of neither kind.</summary>
-        public static double slabDepth(Cls_Floor f)
-        {
-            if (f == null) return 0;
-            if (f.isTTPlak && f.ttpSection != null) return f.ttpSection.hk;
-            if (f.isBD && f.bdsec != null) return f.bdsec.hk;
-            return 0;
-        }
-
-        /// <summary>
         /// Line loads (N/mm) the bays beside a beam bring to it: half of each bay's span times its
         /// dead load (split into slab units, topping and finish) and its live load.
         /// </summary>

@@ -23,7 +23,7 @@ namespace FAB2015.design
     public static class CPrecastDesign
     {
         /// <summary>Strand types, as the quantity tables match them (area of one strand in mm²).</summary>
-        public const string strand06 = "STRAND 1570-1860/15.3MM-7TELLİ ÇELİK", strand05 = "7/8-ÇELİK-T1570-T2060-Y/PS-12.9", strand0375 = "6/7-ÇELİK-T1570-T2060-Y/PS-12.5";
+        public const string strand06 = "STRAND 1570-1860/15.3MM-7TELLİ ÇELİK", strand05 = "7/8-ÇELİK-T1570-T2060-Y/PS-12.9";
         public const double area06 = 140, area05 = 99, area0375 = 55;
 
         /// <summary>Hollow-core plank designs by key (section name and span), Element_BD.</summary>

@@ -45,8 +45,5 @@ namespace ProjectAnalysis.elements
     [Serializable]
     public class Element_SteelPurlin
     {
-        public string Label;
-        public CBoxSteelSection sec;
-        public Node StartNode, EndNode;
     }
 }

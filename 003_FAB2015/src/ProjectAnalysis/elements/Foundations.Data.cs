@@ -10,9 +10,9 @@ namespace ProjectAnalysis.elements
     [Serializable]
     public class Element_BirlesikTemelX
     {
-        public string Label, status;
+        public string Label;
         public List<string> listOfKolons;
-        public double Genislik, H, soketHeight;
+        public double Genislik, H;
         /// <summary>The identity the 3D view tags the footing's hover label with (ElementFeature's when it has one).</summary>
         public CElementFeature ElementFeature;
         public Guid elementID = Guid.NewGuid();
@@ -22,9 +22,9 @@ namespace ProjectAnalysis.elements
     [Serializable]
     public class Element_BirlesikTemelY
     {
-        public string Label, status;
+        public string Label;
         public List<string> listOfKolons;
-        public double Genislik, H, soketHeight;
+        public double Genislik, H;
         /// <summary>The identity the 3D view tags the footing's hover label with (ElementFeature's when it has one).</summary>
         public CElementFeature ElementFeature;
         public Guid elementID = Guid.NewGuid();

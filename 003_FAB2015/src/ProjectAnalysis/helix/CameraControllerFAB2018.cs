@@ -12,7 +12,7 @@ namespace ProjectAnalysis.helix
     /// </summary>
     public static class CameraControllerFAB2018
     {
-        public enum eCameraViews { Top, Bottom, Left, Right, Front, Back, Isometric }
+        public enum eCameraViews { Top, Bottom, Left, Right, Front, Back }
 
         /// <summary>
         /// Places a perspective camera on the view: Left from the −X side looking along +X, Right the

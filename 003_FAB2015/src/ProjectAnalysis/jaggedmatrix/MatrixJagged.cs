@@ -92,11 +92,6 @@ namespace ProjectAnalysis.jaggedmatrix
                     m.coreArray[i][j] = a.coreArray[i][j] * s;
             return m;
         }
-
-        public static MatrixJagged operator *(double s, MatrixJagged a)
-        {
-            return a * s;
-        }
     }
 
     /// <summary>Conversions between the sparse matrices of CSparse and <see cref="MatrixJagged"/>.</summary>

@@ -9,7 +9,6 @@ namespace ProjectAnalysis.performance.kolon
     [Serializable]
     public class CKolonKirisSunekGevrekBilgi
     {
-        public double Ve, Vr;
-        public bool isSunek;
+        public double Ve;
     }
 }

@@ -77,14 +77,6 @@ namespace ProjectAnalysis.performance.nonlineerperformans
             return l;
         }
 
-        /// <summary>Longitudinal steel ratio As/(bx·by).</summary>
-        public static double rho(CManderHingeInfo h)
-        {
-            double a = 0;
-            foreach (double[] b in bars(h)) a += Math.PI * b[2] * b[2] / 4;
-            return h.bx > 0 && h.by > 0 ? a / (h.bx * h.by) : 0;
-        }
-
         /// <summary>Clear distances (mm) between neighbouring bars along the four faces (Σai² of the hoops' ke).</summary>
         static List<double> clearGaps(List<double[]> bs)
         {

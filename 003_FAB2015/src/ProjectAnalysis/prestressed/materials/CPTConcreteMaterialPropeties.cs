@@ -17,10 +17,7 @@ namespace ProjectAnalysis.prestressed.materials
     {
         CEM325N,
         CEM325R,
-        CEM425N,
-        CEM425R,
-        CEM525N,
-        CEM525R
+        CEM425N
     }
 
     /// <summary>

@@ -10,6 +10,6 @@ namespace ProjectAnalysis.prestressed.tendonprofile
     public class CPTParabolaEquationCoefficients
     {
         public double a, b, c;
-        public double xStart, xEnd;
+        public double xStart;
     }
 }
