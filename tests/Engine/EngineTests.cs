@@ -14,7 +14,7 @@ namespace FAB2015.Tests.Engine
     /// </summary>
     public class EngineTests
     {
-        static void Setup(double[] dx, double[] dy, double[] dz)
+        internal static void Setup(double[] dx, double[] dy, double[] dz)
         {
             ProjectGlobal.clearAllLists();
             ProjectGlobal.listDX.AddRange(dx);
@@ -33,7 +33,7 @@ namespace FAB2015.Tests.Engine
         }
 
         /// <summary>Columns at the grid points (split at each level), pinned X beams and a released slab per bay at 4 m.</summary>
-        static void Frame(double colX, double colY, double slenderY)
+        internal static void Frame(double colX, double colY, double slenderY)
         {
             int k = 1;
             foreach (double x in new[] { 0.0, 6, 12 })

@@ -166,6 +166,7 @@ namespace FAB2015
         public int makeTemelDesignMafsallı()
         {
             int r = CColumnDesign.designTemeller();
+            r = System.Math.Min(r, CColumnDesign.designSeritVeMatTemeller());
             showDesignMessages();
             return r;
         }

@@ -15,7 +15,7 @@ namespace FAB2015.design
     /// check needs, the confinement and shear stirrups, the axial-load limit, and the single
     /// footings under them with their sockets. Forces in N and N·mm, sizes in mm unless said.
     /// </summary>
-    public static class CColumnDesign
+    public static partial class CColumnDesign
     {
         /// <summary>The forces of every combination at the ends of each column, by label (List&lt;KolonLoad&gt;, kN and kNm).</summary>
         public static Hashtable kolonLoads = new Hashtable();

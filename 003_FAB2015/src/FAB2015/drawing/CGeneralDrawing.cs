@@ -366,8 +366,8 @@ namespace FAB2015.drawing
 
         /// <summary>
         /// The mat footings in plan where they stand: each outline (its corners widened by its
-        /// overhangs AmpatmanX/Y), the columns it carries and its depth and socket height. Null
-        /// without mats.
+        /// overhangs AmpatmanX/Y), the columns it carries, its depth and socket height and, when it
+        /// was designed (Element_MTemel), its bars each way. Null without mats.
         /// </summary>
         public DxfDocument matDetails()
         {
@@ -382,6 +382,10 @@ namespace FAB2015.drawing
                 dimension(doc, xa, ya - 2 * th, xb, ya - 2 * th, th, false);
                 dimension(doc, xa - 2 * th, ya, xa - 2 * th, yb, th, true);
                 text(doc, textLayer, m.Label + "  H " + number(m.H) + "  h " + number(m.soketHeight), xa, yb + th, th, TextAlignment.BaselineLeft);
+                Element_MTemel design = ProjectGlobal.projeMetraj == null || ProjectGlobal.projeMetraj.matTemeller == null ? null : ProjectGlobal.projeMetraj.matTemeller[m.Label] as Element_MTemel;
+                if (design != null)
+                    text(doc, rebarLayer, "bottom x Ø" + number(design.diaAsx) + "/" + number(Math.Round(1000.0 / design.numAsx)) + " y Ø" + number(design.diaAsy) + "/" + number(Math.Round(1000.0 / design.numAsy))
+                        + "  top x Ø" + number(design.topdiaAsx) + "/" + number(Math.Round(1000.0 / design.topnumAsx)) + " y Ø" + number(design.topdiaAsy) + "/" + number(Math.Round(1000.0 / design.topnumAsy)), xa, yb + 2.5 * th, th, TextAlignment.BaselineLeft);
                 if (m.rows == null) continue;
                 foreach (List<string> row in m.rows)
                 {
@@ -395,8 +399,9 @@ namespace FAB2015.drawing
         /// <summary>
         /// The strip footings along X (alongX: plain and beam-stiffened, Element_SeritTemelX and
         /// Element_KirisSeritTemelX) or along Y: the cross-section of each (width × depth, the
-        /// beam bw × kirisH on a beam-stiffened Y strip), its socket height and the columns it
-        /// carries. Null without strips in that direction.
+        /// beam bw × kirisH on a beam-stiffened Y strip), its socket height, the columns it
+        /// carries and, when it was designed (Element_STemel), its bars. Null without strips in
+        /// that direction.
         /// </summary>
         public DxfDocument stripDetails(bool alongX)
         {
@@ -431,9 +436,27 @@ namespace FAB2015.drawing
                 List<string> kolons = s[6] as List<string>;
                 if (kolons != null && kolons.Count > 0)
                     text(doc, textLayer, string.Join(", ", kolons.ToArray()), x0, -4 * th, th * 0.8, TextAlignment.BaselineLeft);
+                Element_STemel design = stripDesign((string)s[0]);
+                if (design != null)
+                {
+                    text(doc, rebarLayer, "bottom " + design.numAsy + "Ø" + number(design.diaAsy) + "  top " + design.topnumAsy + "Ø" + number(design.topdiaAsy) + "  across Ø" + number(design.diaAsx) + "/" + number(Math.Round(1000.0 / design.numAsx)), x0, -5.5 * th, th * 0.8, TextAlignment.BaselineLeft);
+                    double c = 0.05, top = bw > 0 && hb > 0 ? bw : w;
+                    line(doc, rebarLayer, x0 + c, c, x0 + w - c, c);
+                    line(doc, rebarLayer, x0 + (w - top) / 2 + c, h + hb - c, x0 + (w + top) / 2 - c, h + hb - c);
+                }
                 x0 += w + Math.Max(0.8, w) + 2 * th;
             }
             return doc.Entities.Count == 0 ? null : doc;
+        }
+
+        /// <summary>The design record of a strip footing (seritTemellerX/Y, seritKirisTemellerY); null when it was not designed.</summary>
+        static Element_STemel stripDesign(string label)
+        {
+            Cls_Metraj mt = ProjectGlobal.projeMetraj;
+            if (mt == null || label == null) return null;
+            foreach (Hashtable t in new[] { mt.seritTemellerX, mt.seritTemellerY, mt.seritKirisTemellerY })
+                if (t != null && t[label] is Element_STemel) return (Element_STemel)t[label];
+            return null;
         }
 
         /// <summary>The column of that label in plan at its foot: its bx × by rectangle and label.</summary>
