@@ -159,7 +159,7 @@ namespace FAB2015.design
             List<LoadCase> cases = new List<LoadCase>();
             foreach (KeyValuePair<string, LoadCombination> c in combos)
             {
-                LoadCase lc = new LoadCase(c.Key, LoadType.Default);
+                LoadCase lc = new LoadCase(c.Key, LoadType.Other);
                 cases.Add(lc);
                 foreach (FrameElement2Node col in cols)
                 {
@@ -308,7 +308,7 @@ namespace FAB2015.design
             Node[] colNode = new Node[cols.Count];
             foreach (KeyValuePair<string, LoadCombination> c in combos)
             {
-                LoadCase lc = new LoadCase(c.Key, LoadType.Default);
+                LoadCase lc = new LoadCase(c.Key, LoadType.Other);
                 cases.Add(lc);
                 for (int i = 0; i < cols.Count; i++)
                 {
