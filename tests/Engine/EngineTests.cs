@@ -14,7 +14,7 @@ namespace FAB2015.Tests.Engine
     /// </summary>
     public class EngineTests
     {
-        static void Setup(double[] dx, double[] dy, double[] dz)
+        internal static void Setup(double[] dx, double[] dy, double[] dz)
         {
             ProjectGlobal.clearAllLists();
             ProjectGlobal.listDX.AddRange(dx);

@@ -416,6 +416,9 @@ namespace FAB2015
             this.ElementsGrid.RowHeadersVisible = false;
             this.ElementsGrid.Size = new System.Drawing.Size(300, 70);
             this.ResultsGrid.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.HandleReservedEvent22);
+            this.ResultsGrid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnSpacingGridEdited);
+            this.NodesGrid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnSpacingGridEdited);
+            this.ElementsGrid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnSpacingGridEdited);
             this.beamsHeaderLink.AutoSize = true;
             this.beamsHeaderLink.Name = "beamsHeaderLink";
             this.beamsHeaderLink.Text = "Beams";

@@ -141,25 +141,58 @@ namespace FAB2015
         //------------------------------New-----------------------------
 
         /// <summary>
-        /// A new, empty project: every list and table of the project is cleared (the grid, model,
-        /// members, foundations, loads, results), the performance records and bar diameters go
-        /// back to their defaults, the spacing grids are emptied and the project has no file. The
-        /// settings (design code, materials, loads, soil) stay as they are.
+        /// Asks for the new project's grid (the new-project window, NewProject), which makes it
+        /// through <see cref="yeniProje(List{string}, List{string}, List{string})"/>.
         /// </summary>
         public void yeniProje()
+        {
+            using (NewProject dialog = new NewProject())
+            {
+                dialog.frmMain = this;
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// A new project on the grid of the spacings given as the spacing grids hold them (X, Y,
+        /// storey heights; m): every list and table of the project is cleared (the grid, model,
+        /// members, foundations, loads, results), the performance records and bar diameters go
+        /// back to their defaults and the project has no file; the spacings go into the spacing
+        /// grids, which give the grid points (applySpacingGrids), and a column of the section in
+        /// the column boxes (cm) stands on every grid point above the base, from the level below
+        /// (kolon and the column number, as the loader counts base and upper columns). The
+        /// settings (design code, materials, loads, soil) stay as they are.
+        /// </summary>
+        public void yeniProje(List<string> spacingsX, List<string> spacingsY, List<string> heights)
         {
             ProjectGlobal.clearAllLists();
             CPerformanceGlobal.reset();
             CRebarDiaList.reset();
             ProjectGlobal.fabFilename = "";
-            ResultsGrid.Columns.Clear();
-            NodesGrid.Columns.Clear();
-            ElementsGrid.Columns.Clear();
+            ProjectGlobal.nodeNumber = 1;
+            fillSpacingGrids(spacingsX, spacingsY, heights);
+            applySpacingGrids();
+            BriefFiniteElementNet.PolygonYz section = KesitUret.GetRectangularSectionColumn(Convert.ToDouble(mF2N5ObQNAF.Text) / 100, Convert.ToDouble(kVdN5UwKuTB.Text) / 100);
+            foreach (GridPointXYZ point in ProjectGlobal.listGridPointXYZ)
+            {
+                int level = findIndexOfAralıkZ(point.z);
+                if (level < 1) continue;
+                double bottom = findOfAralıkZ(level - 1);
+                string label = ProjectGlobal.BetonarmeKolon + (bottom > 0 ? ProjectGlobal.colName2++ : ProjectGlobal.colName++).ToString();
+                addElement6(point.x, point.y, bottom, point.x, point.y, point.z, section, ProjectGlobal.CKolonSınıfı, label, false);
+            }
             showProjectName();
             projectHistory.Clear();
             projectHistory.Record();
             fillTreeView();
             fillFloorControls();
+            UpdateUi();
+        }
+
+        /// <summary>A value typed into a spacing grid: the project's grid is read again from the grids.</summary>
+        private void OnSpacingGridEdited(object sender, DataGridViewCellEventArgs e)
+        {
+            applySpacingGrids();
             UpdateUi();
         }
 

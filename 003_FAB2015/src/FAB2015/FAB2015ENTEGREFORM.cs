@@ -65,40 +65,7 @@ namespace FAB2015
                     if (CPerformanceGlobal.SurtunmeliSarkacIsolatorList == null)
                         CPerformanceGlobal.SurtunmeliSarkacIsolatorList = new List<CSurtunmeliSarkacIsolator>();
 
-                    ResultsGrid.Columns.Clear();
-
-                    NodesGrid.Columns.Clear();
-
-                    ElementsGrid.Columns.Clear();
-
-                    ResultsGrid.Columns.Add("", "");
-                    NodesGrid.Columns.Add("", "");
-                    ElementsGrid.Columns.Add("", "");
-
-                    ResultsGrid.Rows.Add();
-                    for (int i = 0; i < data.listDX.Count; i++)
-                    {
-                        ResultsGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString());
-                        ResultsGrid.Rows[0].Cells[i + 1].Value = data.listDX[i];
-                    }
-
-                    NodesGrid.Rows.Add();
-                    for (int i = 0; i < data.listDY.Count; i++)
-                    {
-                        NodesGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString());
-                        NodesGrid.Rows[0].Cells[i + 1].Value = data.listDY[i];
-                    }
-
-                    ElementsGrid.Rows.Add();
-                    for (int i = 0; i < data.listDZ.Count; i++)
-                    {
-                        ElementsGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString());
-                        ElementsGrid.Rows[0].Cells[i + 1].Value = data.listDZ[i];
-                    }
-
-                    ResultsGrid.Rows[0].Cells[0].Value = "Aralık";
-                    NodesGrid.Rows[0].Cells[0].Value = "Aralık";
-                    ElementsGrid.Rows[0].Cells[0].Value = "Aralık";
+                    fillSpacingGrids(data.listDX, data.listDY, data.listDZ);
 
                     if (data.colonBoyunaClass != null)
                         CElemanSteelClasses.colonBoyunaClass = data.colonBoyunaClass;
@@ -345,75 +312,10 @@ namespace FAB2015
 
                     ProjectGlobal.otomatikKayıtYapsın = data.otomatikKayıtYapsın;
 
-                    setcolnames();
                     MainViewport.Children.Clear();
 
                     ProjectGlobal.nodeNumber = 1;
-                    ProjectGlobal.listDXMakas.Add(0);
-                    ProjectGlobal.listDX.Add(0);
-
-
-                    double tt = 0;
-                    for (int j = 1; j < ResultsGrid.ColumnCount; j++)
-                    {
-                        if (ResultsGrid.Rows[0].Cells[j].Value != null)
-                        {
-                            string a = ResultsGrid.Rows[0].Cells[j].Value.ToString();
-                            string b = a.Split('-')[0];
-                            if (double.IsNaN(Convert.ToDouble(b)))
-                                return;
-                            double dbl = Convert.ToDouble(a.Split('-')[0]);
-                            ProjectGlobal.listDX.Add(dbl);
-                            tt += Convert.ToDouble(a.Split('-')[0]);
-                            if (a.Contains("м"))
-                            {
-                                ProjectGlobal.listDXMakas.Add(tt);
-                            }
-                        }
-                    }
-
-                    ProjectGlobal.listDY.Add(0);
-                    for (int j = 1; j < NodesGrid.ColumnCount; j++)
-                    {
-                        if (NodesGrid.Rows[0].Cells[j].Value != null)
-                        {
-                            ProjectGlobal.listDY.Add(Convert.ToDouble(NodesGrid.Rows[0].Cells[j].Value.ToString()));
-                        }
-                    }
-                    ProjectGlobal.listDZ.Add(0);
-                    for (int j = 1; j < ElementsGrid.ColumnCount; j++)
-                    {
-                        if (ElementsGrid.Rows[0].Cells[j].Value != null)
-                        {
-                            ProjectGlobal.listDZ.Add(Convert.ToDouble(ElementsGrid.Rows[0].Cells[j].Value.ToString()));
-                        }
-                    }
-
-                    double addDist = 0, addDisty = 0, addDistz = 0;
-                    for (int i = 0; i < ProjectGlobal.listDZ.Count(); i++)
-                    {
-                        addDistz += ProjectGlobal.listDZ[i];
-
-                        for (int j = 0; j < ProjectGlobal.listDY.Count(); j++)
-                        {
-                            addDisty += ProjectGlobal.listDY[j];
-
-                            for (int k = 0; k < ProjectGlobal.listDX.Count(); k++)
-                            {
-                                bool hasFloor = nodeHasFloor(addDist, addDisty, addDistz);
-                                addDist += ProjectGlobal.listDX[k];
-
-                                GridPointXYZ point = new GridPointXYZ(addDist, addDisty, addDistz, hasFloor);
-                                ProjectGlobal.listGridPointXYZ.Add(point);
-                            }
-                            addDist = 0;
-                        }
-                        addDisty = 0;
-                    }
-
-                    ProjectGlobal.aralıkNameX = ResultsGrid.ColumnCount;
-                    ProjectGlobal.aralıkNameY = NodesGrid.ColumnCount;
-                    ProjectGlobal.aralıkNameZ = ElementsGrid.ColumnCount;
+                    if (!applySpacingGrids()) return;
 
                     int n_kTTP = 1, n_ttpw = 1, n_kColon = 1, n_oluk = 1, n_sundurma = 1, n_kSundurma = 1,
                         n_Kiris = 1, n_KirisI = 1, n_KirisIMesnetsiz = 1, n_m = 1, n_K = 1;
@@ -1464,6 +1366,130 @@ namespace FAB2015
                     ProjectGlobal.DD = data.DD;
                 }
             }
+        }
+
+        /// <summary>
+        /// Shows a project's spacings in the three spacing grids as the project file holds them
+        /// (MyData.gridTexts: one text per spacing after the base, a truss line marked "м"): each
+        /// grid gets the row "Aralık" and a column per spacing.
+        /// </summary>
+        public void fillSpacingGrids(List<string> listDX, List<string> listDY, List<string> listDZ)
+        {
+            ResultsGrid.Columns.Clear();
+
+            NodesGrid.Columns.Clear();
+
+            ElementsGrid.Columns.Clear();
+
+            ResultsGrid.Columns.Add("", "");
+            NodesGrid.Columns.Add("", "");
+            ElementsGrid.Columns.Add("", "");
+
+            ResultsGrid.Rows.Add();
+            for (int i = 0; i < listDX.Count; i++)
+            {
+                ResultsGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString());
+                ResultsGrid.Rows[0].Cells[i + 1].Value = listDX[i];
+            }
+
+            NodesGrid.Rows.Add();
+            for (int i = 0; i < listDY.Count; i++)
+            {
+                NodesGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString());
+                NodesGrid.Rows[0].Cells[i + 1].Value = listDY[i];
+            }
+
+            ElementsGrid.Rows.Add();
+            for (int i = 0; i < listDZ.Count; i++)
+            {
+                ElementsGrid.Columns.Add((i + 1).ToString(), (i + 1).ToString());
+                ElementsGrid.Rows[0].Cells[i + 1].Value = listDZ[i];
+            }
+
+            ResultsGrid.Rows[0].Cells[0].Value = "Aralık";
+            NodesGrid.Rows[0].Cells[0].Value = "Aralık";
+            ElementsGrid.Rows[0].Cells[0].Value = "Aralık";
+        }
+
+        /// <summary>
+        /// Reads the spacing grids into the project's grid (listDX, listDXMakas, listDY, listDZ,
+        /// each from 0) and makes its grid points (listGridPointXYZ) and axis counts; the loader,
+        /// a new project and an edit of the grids call it. False when a spacing reads as NaN.
+        /// </summary>
+        public bool applySpacingGrids()
+        {
+            setcolnames();
+            ProjectGlobal.listDX.Clear();
+            ProjectGlobal.listDXMakas.Clear();
+            ProjectGlobal.listDY.Clear();
+            ProjectGlobal.listDZ.Clear();
+            ProjectGlobal.listGridPointXYZ.Clear();
+            ProjectGlobal.listDXMakas.Add(0);
+            ProjectGlobal.listDX.Add(0);
+
+
+            double tt = 0;
+            for (int j = 1; j < ResultsGrid.ColumnCount; j++)
+            {
+                if (ResultsGrid.Rows[0].Cells[j].Value != null)
+                {
+                    string a = ResultsGrid.Rows[0].Cells[j].Value.ToString();
+                    string b = a.Split('-')[0];
+                    if (double.IsNaN(Convert.ToDouble(b)))
+                        return false;
+                    double dbl = Convert.ToDouble(a.Split('-')[0]);
+                    ProjectGlobal.listDX.Add(dbl);
+                    tt += Convert.ToDouble(a.Split('-')[0]);
+                    if (a.Contains("м"))
+                    {
+                        ProjectGlobal.listDXMakas.Add(tt);
+                    }
+                }
+            }
+
+            ProjectGlobal.listDY.Add(0);
+            for (int j = 1; j < NodesGrid.ColumnCount; j++)
+            {
+                if (NodesGrid.Rows[0].Cells[j].Value != null)
+                {
+                    ProjectGlobal.listDY.Add(Convert.ToDouble(NodesGrid.Rows[0].Cells[j].Value.ToString()));
+                }
+            }
+            ProjectGlobal.listDZ.Add(0);
+            for (int j = 1; j < ElementsGrid.ColumnCount; j++)
+            {
+                if (ElementsGrid.Rows[0].Cells[j].Value != null)
+                {
+                    ProjectGlobal.listDZ.Add(Convert.ToDouble(ElementsGrid.Rows[0].Cells[j].Value.ToString()));
+                }
+            }
+
+            double addDist = 0, addDisty = 0, addDistz = 0;
+            for (int i = 0; i < ProjectGlobal.listDZ.Count(); i++)
+            {
+                addDistz += ProjectGlobal.listDZ[i];
+
+                for (int j = 0; j < ProjectGlobal.listDY.Count(); j++)
+                {
+                    addDisty += ProjectGlobal.listDY[j];
+
+                    for (int k = 0; k < ProjectGlobal.listDX.Count(); k++)
+                    {
+                        bool hasFloor = nodeHasFloor(addDist, addDisty, addDistz);
+                        addDist += ProjectGlobal.listDX[k];
+
+                        GridPointXYZ point = new GridPointXYZ(addDist, addDisty, addDistz, hasFloor);
+                        ProjectGlobal.listGridPointXYZ.Add(point);
+                    }
+                    addDist = 0;
+                }
+                addDisty = 0;
+            }
+
+            ProjectGlobal.aralıkNameX = ResultsGrid.ColumnCount;
+            ProjectGlobal.aralıkNameY = NodesGrid.ColumnCount;
+            ProjectGlobal.aralıkNameZ = ElementsGrid.ColumnCount;
+            return true;
         }
     }
 }

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using static App.Localization.ReportTexts;
+
+namespace FAB2015
+{
+    /// <summary>
+    /// The new-project window the main window's New opens: the X spacings, the Y spacings and the
+    /// storey heights (m), each typed as a row of values (a truss line's X spacing as the spacing
+    /// grid holds it, "7.5-м"). OK (Apply) makes the project through the main window
+    /// (FAB2015ENTEGREFORM.yeniProje with the three rows). Texts from ReportTexts' NewProject names.
+    /// </summary>
+    public class NewProject : Form
+    {
+        /// <summary>The main window that opened this one; set by the caller.</summary>
+        public FAB2015ENTEGREFORM frmMain;
+
+        /// <summary>The rows of X spacings, Y spacings and storey heights, in that order.</summary>
+        public TextBox[] spacings = new TextBox[3];
+
+        /// <summary>Builds the window: a group per row, then OK and Cancel.</summary>
+        public NewProject()
+        {
+            Text = NewProject_this;
+            FlowLayoutPanel panel = new FlowLayoutPanel();
+            panel.Dock = DockStyle.Fill;
+            panel.FlowDirection = FlowDirection.TopDown;
+            string[] titles = new string[] { NewProject_groupBox1, NewProject_groupBox2, NewProject_groupBox3 };
+            for (int i = 0; i < 3; i++)
+            {
+                GroupBox group = new GroupBox() { Text = titles[i], Width = 380, Height = 50 };
+                spacings[i] = new TextBox() { Dock = DockStyle.Fill };
+                group.Controls.Add(spacings[i]);
+                panel.Controls.Add(group);
+            }
+            Button ok = new Button() { Text = NewProject_button1 };
+            ok.Click += new EventHandler(OnOkClick);
+            Button cancel = new Button() { Text = NewProject_button2, DialogResult = DialogResult.Cancel };
+            panel.Controls.Add(ok);
+            panel.Controls.Add(cancel);
+            Controls.Add(panel);
+            AcceptButton = ok;
+            CancelButton = cancel;
+            ClientSize = new System.Drawing.Size(400, 230);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+        }
+
+        /// <summary>The values of a row: separated by spaces or semicolons.</summary>
+        private List<string> values(int row)
+        {
+            return new List<string>(spacings[row].Text.Split(new char[] { ' ', ';' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        /// <summary>Makes the new project of the typed grid in the main window.</summary>
+        public void Apply()
+        {
+            frmMain.yeniProje(values(0), values(1), values(2));
+        }
+
+        private void OnOkClick(object sender, EventArgs e)
+        {
+            Apply();
+            DialogResult = DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using BriefFiniteElementNet;
+using Xunit;
+
+namespace FAB2015.Tests.MainWindow
+{
+    /// <summary>
+    /// Issue 17, item 1: New makes the grid and its columns, the grid stays editable, the analysis
+    /// runs on it.
+    /// </summary>
+    public class NewProjectTests
+    {
+        static void Run(object window, string method, params object[] args)
+        {
+            try { window.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(window, args); }
+            catch (TargetInvocationException e) when (e.InnerException is TypeLoadException || e.InnerException is System.IO.FileNotFoundException) { }
+        }
+
+        /// <summary>New on a 3×2-bay hall (7.5/8/7.5 m by 9/11 m, 5.5 + 4 m storeys), through the new-project window's OK.</summary>
+        static FAB2015ENTEGREFORM Hall()
+        {
+            Engine.EngineTests.Setup(new double[] { 0 }, new double[] { 0 }, new double[] { 0 });
+            FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM();
+            IntPtr h = f.Handle;
+            // 70 × 70 cm columns: a 9.5 m stack held by pinned beams at most (k = 2) has λ ≤ 100
+            foreach (string box in new[] { "mF2N5ObQNAF", "kVdN5UwKuTB" })
+                ((TextBox)typeof(FAB2015ENTEGREFORM).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "70";
+            using (NewProject d = new NewProject())
+            {
+                d.frmMain = f;
+                d.spacings[0].Text = "7.5 8 7.5";
+                d.spacings[1].Text = "9 11";
+                d.spacings[2].Text = "5.5 4";
+                Run(d, "Apply");
+            }
+            return f;
+        }
+
+        // 4 × 3 plan points on 3 levels; a column on each plan point in each of the 2 storeys,
+        // labelled with the column marker; a spacing typed into the grid moves the axes.
+        [Fact]
+        public void NewMakesTheGridAndColumnsAndTheAnalysisRuns()
+        {
+            using (FAB2015ENTEGREFORM f = Hall())
+            {
+                Assert.Equal(36, ProjectGlobal.listGridPointXYZ.Count);
+                int columns = 0;
+                foreach (Element e in ProjectGlobal.model.Elements)
+                {
+                    FrameElement2Node c = (FrameElement2Node)e;
+                    Assert.Contains(ProjectGlobal.BetonarmeKolon, c.Label);
+                    Assert.NotNull(ProjectGlobal.hashKolonb[c.Label]);
+                    Assert.Equal(c.StartNode.Location.X, c.EndNode.Location.X);
+                    columns++;
+                }
+                Assert.Equal(24, columns);
+                Assert.Equal(9.5, ProjectGlobal.getZMax(), 9);
+
+                DataGridView grid = (DataGridView)typeof(FAB2015ENTEGREFORM).GetField("ResultsGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Assert.Equal(4, grid.ColumnCount);
+                grid.Rows[0].Cells[2].Value = "8.5";
+                Run(f, "OnSpacingGridEdited", null, null);
+                Assert.Equal(16, f.findOfAralıkX(2), 9);
+                grid.Rows[0].Cells[2].Value = "8";
+                Run(f, "OnSpacingGridEdited", null, null);
+
+                Run(f, "RunSectionStiffnessAnalysis");
+            }
+            Assert.True(ProjectGlobal.resultsX.Vtx > 0 && ProjectGlobal.resultsY.Vty > 0);
+            Assert.Equal(24, ProjectGlobal.projeMetraj.kolonlar.Count);
+        }
+
+    }
+}
