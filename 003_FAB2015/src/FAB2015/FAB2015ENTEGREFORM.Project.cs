@@ -160,8 +160,8 @@ namespace FAB2015
         /// back to their defaults and the project has no file; the spacings go into the spacing
         /// grids, which give the grid points (applySpacingGrids), and a column of the section in
         /// the column boxes (cm) stands on every grid point above the base, from the level below
-        /// (kolon and the column number, as the loader counts base and upper columns). The
-        /// settings (design code, materials, loads, soil) stay as they are.
+        /// (kolon and the column number, from 1 on the base and from 50001 above it, as the loader
+        /// counts them). The settings (design code, materials, loads, soil) stay as they are.
         /// </summary>
         public void yeniProje(List<string> spacingsX, List<string> spacingsY, List<string> heights)
         {
@@ -170,6 +170,8 @@ namespace FAB2015
             CRebarDiaList.reset();
             ProjectGlobal.fabFilename = "";
             ProjectGlobal.nodeNumber = 1;
+            ProjectGlobal.colName = 1;
+            ProjectGlobal.colName2 = 50001;
             fillSpacingGrids(spacingsX, spacingsY, heights);
             applySpacingGrids();
             BriefFiniteElementNet.PolygonYz section = KesitUret.GetRectangularSectionColumn(Convert.ToDouble(mF2N5ObQNAF.Text) / 100, Convert.ToDouble(kVdN5UwKuTB.Text) / 100);
