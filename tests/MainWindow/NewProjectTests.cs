@@ -7,8 +7,8 @@ using Xunit;
 namespace FAB2015.Tests.MainWindow
 {
     /// <summary>
-    /// Issue 17, item 1: New makes the grid and its columns, the grid stays editable, the analysis
-    /// runs on it.
+    /// Issue 17, items 1 and 2: New makes the grid and its columns, the grid stays editable, the
+    /// analysis runs on it; a mode button and two node clicks place a beam.
     /// </summary>
     public class NewProjectTests
     {
@@ -72,5 +72,36 @@ namespace FAB2015.Tests.MainWindow
             Assert.Equal(24, ProjectGlobal.projeMetraj.kolonlar.Count);
         }
 
+        // The console's Beam button switches the beam mode on and every other off; two clicks on
+        // the nodes at A1 and B1 of +5.5 then place a beam of the section chosen between them.
+        [Fact]
+        public void ModeButtonAndTwoNodeClicksPlaceABeam()
+        {
+            using (FAB2015ENTEGREFORM f = Hall())
+            using (TTPLAKKONSOL console = new TTPLAKKONSOL())
+            {
+                ProjectGlobal.projeAyarları.listDikdortgenKirisSection.Add(new CDikdortgenKiris { name = "K30/60", b = 300, h = 600 });
+                f.reloadSectionsCombos();
+                ((Control)typeof(FAB2015ENTEGREFORM).GetField("comboBeamSection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "K30/60";
+                ProjectGlobal.addMakasMode = true;
+                ToolStrip strip = (ToolStrip)typeof(TTPLAKKONSOL).GetField("modelStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(console);
+                strip.Items["addKirisMode"].PerformClick();
+                Assert.True(ProjectGlobal.addKirisMode);
+                Assert.False(ProjectGlobal.addMakasMode);
+                Assert.Equal(1, ProjectGlobal.tıkNum);
+
+                int count = ProjectGlobal.model.Elements.Count;
+                Run(f, "placeByMode", 0.0, 0.0, 5.5);
+                Assert.Equal(count, ProjectGlobal.model.Elements.Count);
+                Run(f, "placeByMode", 7.5, 0.0, 5.5);
+                FrameElement2Node beam = (FrameElement2Node)ProjectGlobal.model.Elements[count];
+                Assert.Equal(0, beam.StartNode.Location.X, 9);
+                Assert.Equal(7.5, beam.EndNode.Location.X, 9);
+                Assert.Equal(5.5, beam.EndNode.Location.Z, 9);
+                Assert.Equal(0, beam.EndNode.Location.Y, 9);
+                Assert.IsType<CDikdortgenKiris>(ProjectGlobal.hashElementSections[beam.Label]);
+                Assert.Equal(1, ProjectGlobal.tıkNum);
+            }
+        }
     }
 }

@@ -598,7 +598,6 @@ namespace FAB2015
                     double v6 = 0;
                     double v7 = 0;
                     int indexAralıkZ = findIndexOfAralıkZ(kat);
-                    String sDA = "";
                     bool moveY = false;
                     // The continuous checkbox is passed to addElement6 inverted, as moveY.
                     if (checkBoxContinuous.Checked) moveY = false; else moveY = true;
@@ -615,76 +614,7 @@ namespace FAB2015
                             v7 = findOfAralıkX(i);
                             VY2 = findOfAralıkX(i + 1);
 
-                            // polygon tipi DikdortgenKiris olanı bul.
-                            CDikdortgenKiris dikdortgenKirisSection = null;
-                            for (int dd = 0; dd < ProjectGlobal.projeAyarları.listDikdortgenKirisSection.Count(); dd++)
-                            {
-                                // No break: if several entries share the name, the last matching
-                                // entry wins.
-                                if (ProjectGlobal.projeAyarları.listDikdortgenKirisSection[dd].name.Equals(comboBeamSection.Text)) dikdortgenKirisSection = ProjectGlobal.projeAyarları.listDikdortgenKirisSection[dd];
-                            }
-                            if (dikdortgenKirisSection != null)
-                            {
-
-                                // hashElementSections is keyed by the element name. The entry is
-                                // stored before addElement6 runs, under the same name passed to
-                                // it, so the model element and its section are linked by sDA.
-                                sDA = StringTable.zGovT11BYak(167406) + ProjectGlobal.beamNameIndependentKiris.ToString();
-                                ProjectGlobal.hashElementSections[sDA] = dikdortgenKirisSection;
-                                // Catalogue dimensions are in millimetres and are divided by 1000
-                                // to give metres for the FE polygon. Example: h = 600 becomes 0.6.
-                                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetRectangularSection(dikdortgenKirisSection.h / 1000.0, dikdortgenKirisSection.b / 1000.0);
-                                addElement6(v7, v6, kat, VY2, v6, kat, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, moveY);
-                                ProjectGlobal.beamNameIndependentKiris++;
-                            }
-
-                            Cls_TTKirisSection tkirisSection = null;
-                            for (int dd = 0; dd < ProjectGlobal.projeAyarları.listTTKirisSection.Count(); dd++)
-                            {
-                                if (ProjectGlobal.projeAyarları.listTTKirisSection[dd].name.Equals(comboBeamSection.Text)) tkirisSection = ProjectGlobal.projeAyarları.listTTKirisSection[dd];
-                            }
-                            if (tkirisSection != null)
-                            {
-
-                                sDA = StringTable.zGovT11BYak(68526) + ProjectGlobal.beamNameIndependentKiris.ToString();
-                                ProjectGlobal.hashElementSections[sDA] = tkirisSection;
-                                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetTKiriş(tkirisSection.h1 / 1000.0, tkirisSection.h2 / 1000.0, (double)(tkirisSection.bw / 1000.0), tkirisSection.bwl / 1000.0);
-                                addElement6(v7, v6, kat, VY2, v6, kat, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, moveY);
-                                ProjectGlobal.beamNameIndependentKiris++;
-                            }
-
-
-                            Cls_LKirisSection lkirisSection = null;
-                            for (int dd = 0; dd < ProjectGlobal.projeAyarları.listLKirisSection.Count(); dd++)
-                            {
-                                if (ProjectGlobal.projeAyarları.listLKirisSection[dd].name.Equals(comboBeamSection.Text)) lkirisSection = ProjectGlobal.projeAyarları.listLKirisSection[dd];
-                            }
-                            if (lkirisSection != null)
-                            {
-
-                                sDA = StringTable.zGovT11BYak(68482) + ProjectGlobal.beamNameIndependentKiris.ToString();
-                                ProjectGlobal.hashElementSections[sDA] = lkirisSection;
-                                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetLleftKiriş(lkirisSection.BottomFlangeHeight / 1000.0, lkirisSection.WebHeight / 1000.0, (double)(lkirisSection.WebWidth / 1000.0), lkirisSection.BottomFlangeWidth / 1000.0);
-                                addElement6(v7, v6, kat, VY2, v6, kat, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, moveY);
-                                ProjectGlobal.beamNameIndependentKiris++;
-                            }
-
-                            ProjectAnalysis.steel.CISteelSection iSteelSection = null;
-                            for (int dd = 0; dd < SteelSectionTables.SteelSectionCatalog.ISections.Count(); dd++)
-                            {
-                                if (SteelSectionTables.SteelSectionCatalog.ISections[dd].name.Equals(comboBeamSection.Text)) iSteelSection = SteelSectionTables.SteelSectionCatalog.ISections[dd];
-                            }
-                            if (iSteelSection != null)
-                            {
-
-                                sDA = StringTable.zGovT11BYak(155414) + ProjectGlobal.beamNameIndependentKiris.ToString();
-                                ProjectGlobal.hashElementSections[sDA] = iSteelSection;
-                                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetISetion(iSteelSection.b, iSteelSection.h, iSteelSection.tf, iSteelSection.tw);
-                                // Steel beams go through addElementSteel6, which takes no material
-                                // class argument, unlike the concrete sections.
-                                addElementSteel6(v7, v6, kat, VY2, v6, kat, polygonCikarilacak, sDA, moveY);
-                                ProjectGlobal.beamNameIndependentKiris++;
-                            }
+                            addKiris(v7, v6, kat, VY2, v6, kat, moveY);
 
                         }
                     }
@@ -704,6 +634,87 @@ namespace FAB2015
             fillFloorControls();
             UpdateUi();
 
+        }
+
+        /// <summary>
+        /// A beam from (x1, y1, z1) to (x2, y2, z2) (m) of the section chosen in comboBeamSection
+        /// (rectangular, TT or L beam of the catalogue, or steel I section), named by its kind and
+        /// the next independent beam number, its section kept under the name; hinged releases its
+        /// ends. The beams of OnAddBeamsClick and of a beam-mode pick in the 3D view.
+        /// </summary>
+        public void addKiris(double x1, double y1, double z1, double x2, double y2, double z2, bool hinged)
+        {
+            String sDA = "";
+            // polygon tipi DikdortgenKiris olanı bul.
+            CDikdortgenKiris dikdortgenKirisSection = null;
+            for (int dd = 0; dd < ProjectGlobal.projeAyarları.listDikdortgenKirisSection.Count(); dd++)
+            {
+                // No break: if several entries share the name, the last matching
+                // entry wins.
+                if (ProjectGlobal.projeAyarları.listDikdortgenKirisSection[dd].name.Equals(comboBeamSection.Text)) dikdortgenKirisSection = ProjectGlobal.projeAyarları.listDikdortgenKirisSection[dd];
+            }
+            if (dikdortgenKirisSection != null)
+            {
+
+                // hashElementSections is keyed by the element name. The entry is
+                // stored before addElement6 runs, under the same name passed to
+                // it, so the model element and its section are linked by sDA.
+                sDA = StringTable.zGovT11BYak(167406) + ProjectGlobal.beamNameIndependentKiris.ToString();
+                ProjectGlobal.hashElementSections[sDA] = dikdortgenKirisSection;
+                // Catalogue dimensions are in millimetres and are divided by 1000
+                // to give metres for the FE polygon. Example: h = 600 becomes 0.6.
+                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetRectangularSection(dikdortgenKirisSection.h / 1000.0, dikdortgenKirisSection.b / 1000.0);
+                addElement6(x1, y1, z1, x2, y2, z2, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, hinged);
+                ProjectGlobal.beamNameIndependentKiris++;
+            }
+
+            Cls_TTKirisSection tkirisSection = null;
+            for (int dd = 0; dd < ProjectGlobal.projeAyarları.listTTKirisSection.Count(); dd++)
+            {
+                if (ProjectGlobal.projeAyarları.listTTKirisSection[dd].name.Equals(comboBeamSection.Text)) tkirisSection = ProjectGlobal.projeAyarları.listTTKirisSection[dd];
+            }
+            if (tkirisSection != null)
+            {
+
+                sDA = StringTable.zGovT11BYak(68526) + ProjectGlobal.beamNameIndependentKiris.ToString();
+                ProjectGlobal.hashElementSections[sDA] = tkirisSection;
+                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetTKiriş(tkirisSection.h1 / 1000.0, tkirisSection.h2 / 1000.0, (double)(tkirisSection.bw / 1000.0), tkirisSection.bwl / 1000.0);
+                addElement6(x1, y1, z1, x2, y2, z2, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, hinged);
+                ProjectGlobal.beamNameIndependentKiris++;
+            }
+
+
+            Cls_LKirisSection lkirisSection = null;
+            for (int dd = 0; dd < ProjectGlobal.projeAyarları.listLKirisSection.Count(); dd++)
+            {
+                if (ProjectGlobal.projeAyarları.listLKirisSection[dd].name.Equals(comboBeamSection.Text)) lkirisSection = ProjectGlobal.projeAyarları.listLKirisSection[dd];
+            }
+            if (lkirisSection != null)
+            {
+
+                sDA = StringTable.zGovT11BYak(68482) + ProjectGlobal.beamNameIndependentKiris.ToString();
+                ProjectGlobal.hashElementSections[sDA] = lkirisSection;
+                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetLleftKiriş(lkirisSection.BottomFlangeHeight / 1000.0, lkirisSection.WebHeight / 1000.0, (double)(lkirisSection.WebWidth / 1000.0), lkirisSection.BottomFlangeWidth / 1000.0);
+                addElement6(x1, y1, z1, x2, y2, z2, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, hinged);
+                ProjectGlobal.beamNameIndependentKiris++;
+            }
+
+            ProjectAnalysis.steel.CISteelSection iSteelSection = null;
+            for (int dd = 0; dd < SteelSectionTables.SteelSectionCatalog.ISections.Count(); dd++)
+            {
+                if (SteelSectionTables.SteelSectionCatalog.ISections[dd].name.Equals(comboBeamSection.Text)) iSteelSection = SteelSectionTables.SteelSectionCatalog.ISections[dd];
+            }
+            if (iSteelSection != null)
+            {
+
+                sDA = StringTable.zGovT11BYak(155414) + ProjectGlobal.beamNameIndependentKiris.ToString();
+                ProjectGlobal.hashElementSections[sDA] = iSteelSection;
+                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetISetion(iSteelSection.b, iSteelSection.h, iSteelSection.tf, iSteelSection.tw);
+                // Steel beams go through addElementSteel6, which takes no material
+                // class argument, unlike the concrete sections.
+                addElementSteel6(x1, y1, z1, x2, y2, z2, polygonCikarilacak, sDA, hinged);
+                ProjectGlobal.beamNameIndependentKiris++;
+            }
         }
 
         private void OnOpenScratchFormClick(object a, System.EventArgs b)

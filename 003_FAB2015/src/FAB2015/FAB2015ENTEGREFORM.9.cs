@@ -220,8 +220,8 @@ namespace FAB2015
 
             };
 
-            // A click opens support settings only while node restraint mode is on; at other times
-            // the click does nothing here.
+            // A click opens support settings while node restraint mode is on; in a placing mode it
+            // is a pick of the member placed between the clicked nodes (placeByMode).
             model.MouseDown += delegate(object sender, MouseButtonEventArgs args)
     {
         try
@@ -238,6 +238,8 @@ namespace FAB2015
                 jtf.frmMain = this;
                 jtf.Show();
             }
+            else
+                placeByMode(x1, y1, z1);
            
            
             

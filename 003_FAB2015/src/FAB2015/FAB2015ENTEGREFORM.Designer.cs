@@ -308,6 +308,9 @@ namespace FAB2015
             this.culvertModeButton = new System.Windows.Forms.ToolStripButton("Gutter", null, new System.EventHandler(this.OnCulvertModeClick), "culvertModeButton");
             this.triangleModeButton = new System.Windows.Forms.ToolStripButton("Roof triangle", null, new System.EventHandler(this.OnTriangleModeClick), "triangleModeButton");
             this.nodeRestraintModeButton = new System.Windows.Forms.ToolStripButton("Supports", null, new System.EventHandler(this.SetNodeRestraintMode), "nodeRestraintModeButton");
+            this.elementLoadModeButton = new System.Windows.Forms.ToolStripButton("Element loads", null, new System.EventHandler(this.SetElementMode), "elementLoadModeButton");
+            this.elementSelectModeButton = new System.Windows.Forms.ToolStripButton("Column size", null, new System.EventHandler(this.SetElementMode), "elementSelectModeButton");
+            this.elementDeleteModeButton = new System.Windows.Forms.ToolStripButton("Delete", null, new System.EventHandler(this.SetElementMode), "elementDeleteModeButton");
             this.scaleCaptionLabel = new System.Windows.Forms.ToolStripLabel("Scale");
             this.toolStripScaleTextBox = new System.Windows.Forms.ToolStripTextBox();
             this.animationToolStrip = new System.Windows.Forms.ToolStrip();
@@ -1037,7 +1040,7 @@ namespace FAB2015
             this.ribbonTabControl.Name = "ribbonTabControl";
             this.ribbonTabControl.SelectedIndex = 0;
             this.ribbonTabControl.Size = new System.Drawing.Size(1280, 62);
-            this.modeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.modeCaptionLabel, this.beamModeButton, this.trussModeButton, this.addTrussModeButton, this.culvertModeButton, this.triangleModeButton, this.nodeRestraintModeButton });
+            this.modeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.modeCaptionLabel, this.beamModeButton, this.trussModeButton, this.addTrussModeButton, this.culvertModeButton, this.triangleModeButton, this.nodeRestraintModeButton, this.elementLoadModeButton, this.elementSelectModeButton, this.elementDeleteModeButton });
             this.modeToolStrip.Name = "modeToolStrip";
             this.toolStripScaleTextBox.Name = "toolStripScaleTextBox";
             this.toolStripScaleTextBox.Text = "1";
@@ -1681,6 +1684,9 @@ namespace FAB2015
         private System.Windows.Forms.ToolStripButton culvertModeButton;
         private System.Windows.Forms.ToolStripButton triangleModeButton;
         private System.Windows.Forms.ToolStripButton nodeRestraintModeButton;
+        private System.Windows.Forms.ToolStripButton elementLoadModeButton;
+        private System.Windows.Forms.ToolStripButton elementSelectModeButton;
+        private System.Windows.Forms.ToolStripButton elementDeleteModeButton;
         private System.Windows.Forms.ToolStripLabel scaleCaptionLabel;
         private System.Windows.Forms.ToolStripTextBox toolStripScaleTextBox;
         private System.Windows.Forms.ToolStrip animationToolStrip;

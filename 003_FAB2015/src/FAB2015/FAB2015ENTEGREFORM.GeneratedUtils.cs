@@ -461,6 +461,20 @@ namespace FAB2015
             formsUser.ShowDialog();
         }
 
+        /// <summary>
+        /// The element modes of the 3D view's member click (ElementClickHandler): element loads
+        /// (addDugumYukMode), a column's size from the column boxes (elementSelectMode) or delete
+        /// (elementDeleteMode), as the button clicked; every other mode off.
+        /// </summary>
+        private void SetElementMode(object a, EventArgs b)
+        {
+            ProjectGlobal.clearModes();
+            ProjectGlobal.addDugumYukMode = a == elementLoadModeButton;
+            ProjectGlobal.elementSelectMode = a == elementSelectModeButton;
+            ProjectGlobal.elementDeleteMode = a == elementDeleteModeButton;
+            XI0N4YuIZC7(a as ToolStripButton);
+        }
+
         private void SetNodeRestraintMode(object a, EventArgs b)
         {
             MainViewport.Cursor = System.Windows.Input.Cursors.Cross;

@@ -95,6 +95,37 @@ namespace FAB2015
             ProjectGlobal.addMeshedMakas(x1, y1, z1, x2, y2, z2, label, sec);
         }
 
+        /// <summary>
+        /// A click on the node at (x, y, z) (m) of the 3D view in the placing mode a mode button
+        /// set: its pick (ProjectGlobal.pickPoint) of two nodes places a beam (beam mode, addKiris,
+        /// hinged unless continuous), a roof truss (addMakas) or a gutter (addOlukMakas) between
+        /// them, a pick of three a roof triangle (listTriangleCati); the edit then goes to the
+        /// history and the window. Outside these modes the click places nothing.
+        /// </summary>
+        public void placeByMode(double x, double y, double z)
+        {
+            bool triangle = ProjectGlobal.addTriangleModeCati;
+            if (!(ProjectGlobal.addKirisMode || ProjectGlobal.addMakasMode || ProjectGlobal.addOlukMode || triangle)) return;
+            if (!ProjectGlobal.pickPoint(x, y, z, triangle ? 3 : 2)) return;
+            if (ProjectGlobal.addKirisMode)
+                addKiris(ProjectGlobal.x1, ProjectGlobal.y1, ProjectGlobal.z1, ProjectGlobal.x2, ProjectGlobal.y2, ProjectGlobal.z2, !checkBoxContinuous.Checked);
+            else if (ProjectGlobal.addMakasMode)
+                addMakas(ProjectGlobal.x1, ProjectGlobal.y1, ProjectGlobal.z1, ProjectGlobal.x2, ProjectGlobal.y2, ProjectGlobal.z2);
+            else if (ProjectGlobal.addOlukMode)
+                addOlukMakas(ProjectGlobal.x1, ProjectGlobal.y1, ProjectGlobal.z1, ProjectGlobal.x2, ProjectGlobal.y2, ProjectGlobal.z2);
+            else
+            {
+                CTriangleFloor plate = new CTriangleFloor(new GridPointXYZ(ProjectGlobal.x1, ProjectGlobal.y1, ProjectGlobal.z1, true),
+                    new GridPointXYZ(ProjectGlobal.x2, ProjectGlobal.y2, ProjectGlobal.z2, true), new GridPointXYZ(ProjectGlobal.x3, ProjectGlobal.y3, ProjectGlobal.z3, true));
+                ProjectGlobal.listTriangleCati.Add(plate);
+                addSlabTriangleReleasedCati(ProjectGlobal.x1, ProjectGlobal.y1, ProjectGlobal.z1, ProjectGlobal.x2, ProjectGlobal.y2, ProjectGlobal.z2,
+                    ProjectGlobal.x3, ProjectGlobal.y3, ProjectGlobal.z3, plate);
+            }
+            updateHistoryForward();
+            fillTreeView();
+            UpdateUi();
+        }
+
         /// <summary>Rebuilds a saved roof truss (record in listMakas) from its section kept under its label.</summary>
         public void addMakasFile(double x1, double y1, double z1, double x2, double y2, double z2, string label)
         {

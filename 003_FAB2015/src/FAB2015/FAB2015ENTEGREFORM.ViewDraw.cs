@@ -431,13 +431,14 @@ namespace FAB2015
         }
 
         /// <summary>
-        /// The nodes of the analysis model as spheres: hovering gives the node's number,
-        /// coordinates and grid position; a click in restraint mode opens its supports.
+        /// The nodes the members stand on (listNode, which the analysis model takes its nodes from)
+        /// as spheres: hovering gives the node's number, coordinates and grid position; a click in
+        /// restraint mode opens its supports, in a placing mode it picks (placeByMode).
         /// </summary>
         private void drawNodeSpheres()
         {
-            if (ProjectGlobal.model == null) return;
-            foreach (BFE.Node node in ProjectGlobal.model.Nodes)
+            if (ProjectGlobal.listNode == null) return;
+            foreach (BFE.Node node in ProjectGlobal.listNode)
             {
                 ModelUIElement3D model = AddNodeSphere(ToPoint3D(node.Location), Color.FromRgb(0, 160, 200));
                 showTextTag(null, model, node.Location.X, node.Location.Y, node.Location.Z);

@@ -422,28 +422,11 @@ namespace FAB2015
                     }
                     else if (ProjectGlobalTTPLAKKonsol.addTriangleModeCati)
                     {
-                        // Three-click protocol: tıkNum moves from 1 to 2 to 3, storing a point
-                        // each time. A click made while tıkNum is 3 completes the triangle and
-                        // resets the counter to 1.
-                        if (ProjectGlobalTTPLAKKonsol.tıkNum == 1)
+                        // Three-click protocol (pickPoint): tıkNum moves from 1 to 2 to 3, storing
+                        // a point each time; the third click completes the triangle, the counter
+                        // back at 1.
+                        if (ProjectGlobalTTPLAKKonsol.pickPoint(X, Y, Z, 3))
                         {
-                            ProjectGlobalTTPLAKKonsol.x1 = X;
-                            ProjectGlobalTTPLAKKonsol.y1 = Y;
-                            ProjectGlobalTTPLAKKonsol.z1 = Z;
-                            ProjectGlobalTTPLAKKonsol.tıkNum = 2;
-                        }
-                        else if (ProjectGlobalTTPLAKKonsol.tıkNum == 2)
-                        {
-                            ProjectGlobalTTPLAKKonsol.x2 = X;
-                            ProjectGlobalTTPLAKKonsol.y2 = Y;
-                            ProjectGlobalTTPLAKKonsol.z2 = Z;
-                            ProjectGlobalTTPLAKKonsol.tıkNum = 3;
-                        }
-                        else
-                        {
-                            ProjectGlobalTTPLAKKonsol.x3 = X;
-                            ProjectGlobalTTPLAKKonsol.y3 = Y;
-                            ProjectGlobalTTPLAKKonsol.z3 = Z;
                             GridPointXYZ pt1 = new GridPointXYZ(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1, true);
                             GridPointXYZ pt2 = new GridPointXYZ(ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2, true);
                             GridPointXYZ pt3 = new GridPointXYZ(ProjectGlobalTTPLAKKonsol.x3, ProjectGlobalTTPLAKKonsol.y3, ProjectGlobalTTPLAKKonsol.z3, true);
@@ -458,8 +441,6 @@ namespace FAB2015
                             Form.addSlabTriangleReleasedCati(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1, ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2,
                                 ProjectGlobalTTPLAKKonsol.x3, ProjectGlobalTTPLAKKonsol.y3, ProjectGlobalTTPLAKKonsol.z3, plate);
 
-                            ProjectGlobalTTPLAKKonsol.tıkNum = 1;
-
                             Form.fillTreeView();
                             Form.UpdateUi();
                             
@@ -469,25 +450,8 @@ namespace FAB2015
                     {
                         // Same three-click sequence as the block above, but the result goes to
                         // listTriangleFloor.
-                        if (ProjectGlobalTTPLAKKonsol.tıkNum == 1)
+                        if (ProjectGlobalTTPLAKKonsol.pickPoint(X, Y, Z, 3))
                         {
-                            ProjectGlobalTTPLAKKonsol.x1 = X;
-                            ProjectGlobalTTPLAKKonsol.y1 = Y;
-                            ProjectGlobalTTPLAKKonsol.z1 = Z;
-                            ProjectGlobalTTPLAKKonsol.tıkNum = 2;
-                        }
-                        else if (ProjectGlobalTTPLAKKonsol.tıkNum == 2)
-                        {
-                            ProjectGlobalTTPLAKKonsol.x2 = X;
-                            ProjectGlobalTTPLAKKonsol.y2 = Y;
-                            ProjectGlobalTTPLAKKonsol.z2 = Z;
-                            ProjectGlobalTTPLAKKonsol.tıkNum = 3;
-                        }
-                        else
-                        {
-                            ProjectGlobalTTPLAKKonsol.x3 = X;
-                            ProjectGlobalTTPLAKKonsol.y3 = Y;
-                            ProjectGlobalTTPLAKKonsol.z3 = Z;
                             // If either isArakatMafsallıConnection or isCompleteMafsalConnection
                             // is set, the slab goes through addSlabTriangleReleased; otherwise
                             // addSlabTriangle is used. Both paths add the plate to
@@ -518,10 +482,6 @@ namespace FAB2015
                                 Form.addSlabTriangle(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1, ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2,
                                     ProjectGlobalTTPLAKKonsol.x3, ProjectGlobalTTPLAKKonsol.y3, ProjectGlobalTTPLAKKonsol.z3, plate);
                             }
-
-                            // After either path, the counter returns to 1, so the next click
-                            // starts a new triangle.
-                            ProjectGlobalTTPLAKKonsol.tıkNum = 1;
 
                             Form.fillTreeView();
                             Form.UpdateUi();

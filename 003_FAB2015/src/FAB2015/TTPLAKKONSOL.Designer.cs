@@ -322,6 +322,27 @@ namespace FAB2015
             this.homeStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.backStageShowButton, this.viewGroupLabel, this.scaleTextBox, this.modeShapeButton, this.v3fAqResU7, this.internalForcesButton, this.homeSep1, this.editGroupLabel, this.undoButton, this.redoButton, this.toggleViewButton, this.togglePanelButton, this.homeSep2, this.projectGroupLabel, this.projectSpecsButton });
             this.homeTab.Controls.Add(this.homeStrip);
             this.ribbonTabs.Controls.Add(this.homeTab);
+            // modelTab: the click modes of the 3D view, each button named after the mode it sets (OnModeButtonClick)
+            this.modelTab = new System.Windows.Forms.TabPage("Model");
+            this.modelStrip = new System.Windows.Forms.ToolStrip();
+            this.modelStrip.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.modelStrip.Name = "modelStrip";
+            this.modelStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.modelStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                new System.Windows.Forms.ToolStripButton("Column", null, new System.EventHandler(this.OnModeButtonClick), "addKolonMode"),
+                new System.Windows.Forms.ToolStripButton("Tie beam", null, new System.EventHandler(this.OnModeButtonClick), "addBKMode"),
+                new System.Windows.Forms.ToolStripButton("TT slab", null, new System.EventHandler(this.OnModeButtonClick), "addTTPMode"),
+                new System.Windows.Forms.ToolStripButton("Beam", null, new System.EventHandler(this.OnModeButtonClick), "addKirisMode"),
+                new System.Windows.Forms.ToolStripButton("Truss", null, new System.EventHandler(this.OnModeButtonClick), "addMakasMode"),
+                new System.Windows.Forms.ToolStripButton("Gutter", null, new System.EventHandler(this.OnModeButtonClick), "addOlukMode"),
+                new System.Windows.Forms.ToolStripButton("Canopy", null, new System.EventHandler(this.OnModeButtonClick), "addSundurmaMode"),
+                new System.Windows.Forms.ToolStripButton("Slab triangle", null, new System.EventHandler(this.OnModeButtonClick), "addTriangleMode"),
+                new System.Windows.Forms.ToolStripButton("Loads", null, new System.EventHandler(this.OnModeButtonClick), "addDugumYukMode"),
+                new System.Windows.Forms.ToolStripButton("Supports", null, new System.EventHandler(this.OnModeButtonClick), "nodeRestraintMode"),
+                new System.Windows.Forms.ToolStripButton("Delete", null, new System.EventHandler(this.OnModeButtonClick), "elementDeleteMode"),
+                new System.Windows.Forms.ToolStripButton("Axis", null, new System.EventHandler(this.OnModeButtonClick), "axisSelectMode") });
+            this.modelTab.Controls.Add(this.modelStrip);
+            this.ribbonTabs.Controls.Add(this.modelTab);
             this.analysisTab.Name = "analysisTab";
             this.analysisTab.Text = "Analysis";
             this.analysisStrip.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1037,6 +1058,8 @@ namespace FAB2015
         private System.Windows.Forms.ToolStripButton craneBeamDrawing2Button;
         private System.Windows.Forms.TabPage helpTab;
         private System.Windows.Forms.ToolStrip helpStrip;
+        private System.Windows.Forms.TabPage modelTab;
+        private System.Windows.Forms.ToolStrip modelStrip;
         private System.Windows.Forms.ToolStripLabel helpGroupLabel;
         private System.Windows.Forms.ToolStripButton webButton;
         private System.Windows.Forms.ToolStripButton licenseButton;

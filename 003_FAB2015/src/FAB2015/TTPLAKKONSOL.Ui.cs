@@ -17,6 +17,33 @@ namespace FAB2015
 
     public partial class TTPLAKKONSOL
     {
+        //------------------------------Click modes-----------------------------
+
+        /// <summary>
+        /// A button of the Model tab: every other mode off and the click count restarted
+        /// (ProjectGlobal.clearModes), then the mode the button is named after on, which the 3D
+        /// view's clicks read (PointHoverHandler, the delete handlers, the axis previews). The axis
+        /// mode redraws the view with the axis previews.
+        /// </summary>
+        private void OnModeButtonClick(object sender, EventArgs e)
+        {
+            string mode = ((ToolStripItem)sender).Name;
+            ProjectGlobal.clearModes();
+            ProjectGlobal.addKolonMode = mode == "addKolonMode";
+            ProjectGlobal.addBKMode = mode == "addBKMode";
+            ProjectGlobal.addTTPMode = mode == "addTTPMode";
+            ProjectGlobal.addKirisMode = mode == "addKirisMode";
+            ProjectGlobal.addMakasMode = mode == "addMakasMode";
+            ProjectGlobal.addOlukMode = mode == "addOlukMode";
+            ProjectGlobal.addSundurmaMode = mode == "addSundurmaMode";
+            ProjectGlobal.addTriangleMode = mode == "addTriangleMode";
+            ProjectGlobal.addDugumYukMode = mode == "addDugumYukMode";
+            ProjectGlobal.nodeRestraintMode = mode == "nodeRestraintMode";
+            ProjectGlobal.elementDeleteMode = mode == "elementDeleteMode";
+            ProjectGlobal.axisSelectMode = mode == "axisSelectMode";
+            if (ProjectGlobal.axisSelectMode) UpdateUi();
+        }
+
         //------------------------------Axis grid-----------------------------
 
         /// <summary>

@@ -191,8 +191,8 @@ namespace FAB2015
         /// <summary>
         /// Redraws the view from ProjectGlobal: lights, the grid points the click modes build on,
         /// the model's members (solid outlines or lines, as the display flags say), slab bays,
-        /// panels, tie beams, single, strip and mat footings, and the roof panels when they are
-        /// on. Each item gets its hover label, highlight and delete click.
+        /// panels, tie beams, single, strip and mat footings, the axis previews in axis mode and
+        /// the roof panels when they are on. Each item gets its hover label, highlight and click.
         /// </summary>
         private void RefreshViewport()
         {
@@ -206,7 +206,20 @@ namespace FAB2015
             drawPanels();
             drawTieBeams();
             drawFoundations();
+            if (ProjectGlobal.axisSelectMode) drawAxisPreviews();
             if (ProjectGlobal.showRoofPanel) showRoofPanel();
+        }
+
+        /// <summary>
+        /// In axis mode, the axis previews (fillOnizler3D): one per X axis named and picked by its
+        /// x (its y −2), one per Y axis by its y (its x −2), so a click draws that axis' facade.
+        /// </summary>
+        private void drawAxisPreviews()
+        {
+            for (int i = 0; i < ProjectGlobal.listDX.Count; i++)
+                fillOnizler3D(ProjectGlobal.getXMax(), 0.05, true, ProjectGlobal.getGridCoordinate(ProjectGlobal.listDX, i), -2);
+            for (int j = 0; j < ProjectGlobal.listDY.Count; j++)
+                fillOnizler3D(ProjectGlobal.getYMax(), 0.05, false, -2, ProjectGlobal.getGridCoordinate(ProjectGlobal.listDY, j));
         }
 
         /// <summary>
