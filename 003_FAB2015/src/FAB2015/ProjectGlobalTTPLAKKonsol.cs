@@ -121,7 +121,7 @@ namespace FAB2015
 		public static string kolonlarYDK;
 		public static List<LoadCase> VincListLoadCases;
 		public static List<LoadCombination> VincListCombinations;
-		public static string isesnekderz;
+		public static string isesnekderz = "H";
 		/// <summary>
 		/// Joint limits for the flexible and the adjacent case start equal, at 0.02. They are kept
 		/// as two fields so that each can be set separately.
@@ -189,7 +189,7 @@ namespace FAB2015
         /// </summary>
         public static List<LoadCase> listLoadCases;
         public static List<LoadCase> listLoadCasesG2;
-		public static List<Cls_ProjeVinc> listVincler;
+		public static List<Cls_ProjeVinc> listVincler = new List<Cls_ProjeVinc>();
 		//Ana Tasarım etkileşim ekranları
 		public static List<double> deltaimaxEX1 = new List<double>();
 	    public static List<double> deltaiminEX1 = new List<double>();
@@ -697,7 +697,7 @@ namespace FAB2015
 		/// Created up front, so the quantity takeoff is never null but starts empty.
 		/// </summary>
 		public static Cls_Metraj projeMetraj = new Cls_Metraj();
-		public static ProjectSpecsClass projeSpecs;
+		public static ProjectSpecsClass projeSpecs = new ProjectSpecsClass();
 		public static List<string> analizNotları = new List<string>();
 		public static double CToppingSınıfı;
 		public static double CTemelSınıfı;

@@ -65,6 +65,9 @@ namespace Startup
             // Report texts follow a culture name kept in the string table, not the machine's
             // regional settings.
             global::ReportTexts.ReportTexts.Culture = new global::System.Globalization.CultureInfo(global::AppResources.StringTable.GetString(88026));
+            // The reports choose their texts by the name of that language (its native name, which the
+            // reports' language tests look for).
+            global::FAB2015.ProjectGlobal.myLanguage = global::ReportTexts.ReportTexts.Culture.NativeName;
             if (!global::FAB2015.ProjectGlobal.isRevit)
             {
                 // The splash screen runs its own message loop on a separate STA thread so it stays
