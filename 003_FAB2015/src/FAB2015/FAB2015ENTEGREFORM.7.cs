@@ -708,6 +708,7 @@ namespace FAB2015
 
         private void OnOpenScratchFormClick(object a, System.EventArgs b)
         {
+            setReportItems();
             App.Reporting.SteelQuantities.DataGridPdfExporter pdfExporter = new App.Reporting.SteelQuantities.DataGridPdfExporter();
             pdfExporter.ExportPdfReport();
         }

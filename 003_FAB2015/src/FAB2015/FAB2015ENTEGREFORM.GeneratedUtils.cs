@@ -496,6 +496,7 @@ namespace FAB2015
 
         private void RunExternalCalculation(object a, EventArgs b)
         {
+            setReportItems();
             ReportGeneration.ReportBuilder reportBuilder = new ReportGeneration.ReportBuilder();
             reportBuilder.ExportPdfReport();
         }

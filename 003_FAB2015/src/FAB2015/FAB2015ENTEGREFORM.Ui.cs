@@ -20,6 +20,7 @@ namespace FAB2015
         /// <summary>The rigid-connection calculation report (R2), offered beside the calculation report for the rigid runs' results.</summary>
         private void RunRigidConnectionReport(object a, EventArgs b)
         {
+            setReportItems();
             ReportGeneration.ReportBuilder reportBuilder = new ReportGeneration.ReportBuilder();
             reportBuilder.ExportRigidConnectionReport();
         }
@@ -278,6 +279,9 @@ namespace FAB2015
         /// Fills the structure tree with the model's columns, one node per storey (text: the storey
         /// marker and the elevation of the columns' tops, m) holding the column labels. The leaves
         /// are what ApplyRebarToColumns reads back (checked labels) and ShowNodeElementName looks up.
+        /// The roof trusses (listMakas) and the gutters (frames of a gutter or eaves section) follow,
+        /// each group under the heading the nonlinear window's tree gives it, labelled as their
+        /// designs are kept, so that they can be chosen for the report (setReportItems).
         /// </summary>
         public void fillTreeView()
         {
@@ -287,11 +291,15 @@ namespace FAB2015
                 return;
             }
             SortedDictionary<double, List<string>> storeys = new SortedDictionary<double, List<string>>();
+            TreeNode trusses = new TreeNode(AppResources.StringTable.zGovT11BYak(41236)), gutters = new TreeNode(AppResources.StringTable.zGovT11BYak(41200));
+            foreach (ProjectAnalysis.mesh.CMeshedMakas truss in ProjectGlobal.listMakas) trusses.Nodes.Add(truss.Label, truss.Label);
             if (ProjectGlobal.model != null)
             {
                 foreach (Element element in ProjectGlobal.model.Elements)
                 {
                     FrameElement2Node frame = element as FrameElement2Node;
+                    object record = frame == null ? null : ProjectGlobal.hashElementSections[frame.Label];
+                    if (record is Cls_OlukSection || record is FAB2015.sections.COlukSection2 || record is CSacakSection) gutters.Nodes.Add(frame.Label, frame.Label);
                     if (frame == null || !IsColumnLabel(frame.Label)) continue;
                     double top = Math.Round(Math.Max(frame.StartNode.Location.Z, frame.EndNode.Location.Z), 3);
                     List<string> labels;
@@ -312,7 +320,29 @@ namespace FAB2015
                 for (int i = 0; i < storey.Value.Count; i++)
                     storeyNode.Nodes.Add(storey.Value[i], storey.Value[i]);
             }
+            if (trusses.Nodes.Count > 0) structureTree.Nodes.Add(trusses);
+            if (gutters.Nodes.Count > 0) structureTree.Nodes.Add(gutters);
             structureTree.EndUpdate();
+        }
+
+        /// <summary>
+        /// The items chosen for the report: the checked nodes of the structure tree, in tree order,
+        /// become ProjectGlobal.reportItemsList, whose texts the reports' per-element sections
+        /// match. The report buttons call it before the report is written.
+        /// </summary>
+        private void setReportItems()
+        {
+            ProjectGlobal.reportItemsList = new List<TreeNode>();
+            addCheckedNodes(structureTree.Nodes);
+        }
+
+        private static void addCheckedNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Checked) ProjectGlobal.reportItemsList.Add(node);
+                addCheckedNodes(node.Nodes);
+            }
         }
 
         /// <summary>True when the label names a column: it has a column section or a column take-off record.</summary>
