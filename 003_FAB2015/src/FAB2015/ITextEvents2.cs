@@ -32,7 +32,7 @@ namespace FAB2015
                 PrintTime = DateTime.Now;
                 bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(68264),AppResources.StringTable.zGovT11BYak(68286), false);
                 cb = writer.DirectContent;
-                headerTemplate = cb.CreateTemplate(100, 100);
+                headerTemplate = cb.CreateTemplate(50, 12);
                 footerTemplate = cb.CreateTemplate(50, 50);
             }
             catch (DocumentException) { }
@@ -75,7 +75,12 @@ namespace FAB2015
             PdfPCell sayfaCell = new PdfPCell(sayfa);
             String text = ReportTexts.ReportTexts.Sayfa + AppResources.StringTable.zGovT11BYak(15202) + writer.PageNumber.ToString()+AppResources.StringTable.zGovT11BYak(17024);
             PdfPCell tarihCell = new PdfPCell(new Phrase(ReportTexts.ReportTexts.Tarih + PrintTime.ToShortDateString(), footerFont3));
-            PdfPCell sayfaSayisiCell = new PdfPCell();
+            // The second row: the page text and the page total, which OnCloseDocument writes into
+            // headerTemplate once the last page is known, over two columns, then the date.
+            Phrase sayfaSayisi = new Phrase(text, footerFont2);
+            sayfaSayisi.Add(new Chunk(Image.GetInstance(headerTemplate), 0, 0));
+            PdfPCell sayfaSayisiCell = new PdfPCell(sayfaSayisi);
+            sayfaSayisiCell.Colspan = 2;
 
             logoCell.HorizontalAlignment = Element.ALIGN_LEFT;
             versionCell.HorizontalAlignment = Element.ALIGN_CENTER;

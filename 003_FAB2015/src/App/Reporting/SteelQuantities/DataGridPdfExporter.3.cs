@@ -336,7 +336,7 @@ namespace App.Reporting.SteelQuantities
             {
 
                 Node n = ProjectGlobal.model.Nodes[mn];
-                // Virtual nodes get neither rows nor a table.
+                // Virtual nodes get no rows.
                 if (!n.Label.Contains("Virtual"))
                 {
 
@@ -374,55 +374,55 @@ namespace App.Reporting.SteelQuantities
 
                     }
 
-                    // A table is built from the grid's current rows and added to the document once
-                    // per non-virtual node, inside the node loop.
-                    PdfPTable pdfTable = new PdfPTable(dgw.ColumnCount);
-                    pdfTable.DefaultCell.Padding = 3;
-                    pdfTable.WidthPercentage = 100;
-                    pdfTable.HorizontalAlignment = Element.ALIGN_LEFT;
+                }
+                mn++;
+            }
 
-                    pdfTable.DefaultCell.BorderWidth = 1;
+            // The table of every node's loads is added once, after the node loop.
+            PdfPTable pdfTable = new PdfPTable(dgw.ColumnCount);
+            pdfTable.DefaultCell.Padding = 3;
+            pdfTable.WidthPercentage = 100;
+            pdfTable.HorizontalAlignment = Element.ALIGN_LEFT;
+
+            pdfTable.DefaultCell.BorderWidth = 1;
 
 
-                    pdfTable.HeaderRows = 1;
+            pdfTable.HeaderRows = 1;
 
-                    foreach (DataGridViewColumn column in dgw.Columns)
+            foreach (DataGridViewColumn column in dgw.Columns)
+            {
+                Paragraph p = new Paragraph();
+                float fontsize = 1;
+                p.Font = font;
+                string txt = ProjectGlobal.TurkceKarakter(column.HeaderText);
+                p.Add(txt);
+                PdfPCell cell = new PdfPCell(new Phrase((Phrase)p));
+                pdfTable.AddCell(cell);
+
+            }
+
+            foreach (DataGridViewRow row in dgw.Rows)
+            {
+
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    if (cell.Value != null)
                     {
                         Paragraph p = new Paragraph();
                         float fontsize = 1;
                         p.Font = font;
-                        string txt = ProjectGlobal.TurkceKarakter(column.HeaderText);
+                        string txt = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
                         p.Add(txt);
-                        PdfPCell cell = new PdfPCell(new Phrase((Phrase)p));
-                        pdfTable.AddCell(cell);
+                        pdfTable.AddCell(p);
 
                     }
-
-                    foreach (DataGridViewRow row in dgw.Rows)
-                    {
-
-                        foreach (DataGridViewCell cell in row.Cells)
-                        {
-                            if (cell.Value != null)
-                            {
-                                Paragraph p = new Paragraph();
-                                float fontsize = 1;
-                                p.Font = font;
-                                string txt = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                                p.Add(txt);
-                                pdfTable.AddCell(p);
-
-                            }
-                        }
-                    }
-                    document.Add(pdfTable);
-
-                    Paragraph p1 = new Paragraph();
-                    p1.Add(" ");
-                    document.Add(p1);
                 }
-                mn++;
             }
+            document.Add(pdfTable);
+
+            Paragraph p1 = new Paragraph();
+            p1.Add(" ");
+            document.Add(p1);
 
 
 
