@@ -46,6 +46,11 @@ namespace FAB2015
 							// The beam data is looked up by the element label. The label must
 							// therefore match the key under which the beam was stored in
 							// ikirişler.
+							// A canopy beam is meshed into segments and designed under its own label: it is
+							// listed once, at its first segment, as the beam itself.
+							ProjectAnalysis.mesh.CMeshedMember canopyBeam = ProjectGlobal.getMeshedMemberOf(frameElement2Node);
+							if (canopyBeam != null && frameElement2Node.Label != ProjectGlobal.getMeshedSegmentLabel(0, canopyBeam.Label)) continue;
+							if (canopyBeam != null) frameElement2Node = new global::BriefFiniteElementNet.FrameElement2Node(canopyBeam.StartNode, canopyBeam.EndNode) { Label = canopyBeam.Label };
 							Element_IKiris element_IKiris = (Element_IKiris)ProjectGlobal.projeMetraj.ikirişler[frameElement2Node.Label];
 							// When the label has no beam data, the element is skipped entirely. No
 							// rows are written for it, and no empty separator row is added either.

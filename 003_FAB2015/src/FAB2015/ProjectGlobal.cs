@@ -99,11 +99,14 @@ namespace FAB2015
             return null;
         }
 
-        /// <summary>The double-tee slab resting on the beam; null when its bay is not of TT slabs.</summary>
+        /// <summary>
+        /// The double-tee slab section applied to the bay the beam carries (the main window's TT
+        /// slab link sets ttpSection on the bays); null when the beam carries no bay or none was applied.
+        /// </summary>
         public static Cls_TTPlakSection getTTPlakSection(FrameElement2Node beam)
         {
             Cls_Floor f = getFloor(beam);
-            return f != null && f.isTTPlak ? f.ttpSection : null;
+            return f != null ? f.ttpSection : null;
         }
 
         /// <summary>

@@ -158,7 +158,7 @@ namespace FAB2015.design
                 ShearEndDesign se = new ShearEndDesign();
                 se.performİnceltilmişUç(bw, hk / 2, 150, hk, hk / 2, Vd, fck, st.fyk, Vd, 0.2 * Vd);
                 set(rec, "Ase", se.TensionSteelArea); set(rec, "Ash", se.StirrupArea); set(rec, "Al", se.HorizontalSteelArea); set(rec, "diaAl", se.HorizontalBarDiameter);
-                set(rec, "etrAse", new Etriye { Ast = se.TensionSteelArea, dia = (int)se.TensionBarDiameter, report = se.report });
+                set(rec, "etrAse", new Etriye { Ast = se.TensionSteelArea, dia = (int)se.TensionBarDiameter, Sk = etr.Sk, report = se.report });
                 set(rec, "etrAsh", new Etriye { Asw = se.StirrupArea, dia = (int)se.StirrupDiameter });
                 set(rec, "needOzelDonatı", new ShearEndDesign().needOzelDonatı(bw, hk, L, Vd, 0.2 * Vd, fck, st.fyk, c.supportLength));
             }
