@@ -7,8 +7,9 @@ namespace FAB2015
     /// <summary>
     /// Project settings (ProjectGlobal): the connection type of the building (exactly one of the
     /// connection flags is set by the choice at the top) and the project's design, seismic, load and
-    /// material values, edited in place. Opened by the main window (OnOpenProjectSettings), which
-    /// then rebuilds the tree and shows the connection type in its status label.
+    /// material values, edited in place; the soil class is chosen from the classes the spectrum
+    /// knows. Opened by the main window (OnOpenProjectSettings), which then rebuilds the tree and
+    /// shows the connection type in its status label.
     /// </summary>
     public class ProjectSettings : FieldEditForm
     {
@@ -23,6 +24,11 @@ namespace FAB2015
         };
 
         private ComboBox connectionCombo;
+
+        /// <summary>The soil classes, the entries the spectrum (CDepremYerHareketiPerformance) compares the soil class with.</summary>
+        private static readonly long[] soilClasses = new long[] { 149200, 149208, 85896, 149216, 149224, 149246 };
+
+        private ComboBox soilCombo;
 
         /// <summary>Builds the window from the current project values.</summary>
         public ProjectSettings()
@@ -41,9 +47,20 @@ namespace FAB2015
             connectionCombo.SelectedIndexChanged += new EventHandler(OnConnectionChanged);
             Controls.Add(connectionCombo);
             connectionCombo.BringToFront();
+            soilCombo = new ComboBox();
+            soilCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            soilCombo.Dock = DockStyle.Top;
+            foreach (long entry in soilClasses)
+            {
+                soilCombo.Items.Add(AppResources.StringTable.GetString(entry));
+                if (AppResources.StringTable.GetString(entry) == ProjectGlobal.zeminSınıfı) soilCombo.SelectedIndex = soilCombo.Items.Count - 1;
+            }
+            soilCombo.SelectedIndexChanged += new EventHandler(OnSoilClassChanged);
+            Controls.Add(soilCombo);
+            soilCombo.BringToFront();
             fieldGrid.BringToFront();
             EditStatics(typeof(ProjectGlobal),
-                "currentDesignCode", "Ss_DD2", "S1_DD2", "Ss_DD3", "S1_DD3", "zeminSınıfı", "BKS", "DD", "I", "D", "Ra",
+                "currentDesignCode", "Ss_DD2", "S1_DD2", "Ss_DD3", "S1_DD3", "BKS", "DD", "I", "D", "Ra",
                 "yatakKatsayısı", "temelderinligi", "topping", "unitWeightOfConcrete", "dosemeDL", "döşemekaplama",
                 "karYükü", "catıKaplamaYükü", "catıTesisatYükü", "catıEgim", "calculateWindLoadsAutomatically",
                 "fcdKatsayı", "fcdKatsayıYerindeDökme", "useRigidTekilTemel", "use09GTemel", "useNegativeTemelCheck",
@@ -55,6 +72,12 @@ namespace FAB2015
         {
             FieldInfo f = typeof(ProjectGlobal).GetField(name, BindingFlags.Public | BindingFlags.Static);
             return f != null && f.FieldType == typeof(bool) ? f : null;
+        }
+
+        /// <summary>The chosen soil class becomes the project's (ProjectGlobal.zeminSınıfı).</summary>
+        private void OnSoilClassChanged(object sender, EventArgs e)
+        {
+            ProjectGlobal.zeminSınıfı = (string)soilCombo.SelectedItem;
         }
 
         /// <summary>Sets the chosen connection flag and clears the others.</summary>
