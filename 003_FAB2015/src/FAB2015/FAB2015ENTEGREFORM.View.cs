@@ -51,14 +51,21 @@ namespace FAB2015
             }
         }
 
-        /// <summary>
-        /// Makes the view: a HelixViewport3D on the project's background with a transparent
-        /// Canvas over it (it takes the mouse only where a label stands), hosted in viewportPanel.
-        /// </summary>
+        /// <summary>Makes the view on the project's background (CreateViewport below).</summary>
         private void CreateViewport()
         {
+            CreateViewport(viewportPanel, ProjectGlobal.mainviewportBackgroundColor, out mainViewportObject, out mainCanvasObject, out viewportHostObject);
+        }
+
+        /// <summary>
+        /// Makes a view (this window's and the TT console's): a HelixViewport3D on the background
+        /// with a transparent Canvas over it (it takes the mouse only where a label stands), hosted
+        /// in the panel.
+        /// </summary>
+        internal static void CreateViewport(System.Windows.Forms.Control panel, Brush background, out object viewportObject, out object canvasObject, out object hostObject)
+        {
             HelixViewport3D viewport = new HelixViewport3D();
-            viewport.Background = ProjectGlobal.mainviewportBackgroundColor;
+            viewport.Background = background;
             Canvas canvas = new Canvas();
             Grid grid = new Grid();
             grid.Children.Add(viewport);
@@ -66,10 +73,10 @@ namespace FAB2015
             System.Windows.Forms.Integration.ElementHost host = new System.Windows.Forms.Integration.ElementHost();
             host.Dock = System.Windows.Forms.DockStyle.Fill;
             host.Child = grid;
-            viewportPanel.Controls.Add(host);
-            mainViewportObject = viewport;
-            mainCanvasObject = canvas;
-            viewportHostObject = host;
+            panel.Controls.Add(host);
+            viewportObject = viewport;
+            canvasObject = canvas;
+            hostObject = host;
         }
 
         //------------------------------Hover labels-----------------------------
@@ -158,11 +165,16 @@ namespace FAB2015
             UpdateUi();
         }
 
-        /// <summary>
-        /// Lights the scene (a soft ambient light and two directional lights) and, the first time,
-        /// points the camera at the axis grid from its front left corner above.
-        /// </summary>
         private void addLights()
+        {
+            addLights(MainViewport, ref viewportCameraFitted);
+        }
+
+        /// <summary>
+        /// Lights the scene of a view (a soft ambient light and two directional lights) and, the
+        /// first time, points the camera at the axis grid from its front left corner above.
+        /// </summary>
+        internal static void addLights(HelixViewport3D MainViewport, ref bool viewportCameraFitted)
         {
             Model3DGroup lights = new Model3DGroup();
             lights.Children.Add(new AmbientLight(Color.FromRgb(80, 80, 80)));
@@ -199,32 +211,27 @@ namespace FAB2015
             }
         }
 
-        /// <summary>
-        /// Draws the diagram of selectedInternalForce along frame member <paramref name="label"/>
-        /// under the load combination chosen in loadCombo1 (ProjectGlobal.hashLoadCombos): the
-        /// values at eleven stations, laid off in the member's local z (moments about y, Fz, Fx, Mx)
-        /// or local y (Mz, Fy) plane, the largest at 1 m, with the largest value written at its
-        /// station (kN, kNm). The diagram drawn before goes.
-        /// </summary>
+        /// <summary>Draws the internal force diagram of member <paramref name="label"/> under the combination chosen in loadCombo1.</summary>
         private void showInternalForcesDiagram(string label)
+        {
+            showInternalForcesDiagram(MainViewport, ref internalForceDiagramObject, ProjectGlobal.hashLoadCombos[loadCombo1.Text] as BriefFiniteElementNet.LoadCombination, label, selectedInternalForce);
+        }
+
+        /// <summary>
+        /// Draws in a view the diagram of internal force <paramref name="type"/> along frame member
+        /// <paramref name="label"/> under the combination: the values at eleven stations, laid off
+        /// in the member's local z (moments about y, Fz, Fx, Mx) or local y (Mz, Fy) plane, the
+        /// largest at 1 m, with the largest value written at its station (kN, kNm). The diagram
+        /// drawn before (diagramObject) goes; the new one takes its place.
+        /// </summary>
+        internal static void showInternalForcesDiagram(HelixViewport3D MainViewport, ref object internalForceDiagramObject, BriefFiniteElementNet.LoadCombination combination, string label, InternalForceType selectedInternalForce)
         {
             ModelVisual3D old = internalForceDiagramObject as ModelVisual3D;
             if (old != null) MainViewport.Children.Remove(old);
             internalForceDiagramObject = null;
 
-            if (ProjectGlobal.model == null || label == null) return;
-            BriefFiniteElementNet.LoadCombination combination = ProjectGlobal.hashLoadCombos[loadCombo1.Text] as BriefFiniteElementNet.LoadCombination;
-            if (combination == null) return;
-            BriefFiniteElementNet.FrameElement2Node frame = null;
-            foreach (BriefFiniteElementNet.Element element in ProjectGlobal.model.Elements)
-            {
-                if (element.Label == label)
-                {
-                    frame = element as BriefFiniteElementNet.FrameElement2Node;
-                    break;
-                }
-            }
-            if (frame == null) return;
+            BriefFiniteElementNet.FrameElement2Node frame = ProjectGlobal.findElement(label) as BriefFiniteElementNet.FrameElement2Node;
+            if (combination == null || frame == null) return;
 
             const int stations = 11;
             double length = frame.GetElementLength();
@@ -287,7 +294,7 @@ namespace FAB2015
         }
 
         /// <summary>A model point as a WPF point.</summary>
-        private static Point3D ToPoint3D(BriefFiniteElementNet.Point p)
+        internal static Point3D ToPoint3D(BriefFiniteElementNet.Point p)
         {
             return new Point3D(p.X, p.Y, p.Z);
         }

@@ -675,9 +675,10 @@ namespace FAB2015
                 }
         }
 
-        static Element findElement(string label)
+        /// <summary>The model's element of this label (null when there is none).</summary>
+        internal static Element findElement(string label)
         {
-            if (label == null) return null;
+            if (label == null || model == null) return null;
             foreach (Element e in model.Elements) if (e.Label == label) return e;
             return null;
         }

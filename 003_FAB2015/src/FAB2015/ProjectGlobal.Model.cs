@@ -722,6 +722,29 @@ namespace FAB2015
             return e;
         }
 
+        /// <summary>
+        /// A slab bay's shell over its corners (addQuadShell), labelled with its kind marker
+        /// (status), SLAB and the next slab number, and tagged with its TT or BD section's name or
+        /// else its kind (both windows' slab adders).
+        /// </summary>
+        public static void addSlab(double[] xyz, double t, double fck, string status, Cls_Floor floor, bool released)
+        {
+            string label = (string.IsNullOrEmpty(status) ? "" : status + "-") + "SLAB" + slabName.ToString();
+            slabName++;
+            QuadrilaturalFlatShell.QuadrilaturalElement e = addQuadShell(label, xyz, t, fck, released, floor);
+            if (floor != null && floor.isTTPlak && floor.ttpSection != null) e.Tag = floor.ttpSection.name;
+            else if (floor != null && floor.isBD && floor.bdsec != null) e.Tag = floor.bdsec.name;
+            else e.Tag = status;
+        }
+
+        /// <summary>A triangular slab of the topping over its corners, labelled and tagged with the prefix and the next triangle number (both windows' triangle adders).</summary>
+        public static void addTriangle(string prefix, double[] xyz, CTriangleFloor record, bool released)
+        {
+            string label = prefix + triangleNumber.ToString();
+            triangleNumber++;
+            addTriangleShell(label, xyz, topping / 100.0, CToppingSınıfı, released, record).Tag = prefix;
+        }
+
         /// <summary>A three-node slab shell over the corners, as <see cref="addQuadShell"/> for a triangle.</summary>
         public static TriangleFlatShell addTriangleShell(string label, double[] xyz, double t, double fck, bool released, object record)
         {
@@ -914,6 +937,28 @@ namespace FAB2015
         }
 
         //------------------------------Removal-----------------------------
+        /// <summary>
+        /// Deletes an element the user picked: a segment takes its whole roof truss or supported
+        /// beam with it, a steel truss member its whole truss; any other element goes with its
+        /// section, load and slab or wall record. True when roof members went, so the window lays
+        /// the purlins again.
+        /// </summary>
+        public static bool removeElement(Element element)
+        {
+            if (element == null) return false;
+            CMeshedMember member = getMeshedMemberOf(element);
+            object truss = member == null ? getSteelTrussOf(element) : null;
+            if (member == null && truss == null)
+            {
+                removeModelElement(element);
+                return false;
+            }
+            deleteRoofElements();
+            if (member != null) removeMeshedMember(member);
+            else removeSteelTruss(truss);
+            return true;
+        }
+
         /// <summary>
         /// Takes an element out of the model with everything kept for it: its section, column,
         /// load and name entries, and the slab or wall record it was built from. Nodes left

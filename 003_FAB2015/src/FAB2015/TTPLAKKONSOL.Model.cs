@@ -119,24 +119,6 @@ namespace FAB2015
 
         //------------------------------Slabs and walls-----------------------------
 
-        /// <summary>Label of a new slab shell: its kind marker, SLAB and the next slab number.</summary>
-        private static string nextSlabLabel(string status)
-        {
-            string label = (string.IsNullOrEmpty(status) ? "" : status + "-") + "SLAB" + ProjectGlobal.slabName.ToString();
-            ProjectGlobal.slabName++;
-            return label;
-        }
-
-        private void addSlab(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, double x4, double y4, double z4,
-            double t, double fck, string status, Cls_Floor floor, bool released)
-        {
-            double[] xyz = { x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4 };
-            QuadrilaturalFlatShell.QuadrilaturalElement e = ProjectGlobal.addQuadShell(nextSlabLabel(status), xyz, t, fck, released, floor);
-            if (floor != null && floor.isTTPlak && floor.ttpSection != null) e.Tag = floor.ttpSection.name;
-            else if (floor != null && floor.isBD && floor.bdsec != null) e.Tag = floor.bdsec.name;
-            else e.Tag = status;
-        }
-
         /// <summary>
         /// The topping of a slab bay over its corners (round the bay), t thick (m), of class fck,
         /// joined rigidly to the frame; status marks the slab kind in its label.
@@ -144,40 +126,32 @@ namespace FAB2015
         public void addSlabFile(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, double x4, double y4, double z4,
             double t, double fck, string status, Cls_Floor floor)
         {
-            addSlab(x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4, t, fck, status, floor, false);
+            ProjectGlobal.addSlab(new double[] { x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4 }, t, fck, status, floor, false);
         }
 
         /// <summary>The topping of a slab bay for pinned connections: it ties its corners in its plane only.</summary>
         public void addSlabReleasedFile(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, double x4, double y4, double z4,
             double t, double fck, string status, Cls_Floor floor)
         {
-            addSlab(x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4, t, fck, status, floor, true);
-        }
-
-        private void addTriangle(string prefix, double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, CTriangleFloor record, bool released)
-        {
-            double[] xyz = { x1, y1, z1, x2, y2, z2, x3, y3, z3 };
-            string label = prefix + ProjectGlobal.triangleNumber.ToString();
-            ProjectGlobal.triangleNumber++;
-            ProjectGlobal.addTriangleShell(label, xyz, ProjectGlobal.topping / 100.0, ProjectGlobal.CToppingSınıfı, released, record).Tag = prefix;
+            ProjectGlobal.addSlab(new double[] { x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4 }, t, fck, status, floor, true);
         }
 
         /// <summary>A triangular slab (record in listTriangleFloor) of the topping, joined rigidly to the frame.</summary>
         public void addSlabTriangle(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, CTriangleFloor floor)
         {
-            addTriangle("TRI", x1, y1, z1, x2, y2, z2, x3, y3, z3, floor, false);
+            ProjectGlobal.addTriangle("TRI", new double[] { x1, y1, z1, x2, y2, z2, x3, y3, z3 }, floor, false);
         }
 
         /// <summary>A triangular slab for pinned connections, working in its plane only.</summary>
         public void addSlabTriangleReleased(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, CTriangleFloor floor)
         {
-            addTriangle("TRI", x1, y1, z1, x2, y2, z2, x3, y3, z3, floor, true);
+            ProjectGlobal.addTriangle("TRI", new double[] { x1, y1, z1, x2, y2, z2, x3, y3, z3 }, floor, true);
         }
 
         /// <summary>A triangular roof slab (record in listTriangleCati), working in its plane only.</summary>
         public void addSlabTriangleReleasedCati(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3, CTriangleFloor floor)
         {
-            addTriangle("CATI", x1, y1, z1, x2, y2, z2, x3, y3, z3, floor, true);
+            ProjectGlobal.addTriangle("CATI", new double[] { x1, y1, z1, x2, y2, z2, x3, y3, z3 }, floor, true);
         }
 
         /// <summary>A shear wall panel in an X plane: one shell over its corners, thickness (m) and class fck, labelled with its name.</summary>
@@ -198,25 +172,10 @@ namespace FAB2015
 
         //------------------------------Removal-----------------------------
 
-        /// <summary>
-        /// Deletes an element the user picked: a segment takes its whole roof truss or supported
-        /// beam with it, a steel truss member its whole truss (the purlins are laid again after);
-        /// any other element goes with its section, load and slab or wall record.
-        /// </summary>
+        /// <summary>Deletes an element the user picked (ProjectGlobal.removeElement), laying the purlins again when roof members went.</summary>
         public void removeElement(Element element)
         {
-            if (element == null) return;
-            CMeshedMember member = ProjectGlobal.getMeshedMemberOf(element);
-            object truss = member == null ? ProjectGlobal.getSteelTrussOf(element) : null;
-            if (member == null && truss == null)
-            {
-                ProjectGlobal.removeModelElement(element);
-                return;
-            }
-            ProjectGlobal.deleteRoofElements();
-            if (member != null) ProjectGlobal.removeMeshedMember(member);
-            else ProjectGlobal.removeSteelTruss(truss);
-            addAllRoofElements();
+            if (ProjectGlobal.removeElement(element)) addAllRoofElements();
         }
 
         /// <summary>Deletes a tie beam from its list.</summary>

@@ -60,25 +60,10 @@ namespace FAB2015
             get { return MainViewport; }
         }
 
-        /// <summary>
-        /// Makes the view: a HelixViewport3D on a white background with a transparent Canvas over
-        /// it (it takes the mouse only where a label stands), hosted in viewportPanel.
-        /// </summary>
+        /// <summary>Makes the view on a white background (the main window's CreateViewport).</summary>
         private void CreateViewport()
         {
-            HelixViewport3D viewport = new HelixViewport3D();
-            viewport.Background = Brushes.White;
-            Canvas canvas = new Canvas();
-            Grid grid = new Grid();
-            grid.Children.Add(viewport);
-            grid.Children.Add(canvas);
-            System.Windows.Forms.Integration.ElementHost host = new System.Windows.Forms.Integration.ElementHost();
-            host.Dock = System.Windows.Forms.DockStyle.Fill;
-            host.Child = grid;
-            viewportPanel.Controls.Add(host);
-            mainViewportObject = viewport;
-            mainCanvasObject = canvas;
-            viewportHostObject = host;
+            FAB2015ENTEGREFORM.CreateViewport(viewportPanel, Brushes.White, out mainViewportObject, out mainCanvasObject, out viewportHostObject);
         }
 
         //------------------------------Hover labels-----------------------------
@@ -147,12 +132,6 @@ namespace FAB2015
             return label;
         }
 
-        /// <summary>A model point as a WPF point.</summary>
-        private static Point3D ToPoint3D(BriefFiniteElementNet.Point p)
-        {
-            return new Point3D(p.X, p.Y, p.Z);
-        }
-
         /// <summary>A ModelUIElement3D of the mesh in one colour (both faces).</summary>
         private static ModelUIElement3D MakeVisual(MeshBuilder builder, Brush brush)
         {
@@ -199,7 +178,7 @@ namespace FAB2015
             MainViewport.Children.Clear();
             MainCanvas.Children.Clear();
             internalForceDiagramObject = null;
-            addLights();
+            FAB2015ENTEGREFORM.addLights(MainViewport, ref viewportCameraFitted);
             drawGridPoints();
             drawMembers();
             drawSlabs();
@@ -220,32 +199,6 @@ namespace FAB2015
                 fillOnizler3D(ProjectGlobal.getXMax(), 0.05, true, ProjectGlobal.getGridCoordinate(ProjectGlobal.listDX, i), -2);
             for (int j = 0; j < ProjectGlobal.listDY.Count; j++)
                 fillOnizler3D(ProjectGlobal.getYMax(), 0.05, false, -2, ProjectGlobal.getGridCoordinate(ProjectGlobal.listDY, j));
-        }
-
-        /// <summary>
-        /// Lights the scene and, the first time, points the camera at the axis grid from its front
-        /// left corner above.
-        /// </summary>
-        private void addLights()
-        {
-            Model3DGroup lights = new Model3DGroup();
-            lights.Children.Add(new AmbientLight(Color.FromRgb(80, 80, 80)));
-            lights.Children.Add(new DirectionalLight(Color.FromRgb(200, 200, 200), new Vector3D(-1, 1, -2)));
-            lights.Children.Add(new DirectionalLight(Color.FromRgb(120, 120, 120), new Vector3D(1, -0.5, -1)));
-            ModelVisual3D visual = new ModelVisual3D();
-            visual.Content = lights;
-            MainViewport.Children.Add(visual);
-            if (!viewportCameraFitted && ProjectGlobal.listDX != null && ProjectGlobal.listDX.Count > 0)
-            {
-                double xMax = ProjectGlobal.getXMax();
-                double yMax = ProjectGlobal.listDY != null && ProjectGlobal.listDY.Count > 0 ? ProjectGlobal.getYMax() : 0;
-                double zMax = ProjectGlobal.listDZ != null && ProjectGlobal.listDZ.Count > 0 ? ProjectGlobal.getZMax() : 0;
-                double size = Math.Max(Math.Max(xMax, yMax), Math.Max(zMax, 1));
-                Point3D center = new Point3D(xMax / 2, yMax / 2, zMax / 2);
-                Point3D eye = new Point3D(center.X - 1.2 * size, center.Y - 1.6 * size, center.Z + 1.0 * size);
-                MainViewport.Camera = new PerspectiveCamera(eye, center - eye, new Vector3D(0, 0, 1), 45);
-                viewportCameraFitted = true;
-            }
         }
 
         /// <summary>
@@ -290,7 +243,7 @@ namespace FAB2015
                 FrameElement2Node frame = element as FrameElement2Node;
                 if (frame == null) continue;
                 MeshBuilder builder = new MeshBuilder(false, false);
-                Point3D a = ToPoint3D(frame.StartNode.Location), b = ToPoint3D(frame.EndNode.Location);
+                Point3D a = FAB2015ENTEGREFORM.ToPoint3D(frame.StartNode.Location), b = FAB2015ENTEGREFORM.ToPoint3D(frame.EndNode.Location);
                 if (solid && frame.Geometry != null && frame.Geometry.Points != null && frame.Geometry.Points.Count > 2)
                     addSweptOutline(builder, frame, a, b);
                 else
@@ -310,7 +263,7 @@ namespace FAB2015
                 foreach (Node node in ProjectGlobal.model.Nodes)
                 {
                     MeshBuilder builder = new MeshBuilder(false, false);
-                    builder.AddSphere(ToPoint3D(node.Location), 0.1, 8, 4);
+                    builder.AddSphere(FAB2015ENTEGREFORM.ToPoint3D(node.Location), 0.1, 8, 4);
                     ModelUIElement3D visual = MakeVisual(builder, Brushes.OrangeRed);
                     NodeHighlightState h = new NodeHighlightState();
                     h.Owner = this;
@@ -436,15 +389,6 @@ namespace FAB2015
             }
         }
 
-        /// <summary>The column of the model labelled <paramref name="label"/>, or null.</summary>
-        private static FrameElement2Node findFrame(string label)
-        {
-            if (ProjectGlobal.model == null || label == null) return null;
-            foreach (Element e in ProjectGlobal.model.Elements)
-                if (e.Label == label) return e as FrameElement2Node;
-            return null;
-        }
-
         /// <summary>
         /// Single footings under their columns (Bx × By × H, m, top at the column's base) and the
         /// strip, combined and mat footings through their previews; each with its label and delete
@@ -456,7 +400,7 @@ namespace FAB2015
             {
                 foreach (CTemelKesit t in ProjectGlobal.listTekilTemel)
                 {
-                    FrameElement2Node column = findFrame(t.kolonName);
+                    FrameElement2Node column = ProjectGlobal.findElement(t.kolonName) as FrameElement2Node;
                     if (column == null) continue;
                     BriefFiniteElementNet.Point basePoint = column.StartNode.Location.Z <= column.EndNode.Location.Z ? column.StartNode.Location : column.EndNode.Location;
                     double bx = t.Bx > 0 ? t.Bx : ProjectGlobal.temelboyut, by = t.By > 0 ? t.By : ProjectGlobal.temelboyut, h = t.H > 0 ? t.H : 0.4;
@@ -487,79 +431,10 @@ namespace FAB2015
 
         //------------------------------Internal forces-----------------------------
 
-        /// <summary>
-        /// Draws the diagram of selectedInternalForce along frame member <paramref name="label"/>
-        /// under the load combination chosen in v3fAqResU7 (ProjectGlobal.hashLoadCombos): the
-        /// values at eleven stations laid off in the member's local z (moments about y, Fz, Fx,
-        /// Mx) or local y (Mz, Fy) plane, the largest at 1 m, with the largest value written at its
-        /// station (kN, kNm). The diagram drawn before goes.
-        /// </summary>
+        /// <summary>Draws the internal force diagram of member <paramref name="label"/> under the combination chosen in v3fAqResU7 (the main window's showInternalForcesDiagram).</summary>
         private void showInternalForcesDiagram(string label)
         {
-            ModelVisual3D old = internalForceDiagramObject as ModelVisual3D;
-            if (old != null) MainViewport.Children.Remove(old);
-            internalForceDiagramObject = null;
-
-            LoadCombination combination = ProjectGlobal.hashLoadCombos[v3fAqResU7.Text] as LoadCombination;
-            FrameElement2Node frame = findFrame(label);
-            if (combination == null || frame == null) return;
-
-            const int stations = 11;
-            double length = frame.GetElementLength();
-            double[] values = new double[stations];
-            double largest = 0;
-            int largestAt = 0;
-            for (int i = 0; i < stations; i++)
-            {
-                Force f = frame.GetInternalForceAt(length * i / (stations - 1), combination);
-                values[i] = ForceComponent(f, selectedInternalForce) / 1000.0;
-                if (Math.Abs(values[i]) > Math.Abs(largest))
-                {
-                    largest = values[i];
-                    largestAt = i;
-                }
-            }
-            if (largest == 0) return;
-
-            BriefFiniteElementNet.Matrix lambda = frame.GetLambdaMatrix();
-            int row = selectedInternalForce == InternalForceType.Mz || selectedInternalForce == InternalForceType.Fy ? 1 : 2;
-            Vector3D offset = new Vector3D(lambda[row, 0], lambda[row, 1], lambda[row, 2]);
-            Point3D start = ToPoint3D(frame.StartNode.Location);
-            Vector3D along = ToPoint3D(frame.EndNode.Location) - start;
-            double scale = 1.0 / Math.Abs(largest);
-
-            MeshBuilder builder = new MeshBuilder(false, false);
-            for (int i = 0; i + 1 < stations; i++)
-            {
-                Point3D a = start + along * ((double)i / (stations - 1));
-                Point3D b = start + along * ((double)(i + 1) / (stations - 1));
-                builder.AddQuad(a, b, b + offset * (values[i + 1] * scale), a + offset * (values[i] * scale));
-            }
-            GeometryModel3D diagram = new GeometryModel3D(builder.ToMesh(true), MaterialHelper.CreateMaterial(new SolidColorBrush(Color.FromArgb(170, 255, 140, 0))));
-            diagram.BackMaterial = diagram.Material;
-            ModelVisual3D visual = new ModelVisual3D();
-            visual.Content = diagram;
-            TextVisual3D text = new TextVisual3D();
-            text.Position = start + along * ((double)largestAt / (stations - 1)) + offset * (largest * scale * 1.1);
-            text.Text = Math.Round(largest, 2).ToString();
-            text.Height = 0.25;
-            visual.Children.Add(text);
-            MainViewport.Children.Add(visual);
-            internalForceDiagramObject = visual;
-        }
-
-        /// <summary>One component of an internal force (N, Nm).</summary>
-        private static double ForceComponent(Force f, InternalForceType type)
-        {
-            switch (type)
-            {
-                case InternalForceType.Fx: return f.Fx;
-                case InternalForceType.Fy: return f.Fy;
-                case InternalForceType.Fz: return f.Fz;
-                case InternalForceType.Mx: return f.Mx;
-                case InternalForceType.Mz: return f.Mz;
-                default: return f.My;
-            }
+            FAB2015ENTEGREFORM.showInternalForcesDiagram(MainViewport, ref internalForceDiagramObject, ProjectGlobal.hashLoadCombos[v3fAqResU7.Text] as LoadCombination, label, (FAB2015ENTEGREFORM.InternalForceType)selectedInternalForce);
         }
 
         //------------------------------The other halves of the handler classes-----------------------------
