@@ -104,7 +104,9 @@ namespace FAB2015.Tests.Calc
 
         // Purlins over the 6 m between the two girders at 1.5 m: g = 1.65 (self, A = 66000 mm²) +
         // 0.45 + 0.15, q = 1.125 kN/m, Md = (1.4·2.25 + 1.6·1.125)·6²/8 = 22.28 kNm; the T 300/100 over
-        // 120 × 400 takes the minimum As = 302.5 mm², Mr = 110.4 kN·(360 − 10.8) = 38.56 kNm: it passes, keyed 6000.
+        // 120 × 400 needs As = 0.85·20·300·12.34/365 = 172.5 mm² (the minimum over the 120 web is 121 mm²),
+        // whose Mr falls a rounding under Md, so 5 % more: 181.1 mm², Mr = 66.1 kN·(360 − 6.48) = 23.37 kNm:
+        // it passes, keyed 6000.
         // A 100 × 100 purlin cannot carry the span: the pass returns −1 and the run stops.
         [Fact]
         public void PurlinPassStopsWhenNoSectionCarriesTheSpan()
@@ -115,7 +117,7 @@ namespace FAB2015.Tests.Calc
             List<DesignAsıkInfo> info = (List<DesignAsıkInfo>)CPrecastDesign.asikDesignInfo[6000.0];
             DesignAsıkInfo mid = info[info.Count - 1];
             Assert.Equal(22.275, mid.Md, 3);
-            Assert.Equal(38.56, mid.Mr, 2);
+            Assert.Equal(23.37, mid.Mr, 2);
 
             Roof(new Cls_AsikSection { name = "A10", b = 100, hf = 0, bw = 100, hk = 100 });
             Assert.Equal(-1, CPrecastDesign.designAşıklar());

@@ -129,12 +129,12 @@ namespace FAB2015
 		public static double esnekderzlimit=0.02,bitisikderzlimit=0.02;
 		public static string soketTipi;
 		/// <summary>
-		/// Initial limit for the hinged case, 0.2. The R values that follow give the rigid case 8,
-		/// the hinged case 6 and the upper part 3.
+		/// Initial limit for the hinged case, 0.2. The R values that follow give the rigid case 5
+		/// and the hinged case 3, as the project loaders set them, and the upper part 3.
 		/// </summary>
 		public static double kMaxMafsallı=0.2d;
-		public static double RRigid=8d;
-		public static double RMafsallı=6d;
+		public static double RRigid=5d;
+		public static double RMafsallı=3d;
 		public static double RUst=3d;
 		public static double ZBodrumKatlarinToplamYuksekligi;
 		public static string isBodrumluBina = "Hayır";

@@ -17,6 +17,7 @@ namespace FAB2015
             // closes it, whatever way it was closed.
             KesitTTPlak KesitKontrolsuz03102023 = new KesitTTPlak();
             KesitKontrolsuz03102023.ShowDialog();
+            refreshElementsProfileCombo();
             String clientAppPath = ProjectGlobal.localApppDataPath;
             String filePath = clientAppPath + AppResources.StringTable.zGovT11BYak(86810);
             String filePath2 = clientAppPath + AppResources.StringTable.zGovT11BYak(86838);

@@ -65,6 +65,12 @@ namespace FAB2015
             }
             Cursor.Current = Cursors.WaitCursor;
             deserializeData(fileName);
+            if (!ProjectGlobal.lisansInfo.lisans_D06())
+            {
+                Cursor.Current = Cursors.Default;
+                alertUser("Project not opened: no valid licence.");
+                return;
+            }
             ProjectGlobal.fabFilename = fileName;
             AddRecentFile(fileName);
             fillTreeView();

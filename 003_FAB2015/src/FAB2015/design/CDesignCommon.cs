@@ -358,16 +358,16 @@ namespace FAB2015.design
         /// <summary>
         /// Tension steel (mm²) a rectangular section b × d needs for a design moment Md (N·mm):
         /// TS500 rectangular block 0.85·fcd over k1·c, fcd = fck/1.5; at least the minimum
-        /// 0.8·fctd/fyd·b·d.
+        /// 0.8·fctd/fyd·bw·d over the web width bw (b when not given).
         /// </summary>
-        public static double steelFor(double Md, double b, double d, double fck, double fyd)
+        public static double steelFor(double Md, double b, double d, double fck, double fyd, double bw = 0)
         {
             double fcd = fck / 1.5;
             double Mabs = Math.Abs(Md);
             double disc = d * d - 2 * Mabs / (0.85 * fcd * b);
             double a = disc > 0 ? d - Math.Sqrt(disc) : d;
             double As = 0.85 * fcd * b * a / fyd;
-            double Asmin = 0.8 * ProjectGlobal.getfctd(fck) / fyd * b * d;
+            double Asmin = 0.8 * ProjectGlobal.getfctd(fck) / fyd * (bw > 0 ? bw : b) * d;
             return Math.Max(As, Asmin);
         }
 

@@ -242,7 +242,8 @@ namespace FAB2015.design
 
         /// <summary>
         /// Reinforced member: sets the tension steel Ast (mm²) for the largest Md with the
-        /// rectangular block (TS500) over the web, then runs the check without strands.
+        /// rectangular block (TS500) over the flange, at least the minimum over the web, then
+        /// runs the check without strands.
         /// </summary>
         public bool designReinforced()
         {
@@ -255,7 +256,7 @@ namespace FAB2015.design
                 double x = r * L, h = heightAt(x);
                 double Md = 1.4 * m(gZati + gTopping + gKaplama, x, L) + 1.6 * m(q, x, L);
                 double bb = bFlange > 0 && hf > 0 ? bFlange : bw;
-                best = Math.Max(best, CDesignCommon.steelFor(Md, bb, h - astCover, fck, fyd));
+                best = Math.Max(best, CDesignCommon.steelFor(Md, bb, h - astCover, fck, fyd, bw));
             }
             Ast = best;
             run();
