@@ -219,7 +219,7 @@ namespace ProjectAnalysis.posttension.forms
 
                     pd0Z24shTIT.Text = "Ap1-" + ((decimal)settings.Ap1NumberOfHalat).ToString();
                     KR5ZRDw7WVV.Text = settings.Ap1TypeOfHalat;
-                    GK9Z2o2WKPa.Text = "Ap1-" + ((decimal)settings.Ap2NumberOfHalat).ToString();
+                    GK9Z2o2WKPa.Text = "Ap2-" + ((decimal)settings.Ap2NumberOfHalat).ToString();
                     strandType2ComboBox.Text = settings.Ap2TypeOfHalat;
                 }
             }

@@ -98,7 +98,7 @@ namespace ProjectAnalysis.posttension.forms
             {
             iTextSharp.text.pdf.BaseFont bf = 
                 iTextSharp.text.pdf.BaseFont.CreateFont(
-                "Arial.ttf", 
+                ProjectAnalysis.posttension.messages.CPTMessages.fontsArialTTF, 
                 iTextSharp.text.pdf.BaseFont.IDENTITY_H, 
                 true);
             iTextSharp.text.Font font = 
