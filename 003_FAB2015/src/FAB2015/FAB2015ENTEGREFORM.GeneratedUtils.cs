@@ -373,6 +373,7 @@ namespace FAB2015
                 string jsonString2 = localAppDataPath + AppResources.StringTable.zGovT11BYak(86838);
                 serializeGeometry(jsonString);
                 serializeGeometry2(jsonString2);
+                reloadSectionsCombos();
             }
         }
 

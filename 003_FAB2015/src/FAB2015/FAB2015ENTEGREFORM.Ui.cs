@@ -416,13 +416,14 @@ namespace FAB2015
         //------------------------------Start-up and the analysis buttons-----------------------------
 
         /// <summary>
-        /// When the window first shows: reads the steel section tables (I and box sections, from
+        /// When the window first shows: reads the steel section tables (I, box and equal-angle sections, from
         /// DATA beside the program) that the beam and truss builders look up, and fills the combos.
         /// </summary>
         private void OnMainFormLoad(object sender, EventArgs e)
         {
             SteelSectionTables.SteelSectionCatalog.LoadISections();
             SteelSectionTables.SteelSectionCatalog.LoadBoxSections();
+            SteelSectionTables.SteelSectionCatalog.LoadEqualLSections();
             reloadSectionsCombos();
         }
 

@@ -12,13 +12,13 @@ namespace FAB2015
     /// </summary>
     public class ProjectSettings : FieldEditForm
     {
-        /// <summary>The connection flags of ProjectGlobal, one of which describes the building.</summary>
+        /// <summary>The connection flags of ProjectGlobal that the project file holds a text for (MyData.connectionTexts), one of which describes the building.</summary>
         private static readonly string[] connectionFlags = new string[]
         {
             "isArakatMafsallıConnection", "isCompleteMafsalConnection",
             "isArakatRigidConnectionMAB1", "isArakatRigidConnectionMAB2", "isArakatRigidConnectionMAB3",
             "isCompleteRigidConnectionMAB1", "isCompleteRigidConnectionMAB2", "isCompleteRigidConnectionMAB3",
-            "isCompleteArakatVeCatiRigidConnectionMAB1", "isCompleteArakatVeCatiRigidConnectionMAB2", "isCompleteArakatVeCatiRigidConnectionMAB3",
+            "isCompleteArakatVeCatiRigidConnectionMAB2",
             "isBagımsızTemel"
         };
 

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using ProjectAnalysis.steel;
+using SteelSectionTables;
 
 namespace FAB2015
 {
@@ -61,9 +63,11 @@ namespace FAB2015
             sectionGrid.Columns.Clear();
             foreach (FieldInfo f in CDialogKit.Fields(type))
             {
-                if (!CDialogKit.IsSimple(f.FieldType)) continue;
+                bool angle = f.FieldType == typeof(CEqualLSteelSection);
+                if (!CDialogKit.IsSimple(f.FieldType) && !angle) continue;
                 columns.Add(f);
-                sectionGrid.Columns.Add(f.Name, f.Name);
+                if (angle) sectionGrid.Columns.Add(angleColumn(f.Name));
+                else sectionGrid.Columns.Add(f.Name, f.Name);
             }
             sectionGrid.ReadOnly = list == null;
             fill();
@@ -77,7 +81,7 @@ namespace FAB2015
                 foreach (object item in list)
                 {
                     object[] row = new object[columns.Count];
-                    for (int i = 0; i < columns.Count; i++) row[i] = item == null ? "" : CDialogKit.Format(columns[i].GetValue(item));
+                    for (int i = 0; i < columns.Count; i++) row[i] = item == null ? "" : cellText(columns[i].GetValue(item));
                     sectionGrid.Rows.Add(row);
                 }
             filling = false;
@@ -90,15 +94,37 @@ namespace FAB2015
             object item = list[e.RowIndex];
             FieldInfo f = columns[e.ColumnIndex];
             object value;
-            if (item != null && CDialogKit.TryConvert(Convert.ToString(sectionGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), f.FieldType, out value))
+            string text = Convert.ToString(sectionGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            if (item != null && f.FieldType == typeof(CEqualLSteelSection))
+            {
+                f.SetValue(item, SteelSectionCatalog.EqualLSections.Find(s => s.name == text));
+                SectionEdited(item);
+            }
+            else if (item != null && CDialogKit.TryConvert(text, f.FieldType, out value))
             {
                 f.SetValue(item, value);
                 SectionEdited(item);
             }
             filling = true;
             for (int i = 0; i < columns.Count; i++)
-                sectionGrid.Rows[e.RowIndex].Cells[i].Value = item == null ? "" : CDialogKit.Format(columns[i].GetValue(item));
+                sectionGrid.Rows[e.RowIndex].Cells[i].Value = item == null ? "" : cellText(columns[i].GetValue(item));
             filling = false;
+        }
+
+        /// <summary>A column that picks an equal angle (a truss section's profile) from the steel L catalogue by name.</summary>
+        private static DataGridViewComboBoxColumn angleColumn(string name)
+        {
+            DataGridViewComboBoxColumn c = new DataGridViewComboBoxColumn() { Name = name, HeaderText = name };
+            c.Items.Add("");
+            foreach (CEqualLSteelSection s in SteelSectionCatalog.EqualLSections) c.Items.Add(s.name);
+            return c;
+        }
+
+        /// <summary>A field's value as its cell shows it: an angle by its catalogue name.</summary>
+        private static string cellText(object v)
+        {
+            CEqualLSteelSection s = v as CEqualLSteelSection;
+            return s != null ? s.name : CDialogKit.Format(v);
         }
 
         /// <summary>Called after a field of a section was changed, for values that follow from others.</summary>
