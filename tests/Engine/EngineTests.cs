@@ -14,7 +14,7 @@ namespace FAB2015.Tests.Engine
     /// </summary>
     public class EngineTests
     {
-        static void Setup(double[] dx, double[] dy, double[] dz)
+        internal static void Setup(double[] dx, double[] dy, double[] dz)
         {
             ProjectGlobal.clearAllLists();
             ProjectGlobal.listDX.AddRange(dx);
@@ -28,6 +28,7 @@ namespace FAB2015.Tests.Engine
             ProjectGlobal.topping = 7; ProjectGlobal.döşemekaplama = 1500; ProjectGlobal.katHareketliYükü = 5000;
             ProjectGlobal.CKolonSınıfı = 30; ProjectGlobal.CKirişSınıfı = 40; ProjectGlobal.CBTMakasSınıfı = 40;
             ProjectGlobal.isesnekderz = "H"; ProjectGlobal.calculateWindLoadsAutomatically = true; ProjectGlobal.deltaT = 0;
+            ProjectGlobal.currentDesignCode = ProjectGlobal.DesignCodes.TBDY2018;
             ProjectGlobal.model = new Model();
             ProjectGlobal.nodeNumber = 1;
         }

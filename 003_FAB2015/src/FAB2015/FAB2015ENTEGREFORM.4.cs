@@ -383,6 +383,9 @@ namespace FAB2015
                 double R = ProjectGlobal.getR();
                 double D = FAB2015.tbdy2016.CTDBYUtils.getD();
                 double Ch = FAB2015.tbdy2016.CTDBYUtils.getCh();
+                // Eurocode: ν·q/γI·d/h against interstorydriftcoeefficient and θ of EN 1998-1 against 0.2, as the reports check them
+                bool euro = ProjectGlobal.isEurocode();
+                double depremSiniri = euro ? ProjectGlobal.EuroDesignCode.interstorydriftcoeefficient : sinirDegeri;
 
                 CBuckle colForTetas = new CBuckle();
                 // realFloorColumnsList holds one list of stacked column elements per column line,
@@ -403,7 +406,7 @@ namespace FAB2015
 
                     double lastLoc = upNode.EndNode.Location.Z;
 
-                    double vcNod = ProjectGlobal.I;
+                    double vcNod = euro ? ProjectGlobal.EuroDesignCode.importanceClass : ProjectGlobal.I;
                     // A negative index skips the whole line: no drift or theta check, no Tag
                     // change and no effect on b_.
                     int myIndexZ = ProjectGlobal.findZIndex(lastLoc);
@@ -423,7 +426,7 @@ namespace FAB2015
 
                     // ++++++++++++++++++++++++++++++++++++++++++++++++
 
-                    double pp = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıX();
+                    double pp = euro ? ProjectGlobal.euroDriftNu() : FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıX();
                     // X drift is the DX difference between the line's top and bottom nodes under
                     // combEX1.
                     double dxbase = upNode.EndNode.GetNodalDisplacement(ProjectGlobal.combEX1).DX -
@@ -438,17 +441,17 @@ namespace FAB2015
 
                     // Limit control X direction
                     bool xCon = false;
-                    if (thetaPuroduX <= sinirDegeri) xCon = true;
+                    if (thetaPuroduX <= depremSiniri) xCon = true;
 
 
 
 
-                    message = System.Math.Round(thetaPuroduX, 4).ToString() + " < " + sinirDegeri.ToString() + " ?->" + ProjectGlobal.yesOrNo(xCon);
+                    message = System.Math.Round(thetaPuroduX, 4).ToString() + " < " + depremSiniri.ToString() + " ?->" + ProjectGlobal.yesOrNo(xCon);
                     addtoProgress(message);
 
 
 
-                    double pq = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
+                    double pq = euro ? ProjectGlobal.euroDriftNu() : FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
                     // Y mirrors X with combEY1, DY and buyutmeKatsayısıY.
                     double dybase = upNode.EndNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY -
                     downNode.StartNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY;
@@ -459,11 +462,11 @@ namespace FAB2015
 
                     // Limit control Y direction
                     bool yCon = false;
-                    if (thetaPurodY <= sinirDegeri) yCon = true;
+                    if (thetaPurodY <= depremSiniri) yCon = true;
 
 
 
-                    message = System.Math.Round(thetaPurodY, 4).ToString() + " < " + sinirDegeri.ToString() + " ?->" + ProjectGlobal.yesOrNo(yCon);
+                    message = System.Math.Round(thetaPurodY, 4).ToString() + " < " + depremSiniri.ToString() + " ?->" + ProjectGlobal.yesOrNo(yCon);
                     addtoProgress(message);
                     // WIND 
                     // ++++++++++++++++++++++++++++++++++++++++++++++++
@@ -507,10 +510,10 @@ namespace FAB2015
 
                     bool isMinTetaX = false;
                     // teta x
-                    double localTetaX = System.Math.Round(ProjectGlobal.isTetaiXLessThan012(myIndexZ, h), 4);
+                    double localTetaX = System.Math.Round(euro ? ProjectGlobal.isTetaiXLessThan01EUROCODE(myIndexZ, h) : ProjectGlobal.isTetaiXLessThan012(myIndexZ, h), 4);
                     // Example: D = 1.5, Ch = 0.1 and R = 3 give g = 0.12 × 1.5 / 0.3 = 0.6. No
                     // column data enters g, so every line uses the same threshold.
-                    double g = 0.12 * D / (Ch * R);
+                    double g = euro ? 0.2 : 0.12 * D / (Ch * R);
 
                     message = "        0,12.Vt/(vi.W) = " + System.Math.Round(g, 7).ToString();
                     addtoProgress(message);
@@ -530,7 +533,7 @@ namespace FAB2015
                     bool isMinTetaY = false;
 
                     // teta y
-                    double localTetaY = System.Math.Round(ProjectGlobal.isTetaiYLessThan012(myIndexZ, h), 4);
+                    double localTetaY = System.Math.Round(euro ? ProjectGlobal.isTetaiYLessThan01EUROCODE(myIndexZ, h) : ProjectGlobal.isTetaiYLessThan012(myIndexZ, h), 4);
 
                     if (localTetaY <= g)
                     {

@@ -210,6 +210,9 @@ namespace FAB2015
             double katsayıR = ProjectGlobal.getR();
             double katsayıD = CTDBYUtils.getD();
             double katsayıCh = CTDBYUtils.getCh();
+            // Eurocode: ν·q/γI·d/h against interstorydriftcoeefficient and θ of EN 1998-1 against 0.2, as the reports check them
+            bool euro = ProjectGlobal.isEurocode();
+            double depremSiniri = euro ? ProjectGlobal.EuroDesignCode.interstorydriftcoeefficient : sinir;
 
             // findColumnsAsperFloor fills realFloorColumnsList. Each entry holds the stacked
             // column elements of one floor line, and the loop visits them in turn.
@@ -229,7 +232,7 @@ namespace FAB2015
                 double columnLength = topColumn.EndNode.Location.Z - bottomColumn.StartNode.Location.Z;
 
                 double currentLevel = topColumn.EndNode.Location.Z;
-                double inertia = ProjectGlobal.I;
+                double inertia = euro ? ProjectGlobal.EuroDesignCode.importanceClass : ProjectGlobal.I;
                // katOrdinate is the floor index for the stack's top level and selects the floor in
                // the isTetai calls.
                int katOrdinate = ProjectGlobal.findZIndex(currentLevel);
@@ -244,7 +247,7 @@ namespace FAB2015
 
                 addtoProgress(columnName);
 
-                double deltaKatsayisiX = CTDBYUtils.getDeltaKatsayısıX();
+                double deltaKatsayisiX = euro ? ProjectGlobal.euroDriftNu() : CTDBYUtils.getDeltaKatsayısıX();
                 
                 // Relative displacement between top and bottom under combEX1, scaled by R/I and
                 // buyutmeKatsayısıX. Example: R = 8, I = 1, factor 1 and deltaX = 0.002 give
@@ -257,17 +260,17 @@ namespace FAB2015
                 double ratioX = Math.Round((deltaKatsayisiX * VDevrilmeX ) / columnLength, 4);
 
                 bool durumX = false;
-                if (ratioX <= sinir)
+                if (ratioX <= depremSiniri)
                     durumX = true;
 
                 // columnName is reused as a scratch string for each progress line and no longer
                 // holds the labels.
-                columnName = Math.Round(ratioX, 4) + ": Limit: " + sinir + " " + ProjectGlobal.yesOrNo(durumX);
+                columnName = Math.Round(ratioX, 4) + ": Limit: " + depremSiniri + " " + ProjectGlobal.yesOrNo(durumX);
 
                addtoProgress(columnName);
 
 
-                double deltaKatsayisiY = CTDBYUtils.getDeltaKatsayısıY();
+                double deltaKatsayisiY = euro ? ProjectGlobal.euroDriftNu() : CTDBYUtils.getDeltaKatsayısıY();
 
                 double ustYDeplasmanY = topColumn.EndNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY;
                 double altYDeplasmanY = bottomColumn.StartNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY;
@@ -277,10 +280,10 @@ namespace FAB2015
                 double ratioY = Math.Round((deltaKatsayisiY * VDevrilmeY) / columnLength, 4);
 
                 bool durumY = false;
-                if (ratioY <= sinir)
+                if (ratioY <= depremSiniri)
                     durumY = true;
 
-                columnName = Math.Round(ratioY, 4) + ": Limit: " + sinir + " " + ProjectGlobal.yesOrNo(durumY);
+                columnName = Math.Round(ratioY, 4) + ": Limit: " + depremSiniri + " " + ProjectGlobal.yesOrNo(durumY);
 
                 addtoProgress(columnName);
 
@@ -327,10 +330,10 @@ namespace FAB2015
                 bool durum1X = false;
                 // Unlike the drift tests, these two ratios do not change durumSon. They only feed
                 // detaX and detaY for the beta2Mertebe factors.
-                double ratio1X = Math.Round(ProjectGlobal.isTetaiXLessThan012(katOrdinate, columnLength), 4);
+                double ratio1X = Math.Round(euro ? ProjectGlobal.isTetaiXLessThan01EUROCODE(katOrdinate, columnLength) : ProjectGlobal.isTetaiXLessThan012(katOrdinate, columnLength), 4);
                 // limit1X = 0.12·D/(Ch·R). Example: D = 2.5, Ch = 1, R = 8 gives 0.0375. The same
                 // value is used for the Y ratio.
-                double limit1X = 0.12 * katsayıD / (katsayıCh * katsayıR);
+                double limit1X = euro ? 0.2 : 0.12 * katsayıD / (katsayıCh * katsayıR);
                 columnName ="Limit 0.12: "+ Math.Round(limit1X,7);
                 addtoProgress(columnName);
                 if (ratio1X <= limit1X)
@@ -345,7 +348,7 @@ namespace FAB2015
                 addtoProgress(columnName);
 
                 bool durum1Y = false;
-                double ratio1Y = Math.Round(ProjectGlobal.isTetaiYLessThan012(katOrdinate, columnLength), 4);
+                double ratio1Y = Math.Round(euro ? ProjectGlobal.isTetaiYLessThan01EUROCODE(katOrdinate, columnLength) : ProjectGlobal.isTetaiYLessThan012(katOrdinate, columnLength), 4);
                 
                 if (ratio1Y <= limit1X)
                     durum1Y = true;

@@ -330,6 +330,9 @@ namespace FAB2015
         /// <summary>EN 1998-1 θ of the storey in Y.</summary>
         public static double isTetaiYLessThan01EUROCODE(int zIndex, double h) { return theta(zIndex, h, 1, true); }
 
+        /// <summary>EN 1998-1 4.4.3.2 reduction factor ν of the drift check, as the reports take it: 0.5 for γI up to 1.0, 0.4 above.</summary>
+        public static double euroDriftNu() { return EuroDesignCode.importanceClass > 1.0 ? 0.4 : 0.5; }
+
         //------------------------------Sway-----------------------------
         /// <summary>Sway of every storey in X and Y (checkYanalOtelenmeX/Y) into hashYanX/hashYanY by level.</summary>
         public static void checkYanXY()

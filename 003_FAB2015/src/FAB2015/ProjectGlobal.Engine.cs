@@ -292,6 +292,12 @@ namespace FAB2015
                 || isCompleteRigidConnectionMAB2 || isCompleteRigidConnectionMAB3 || isRoofConnectionRigid();
         }
 
+        /// <summary>A frame beam with a rigid joint at either end (the beams the G2 stage joins to their columns).</summary>
+        public static bool hasRigidJoint(FrameElement2Node b)
+        {
+            return isFrameBeam(b) && (jointIsRigid(b.StartNode) || jointIsRigid(b.EndNode));
+        }
+
         /// <summary>
         /// Sets the beam ends that meet a column hinged or fixed as the connection type says
         /// (jointIsRigid): pinned types hinge every frame beam at its columns, rigid types join
@@ -589,7 +595,7 @@ namespace FAB2015
         }
 
         /// <summary>True for the Eurocode design code (the third of CountryDesignCodes).</summary>
-        static bool isEurocode()
+        public static bool isEurocode()
         {
             return currentDesignCode == (int)CountryDesignCodes.EUROCODE;
         }
@@ -736,6 +742,10 @@ namespace FAB2015
         {
             double tpa = getTPA();
             if (t <= 0) return tpa;
+            // an isolated building (the isolators' springs in the model) takes its own period
+            if (model != null)
+                foreach (Element e in model.Elements)
+                    if (e is BriefFiniteElementNet.Elements.Elements.ParametricSpring && e.Label != null && e.Label.StartsWith("sarkacKolonIsolator:")) return t;
             return Math.Min(t, 1.4 * tpa);
         }
 

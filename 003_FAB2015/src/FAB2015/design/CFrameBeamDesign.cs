@@ -251,6 +251,12 @@ namespace FAB2015.design
             return m.dkirişlerBDD;
         }
 
+        /// <summary>True when a design of the run (the rigid one, runG2) holds a record for the beam.</summary>
+        static bool designed(string label, Cls_Metraj m)
+        {
+            return m.ttkirişler[label] != null || m.lkirişler[label] != null || m.ikirişler[label] != null || m.dkirişlerBDD[label] != null;
+        }
+
         /// <summary>Designs the frame beams whose section is a T, pinned or rigid, along X, Y or both (null), into their take-off tables.</summary>
         static int designAll<T>(bool rigid, bool? alongXAxis, bool onlyCrane, bool skipCrane, Func<FrameElement2Node, bool> filter) where T : class
         {
@@ -262,6 +268,7 @@ namespace FAB2015.design
                 if (skip.Contains(e.Label) || ProjectGlobal.getMeshedMemberOf(e) != null || !CDesignCommon.isHorizontal(e)) continue;
                 if (alongXAxis.HasValue && CDesignCommon.alongX(e) != alongXAxis.Value) continue;
                 if (filter != null && !filter(e)) continue;
+                if (!rigid && ProjectGlobal.hasRigidJoint(e) && designed(e.Label, m)) continue;
                 bool crane = isCraneBeam(e);
                 if ((onlyCrane && !crane) || (skipCrane && crane)) continue;
                 bool pass;

@@ -11,8 +11,8 @@ namespace ProjectAnalysis.design
     /// <summary>
     /// The steel I beams of the model (frame elements whose section in ProjectGlobal.hashElementSections
     /// is a catalogue CISteelSection): the section, its plastic bending resistance and, once the
-    /// model has been analysed, the internal forces of each solved load case at both ends and mid
-    /// span with the largest bending moment against that resistance. Opened by the main window
+    /// model has been analysed, the internal forces of each load combination (hashLoadCombos) at
+    /// both ends and mid span with the largest bending moment against that resistance. Opened by the main window
     /// (ShowSteelIBeamDesign, ShowSteelBeamDesignForm).
     /// </summary>
     public class DesignSteelIBeam : DesignRecordForm
@@ -31,8 +31,8 @@ namespace ProjectAnalysis.design
         }
 
         /// <summary>
-        /// Shows the section, length, Wpl = b·tf·(h − tf) + tw·(h − 2tf)²/4 (mm³, section in mm) and
-        /// Mpl,Rd = Wpl·fy/γM0, then the forces of the analysed load cases (kN, kNm from N, N·m).
+        /// Shows the section, length, Wpl = b·tf·(h − tf) + tw·(h − 2tf)²/4 (mm³; the catalogue gives m) and
+        /// Mpl,Rd = Wpl·fy/γM0, then the forces of the load combinations (kN, kNm from N, N·m).
         /// </summary>
         protected override void ShowRecord(string key, object record)
         {
@@ -41,7 +41,7 @@ namespace ProjectAnalysis.design
             fieldsGrid.Rows.Add("Label", ProjectGlobal.getUserLabel(key));
             CDialogKit.AddFieldRows(fieldsGrid, s, "section.", 0);
             double L = frame.GetElementLength();
-            double wpl = s.b * s.tf * (s.h - s.tf) + s.tw * (s.h - 2 * s.tf) * (s.h - 2 * s.tf) / 4.0;
+            double wpl = (s.b * s.tf * (s.h - s.tf) + s.tw * (s.h - 2 * s.tf) * (s.h - 2 * s.tf) / 4.0) * 1e9;
             double mplRd = wpl * fy / gammaM0 / 1e6;
             fieldsGrid.Rows.Add("L", CDialogKit.Format(L));
             fieldsGrid.Rows.Add("Wpl,y (mm³)", CDialogKit.Format(wpl));
@@ -51,19 +51,19 @@ namespace ProjectAnalysis.design
                 reportBox.Text = "The model has not been analysed yet.";
                 return;
             }
-            DataGridView forces = CDialogKit.NewGrid(true, "Case", "x", "N (kN)", "Vy (kN)", "Vz (kN)", "T (kNm)", "My (kNm)", "Mz (kNm)");
+            DataGridView forces = CDialogKit.NewGrid(true, "Combination", "x", "N (kN)", "Vy (kN)", "Vz (kN)", "T (kNm)", "My (kNm)", "Mz (kNm)");
             double maxM = 0;
             string maxCase = "";
-            foreach (LoadCase lc in ProjectGlobal.model.LastResult.Displacements.Keys)
+            foreach (KeyValuePair<string, LoadCombination> lc in CDesignCommon.combinations(ProjectGlobal.hashLoadCombos))
             {
                 double[] xs = new double[] { 0, L / 2, L };
                 foreach (double x in xs)
                 {
-                    Force f = frame.GetInternalForceAt(x, lc);
-                    forces.Rows.Add(lc.CaseName, CDialogKit.Format(x), CDialogKit.Format(f.Fx / 1000), CDialogKit.Format(f.Fy / 1000), CDialogKit.Format(f.Fz / 1000),
+                    Force f = frame.GetInternalForceAt(x, lc.Value);
+                    forces.Rows.Add(lc.Key, CDialogKit.Format(x), CDialogKit.Format(f.Fx / 1000), CDialogKit.Format(f.Fy / 1000), CDialogKit.Format(f.Fz / 1000),
                         CDialogKit.Format(f.Mx / 1000), CDialogKit.Format(f.My / 1000), CDialogKit.Format(f.Mz / 1000));
                     double m = Math.Max(Math.Abs(f.My), Math.Abs(f.Mz)) / 1000;
-                    if (m > maxM) { maxM = m; maxCase = lc.CaseName; }
+                    if (m > maxM) { maxM = m; maxCase = lc.Key; }
                 }
             }
             TabPage page = new TabPage("Forces");

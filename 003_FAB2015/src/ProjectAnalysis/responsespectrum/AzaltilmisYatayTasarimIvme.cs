@@ -23,7 +23,7 @@ namespace ProjectAnalysis.responsespectrum
         {
             double R = (ProjectGlobal.isArakatMafsallıConnection || ProjectGlobal.isCompleteMafsalConnection) ? ProjectGlobal.RMafsallı : ProjectGlobal.RRigid;
             double I = ProjectGlobal.I > 0 ? ProjectGlobal.I : 1.0;
-            double D = ProjectGlobal.D > 0 ? ProjectGlobal.D : 1.0;
+            double D = FAB2015.tbdy2016.CTDBYUtils.getD();
             double tb = FAB2015.SpectrumFormSite.tb();
             if (T > tb || tb <= 0) return R / I;
             return D + (R / I - D) * T / tb;

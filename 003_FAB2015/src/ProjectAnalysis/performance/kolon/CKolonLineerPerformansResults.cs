@@ -4,9 +4,9 @@ using FAB2015.design;
 namespace ProjectAnalysis.performance.kolon
 {
     /// <summary>
-    /// Results of the linear performance assessment per column and beam end
-    /// (CPerformanceGlobal.hashKolonKirisPerformans: damage levels, ductile or brittle,
-    /// moment–curvature values). Opened by the main window (OnColumnPerformanceClick,
+    /// Results of the linear performance assessment per column and rigid beam
+    /// (CPerformanceGlobal.listLineerPerformans, as makeLineerPerformanceAnalysis writes it:
+    /// r, its limits and the damage zone). Opened by the main window (OnColumnPerformanceClick,
     /// ShowColumnPerformanceResults).
     /// </summary>
     public class CKolonLineerPerformansResults : DesignRecordForm
@@ -15,7 +15,7 @@ namespace ProjectAnalysis.performance.kolon
         public CKolonLineerPerformansResults()
         {
             Text = "Linear performance results";
-            ListTable(ProjectAnalysis.performance.CPerformanceGlobal.hashKolonKirisPerformans);
+            foreach (ProjectAnalysis.performance.CLineerPerformansSonuc s in ProjectAnalysis.performance.CPerformanceGlobal.listLineerPerformans) AddRecord(s.elemanAdi, s);
         }
     }
 }

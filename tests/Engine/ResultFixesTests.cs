@@ -1,0 +1,241 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+using BriefFiniteElementNet;
+using FAB2015.design;
+using ProjectAnalysis.performance;
+using Xunit;
+
+namespace FAB2015.Tests.Engine
+{
+    /// <summary>
+    /// Issue 17, wrong results in the runs and designs: the main window's drivers (rigid, isolated,
+    /// Eurocode) through their buttons' handlers, the result windows they feed, the TT slab
+    /// design and the TT console's first Solve, on halls of our own.
+    /// </summary>
+    public class ResultFixesTests
+    {
+        static object Member(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
+        }
+
+        /// <summary>Calls a window's handler as its click does; the run ends at the 3D redraw (WPF is not under Mono).</summary>
+        static void Click(object window, string handler)
+        {
+            MethodInfo m = window.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+            try { m.Invoke(window, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }); }
+            catch (TargetInvocationException e) when (e.InnerException is TypeLoadException || e.InnerException is System.IO.FileNotFoundException) { }
+        }
+
+        /// <summary>
+        /// A two-storey hall, 2 × 8 m by 2 × 6 m, storeys of 5 and 4 m, square columns; at +5 L beams
+        /// along X (reinforced, L60) carrying TT bays, rigid there (MAB3), pinned at the roof.
+        /// </summary>
+        static void Hall(double column = 0.6)
+        {
+            EngineTests.Setup(new double[] { 0, 8, 8 }, new double[] { 0, 6, 6 }, new double[] { 0, 5, 4 });
+            ProjectGlobal.isCompleteMafsalConnection = false;
+            ProjectGlobal.isArakatRigidConnectionMAB3 = true;
+            int k = 1;
+            foreach (double x in new[] { 0.0, 8, 16 })
+                foreach (double y in new[] { 0.0, 6, 12 })
+                {
+                    ProjectGlobal.addConcreteFrame(x, y, 0, x, y, 5, KesitUret.GetRectangularSectionColumn(column, column), 30, "kolon" + k++, false);
+                    ProjectGlobal.addConcreteFrame(x, y, 5, x, y, 9, KesitUret.GetRectangularSectionColumn(column, column), 30, "kolon" + k++, false);
+                }
+            Cls_TTPlakSection tt = new Cls_TTPlakSection { name = "TT40", b = 2400, hf = 50, bw = 150, hk = 400 };
+            foreach (double y in new[] { 0.0, 6, 12 })
+                foreach (double x in new[] { 0.0, 8 })
+                {
+                    ProjectGlobal.hashElementSections["kirisL" + k] = new Cls_LKirisSection("L60", 300, 500, 250, 350, 0, 0, 0, 0, 0);
+                    ProjectGlobal.addConcreteFrame(x, y, 5, x + 8, y, 5, KesitUret.GetRectangularSection(0.6, 0.3), 40, "kirisL" + k++, true);
+                    if (y < 12) ProjectGlobal.listFloor.Add(new Cls_Floor { n1 = new GridPointXYZ(x, y, 5, true), n2 = new GridPointXYZ(x + 8, y, 5, true), n3 = new GridPointXYZ(x + 8, y + 6, 5, true), n4 = new GridPointXYZ(x, y + 6, 5, true), isTTPlak = true, ttpSection = tt });
+                }
+        }
+
+        // Rigid at +5 (MAB3): runG2 designs the L beams for erection (Md 183.6 and 302.8 kNm, As 959
+        // and 1639 mm²) and the G2 stage (As 2375 mm²) with their top bars at the supports; the final
+        // pinned pass leaves them to that design.
+        [Fact]
+        public void RigidBeamsKeepTheirRigidDesign()
+        {
+            Hall();
+            using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
+            {
+                IntPtr h = f.Handle;
+                Click(f, "OnRunTbdyAnalysisClick");
+            }
+            Assert.Equal(6, ProjectGlobal.projeMetraj.lkirişler.Count);
+            foreach (DictionaryEntry d in ProjectGlobal.projeMetraj.lkirişler)
+            {
+                Element_LKiriş r = (Element_LKiriş)d.Value;
+                Assert.True(r.Asmontaj > 0 && r.Asrigid > 0 && r.numAs_SolUst > 0, d.Key.ToString());
+            }
+        }
+
+        // The hall's linear performance check, then its results window: a row for each column and rigid beam.
+        [Fact]
+        public void LinearPerformanceWindowListsTheCheckedMembers()
+        {
+            Hall();
+            using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
+            {
+                IntPtr h = f.Handle;
+                Click(f, "OnRunTbdyAnalysisClick");
+                Click(f, "RunLinearPerformanceAnalysis");
+            }
+            using (ProjectAnalysis.performance.kolon.CKolonLineerPerformansResults w = new ProjectAnalysis.performance.kolon.CKolonLineerPerformansResults())
+            {
+                ComboBox rows = (ComboBox)Member(w, "elementSelector");
+                Assert.Equal(24, rows.Items.Count);
+                Assert.Equal("kolon1", rows.Items[0]);
+            }
+        }
+
+        // Pinned (D = 2, R = 3), Ss 1.0, S1 0.3: the window's SaR(0.02 s) is the run's Sae/Ra, 0.2903
+        // (0.5294 with D taken as 1).
+        [Fact]
+        public void ReducedSpectrumWindowTakesTheRunsD()
+        {
+            EngineTests.Setup(new double[] { 0 }, new double[] { 0 }, new double[] { 0, 5 });
+            using (ProjectAnalysis.responsespectrum.AzaltılmısYatayTasarımİvme w = new ProjectAnalysis.responsespectrum.AzaltılmısYatayTasarımİvme())
+            {
+                Assert.Equal(FAB2015.responsespectrum.YatayElasticİvmeSpektrum.sae(0.02) / ProjectGlobal.getRaUst(0.02), w.Values[1], 9);
+            }
+        }
+
+        // An I400 (catalogue sizes in m) over 8 m between two columns, pinned, g = 20 and q = 10 kN/m:
+        // Wpl = 155·21.6·378.4 + 14.4·356.8²/4 = 1 725 184 mm³, Mpl,Rd = 235·Wpl = 405.42 kNm;
+        // 1.4G + 1.6Q: 44·8²/8 = 352 kNm, ratio 0.868.
+        [Fact]
+        public void SteelIBeamWindowChecksTheFactoredCombination()
+        {
+            EngineTests.Setup(new double[] { 0, 8 }, new double[] { 0 }, new double[] { 0, 5 });
+            SteelSectionTables.SteelSectionCatalog.LoadISections();
+            ProjectAnalysis.steel.CISteelSection i400 = SteelSectionTables.SteelSectionCatalog.ISections.Find(s => s.name == "I400");
+            ProjectGlobal.addConcreteFrame(0, 0, 0, 0, 0, 5, KesitUret.GetRectangularSectionColumn(0.5, 0.5), 30, "kolon1", false);
+            ProjectGlobal.addConcreteFrame(8, 0, 0, 8, 0, 5, KesitUret.GetRectangularSectionColumn(0.5, 0.5), 30, "kolon2", false);
+            FrameElement2Node b = ProjectGlobal.addSteelFrame(0, 0, 5, 8, 0, 5, KesitUret.GetISetion(i400.b, i400.h, i400.tf, i400.tw), "celik1", true, true);
+            ProjectGlobal.hashElementSections["celik1"] = i400;
+            ProjectGlobal.clearLoads();
+            ProjectGlobal.initAnalysisMafsallıRigid();
+            b.Loads.Add(new UniformLoad1D(-20000, LoadDirection.Z, CoordinationSystem.Global, ProjectGlobal.caseG));
+            b.Loads.Add(new UniformLoad1D(-10000, LoadDirection.Z, CoordinationSystem.Global, ProjectGlobal.caseQ));
+            ProjectGlobal.listLoadCases.Add(ProjectGlobal.caseG);
+            ProjectGlobal.listLoadCases.Add(ProjectGlobal.caseQ);
+            ProjectGlobal.solveModelMafsallıRigid();
+            using (ProjectAnalysis.design.DesignSteelIBeam w = new ProjectAnalysis.design.DesignSteelIBeam())
+            {
+                ((ComboBox)Member(w, "elementSelector")).SelectedIndex = 0;
+                Hashtable rows = new Hashtable();
+                foreach (DataGridViewRow r in ((DataGridView)Member(w, "fieldsGrid")).Rows) rows[r.Cells[0].Value] = r.Cells[1].Value;
+                Assert.Equal(405.42, double.Parse((string)rows["Mpl,Rd (kNm, S235)"]), 2);
+                Assert.Equal(352 / 405.4182, double.Parse((string)rows["max |M| / Mpl,Rd"]), 3);
+            }
+        }
+
+        // The hall rigid throughout on a friction pendulum under each column (ke = 1000 kN/m): its
+        // period is well past 1.4·T_pA, and the design takes it as it is.
+        [Fact]
+        public void IsolatedRunTakesTheIsolatedPeriod()
+        {
+            Hall();
+            ProjectGlobal.isArakatRigidConnectionMAB3 = false;
+            ProjectGlobal.isCompleteRigidConnectionMAB3 = true;
+            for (int k = 1; k < 18; k += 2)
+                CPerformanceGlobal.hashSurtunmeliSarkacIsolator["kolon" + k] = new ProjectAnalysis.opensees.CSurtunmeliSarkacIsolator("FPS", 1e8, 2e11, 0.05, 2.5, 1e6, 1e10);
+            try
+            {
+                using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
+                {
+                    IntPtr h = f.Handle;
+                    Click(f, "OnRunIsolatedAnalysisClick");
+                }
+            }
+            finally
+            {
+                CPerformanceGlobal.hashSurtunmeliSarkacIsolator.Clear();
+                ProjectGlobal.isCompleteRigidConnectionMAB3 = false;
+            }
+            Assert.True(ProjectGlobal.getXPeriodNoTpa() > 1.4 * ProjectGlobal.getTPA());
+            Assert.Equal(ProjectGlobal.getXPeriodNoTpa(), ProjectGlobal.getPeriodXWithTPA());
+        }
+
+        // The hall pinned, designed to EN 1998 (agR 0.25 g, ground C, q = 3): the drift and θ checks
+        // of the run log EN 1998's θ = P·q·d/(V·h).
+        [Fact]
+        public void EurocodeRunChecksEurocodeTheta()
+        {
+            Hall(0.8);
+            ProjectGlobal.isArakatRigidConnectionMAB3 = false;
+            ProjectGlobal.isCompleteMafsalConnection = true;
+            ProjectGlobal.currentDesignCode = (int)ProjectGlobal.CountryDesignCodes.EUROCODE;
+            ProjectGlobal.EuroDesignCode = new ProjectAnalysis.seismic.CEuroDesignCode { agR = 0.25, soilType = "C", behaviourfactorq = 3 };
+            string log;
+            try
+            {
+                using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
+                {
+                    IntPtr h = f.Handle;
+                    Click(f, "OnRunEurocodeAnalysisClick");
+                    log = ((TextBox)Member(f, "progressLogBox")).Text;
+                }
+            }
+            finally { ProjectGlobal.currentDesignCode = (int)ProjectGlobal.CountryDesignCodes.TBDY2018; }
+            int at = log.IndexOf("Teta_1X = ") + 10;
+            double logged = double.Parse(log.Substring(at, log.IndexOf('\n', at) - at).Trim());
+            Assert.Equal(Math.Round(ProjectGlobal.isTetaiXLessThan01EUROCODE(1, 5), 4), logged);
+        }
+
+        // A reinforced TT60 slab unit (2400 flange, 150 stems, C30, fyd 365) over 12 m: Md = 669.74 kNm at
+        // mid span, a = d − √(d² − 2·Md/(0.85·fcd·b)) = 30.12 mm over the flange (d = 560), As =
+        // 0.85·20·2400·30.12/365 = 3367.15 mm² → 9Ø22; the minimum over the web is 235 mm² (over the
+        // whole flange it would be 3765 mm², 10Ø22).
+        [Fact]
+        public void TTSlabMinimumSteelIsOverTheWeb()
+        {
+            EngineTests.Setup(new double[] { 0, 6 }, new double[] { 0, 12 }, new double[] { 0, 5 });
+            ProjectGlobal.CÖGTTPlakSınıfı = 0;
+            ProjectGlobal.CBTTTPlakSınıfı = 30;
+            ProjectGlobal.projeMetraj = new Cls_Metraj();
+            Cls_TTPlakSection tt = new Cls_TTPlakSection { name = "TT60", b = 2400, hf = 50, bw = 150, hk = 600 };
+            ProjectGlobal.listFloor.Add(new Cls_Floor { n1 = new GridPointXYZ(0, 0, 5, true), n2 = new GridPointXYZ(6, 0, 5, true), n3 = new GridPointXYZ(6, 12, 5, true), n4 = new GridPointXYZ(0, 12, 5, true), isTTPlak = true, ttpSection = tt });
+            CPrecastDesign.designTTPlaklar();
+            Element_TTPlak et = (Element_TTPlak)ProjectGlobal.projeMetraj.ttplaklar["TT60 L=12"];
+            Assert.Equal(3367.15, et.designInfo.Ast, 2);
+            Assert.Equal(9, et.numAs);
+        }
+
+        // A new project (ProjectGlobal as the program starts) holding the hall, solved twice in the
+        // TT console: the relative-drift pass of the first Solve already takes the run's R
+        // (RRigid, MAB3), so its drift checks (against 0.008) read as the second Solve's.
+        [Fact]
+        public void FirstSolveOfANewProjectTakesTheLoadersR()
+        {
+            typeof(ProjectGlobal).TypeInitializer.Invoke(null, null);
+            double rMafsalli = ProjectGlobal.RMafsallı, rRigid = ProjectGlobal.RRigid;
+            Hall();
+            ProjectGlobal.RMafsallı = rMafsalli;
+            ProjectGlobal.RRigid = rRigid;
+            string[] logs = new string[2];
+            using (TTPLAKKONSOL console = new TTPLAKKONSOL())
+            {
+                IntPtr h = console.Handle;
+                for (int i = 0; i < 2; i++)
+                {
+                    Click(console, "RunAnalysisAndDesign");
+                    foreach (object line in ((TTConsoleLog)Member(console, "bJsuuGMwJx")).listBox1.Items)
+                        if (line.ToString().Contains("0.008")) logs[i] += line + "\n";
+                }
+            }
+            Assert.Equal(logs[1], logs[0]);
+        }
+    }
+}
