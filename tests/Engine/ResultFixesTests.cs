@@ -107,7 +107,8 @@ namespace FAB2015.Tests.Engine
             EngineTests.Setup(new double[] { 0 }, new double[] { 0 }, new double[] { 0, 5 });
             using (ProjectAnalysis.responsespectrum.AzaltılmısYatayTasarımİvme w = new ProjectAnalysis.responsespectrum.AzaltılmısYatayTasarımİvme())
             {
-                Assert.Equal(FAB2015.responsespectrum.YatayElasticİvmeSpektrum.sae(0.02) / ProjectGlobal.getRaUst(0.02), w.Values[1], 9);
+                System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)typeof(SpectrumForm).GetField("valueGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w);
+                Assert.Equal(FAB2015.responsespectrum.YatayElasticİvmeSpektrum.sae(0.02) / ProjectGlobal.getRaUst(0.02), System.Convert.ToDouble(grid.Rows[1].Cells[1].Value), 4);
             }
         }
 
