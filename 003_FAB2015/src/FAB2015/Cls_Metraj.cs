@@ -52,5 +52,11 @@ namespace FAB2015
 		public Hashtable seritKirisTemellerY;
 
 		public Hashtable matTemeller;
+
+		/// <summary>The inverted-V steel truss designs (Element_CelikMakasTersV) by truss label.</summary>
+		public Hashtable celikMakaslar;
+
+		/// <summary>The wall panel designs (Element_PanelTasarim) by panel name.</summary>
+		public Hashtable paneller;
 	}
 }

@@ -229,10 +229,15 @@ namespace FAB2015
         }
 
         //------------------------------Members of the model-----------------------------
-        /// <summary>A column: a frame element whose ends stand at the same plan point.</summary>
+        /// <summary>
+        /// A column: a frame element whose ends stand at the same plan point, other than a steel
+        /// truss's post (its truss section is kept under its label).
+        /// </summary>
         public static bool isColumnElement(FrameElement2Node e)
         {
-            return Trc(e.StartNode.Location.X, 3) == Trc(e.EndNode.Location.X, 3) && Trc(e.StartNode.Location.Y, 3) == Trc(e.EndNode.Location.Y, 3);
+            object sec = e.Label == null ? null : hashElementSections[e.Label];
+            return Trc(e.StartNode.Location.X, 3) == Trc(e.EndNode.Location.X, 3) && Trc(e.StartNode.Location.Y, 3) == Trc(e.EndNode.Location.Y, 3)
+                && !(sec is ProjectAnalysis.sections.CTrussMakasSection) && !(sec is ProjectAnalysis.sections.CTrussMakasSectionTersV);
         }
 
         static bool isHorizontalElement(FrameElement2Node e)

@@ -771,10 +771,12 @@ namespace FAB2015
 
         /// <summary>
         /// The elements of a steel roof truss: chords (TrussUst, TrussAlt, continuous), posts
-        /// (TrussDikme) and diagonals (TrussCapraz) sloping down towards mid span, posts and
-        /// diagonals pinned at both ends, all of the section's equal angles; the truss rests
-        /// pinned on its two support points. Labels are label-UST/ALT/DIK/CAP and the panel index,
-        /// the Tag names the part, and the truss section is kept under every label.
+        /// (TrussDikme) and diagonals (TrussCapraz) sloping down towards mid span, diagonals
+        /// pinned at both ends, posts fixed to the chords (with pinned posts the top chord's end
+        /// nodes turn freely and the truss rolls over its supports: the stiffness is singular),
+        /// all of the section's equal angles; the chords rest pinned on the two support points,
+        /// where the end posts hold the truss upright. Labels are label-UST/ALT/DIK/CAP and the
+        /// panel index, the Tag names the part, and the truss section is kept under every label.
         /// </summary>
         public static List<FrameElement2Node> addSteelTrussElements(string label, double x0, double y, double z, double L, double sideH, double mahyaH, int n, bool tersV,
             CEqualLSteelSection ust, CEqualLSteelSection alt, CEqualLSteelSection dikme, CEqualLSteelSection capraz, object sec)
@@ -785,7 +787,7 @@ namespace FAB2015
             List<FrameElement2Node> list = new List<FrameElement2Node>();
             for (int i = 0; i <= last; i++)
             {
-                list.Add(trussMember(p[0][i], p[1][i], pD, label + "-DIK" + i, "TrussDikme", true, true, sec));
+                list.Add(trussMember(p[0][i], p[1][i], pD, label + "-DIK" + i, "TrussDikme", false, false, sec));
                 if (i == last) break;
                 list.Add(trussMember(p[0][i], p[0][i + 1], pA, label + "-ALT" + i, "TrussAlt", i == 0, i + 1 == last, sec));
                 list.Add(trussMember(p[1][i], p[1][i + 1], pU, label + "-UST" + i, "TrussUst", i == 0, i + 1 == last, sec));

@@ -138,6 +138,7 @@ namespace FAB2015
         public int makeTemelDesignMafsallı()
         {
             int r = CColumnDesign.designTemeller();
+            if (CColumnDesign.designBagKirisMakasPanel() < 0) r = -1;
             showDesignMessages();
             return r;
         }

@@ -15,7 +15,7 @@ namespace FAB2015.design
     /// check needs, the confinement and shear stirrups, the axial-load limit, and the single
     /// footings under them with their sockets. Forces in N and N·mm, sizes in mm unless said.
     /// </summary>
-    public static class CColumnDesign
+    public static partial class CColumnDesign
     {
         /// <summary>The forces of every combination at the ends of each column, by label (List&lt;KolonLoad&gt;, kN and kNm).</summary>
         public static Hashtable kolonLoads = new Hashtable();
@@ -248,7 +248,8 @@ namespace FAB2015.design
 
         //------------------------------------------------------------------ footings
         /// <summary>
-        /// The single footings (ProjectGlobal.listTekilTemel) under the column reactions of every
+        /// The single footings (ProjectGlobal.listTekilTemel, with one added under each ground
+        /// column that has none: addTekilTemeller) under the column reactions of every
         /// combination: soil stress N/A ± Mx/Wx ± My/Wy with the footing's weight against the
         /// allowable qt (1.5·qt under earthquake), uplift, punching (TS500 8.3: γ·fctd·up·d),
         /// sliding (N·tanφ + c·A), the bottom bars for the cantilever moment at the column face
@@ -264,6 +265,7 @@ namespace FAB2015.design
             double mu = ProjectGlobal.fiA > 0 ? Math.Tan(ProjectGlobal.fiA * Math.PI / 180) : 0.4;
             List<KeyValuePair<string, LoadCombination>> combos = CDesignCommon.combinations(ProjectGlobal.hashLoadCombos);
             int result = 0;
+            addTekilTemeller(combos, qt);
             foreach (CTemelKesit t in ProjectGlobal.listTekilTemel)
             {
                 FrameElement2Node col = null;

@@ -438,10 +438,10 @@ namespace FAB2015.design
             by = A > 0 ? Math.Sqrt(12 * Math.Abs(p[1]) / A) * 1000 : 0;
         }
 
-        /// <summary>The columns of the model: vertical two-node frames.</summary>
+        /// <summary>The columns of the model: vertical two-node frames other than steel truss posts (ProjectGlobal.isColumnElement).</summary>
         public static List<FrameElement2Node> columns()
         {
-            return frames().Where(isVertical).ToList();
+            return frames().Where(ProjectGlobal.isColumnElement).ToList();
         }
 
         /// <summary>The column whose bottom node is at the node's place; null when none.</summary>

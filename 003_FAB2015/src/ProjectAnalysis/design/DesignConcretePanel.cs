@@ -4,8 +4,8 @@ using FAB2015.design;
 namespace ProjectAnalysis.design
 {
     /// <summary>
-    /// The precast wall panels of the building (ProjectGlobal.listPanelX and listPanelY) with their
-    /// records. Opened by the main window (ShowConcreteDesignPanel).
+    /// The wall panel designs (ProjectGlobal.projeMetraj.paneller; the panels of listPanelX and
+    /// listPanelY when no design is there yet). Opened by the main window (ShowConcreteDesignPanel).
     /// </summary>
     public class DesignConcretePanel : DesignRecordForm
     {
@@ -13,8 +13,12 @@ namespace ProjectAnalysis.design
         public DesignConcretePanel()
         {
             Text = "Concrete panels";
-            ListItems(ProjectGlobal.listPanelX);
-            ListItems(ProjectGlobal.listPanelY);
+            if (ProjectGlobal.projeMetraj != null) ListTable(ProjectGlobal.projeMetraj.paneller);
+            if (elementSelector.Items.Count == 0)
+            {
+                ListItems(ProjectGlobal.listPanelX);
+                ListItems(ProjectGlobal.listPanelY);
+            }
         }
     }
 }

@@ -4,8 +4,9 @@ using FAB2015.design;
 namespace ProjectAnalysis.design
 {
     /// <summary>
-    /// The inverted-V steel trusses of the building (ProjectGlobal.listSteelTrussMakasTersV) with their
-    /// records. Opened by the main window (ShowTrussDesignForm), which redraws after it closes.
+    /// The inverted-V steel truss designs (ProjectGlobal.projeMetraj.celikMakaslar; the trusses of
+    /// listSteelTrussMakasTersV when no design is there yet). Opened by the main window
+    /// (ShowTrussDesignForm), which redraws after it closes.
     /// </summary>
     public class DesignTrussTersV : DesignRecordForm
     {
@@ -13,7 +14,8 @@ namespace ProjectAnalysis.design
         public DesignTrussTersV()
         {
             Text = "Steel truss (inverted V)";
-            ListItems(ProjectGlobal.listSteelTrussMakasTersV);
+            if (ProjectGlobal.projeMetraj != null) ListTable(ProjectGlobal.projeMetraj.celikMakaslar);
+            if (elementSelector.Items.Count == 0) ListItems(ProjectGlobal.listSteelTrussMakasTersV);
         }
     }
 }
