@@ -139,6 +139,7 @@ namespace FAB2015
         {
             int r = CColumnDesign.designTemeller();
             r = System.Math.Min(r, CColumnDesign.designSeritVeMatTemeller());
+            r = System.Math.Min(r, CColumnDesign.designBagKirisMakasPanel());
             showDesignMessages();
             return r;
         }
