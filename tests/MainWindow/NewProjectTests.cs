@@ -24,15 +24,14 @@ namespace FAB2015.Tests.MainWindow
             Engine.EngineTests.Setup(new double[] { 0 }, new double[] { 0 }, new double[] { 0 });
             FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM();
             IntPtr h = f.Handle;
-            // 70 × 70 cm columns: a 9.5 m stack held by pinned beams at most (k = 2) has λ ≤ 100
-            foreach (string box in new[] { "mF2N5ObQNAF", "kVdN5UwKuTB" })
-                ((TextBox)typeof(FAB2015ENTEGREFORM).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "70";
             using (NewProject d = new NewProject())
             {
                 d.frmMain = f;
                 d.spacings[0].Text = "7.5 8 7.5";
                 d.spacings[1].Text = "9 11";
                 d.spacings[2].Text = "5.5 4";
+                // 70 × 70 cm columns: a 9.5 m stack held by pinned beams at most (k = 2) has λ ≤ 100
+                d.spacings[3].Text = "70 70";
                 Run(d, "Apply");
             }
             return f;
@@ -101,6 +100,33 @@ namespace FAB2015.Tests.MainWindow
                 Assert.Equal(0, beam.EndNode.Location.Y, 9);
                 Assert.IsType<CDikdortgenKiris>(ProjectGlobal.hashElementSections[beam.Label]);
                 Assert.Equal(1, ProjectGlobal.tıkNum);
+            }
+        }
+
+        // The TT console's New asks for the same grid (a truss line marked "İ" there): grid points,
+        // a column labelled as its column mode labels them on each plan point of each storey, and
+        // its Solve designs them (its drift lines name each column by the number after the marker's "n").
+        [Fact]
+        public void ConsoleNewMakesTheGridAndColumns()
+        {
+            Engine.EngineTests.Setup(new double[] { 0 }, new double[] { 0 }, new double[] { 0 });
+            using (TTPLAKKONSOL console = new TTPLAKKONSOL())
+            using (NewProject d = new NewProject())
+            {
+                IntPtr h = console.Handle;
+                d.frmConsole = console;
+                d.spacings[0].Text = "7.5 8-İ 7.5";
+                d.spacings[1].Text = "9 11";
+                d.spacings[2].Text = "5.5 4";
+                d.spacings[3].Text = "70 70";
+                Run(d, "Apply");
+                Assert.Equal(36, ProjectGlobal.listGridPointXYZ.Count);
+                Assert.Equal(new double[] { 0, 15.5 }, ProjectGlobal.listDXMakas);
+                Assert.Equal(24, ProjectGlobal.model.Elements.Count);
+                foreach (Element e in ProjectGlobal.model.Elements)
+                    Assert.StartsWith(ProjectGlobal.BetonarmeKolon, e.Label);
+                Run(console, "RunAnalysisAndDesign", null, EventArgs.Empty);
+                Assert.Equal(24, ProjectGlobal.projeMetraj.kolonlar.Count);
             }
         }
     }

@@ -127,7 +127,7 @@ namespace FAB2015
 
         /// <summary>
         /// Asks for the new project's grid (the new-project window, NewProject), which makes it
-        /// through <see cref="yeniProje(List{string}, List{string}, List{string})"/>.
+        /// through <see cref="yeniProje(List{string}, List{string}, List{string}, List{string})"/>.
         /// </summary>
         public void yeniProje()
         {
@@ -143,12 +143,13 @@ namespace FAB2015
         /// storey heights; m): every list and table of the project is cleared (the grid, model,
         /// members, foundations, loads, results), the performance records and bar diameters go
         /// back to their defaults and the project has no file; the spacings go into the spacing
-        /// grids, which give the grid points (applySpacingGrids), and a column of the section in
-        /// the column boxes (cm) stands on every grid point above the base, from the level below
+        /// grids, which give the grid points (applySpacingGrids), and a column of the section given
+        /// (width and depth, cm; it goes into the column boxes, which hold it otherwise) stands on
+        /// every grid point above the base, from the level below
         /// (kolon and the column number, from 1 on the base and from 50001 above it, as the loader
         /// counts them). The settings (design code, materials, loads, soil) stay as they are.
         /// </summary>
-        public void yeniProje(List<string> spacingsX, List<string> spacingsY, List<string> heights)
+        public void yeniProje(List<string> spacingsX, List<string> spacingsY, List<string> heights, List<string> column)
         {
             ProjectGlobal.clearAllLists();
             CPerformanceGlobal.reset();
@@ -159,6 +160,7 @@ namespace FAB2015
             ProjectGlobal.colName2 = 50001;
             fillSpacingGrids(spacingsX, spacingsY, heights);
             applySpacingGrids();
+            if (column.Count == 2) { mF2N5ObQNAF.Text = column[0]; kVdN5UwKuTB.Text = column[1]; }
             BriefFiniteElementNet.PolygonYz section = KesitUret.GetRectangularSectionColumn(Convert.ToDouble(mF2N5ObQNAF.Text) / 100, Convert.ToDouble(kVdN5UwKuTB.Text) / 100);
             foreach (GridPointXYZ point in ProjectGlobal.listGridPointXYZ)
             {

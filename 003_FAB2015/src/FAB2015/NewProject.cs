@@ -7,17 +7,20 @@ namespace FAB2015
 {
     /// <summary>
     /// The new-project window the main window's New opens: the X spacings, the Y spacings and the
-    /// storey heights (m), each typed as a row of values (a truss line's X spacing as the spacing
-    /// grid holds it, "7.5-м"). OK (Apply) makes the project through the main window
-    /// (FAB2015ENTEGREFORM.yeniProje with the three rows). Texts from ReportTexts' NewProject names.
+    /// storey heights (m) and the column section (width and depth, cm), each typed as a row of values (a truss line's X spacing as the spacing
+    /// grid holds it, "7.5-м"; in the TT console "7.5-İ"). OK (Apply) makes the project through the
+    /// window that opened it (its yeniProje with the three rows). Texts from ReportTexts' NewProject names.
     /// </summary>
     public class NewProject : Form
     {
         /// <summary>The main window that opened this one; set by the caller.</summary>
         public FAB2015ENTEGREFORM frmMain;
 
-        /// <summary>The rows of X spacings, Y spacings and storey heights, in that order.</summary>
-        public TextBox[] spacings = new TextBox[3];
+        /// <summary>The TT console, when it opened this window instead; set by the caller.</summary>
+        public TTPLAKKONSOL frmConsole;
+
+        /// <summary>The rows of X spacings, Y spacings, storey heights and the column section, in that order.</summary>
+        public TextBox[] spacings = new TextBox[4];
 
         /// <summary>Builds the window: a group per row, then OK and Cancel.</summary>
         public NewProject()
@@ -26,8 +29,8 @@ namespace FAB2015
             FlowLayoutPanel panel = new FlowLayoutPanel();
             panel.Dock = DockStyle.Fill;
             panel.FlowDirection = FlowDirection.TopDown;
-            string[] titles = new string[] { NewProject_groupBox1, NewProject_groupBox2, NewProject_groupBox3 };
-            for (int i = 0; i < 3; i++)
+            string[] titles = new string[] { NewProject_groupBox1, NewProject_groupBox2, NewProject_groupBox3, "Column b h (cm)" };
+            for (int i = 0; i < 4; i++)
             {
                 GroupBox group = new GroupBox() { Text = titles[i], Width = 380, Height = 50 };
                 spacings[i] = new TextBox() { Dock = DockStyle.Fill };
@@ -42,7 +45,7 @@ namespace FAB2015
             Controls.Add(panel);
             AcceptButton = ok;
             CancelButton = cancel;
-            ClientSize = new System.Drawing.Size(400, 230);
+            ClientSize = new System.Drawing.Size(400, 290);
             FormBorderStyle = FormBorderStyle.FixedDialog;
         }
 
@@ -55,7 +58,8 @@ namespace FAB2015
         /// <summary>Makes the new project of the typed grid in the main window.</summary>
         public void Apply()
         {
-            frmMain.yeniProje(values(0), values(1), values(2));
+            if (frmConsole != null) frmConsole.yeniProje(values(0), values(1), values(2), values(3));
+            else frmMain.yeniProje(values(0), values(1), values(2), values(3));
         }
 
         private void OnOkClick(object sender, EventArgs e)

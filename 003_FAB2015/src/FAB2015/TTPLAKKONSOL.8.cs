@@ -162,11 +162,11 @@ namespace FAB2015
                                         string name = "";
                                         if (zt > 0)
                                         {
-                                            name = "KOLON" + ProjectGlobalTTPLAKKonsol.colName2.ToString();
+                                            name = ProjectGlobalTTPLAKKonsol.BetonarmeKolon + ProjectGlobalTTPLAKKonsol.colName2.ToString();
                                         }
                                         else
                                         {
-                                            name = "KOLON" + ProjectGlobalTTPLAKKonsol.colName.ToString();
+                                            name = ProjectGlobalTTPLAKKonsol.BetonarmeKolon + ProjectGlobalTTPLAKKonsol.colName.ToString();
                                         }
                                         // All segments share the same section object and the same
                                         // class value CKolonSınıfı; only the Z range and the name

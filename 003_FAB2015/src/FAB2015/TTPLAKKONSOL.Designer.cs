@@ -697,6 +697,9 @@ namespace FAB2015
             this.dataGridView3Label.Name = "dataGridView3Label";
             this.dataGridView3.Name = "dataGridView3";
             this.dataGridView3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnSpacingGridEdited);
+            this.dataGridView2.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnSpacingGridEdited);
+            this.dataGridView3.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnSpacingGridEdited);
             this.dataGridView3.AllowUserToAddRows = false;
             this.dataGridView3.RowHeadersVisible = false;
             this.gridLayout.Controls.Add(this.dataGridView3Label, 0, 4);

@@ -23,21 +23,56 @@ namespace FAB2015
 
         //------------------------------New, open, save-----------------------------
 
-        /// <summary>
-        /// Starts an empty project: every list and table of ProjectGlobal emptied, the spacing
-        /// grids, results and log cleared, no file name; the window is brought up to date.
-        /// </summary>
+        /// <summary>Asks for the new project's grid (the new-project window, NewProject), which makes it through yeniProje(spacings).</summary>
         public void yeniProje()
+        {
+            using (NewProject dialog = new NewProject())
+            {
+                dialog.frmConsole = this;
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// A new project on the grid of the spacings given as the spacing grids hold them (X, Y,
+        /// storey heights; m): every list and table of ProjectGlobal emptied, results and log
+        /// cleared, no file name; the spacings go into the spacing grids, which give the grid
+        /// points (applySpacingGrids), and a column of the section given (width and depth, cm;
+        /// it goes into the column boxes, which hold it otherwise) stands
+        /// on every grid point above the base, from the level below, labelled as the console's
+        /// column mode labels them (the column marker and colName on the base, colName2 above it).
+        /// </summary>
+        public void yeniProje(List<string> spacingsX, List<string> spacingsY, List<string> heights, List<string> column)
         {
             ProjectGlobal.clearAllLists();
             ProjectGlobal.fabFilename = "";
-            dataGridView1.Columns.Clear();
-            dataGridView2.Columns.Clear();
-            dataGridView3.Columns.Clear();
+            ProjectGlobal.nodeNumber = 1;
+            ProjectGlobal.colName = 1;
+            ProjectGlobal.colName2 = 50001;
             resultsGrid.Columns.Clear();
             bJsuuGMwJx.listBox1.Items.Clear();
             progressBar.Value = 0;
+            fillSpacingGrids(spacingsX, spacingsY, heights);
+            applySpacingGrids();
+            if (column.Count == 2) { columnBxBox.Text = column[0]; columnByBox.Text = column[1]; }
+            BriefFiniteElementNet.PolygonYz section = KesitUret.GetRectangularSectionColumn(Convert.ToDouble(columnBxBox.Text) / 100, Convert.ToDouble(columnByBox.Text) / 100);
+            foreach (GridPointXYZ point in ProjectGlobal.listGridPointXYZ)
+            {
+                int level = findIndexOfAralıkZ(point.z);
+                if (level < 1) continue;
+                double bottom = findOfAralıkZ(level - 1);
+                string label = ProjectGlobal.BetonarmeKolon + (bottom > 0 ? ProjectGlobal.colName2++ : ProjectGlobal.colName++).ToString();
+                addElement6(point.x, point.y, bottom, point.x, point.y, point.z, section, ProjectGlobal.CKolonSınıfı, label, false);
+            }
+            updateHistoryForward();
             fillTreeView();
+            UpdateUi();
+        }
+
+        /// <summary>A value typed into a spacing grid: the project's grid is read again from the grids.</summary>
+        private void OnSpacingGridEdited(object sender, DataGridViewCellEventArgs e)
+        {
+            applySpacingGrids();
             UpdateUi();
         }
 

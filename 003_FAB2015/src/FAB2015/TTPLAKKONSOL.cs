@@ -34,6 +34,128 @@ namespace FAB2015
     public partial class TTPLAKKONSOL : Syncfusion.Windows.Forms.Tools.RibbonForm
     {
         /// <summary>
+        /// Shows a project's spacings in the three spacing grids (a column per spacing after the
+        /// base, a truss line marked "İ"); the loader and a new project call it.
+        /// </summary>
+        public void fillSpacingGrids(List<string> listDX, List<string> listDY, List<string> listDZ)
+        {
+            //gridview clear!
+            dataGridView1.Columns.Clear();
+            dataGridView2.Columns.Clear();
+            dataGridView3.Columns.Clear();
+
+            dataGridView1.Columns.Add("", "");
+            dataGridView2.Columns.Add("", "");
+            dataGridView3.Columns.Add("", "");
+
+
+            dataGridView1.Rows.Add();
+            //listDX
+            for (int i = 0; i < listDX.Count; i++)
+            {
+                dataGridView1.Columns.Add((i + 1).ToString(), (i + 1).ToString());
+                dataGridView1.Rows[0].Cells[i + 1].Value = listDX[i];
+            }
+            //listDY
+            dataGridView2.Rows.Add();
+            for (int i = 0; i < listDY.Count; i++)
+            {
+                dataGridView2.Columns.Add((i + 1).ToString(), (i + 1).ToString());
+                dataGridView2.Rows[0].Cells[i + 1].Value = listDY[i];
+            }
+            //listDZ
+            dataGridView3.Rows.Add();
+            for (int i = 0; i < listDZ.Count; i++)
+            {
+                dataGridView3.Columns.Add((i + 1).ToString(), (i + 1).ToString());
+                dataGridView3.Rows[0].Cells[i + 1].Value = listDZ[i];
+            }
+
+            dataGridView1.Rows[0].Cells[0].Value = "ARALIK X";
+            dataGridView2.Rows[0].Cells[0].Value = "ARALIK X";
+            dataGridView3.Rows[0].Cells[0].Value = "ARALIK X";
+        }
+
+        /// <summary>
+        /// Reads the spacing grids into the project's grid (listDX, listDXMakas, listDY, listDZ,
+        /// each from 0), its grid points and axis counts; the loader, a new project and an edit of
+        /// the grids call it. False when a spacing reads as NaN.
+        /// </summary>
+        public bool applySpacingGrids()
+        {
+            setcolnames();
+            ProjectGlobalTTPLAKKonsol.listDX.Clear(); ProjectGlobalTTPLAKKonsol.listDXMakas.Clear(); ProjectGlobalTTPLAKKonsol.listDY.Clear();
+            ProjectGlobalTTPLAKKonsol.listDZ.Clear(); ProjectGlobalTTPLAKKonsol.listGridPointXYZ.Clear();
+            ProjectGlobalTTPLAKKonsol.listDXMakas.Add(0);
+            ProjectGlobalTTPLAKKonsol.listDX.Add(0);
+            double total = 0;
+            for (int i = 1; i < dataGridView1.ColumnCount; i++)
+            {
+                if (dataGridView1.Rows[0].Cells[i].Value != null)
+                {
+                    string spans = dataGridView1.Rows[0].Cells[i].Value.ToString();
+                    string tryanalyze = spans.Split('-')[0];
+                    if (Double.IsNaN(Convert.ToDouble(tryanalyze)))
+                    {
+                        return false;
+                    }
+                    double span = Convert.ToDouble(dataGridView1.Rows[0].Cells[i].Value.ToString().Split('-')[0]);
+                    ProjectGlobalTTPLAKKonsol.listDX.Add(span);
+                    total = total + Convert.ToDouble(dataGridView1.Rows[0].Cells[i].Value.ToString().Split('-')[0]);
+                    if (dataGridView1.Rows[0].Cells[i].Value.ToString().Contains("İ"))
+                    {
+                        ProjectGlobalTTPLAKKonsol.listDXMakas.Add(total);
+                    }
+                }
+            }
+            ProjectGlobalTTPLAKKonsol.listDY.Add(0);
+            for (int i = 1; i < dataGridView2.ColumnCount; i++)
+            {
+                if (dataGridView2.Rows[0].Cells[i].Value != null)
+                {
+                    ProjectGlobalTTPLAKKonsol.listDY.Add(Convert.ToDouble(dataGridView2.Rows[0].Cells[i].Value.ToString()));
+                }
+            }
+            ProjectGlobalTTPLAKKonsol.listDZ.Add(0);
+            for (int i = 1; i < dataGridView3.ColumnCount; i++)
+            {
+                if (dataGridView3.Rows[0].Cells[i].Value != null)
+                {
+                    ProjectGlobalTTPLAKKonsol.listDZ.Add(Convert.ToDouble(dataGridView3.Rows[0].Cells[i].Value.ToString()));
+                }
+            }
+
+            double distanceX = 0; double distanceY = 0; double distanceZ = 0;
+
+            for (int k = 0; k < ProjectGlobalTTPLAKKonsol.listDZ.Count(); k++)
+            {
+                distanceZ = distanceZ + ProjectGlobalTTPLAKKonsol.listDZ[k];
+
+                for (int i = 0; i < ProjectGlobalTTPLAKKonsol.listDY.Count(); i++)
+                {
+                    distanceY = distanceY + ProjectGlobalTTPLAKKonsol.listDY[i];
+
+                    for (int j = 0; j < ProjectGlobalTTPLAKKonsol.listDX.Count(); j++)
+                    {
+                        bool _existFloor = nodeHasFloor(distanceX, distanceY, distanceZ);
+                        distanceX = distanceX + ProjectGlobalTTPLAKKonsol.listDX[j];
+
+                        GridPointXYZ p = new GridPointXYZ(distanceX, distanceY, distanceZ, _existFloor);
+                        ProjectGlobalTTPLAKKonsol.listGridPointXYZ.Add(p);
+                    }
+                    distanceX = 0;
+                }
+                distanceY = 0;
+            }
+
+
+            ProjectGlobalTTPLAKKonsol.aralıkNameX = dataGridView1.ColumnCount;
+            ProjectGlobalTTPLAKKonsol.aralıkNameY = dataGridView2.ColumnCount;
+            ProjectGlobalTTPLAKKonsol.aralıkNameZ = dataGridView3.ColumnCount;
+            return true;
+        }
+
+        /// <summary>
         /// The deserializeData.
         /// </summary>
         /// <param name="fileName">The fileName<see cref="string"/>.</param>
@@ -70,41 +192,7 @@ namespace FAB2015
                     if (CPerformanceGlobal.springHingeList == null) CPerformanceGlobal.springHingeList = new List<CSpringHingeInfo>();
                     if (CPerformanceGlobal.manderHingeList == null) CPerformanceGlobal.manderHingeList = new List<CManderHingeInfo>();
 
-                    //gridview clear!
-                    dataGridView1.Columns.Clear();
-                    dataGridView2.Columns.Clear();
-                    dataGridView3.Columns.Clear();
-
-                    dataGridView1.Columns.Add("", "");
-                    dataGridView2.Columns.Add("", "");
-                    dataGridView3.Columns.Add("", "");
-
-
-                    dataGridView1.Rows.Add();
-                    //listDX
-                    for (int i = 0; i < myData.listDX.Count; i++)
-                    {
-                        dataGridView1.Columns.Add((i + 1).ToString(), (i + 1).ToString());
-                        dataGridView1.Rows[0].Cells[i + 1].Value = myData.listDX[i];
-                    }
-                    //listDY
-                    dataGridView2.Rows.Add();
-                    for (int i = 0; i < myData.listDY.Count; i++)
-                    {
-                        dataGridView2.Columns.Add((i + 1).ToString(), (i + 1).ToString());
-                        dataGridView2.Rows[0].Cells[i + 1].Value = myData.listDY[i];
-                    }
-                    //listDZ
-                    dataGridView3.Rows.Add();
-                    for (int i = 0; i < myData.listDZ.Count; i++)
-                    {
-                        dataGridView3.Columns.Add((i + 1).ToString(), (i + 1).ToString());
-                        dataGridView3.Rows[0].Cells[i + 1].Value = myData.listDZ[i];
-                    }
-
-                    dataGridView1.Rows[0].Cells[0].Value = "ARALIK X";
-                    dataGridView2.Rows[0].Cells[0].Value = "ARALIK X";
-                    dataGridView3.Rows[0].Cells[0].Value = "ARALIK X";
+                    fillSpacingGrids(myData.listDX, myData.listDY, myData.listDZ);
 
                     if (myData.colonBoyunaClass != null)
                         CElemanSteelClasses.colonBoyunaClass = myData.colonBoyunaClass;
@@ -318,78 +406,12 @@ namespace FAB2015
                     ProjectGlobalTTPLAKKonsol.otomatikKayıtYapsın = myData.otomatikKayıtYapsın;
 
 
-                    setcolnames();
 
                     MainViewport.Children.Clear();
                     ProjectGlobalTTPLAKKonsol.nodeNumber = 1;
 
 
-                    ProjectGlobalTTPLAKKonsol.listDXMakas.Add(0);
-                    ProjectGlobalTTPLAKKonsol.listDX.Add(0);
-                    double total = 0;
-                    for (int i = 1; i < dataGridView1.ColumnCount; i++)
-                    {
-                        if (dataGridView1.Rows[0].Cells[i].Value != null)
-                        {
-                            string spans = dataGridView1.Rows[0].Cells[i].Value.ToString();
-                            string tryanalyze = spans.Split('-')[0];
-                            if (Double.IsNaN(Convert.ToDouble(tryanalyze)))
-                            {
-                                return;
-                            }
-                            double span = Convert.ToDouble(dataGridView1.Rows[0].Cells[i].Value.ToString().Split('-')[0]);
-                            ProjectGlobalTTPLAKKonsol.listDX.Add(span);
-                            total = total + Convert.ToDouble(dataGridView1.Rows[0].Cells[i].Value.ToString().Split('-')[0]);
-                            if (dataGridView1.Rows[0].Cells[i].Value.ToString().Contains("İ"))
-                            {
-                                ProjectGlobalTTPLAKKonsol.listDXMakas.Add(total);
-                            }
-                        }
-                    }
-                    ProjectGlobalTTPLAKKonsol.listDY.Add(0);
-                    for (int i = 1; i < dataGridView2.ColumnCount; i++)
-                    {
-                        if (dataGridView2.Rows[0].Cells[i].Value != null)
-                        {
-                            ProjectGlobalTTPLAKKonsol.listDY.Add(Convert.ToDouble(dataGridView2.Rows[0].Cells[i].Value.ToString()));
-                        }
-                    }
-                    ProjectGlobalTTPLAKKonsol.listDZ.Add(0);
-                    for (int i = 1; i < dataGridView3.ColumnCount; i++)
-                    {
-                        if (dataGridView3.Rows[0].Cells[i].Value != null)
-                        {
-                            ProjectGlobalTTPLAKKonsol.listDZ.Add(Convert.ToDouble(dataGridView3.Rows[0].Cells[i].Value.ToString()));
-                        }
-                    }
-
-                    double distanceX = 0; double distanceY = 0; double distanceZ = 0;
-
-                    for (int k = 0; k < ProjectGlobalTTPLAKKonsol.listDZ.Count(); k++)
-                    {
-                        distanceZ = distanceZ + ProjectGlobalTTPLAKKonsol.listDZ[k];
-
-                        for (int i = 0; i < ProjectGlobalTTPLAKKonsol.listDY.Count(); i++)
-                        {
-                            distanceY = distanceY + ProjectGlobalTTPLAKKonsol.listDY[i];
-
-                            for (int j = 0; j < ProjectGlobalTTPLAKKonsol.listDX.Count(); j++)
-                            {
-                                bool _existFloor = nodeHasFloor(distanceX, distanceY, distanceZ);
-                                distanceX = distanceX + ProjectGlobalTTPLAKKonsol.listDX[j];
-
-                                GridPointXYZ p = new GridPointXYZ(distanceX, distanceY, distanceZ, _existFloor);
-                                ProjectGlobalTTPLAKKonsol.listGridPointXYZ.Add(p);
-                            }
-                            distanceX = 0;
-                        }
-                        distanceY = 0;
-                    }
-
-
-                    ProjectGlobalTTPLAKKonsol.aralıkNameX = dataGridView1.ColumnCount;
-                    ProjectGlobalTTPLAKKonsol.aralıkNameY = dataGridView2.ColumnCount;
-                    ProjectGlobalTTPLAKKonsol.aralıkNameZ = dataGridView3.ColumnCount;
+                    if (!applySpacingGrids()) return;
 
                     int beamNameTTP = 1; int colName = 1; int olukName = 1; int sundurmaName = 1;
                     int beamName = 1; int beamNameI = 1; int beamNameBDK = 1; int beamNameIM = 1;
