@@ -124,7 +124,8 @@ namespace FAB2015.Tests.Calc
 
         // E9 offer. A 10 m canopy I beam (its label holds the I-beam marker) meshed into segments,
         // with a design record under its own label as the canopy design keeps it: listed once,
-        // bottom 4Ø16 = 4·10·1.58 = 63.2 kg, top 2Ø12 = 17.76 kg, stirrups Ø10 at 100/200 = 73.30 kg.
+        // bottom 4Ø16 = 4·10·1.58 = 63.2 kg, top 2Ø12 = 17.76 kg, stirrups Ø10 at 100/200 = 73.30 kg;
+        // a 6 m rectangular canopy beam the same way: its bottom 3Ø14 = 3·6·w(Ø14) kg, once.
         // A 7 m TT beam (the offer's plain TT label) designed by the frame-beam design, under a TT
         // slab bay as the main window's link leaves it (ttpSection only): bottom bars n·7·w, hanger
         // stirrups 7000/Sk of (500 − 50 + 500 − 50)·2 = 1.8 m at the design's spacing Sk.
@@ -142,6 +143,11 @@ namespace FAB2015.Tests.Calc
             ProjectGlobal.hashElementSections[ik] = sec;
             ProjectGlobal.listIKiris.Add(new ProjectAnalysis.mesh.CMeshedIKiris(ik, ProjectGlobal.addNodeXYZ2(0, 0, 5), ProjectGlobal.addNodeXYZ2(10, 0, 5)));
             ProjectGlobal.addMeshedSundurma(0, 0, 5, 10, 0, 5, 40, ik, true, true);
+            string dk = "DK" + StringTable.zGovT11BYak(81798) + "1";
+            ProjectGlobal.hashElementSections[dk] = new CDikdortgenKiris { name = "D40/60", b = 400, h = 600 };
+            ProjectGlobal.listDikdortgentKiris.Add(new ProjectAnalysis.mesh.CMeshedDikdortgenKiris(dk, ProjectGlobal.addNodeXYZ2(0, 20, 5), ProjectGlobal.addNodeXYZ2(6, 20, 5)));
+            ProjectGlobal.addMeshedSundurma(0, 20, 5, 6, 20, 5, 40, dk, true, true);
+            mt.dkirişler[dk] = new Element_Dikdortgen { L = 6000, diaAst = 14, diaAstNum = 3, etr = new Etriye { dia = 8, Sk = 100, So = 200 } };
             mt.ikirişler[ik] = new Element_IKiris { L = 10000, sec = sec, diaAst = 16, diaAstNum = 4, diaAstA = 12, diaAstNumA = 2, etr1 = new Etriye { dia = 10, Sk = 100, So = 200 } };
             FrameElement2Node tt = ProjectGlobal.addConcreteFrame(0, 6, 5, 7, 6, 5, KesitUret.GetTKiriş(0.5, 0.3, 0.3, 0.5), 40, "TTKİRİŞ1", true);
             ProjectGlobal.hashElementSections[tt.Label] = new Cls_TTKirisSection { name = "TT80", bw = 300, bwl = 500, h1 = 500, h2 = 300 };
@@ -157,19 +163,22 @@ namespace FAB2015.Tests.Calc
                 DataGridView sum = (DataGridView)typeof(CTeklif).GetField("mainGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t);
                 // columns: description, label, key, then kg of Ø5 6 8 10 12 14 16 18 …
                 Dictionary<int, int> col = new Dictionary<int, int> { { 8, 5 }, { 10, 6 }, { 12, 7 }, { 14, 8 }, { 16, 9 }, { 18, 10 }, { 20, 11 } };
-                List<DataGridViewRow> canopy = new List<DataGridViewRow>(), beam = new List<DataGridViewRow>();
+                List<DataGridViewRow> canopy = new List<DataGridViewRow>(), beam = new List<DataGridViewRow>(), rect = new List<DataGridViewRow>();
                 double all = 0;
                 foreach (DataGridViewRow row in g.Rows)
                 {
                     string d = Convert.ToString(row.Cells[0].Value);
                     if (d.StartsWith(ik)) canopy.Add(row);
                     if (d.StartsWith(tt.Label)) beam.Add(row);
+                    if (d.StartsWith(dk)) rect.Add(row);
                     for (int c = 3; c < row.Cells.Count; c++) all += Kg(row, c);
                 }
                 Assert.Equal(3, canopy.Count);
                 Assert.Equal(63.2, Kg(canopy[0], col[16]), 2);
                 Assert.Equal(17.76, Kg(canopy[1], col[12]), 2);
                 Assert.Equal(73.3, Kg(canopy[2], col[10]), 2);
+                Assert.Equal(3 * 6 * (double)t.rebarCatalog.hashRebAgırlık[14], Kg(rect[0], col[14]), 2);
+                Assert.Equal(1, rect.FindAll(x => Kg(x, col[14]) > 0).Count);
                 Assert.Equal(r.diaAstNum * 7 * (double)t.rebarCatalog.hashRebAgırlık[r.diaAst], Kg(beam[0], col[r.diaAst]), 2);
                 Assert.Equal(7000 / r.etr.Sk * 1.8 * (double)t.rebarCatalog.hashRebAgırlık[r.etrAse.dia], Kg(beam[3], col[r.etrAse.dia]), 2);
                 Assert.Equal(all, Convert.ToDouble(sum.Rows[sum.Rows.Count - 1].Cells[2].Value), 1);

@@ -48,9 +48,8 @@ namespace FAB2015
 							// ikirişler.
 							// A canopy beam is meshed into segments and designed under its own label: it is
 							// listed once, at its first segment, as the beam itself.
-							ProjectAnalysis.mesh.CMeshedMember canopyBeam = ProjectGlobal.getMeshedMemberOf(frameElement2Node);
-							if (canopyBeam != null && frameElement2Node.Label != ProjectGlobal.getMeshedSegmentLabel(0, canopyBeam.Label)) continue;
-							if (canopyBeam != null) frameElement2Node = new global::BriefFiniteElementNet.FrameElement2Node(canopyBeam.StartNode, canopyBeam.EndNode) { Label = canopyBeam.Label };
+							frameElement2Node = ProjectGlobal.getListedMember(frameElement2Node);
+							if (frameElement2Node == null) continue;
 							Element_IKiris element_IKiris = (Element_IKiris)ProjectGlobal.projeMetraj.ikirişler[frameElement2Node.Label];
 							// When the label has no beam data, the element is skipped entirely. No
 							// rows are written for it, and no empty separator row is added either.

@@ -36,7 +36,11 @@ namespace FAB2015
 						{
 							// The null check below covers only a null value stored under this
 							// label. Any other element type under the label fails at this cast.
-							Element_Dikdortgen element_Dikdortgen = (Element_Dikdortgen)ProjectGlobal.projeMetraj.dkirişler[frameElement2Node.Label];
+							// A canopy beam is meshed into segments and designed under its own label: it is
+							// listed once, at its first segment, as the beam itself.
+							BriefFiniteElementNet.FrameElement2Node listed = ProjectGlobal.getListedMember(frameElement2Node);
+							if (listed != null) frameElement2Node = listed;
+							Element_Dikdortgen element_Dikdortgen = listed == null ? null : (Element_Dikdortgen)ProjectGlobal.projeMetraj.dkirişler[frameElement2Node.Label];
 							if (element_Dikdortgen != null)
 							{
 								// L is in millimetres, and lengthM is in metres. For example, 6000

@@ -1001,6 +1001,19 @@ namespace FAB2015
             return null;
         }
 
+        /// <summary>
+        /// The member a take-off lists for a model element: a meshed canopy beam's first segment
+        /// stands for the beam (its label and end nodes, under which its design is kept), its other
+        /// segments for nothing (null); any other element for itself.
+        /// </summary>
+        public static FrameElement2Node getListedMember(FrameElement2Node e)
+        {
+            CMeshedMember m = getMeshedMemberOf(e);
+            if (m == null) return e;
+            if (e.Label != getMeshedSegmentLabel(0, m.Label)) return null;
+            return new FrameElement2Node(m.StartNode, m.EndNode) { Label = m.Label };
+        }
+
         /// <summary>Takes a roof truss or supported beam out: its segments, section entries and record.</summary>
         public static void removeMeshedMember(CMeshedMember m)
         {
