@@ -531,9 +531,9 @@ namespace FAB2015
                 CollectCheckedNodeTexts(rootNode);
                 foreach (string s in ProjectGlobal._valueList)
                 {
-                    // Entries whose name contains the marker text are not columns and are skipped.
-                    // The cast below needs an Element_Kolon.
-                    if (s.Contains(AppResources.StringTable.zGovT11BYak(88548)))
+                    // Entries whose name contains the marker text are not columns and are skipped,
+                    // as are the tree's truss and gutter groups. The cast below needs an Element_Kolon.
+                    if (s.Contains(AppResources.StringTable.zGovT11BYak(88548)) || !IsColumnLabel(s))
                     {
                         continue;
                     }

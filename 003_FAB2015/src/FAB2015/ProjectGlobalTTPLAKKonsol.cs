@@ -115,7 +115,7 @@ namespace FAB2015
         /// Fields with no initializer, such as lists, arrays, models, cases and combinations, are
         /// null until some code assigns them. The numeric fields start at 0 and the bools at false.
         /// </summary>
-        public static List<string> _valueList;
+        public static List<string> _valueList = new List<string>();
 		public static double caprazax;//EXPERIMENTAL
 		public static double beta2MertebeX, beta2MertebeY;
 		public static string kolonlarYDK;
