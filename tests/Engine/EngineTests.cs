@@ -260,8 +260,10 @@ namespace FAB2015.Tests.Engine
             Assert.True(ProjectGlobal.getXPeriodNoTpa() > 0);
             Assert.True(ProjectGlobal.hashLoadCombos.Count > 20);
             Assert.Equal(12, ProjectGlobal.projeMetraj.kolonlar.Count);
-            // the canopy beam is designed once, before the frame; its mesh segments are no frame beams
+            // the canopy beam is designed once, before the frame; its mesh segments are no frame beams;
+            // it has the 2Ø12 top bars of the other precast beams
             Assert.Single(ProjectGlobal.projeMetraj.ikirişler.Keys);
+            Assert.Equal(2, ((Element_IKiris)ProjectGlobal.projeMetraj.ikirişler["IK1"]).diaAstNumA);
         }
     }
 }

@@ -573,7 +573,7 @@ namespace FAB2015.design
                     e.name = m.Label; e.sec = ik; e.L = L; e.Lhes = L / 1000; e.sideLength = ik.sideLength; e.hk = hk; e.isOngermeli = og; e.ogtype = ogtype;
                     e.numPSAlt = c.numPS; e.numPSUst = c.numPSUst; e.Aps = (c.numPS + c.numPSUst) * c.Aps1; e.Pi = c.Pi / 1000; e.Xo = c.critical.XO;
                     e.g = c.gZati + c.gKaplama; e.gServis = e.g; e.gMontaj = c.gZati; e.q = q; e.gzati = c.gZati; e.gkaplama = gK; e.gtesisat = gT; e.gasik = gA;
-                    e.Ast = num * CDesignCommon.barArea(dia); e.diaAst = dia; e.diaAstNum = num; e.Mr = c.critical.Mr; e.Md = c.critical.Md;
+                    e.Ast = num * CDesignCommon.barArea(dia); e.diaAst = dia; e.diaAstNum = num; e.diaAstA = 12; e.diaAstNumA = 2; e.Mr = c.critical.Mr; e.Md = c.critical.Md;
                     e.needOzelDonatı = ozel;
                     if (ik.L > 0)
                     {
