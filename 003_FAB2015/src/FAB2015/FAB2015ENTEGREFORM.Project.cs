@@ -161,15 +161,7 @@ namespace FAB2015
             fillSpacingGrids(spacingsX, spacingsY, heights);
             applySpacingGrids();
             if (column.Count == 2) { mF2N5ObQNAF.Text = column[0]; kVdN5UwKuTB.Text = column[1]; }
-            BriefFiniteElementNet.PolygonYz section = KesitUret.GetRectangularSectionColumn(Convert.ToDouble(mF2N5ObQNAF.Text) / 100, Convert.ToDouble(kVdN5UwKuTB.Text) / 100);
-            foreach (GridPointXYZ point in ProjectGlobal.listGridPointXYZ)
-            {
-                int level = findIndexOfAralıkZ(point.z);
-                if (level < 1) continue;
-                double bottom = findOfAralıkZ(level - 1);
-                string label = ProjectGlobal.BetonarmeKolon + (bottom > 0 ? ProjectGlobal.colName2++ : ProjectGlobal.colName++).ToString();
-                addElement6(point.x, point.y, bottom, point.x, point.y, point.z, section, ProjectGlobal.CKolonSınıfı, label, false);
-            }
+            ProjectGlobal.addGridColumns(KesitUret.GetRectangularSectionColumn(Convert.ToDouble(mF2N5ObQNAF.Text) / 100, Convert.ToDouble(kVdN5UwKuTB.Text) / 100));
             showProjectName();
             projectHistory.Clear();
             projectHistory.Record();

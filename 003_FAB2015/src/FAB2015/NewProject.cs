@@ -6,10 +6,11 @@ using static App.Localization.ReportTexts;
 namespace FAB2015
 {
     /// <summary>
-    /// The new-project window the main window's New opens: the X spacings, the Y spacings and the
-    /// storey heights (m) and the column section (width and depth, cm), each typed as a row of values (a truss line's X spacing as the spacing
-    /// grid holds it, "7.5-м"; in the TT console "7.5-İ"). OK (Apply) makes the project through the
-    /// window that opened it (its yeniProje with the three rows). Texts from ReportTexts' NewProject names.
+    /// The new-project window New opens (main window and TT console): the X spacings, the Y
+    /// spacings, the storey heights (m) and the column section (width and depth, cm), each typed
+    /// as a row of values (a truss line's X spacing as the spacing grid holds it, "7.5-м"; in the
+    /// TT console "7.5-İ"). OK (Apply) makes the project through the window that opened it (its
+    /// yeniProje with the four rows). Texts from ReportTexts' NewProject names.
     /// </summary>
     public class NewProject : Form
     {
@@ -55,7 +56,7 @@ namespace FAB2015
             return new List<string>(spacings[row].Text.Split(new char[] { ' ', ';' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
-        /// <summary>Makes the new project of the typed grid in the main window.</summary>
+        /// <summary>Makes the new project of the typed grid in the window that opened this one.</summary>
         public void Apply()
         {
             if (frmConsole != null) frmConsole.yeniProje(values(0), values(1), values(2), values(3));

@@ -1002,6 +1002,23 @@ namespace FAB2015
         }
 
         /// <summary>
+        /// A new project's columns: one of the section (m) on every grid point above the base, from
+        /// the level below, of class CKolonSınıfı, labelled with the column marker and the column
+        /// number (colName on the base, colName2 above it, as the loaders count them).
+        /// </summary>
+        public static void addGridColumns(PolygonYz section)
+        {
+            foreach (GridPointXYZ point in listGridPointXYZ)
+            {
+                int level = findZIndex(point.z);
+                if (level < 1) continue;
+                double bottom = getGridCoordinate(listDZ, level - 1);
+                string label = BetonarmeKolon + (bottom > 0 ? colName2++ : colName++).ToString();
+                addConcreteFrame(point.x, point.y, bottom, point.x, point.y, point.z, section, CKolonSınıfı, label, false);
+            }
+        }
+
+        /// <summary>
         /// The member a take-off lists for a model element: a meshed canopy beam's first segment
         /// stands for the beam (its label and end nodes, under which its design is kept), its other
         /// segments for nothing (null); any other element for itself.

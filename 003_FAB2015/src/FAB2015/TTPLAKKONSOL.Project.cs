@@ -55,15 +55,7 @@ namespace FAB2015
             fillSpacingGrids(spacingsX, spacingsY, heights);
             applySpacingGrids();
             if (column.Count == 2) { columnBxBox.Text = column[0]; columnByBox.Text = column[1]; }
-            BriefFiniteElementNet.PolygonYz section = KesitUret.GetRectangularSectionColumn(Convert.ToDouble(columnBxBox.Text) / 100, Convert.ToDouble(columnByBox.Text) / 100);
-            foreach (GridPointXYZ point in ProjectGlobal.listGridPointXYZ)
-            {
-                int level = findIndexOfAralıkZ(point.z);
-                if (level < 1) continue;
-                double bottom = findOfAralıkZ(level - 1);
-                string label = ProjectGlobal.BetonarmeKolon + (bottom > 0 ? ProjectGlobal.colName2++ : ProjectGlobal.colName++).ToString();
-                addElement6(point.x, point.y, bottom, point.x, point.y, point.z, section, ProjectGlobal.CKolonSınıfı, label, false);
-            }
+            ProjectGlobal.addGridColumns(KesitUret.GetRectangularSectionColumn(Convert.ToDouble(columnBxBox.Text) / 100, Convert.ToDouble(columnByBox.Text) / 100));
             updateHistoryForward();
             fillTreeView();
             UpdateUi();
