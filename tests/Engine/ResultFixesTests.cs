@@ -169,30 +169,64 @@ namespace FAB2015.Tests.Engine
             Assert.Equal(ProjectGlobal.getXPeriodNoTpa(), ProjectGlobal.getPeriodXWithTPA());
         }
 
-        // The hall pinned, designed to EN 1998 (agR 0.25 g, ground C, q = 3): the drift and θ checks
-        // of the run log EN 1998's θ = P·q·d/(V·h).
-        [Fact]
-        public void EurocodeRunChecksEurocodeTheta()
+        /// <summary>
+        /// The hall pinned, designed to EN 1998 (agR 0.25 g, ground C, q = 3, the other values new),
+        /// through Run Eurocode; the run's log. A failed drift check's message box is closed as OK closes it.
+        /// </summary>
+        static string EurocodeRun(double column)
         {
-            Hall(0.8);
+            Timer ok = new Timer { Interval = 200 };
+            ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            ok.Start();
+            Hall(column);
             ProjectGlobal.isArakatRigidConnectionMAB3 = false;
             ProjectGlobal.isCompleteMafsalConnection = true;
             ProjectGlobal.currentDesignCode = (int)ProjectGlobal.CountryDesignCodes.EUROCODE;
             ProjectGlobal.EuroDesignCode = new ProjectAnalysis.seismic.CEuroDesignCode { agR = 0.25, soilType = "C", behaviourfactorq = 3 };
-            string log;
-            try
+            using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
             {
-                using (FAB2015ENTEGREFORM f = new FAB2015ENTEGREFORM())
-                {
-                    IntPtr h = f.Handle;
-                    Click(f, "OnRunEurocodeAnalysisClick");
-                    log = ((TextBox)Member(f, "progressLogBox")).Text;
-                }
+                IntPtr h = f.Handle;
+                Click(f, "OnRunEurocodeAnalysisClick");
+                ok.Dispose();
+                return ((TextBox)Member(f, "progressLogBox")).Text;
             }
+        }
+
+        // The drift and θ checks of the run log EN 1998's θ = P·q·d/(V·h).
+        [Fact]
+        public void EurocodeRunChecksEurocodeTheta()
+        {
+            string log;
+            try { log = EurocodeRun(0.8); }
             finally { ProjectGlobal.currentDesignCode = (int)ProjectGlobal.CountryDesignCodes.TBDY2018; }
             int at = log.IndexOf("Teta_1X = ") + 10;
             double logged = double.Parse(log.Substring(at, log.IndexOf('\n', at) - at).Trim());
             Assert.Equal(Math.Round(ProjectGlobal.isTetaiXLessThan01EUROCODE(1, 5), 4), logged);
+        }
+
+        // 50 cm columns sway ν·d_r/h up to 0.0205: over the drift limit of EN 1998-1 4.4.3.2(1)b, 0.0075.
+        [Fact]
+        public void EurocodeRunFailsDriftOverTheLimit()
+        {
+            string log;
+            try { log = EurocodeRun(0.5); }
+            finally { ProjectGlobal.currentDesignCode = (int)ProjectGlobal.CountryDesignCodes.TBDY2018; }
+            Assert.Contains(" < 0.0075 ?->No", log);
+        }
+
+        // 40 cm columns: T = 0.80 s beyond 1.4·T_pA = 0.73 s, which EN 1998-1 does not cap; V = W·Se(T)/q there.
+        [Fact]
+        public void EurocodeRunTakesTheAnalysisPeriod()
+        {
+            try
+            {
+                EurocodeRun(0.4);
+                double T = ProjectGlobal.getXPeriodNoTpa();
+                Assert.True(T > 1.4 * ProjectGlobal.getTPA());
+                Assert.Equal(T, ProjectGlobal.getPeriodXWithTPA());
+                Assert.Equal(ProjectGlobal.W * ProjectGlobal.getSaeT(T, false) / 3, ProjectGlobal.resultsX.Vtx, 3);
+            }
+            finally { ProjectGlobal.currentDesignCode = (int)ProjectGlobal.CountryDesignCodes.TBDY2018; }
         }
 
         // A reinforced TT60 slab unit (2400 flange, 150 stems, C30, fyd 365) over 12 m: Md = 669.74 kNm at

@@ -734,7 +734,7 @@ namespace FAB2015
             return dominantPeriod(resultsY);
         }
 
-        /// <summary>The X period the design takes: at most 1.4·T_pA (TBDY-2018 4.7.3.4); T_pA when no analysis gave one.</summary>
+        /// <summary>The X period the design takes: at most 1.4·T_pA (TBDY-2018 4.7.3.4; not under Eurocode); T_pA when no analysis gave one.</summary>
         public static double getPeriodXWithTPA()
         {
             return limitPeriod(getXPeriodNoTpa());
@@ -750,6 +750,8 @@ namespace FAB2015
         {
             double tpa = getTPA();
             if (t <= 0) return tpa;
+            // EN 1998-1 has no cap: a Eurocode run takes the analysis period
+            if (isEurocode()) return t;
             // an isolated building (the isolators' springs in the model) takes its own period
             if (model != null)
                 foreach (Element e in model.Elements)

@@ -7,7 +7,8 @@ namespace FAB2015
     /// <summary>
     /// Project settings (ProjectGlobal): the connection type of the building (exactly one of the
     /// connection flags is set by the choice at the top) and the project's design, seismic, load and
-    /// material values, edited in place; the soil class is chosen from the classes the spectrum
+    /// material values, edited in place, with the EN 1998-1 parameters of a Eurocode project
+    /// (ProjectGlobal.EuroDesignCode); the soil class is chosen from the classes the spectrum
     /// knows. Opened by the main window (OnOpenProjectSettings), which then rebuilds the tree and
     /// shows the connection type in its status label.
     /// </summary>
@@ -66,6 +67,7 @@ namespace FAB2015
                 "fcdKatsayı", "fcdKatsayıYerindeDökme", "useRigidTekilTemel", "use09GTemel", "useNegativeTemelCheck",
                 "useRoofDiyafram", "isRitzVectors", "isNonlineerOpensees", "rijitlikKirisiWidth", "rijitlikKirisiHeight",
                 "bagKirisiWidth", "bagKirisiHeight", "duvarBirimKütle", "duvarEni", "aşıkAralıgı", "otomatikKayıtYapsın");
+            EditRecord(ProjectGlobal.EuroDesignCode);
         }
 
         private static FieldInfo flag(string name)

@@ -23,8 +23,8 @@ namespace ProjectAnalysis.seismic
         public string soilType = "A";
         /// <summary>Behaviour factor q of the horizontal design spectrum.</summary>
         public double behaviourfactorq = 1.5;
-        /// <summary>Reduction factor ν of the damage limitation check (EN 1998-1 4.4.3.2: 0.5 classes I–II, 0.4 III–IV).</summary>
-        public double interstorydriftcoeefficient = 0.5;
+        /// <summary>Drift limit of the damage limitation check, ν·d_r/h against it (EN 1998-1 4.4.3.2(1): 0.005 brittle, 0.0075 ductile non-structural elements, 0.010 none).</summary>
+        public double interstorydriftcoeefficient = 0.0075;
         /// <summary>Horizontal elastic spectrum type 1 (Ms &gt; 5.5) or 2.</summary>
         public int horizontalSpectrumType = 1;
 
