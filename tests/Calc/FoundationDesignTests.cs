@@ -46,31 +46,39 @@ namespace FAB2015.Tests.Calc
             }
         }
 
-        static FrameElement2Node Column(string label)
+        internal static FrameElement2Node Column(string label)
         {
             foreach (FrameElement2Node c in CDesignCommon.columns()) if (c.Label == label) return c;
             return null;
         }
 
-        // σ = (R.Fz + 25 kN/m³·B²·0.4)/B² + 6(|Mx| + |Fy|·0.4)/B³ + 6(|My| + |Fx|·0.4)/B³ (kN, m) against
-        // qt = 100 kN/m² (150 under earthquake): within it at the footing's B, beyond it 0.10 m smaller.
+        /// <summary>
+        /// The column's largest soil stress over the allowable (qt, 1.5·qt under earthquake) under a
+        /// B × B × 0.4 m footing: N = R.Fz + 25 kN/m³·B²·0.4, e = M/N with M = |M| + |F|·0.4 in each
+        /// direction, σ = N/B²·(kx + ky − 1), k = 1 + 6e/B up to B/6 and 4B/(3(B − 2e)) beyond
+        /// (over the part in contact); infinite when a resultant falls outside the footing.
+        /// </summary>
+        internal static double SoilRatio(string column, double B, double qt)
+        {
+            Func<double, double> k = e => e >= B / 2 ? double.PositiveInfinity : e <= B / 6 ? 1 + 6 * e / B : 4 * B / (3 * (B - 2 * e));
+            double r = 0;
+            foreach (KeyValuePair<string, LoadCombination> c in CDesignCommon.combinations(ProjectGlobal.hashLoadCombos))
+            {
+                Force R = Column(column).StartNode.GetSupportReaction(c.Value);
+                double N = R.Fz + 25000 * B * B * 0.4, Mx = Math.Abs(R.Mx) + Math.Abs(R.Fy) * 0.4, My = Math.Abs(R.My) + Math.Abs(R.Fx) * 0.4;
+                r = Math.Max(r, N / (B * B) * (k(My / N) + k(Mx / N) - 1) / (CDesignCommon.isSeismic(c.Value) ? 1.5 * qt : qt));
+            }
+            return r;
+        }
+
+        // qt = 100 kN/m²: the soil stress is within it at the footing's B, beyond it 0.10 m smaller.
         [Fact]
         public void FootingIsSizedFromItsColumnsReaction()
         {
             Assert.Equal(6, ProjectGlobal.listTekilTemel.Count);
             CTemelKesit t = ProjectGlobal.getTekilTemel("kolon3");
             Assert.Equal(0.4, t.H);
-            Func<double, double> ratio = B =>
-            {
-                double r = 0;
-                foreach (KeyValuePair<string, LoadCombination> c in CDesignCommon.combinations(ProjectGlobal.hashLoadCombos))
-                {
-                    Force R = Column("kolon3").StartNode.GetSupportReaction(c.Value);
-                    double s = (R.Fz + 25000 * B * B * 0.4) / (B * B) + 6 * (Math.Abs(R.Mx) + Math.Abs(R.Fy) * 0.4 + Math.Abs(R.My) + Math.Abs(R.Fx) * 0.4) / (B * B * B);
-                    r = Math.Max(r, s / (CDesignCommon.isSeismic(c.Value) ? 150000 : 100000));
-                }
-                return r;
-            };
+            Func<double, double> ratio = B => SoilRatio("kolon3", B, 100000);
             Assert.True(t.Bx > 1.0 && t.Bx == t.By);
             Assert.True(ratio(t.Bx) <= 1 && ratio(t.Bx - 0.1) > 1);
             Element_TTemel d = (Element_TTemel)ProjectGlobal.projeMetraj.tekilTemeller[t.name];

@@ -46,9 +46,29 @@ namespace FAB2015.design
         }
 
         /// <summary>
+        /// The largest soil pressure (N/mm²) under a Bx × By footing (mm) carrying N (N) and the
+        /// moments Mx (over By) and My (over Bx), N·mm: N/A + Mx/Wx + My/Wy while the resultant
+        /// stays in the kern; where the linear distribution gives tension (e &gt; B/6) that
+        /// direction's pressure is taken over the part in contact, 2N/(3·L·(B/2 − e)). Infinity when
+        /// the resultant falls outside the base (or N pulls): the footing overturns.
+        /// </summary>
+        static double footingPressure(double N, double Mx, double My, double Bx, double By)
+        {
+            if (N <= 0) return double.PositiveInfinity;
+            return N / (Bx * By) * (contactFactor(My / N, Bx) + contactFactor(Mx / N, By) - 1);
+        }
+
+        /// <summary>σmax/(N/A) in one direction for the eccentricity e over the width B: 1 + 6e/B, past B/6 4B/(3(B − 2e)).</summary>
+        static double contactFactor(double e, double B)
+        {
+            if (e >= B / 2) return double.PositiveInfinity;
+            return e <= B / 6 ? 1 + 6 * e / B : 4 * B / (3 * (B - 2 * e));
+        }
+
+        /// <summary>
         /// The largest soil stress of a Bx × By × H footing (m) under the column's reactions of the
         /// combinations, over the allowable qt (N/m², 1.5·qt under earthquake), as designTemeller
-        /// takes it: (N + weight)/A + Mx/Wx + My/Wy, the shears acting at the footing's depth.
+        /// takes it (footingPressure of N + weight, the shears acting at the footing's depth).
         /// </summary>
         static double soilStressRatio(FrameElement2Node col, double bx, double by, double h, List<KeyValuePair<string, LoadCombination>> combos, double qt)
         {
@@ -57,7 +77,7 @@ namespace FAB2015.design
             {
                 Force R = col.StartNode.GetSupportReaction(c.Value);
                 double N = R.Fz + W, Mx = Math.Abs(R.Mx) * 1000 + Math.Abs(R.Fy) * H, My = Math.Abs(R.My) * 1000 + Math.Abs(R.Fx) * H;
-                double s1 = N / A + Mx / (Bx * By * By / 6) + My / (By * Bx * Bx / 6);
+                double s1 = footingPressure(N, Mx, My, Bx, By);
                 r = Math.Max(r, s1 / ((CDesignCommon.isSeismic(c.Value) ? 1.5 : 1.0) * qt / 1e6));
             }
             return r;
@@ -67,7 +87,7 @@ namespace FAB2015.design
         /// A single footing (CTemelKesit named TEMEL and a free number, tied by kolonName) for each
         /// ground column that has no footing and stands on no strip, combined or mat footing:
         /// square, temelboyut wide when set (else the column's larger side), H = 0.40 m as the
-        /// footing labels show, enlarged by 0.10 m steps until the soil stress stays within qt.
+        /// footing labels show, enlarged by 0.10 m steps until the resultant lies inside it and the soil stress stays within qt.
         /// </summary>
         static void addTekilTemeller(List<KeyValuePair<string, LoadCombination>> combos, double qt)
         {

@@ -250,8 +250,9 @@ namespace FAB2015.design
         /// <summary>
         /// The single footings (ProjectGlobal.listTekilTemel, with one added under each ground
         /// column that has none: addTekilTemeller) under the column reactions of every
-        /// combination: soil stress N/A ± Mx/Wx ± My/Wy with the footing's weight against the
-        /// allowable qt (1.5·qt under earthquake), uplift, punching (TS500 8.3: γ·fctd·up·d),
+        /// combination: soil stress N/A ± Mx/Wx ± My/Wy with the footing's weight (over the part in
+        /// contact past the kern, failing a resultant outside the base: footingPressure) against
+        /// the allowable qt (1.5·qt under earthquake), uplift, punching (TS500 8.3: γ·fctd·up·d),
         /// sliding (N·tanφ + c·A), the bottom bars for the cantilever moment at the column face
         /// and the socket depth Lb ≥ 1.5·max(bx, by). Records: projeMetraj.tekilTemeller
         /// (Element_TTemel) and ProjectGlobal.hashSoketResults (Element_Soket).
@@ -285,7 +286,7 @@ namespace FAB2015.design
                     Force R = col.StartNode.GetSupportReaction(c.Value);
                     bool eq = CDesignCommon.isSeismic(c.Value);
                     double N = R.Fz + W, Mx = Math.Abs(R.Mx) * 1000 + Math.Abs(R.Fy) * H, My = Math.Abs(R.My) * 1000 + Math.Abs(R.Fx) * H;
-                    double s1 = N / A + Mx / (Bx * By * By / 6) + My / (By * Bx * Bx / 6), s2 = N / A - Mx / (Bx * By * By / 6) - My / (By * Bx * Bx / 6);
+                    double s1 = footingPressure(N, Mx, My, Bx, By), s2 = N / A - Mx / (Bx * By * By / 6) - My / (By * Bx * Bx / 6);
                     double lim = (eq ? 1.5 : 1.0) * qt / 1e6;
                     bool neg = s2 < 0;
                     r.listSigmaResults.Add(new CTemelSigmaResults { Kombinasyon = c.Key, Sigma = CDesignCommon.f2(s1 * 1000) + " kN/m²", Deformasyon = CDesignCommon.f2(s2 * 1000) + " kN/m²", Mdx = CDesignCommon.f2(Mx / 1e6), Mdy = CDesignCommon.f2(My / 1e6), Nd = CDesignCommon.f2(N / 1000), Vdx = CDesignCommon.f2(R.Fx / 1000), Vdy = CDesignCommon.f2(R.Fy / 1000), Negatifgerilme = ProjectGlobal.yesOrNo(neg) });
