@@ -740,7 +740,7 @@ namespace FAB2015
             return limitPeriod(getXPeriodNoTpa());
         }
 
-        /// <summary>The Y period the design takes: at most 1.4·T_pA (TBDY-2018 4.7.3.4).</summary>
+        /// <summary>The Y period the design takes: at most 1.4·T_pA (TBDY-2018 4.7.3.4; not under Eurocode).</summary>
         public static double getPeriodYWithTPA()
         {
             return limitPeriod(getYPeriodNoTpa());
