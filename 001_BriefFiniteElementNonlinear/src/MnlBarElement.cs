@@ -45,8 +45,12 @@ namespace BriefFiniteElement.Nonlinear
 				var str = GetTrialInternalForceAt(xi);
 
 				var N = 0.0;
-				double Nder = 0, Mz = 0, My = 0;
-				// Rx is not matched by any branch, so its end force integrates to zero.
+				double Nder = 0, Mz = 0, My = 0, Tx = 0;
+				// Rx uses the shaft B-matrix against the torsional moment.
+				if (dof == DoF.Rx)
+				{
+					Tx = new ShaftHelper(this).GetBMatrixAt(this, xi)[0, node];
+				}
 				if (dof == DoF.Dx)
 				{
 					N = new TrussHelper(this).GetBMatrixAt(this, xi)[0, node];
@@ -70,7 +74,7 @@ namespace BriefFiniteElement.Nonlinear
 
 				// Mz enters with its sign flipped, matching the negated curvature in the
 				// Z-direction beam helper.
-				var result = N * str.Fx + Mz * (-str.Mz) + My * str.My;
+				var result = N * str.Fx + Mz * (-str.Mz) + My * str.My + Tx * str.Mx;
 				var dNdxi = GetIsoToLocalConverter().EvaluateDerivative(xi, 1);
 
 				return result * Math.Abs(dNdxi);
