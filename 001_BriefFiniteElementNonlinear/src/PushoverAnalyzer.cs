@@ -74,7 +74,8 @@ namespace BriefFiniteElement.Nonlinear
                 Solver.TargetCombination[kvp.Key] = kvp.Value;
             }
 
-            solver.TryToConverge(100, 100, 0.25, 50, out var maxRef);
+            if (!solver.TryToConverge(100, 100, 0.25, 50, out var maxRef))
+                throw new InvalidOperationException("Base load combination did not converge. " + solver.Error);
         }
 
         NonlinearSolver Solver;
