@@ -104,7 +104,6 @@ namespace App.Reporting {
                 grid.Rows.Add(row);
                 row = new string[]{AppResources.StringTable.GetString(35894), ReportTexts.ReportTexts.ALLREPORT_Text143};
                 grid.Rows.Add(row);
-                grid.Rows.Add(row);
                 row = new string[]{AppResources.StringTable.GetString(35904), ReportTexts.ReportTexts.ALLREPORT_Text144};
                 grid.Rows.Add(row);
                 row = new string[]{AppResources.StringTable.GetString(35914), ReportTexts.ReportTexts.ALLREPORT_Text145};
