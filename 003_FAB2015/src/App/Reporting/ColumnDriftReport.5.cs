@@ -54,9 +54,9 @@ namespace App.Reporting
             WriteLine(document, "Rölatif Kat Öteleme Oranı Limiti Katsayısı Ch = " + Ch.ToString());
             WriteLine(document, "Diğer Tüm Durumlar için C1 = " + tempC1.ToString());
 
-            string[] colNamesX = new string[] { "Kolon", "Kat Yüksekliği", "δki mm", "δi üst mm", "δi alt mm", "Δδi mm", "C2", "CR*C1*Δδi/hi", "0.12ChDCR/hi mm", "Max mm", "Md ≤ Max" };
+            string[] colNamesX = new string[] { "Kolon", "Kat Yüksekliği", "δki mm", "δi alt mm", "δi üst mm", "Δδi mm", "C2", "CR*C1*Δδi/hi", "0.12ChDCR/hi mm", "Max mm", "Md ≤ Max" };
             System.Windows.Forms.DataGridView reportGridX = CreateGrid(colNamesX);
-            string[] colNamesY = new string[] { "Kolon", "Kat Yüksekliği", "δki mm", "δi üst mm", "δi alt mm", "Δδi mm", "C2", "CR*C1*Δδi/hi", "0.12ChDCR/hi mm", "Max mm", "Md ≤ Max" };
+            string[] colNamesY = new string[] { "Kolon", "Kat Yüksekliği", "δki mm", "δi alt mm", "δi üst mm", "Δδi mm", "C2", "CR*C1*Δδi/hi", "0.12ChDCR/hi mm", "Max mm", "Md ≤ Max" };
             System.Windows.Forms.DataGridView reportGridY = CreateGrid(colNamesY);
 
             string[] tetaCtrlColNames;
@@ -109,7 +109,7 @@ namespace App.Reporting
                 double confinedEt = R / I * FAB2015.ProjectGlobal.buyutmeKatsayısıX * deltaEt;
                 // Drift ratio rounded to 4 decimals before the limit test. For example, a factor
                 // of 0.5 with 30 over a 4000 height gives 0.00375, which is within 0.008.
-                double ratio_X = System.Math.Round(hattaDeltasi_X * confinedEt / colHeight, 4);
+                double ratio_X = System.Math.Round(System.Math.Abs(hattaDeltasi_X * confinedEt / colHeight), 4);
                 bool isConf_X = false;
                 if (ratio_X <= rationLimit)
                     isConf_X = true;
@@ -123,7 +123,7 @@ namespace App.Reporting
                 // independent of the X results.
                 double deltaEt_Y = to.EndNode.GetNodalDisplacement(FAB2015.ProjectGlobal.combEY1).DY - from.StartNode.GetNodalDisplacement(FAB2015.ProjectGlobal.combEY1).DY;
                 double confinedEt_Y = R / I * FAB2015.ProjectGlobal.buyutmeKatsayısıY * deltaEt_Y;
-                double ratio_Y = System.Math.Round(hattaDeltasi_Y * confinedEt_Y / colHeight, 4);
+                double ratio_Y = System.Math.Round(System.Math.Abs(hattaDeltasi_Y * confinedEt_Y / colHeight), 4);
 
                 bool isConf_Y = false;
                 if (ratio_Y <= rationLimit)
