@@ -338,9 +338,9 @@ namespace App.Reporting
                 for (int i = 0; i < FAB2015.ProjectGlobal.model.Nodes.Count(); i++)
                 {
                     BriefFiniteElementNet.Node D = FAB2015.ProjectGlobal.model.Nodes[i];
-                    // Nodes whose label contains "dikdorgenHeadnode" (case-sensitive) are skipped
+                    // Nodes whose label contains "dikdortgenHeadNode" (case-sensitive) are skipped
                     // before their loads are read.
-                    if (D.Label.Contains("dikdorgenHeadnode")) continue; ;
+                    if (D.Label.Contains("dikdortgenHeadNode")) continue; ;
                     {
                         // A node with no loads adds no rows; a node with three loads adds three
                         // rows, one per load.
