@@ -282,11 +282,6 @@ namespace App.Reporting.SteelQuantities
 				});
 				perdonDGV.Rows.Add(new object[]
 				{
-					StringTable.GetString(35894),
-					ReportTexts.ReportTexts.ALLREPORT_Text143
-				});
-				perdonDGV.Rows.Add(new object[]
-				{
 					StringTable.GetString(35904),
 					ReportTexts.ReportTexts.ALLREPORT_Text144
 				});
