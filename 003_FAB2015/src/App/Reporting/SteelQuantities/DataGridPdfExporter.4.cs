@@ -72,6 +72,7 @@ namespace App.Reporting.SteelQuantities
             prgr.Add(AppResources.StringTable.zGovT11BYak(15408)+ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(mTot, 2) + AppResources.StringTable.zGovT11BYak(41640));
             prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.zGovT11BYak(41640));
             prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.zGovT11BYak(15202) + FormatRounded(100 * mTot / (ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.zGovT11BYak(41654));
+            document.Add(prgr);
             // PdfPTable tablosu oluştur ve tabloyu ekle
             PdfPTable pdfTable = new PdfPTable(table.ColumnCount);
             pdfTable.DefaultCell.Padding = 3;
