@@ -11,7 +11,7 @@ namespace FAB2015
 		/// For each double-T beam, this adds one reinforcement row per bar group and, for
 		/// prestressed beams, one strand row, then one empty row. The weight fields are fields of
 		/// the form. Each block assigns only the bar size that matches its group, so every other
-		/// size is passed to the table with whatever value it already held.
+		/// size is passed to the table as zero.
 		/// </summary>
 		public void TTKirisDONATI()
 		{
@@ -294,7 +294,7 @@ namespace FAB2015
 						// 120 stirrups. A spacing of zero makes the count infinite.
 						double num3 = element_TTKiriş.L / element_TTKiriş2.etrAse.Sk;
 						// Only stirrup sizes 8 to 18 are priced. Any other size leaves every
-						// weight as it was.
+						// weight at zero.
 						if (element_TTKiriş.etrAse.dia == 8)
 						{
 							rebarWeight8 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[8];
@@ -696,7 +696,7 @@ namespace FAB2015
 						// The strand weight is the number of strands (bottom plus top) × length ×
 						// the catalogue weight. The catalogue is looked up with the fractional
 						// keys 0.375, 0.5 and 0.6. Each type is matched by substring, and an
-						// unmatched type leaves the previous strand weights unchanged.
+						// unmatched type leaves the strand weights at zero.
 						if (element_TTKiriş.isOngermeli)
 						{
 							if (element_TTKiriş.ogtype.Contains("6/7-ÇELİK-T1570-T2060-Y/PS-12.5"))
