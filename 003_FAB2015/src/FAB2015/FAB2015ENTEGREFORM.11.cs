@@ -165,8 +165,7 @@ namespace FAB2015
             {
                 if (ProjectGlobal.elementDeleteMode)
                 {
-                    // Any exception from removal or refresh is swallowed, so a failed delete
-                    // leaves no message for the user.
+                    // Any exception from removal or refresh is reported to the user.
                     try
                     {
                         Form.removeElement(shell);
@@ -174,8 +173,9 @@ namespace FAB2015
                         Form.fillTreeView();
                         Form.UpdateUi();
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
+                        Form.alertUser(ex.ToString());
                     }
                 }
             }
