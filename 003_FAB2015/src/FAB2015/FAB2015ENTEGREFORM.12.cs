@@ -42,11 +42,12 @@ namespace FAB2015
                 // the container with that name gets its own set of handlers.
                 if ((model.GetValue(FrameworkElement.NameProperty) as string) == kes.name)
                 {
-                    // These two locals are created once per matching model and captured by all of
+                    // These locals are created once per matching model and captured by all of
                     // its handlers below. Each model therefore keeps its own saved front and back
                     // material.
                     System.Windows.Media.Media3D.Material oldfrontm = null;
                     System.Windows.Media.Media3D.Material oldbackm = null;
+                    bool highlighted = false;
 
                     model.MouseMove += (sender, e) =>
                     {
@@ -154,8 +155,12 @@ namespace FAB2015
                             // The materials are captured in locals shared by this model's
                             // MouseMove and MouseLeave handlers, so the restore in MouseLeave puts
                             // back whatever was stored here.
-                            oldfrontm = geomModel.Material;
-                            oldbackm = geomModel.BackMaterial;
+                            if (!highlighted)
+                            {
+                                oldfrontm = geomModel.Material;
+                                oldbackm = geomModel.BackMaterial;
+                                highlighted = true;
+                            }
                             // Front and back faces are both tinted, so the highlight shows even
                             // when the camera sees the inside of the mesh.
                             geomModel.Material = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
@@ -207,6 +212,7 @@ namespace FAB2015
                             // Reset material
                             geomModel.Material = oldfrontm;
                             geomModel.BackMaterial = oldbackm;
+                            highlighted = false;
                         }
                     };
 
@@ -248,6 +254,7 @@ namespace FAB2015
                 {
                     System.Windows.Media.Media3D.Material oldfrontm = null;
                     System.Windows.Media.Media3D.Material oldbackm = null;
+                    bool highlighted = false;
 
                     model.MouseMove += (sender, e) =>
                     {
@@ -286,8 +293,12 @@ namespace FAB2015
                         // MouseLeave handler runs its reset.
                         if (model.Model is GeometryModel3D geomModel)
                         {
-                            oldfrontm = geomModel.Material;
-                            oldbackm = geomModel.BackMaterial;
+                            if (!highlighted)
+                            {
+                                oldfrontm = geomModel.Material;
+                                oldbackm = geomModel.BackMaterial;
+                                highlighted = true;
+                            }
                             geomModel.Material = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                             geomModel.BackMaterial = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                         }
@@ -318,10 +329,10 @@ namespace FAB2015
                     };
 
                     // This handler hides the tooltip and resets the material only while the
-                    // restriction menu lock is set.
+                    // restriction menu lock is not set.
                     model.MouseLeave += (sender, args) =>
                     {
-                        if (ProjectGlobal._kisitlamaMenuLock)
+                        if (!ProjectGlobal._kisitlamaMenuLock)
                         {
                             var child = MainCanvas.Children.Cast<UIElement>()
                                                            .Where(i => i is Border)
@@ -338,6 +349,7 @@ namespace FAB2015
                                 // Reset material
                                 geomModel.Material = oldfrontm;
                                 geomModel.BackMaterial = oldbackm;
+                                highlighted = false;
                             }
                                 
                         }                        
@@ -381,6 +393,7 @@ namespace FAB2015
                 {
                     System.Windows.Media.Media3D.Material oldfrontm = null;
                     System.Windows.Media.Media3D.Material oldbackm = null;
+                    bool highlighted = false;
 
                     model.MouseMove += (sender, e) =>
                     {
@@ -415,8 +428,12 @@ namespace FAB2015
 
                         if (model.Model is GeometryModel3D geomModel)
                         {
-                            oldfrontm = geomModel.Material;
-                            oldbackm = geomModel.BackMaterial;
+                            if (!highlighted)
+                            {
+                                oldfrontm = geomModel.Material;
+                                oldbackm = geomModel.BackMaterial;
+                                highlighted = true;
+                            }
                             geomModel.Material = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                             geomModel.BackMaterial = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                         }
@@ -442,10 +459,10 @@ namespace FAB2015
                         Canvas.SetTop(child, relativeLocation.Y - child.ActualHeight - 10);
                     };
 
-                    // The hide and material reset run only while the restriction menu lock is set.
+                    // The hide and material reset run only while the restriction menu lock is not set.
                     model.MouseLeave += (sender, args) =>
                     {
-                        if (ProjectGlobal._kisitlamaMenuLock)
+                        if (!ProjectGlobal._kisitlamaMenuLock)
                         {
                             var child = MainCanvas.Children.Cast<UIElement>()
                                                        .Where(i => i is Border)
@@ -462,6 +479,7 @@ namespace FAB2015
                                 // Reset material
                                 geomModel.Material = oldfrontm;
                                 geomModel.BackMaterial = oldbackm;
+                                highlighted = false;
                             }
 
                         }
@@ -502,6 +520,7 @@ namespace FAB2015
                 {
                     System.Windows.Media.Media3D.Material oldfrontm = null;
                     System.Windows.Media.Media3D.Material oldbackm = null;
+                    bool highlighted = false;
 
                     model.MouseMove += (sender, e) =>
                     {
@@ -535,8 +554,12 @@ namespace FAB2015
 
                             if (model.Model is GeometryModel3D geomModel)
                             {
-                                oldfrontm = geomModel.Material;
-                                oldbackm = geomModel.BackMaterial;
+                                if (!highlighted)
+                                {
+                                    oldfrontm = geomModel.Material;
+                                    oldbackm = geomModel.BackMaterial;
+                                    highlighted = true;
+                                }
                                 geomModel.Material = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                                 geomModel.BackMaterial = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                             }
@@ -584,6 +607,7 @@ namespace FAB2015
                                 // Reset material
                                 geomModel.Material = oldfrontm;
                                 geomModel.BackMaterial = oldbackm;
+                                highlighted = false;
                             }
                         }                        
                     };
@@ -624,6 +648,7 @@ namespace FAB2015
                 {
                     System.Windows.Media.Media3D.Material oldfrontm = null;
                     System.Windows.Media.Media3D.Material oldbackm = null;
+                    bool highlighted = false;
 
                     model.MouseMove += (sender, e) =>
                     {
@@ -657,8 +682,12 @@ namespace FAB2015
 
                             if (model.Model is GeometryModel3D geomModel)
                             {
-                                oldfrontm = geomModel.Material;
-                                oldbackm = geomModel.BackMaterial;
+                                if (!highlighted)
+                                {
+                                    oldfrontm = geomModel.Material;
+                                    oldbackm = geomModel.BackMaterial;
+                                    highlighted = true;
+                                }
                                 geomModel.Material = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                                 geomModel.BackMaterial = MaterialHelper.CreateMaterial((System.Windows.Media.Brush)System.Windows.Media.Brushes.Red, 100);
                             }
@@ -705,6 +734,7 @@ namespace FAB2015
                                 // Reset material
                                 geomModel.Material = oldfrontm;
                                 geomModel.BackMaterial = oldbackm;
+                                highlighted = false;
                             }
                         }
                     };
