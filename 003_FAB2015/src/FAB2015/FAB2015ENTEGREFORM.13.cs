@@ -61,6 +61,7 @@ namespace FAB2015
             public FAB2015ENTEGREFORM NodeForm;
             public string tagGuid;
             public Node NodeRef;
+            private System.Windows.Media.Media3D.Material highlightm;
             public ModelUIElement3D model;
             public System.Windows.Media.Media3D.Material oldfrontm;
             public System.Windows.Media.Media3D.Material oldbackm;
@@ -174,13 +175,16 @@ namespace FAB2015
                 {
                     // The current materials are saved so that the hide handler can put them back
                     // once the red highlight is removed.
-                    oldfrontm = geoModel.Material;
-                    oldbackm = geoModel.BackMaterial;
+                    if (highlightm == null || geoModel.Material != highlightm)
+                    {
+                        oldfrontm = geoModel.Material;
+                        oldbackm = geoModel.BackMaterial;
+                    }
 
 
                     // The same red material is set on both faces so the highlight shows from any
                     // viewing side.
-                    geoModel.Material = geoModel.BackMaterial = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
+                    geoModel.Material = geoModel.BackMaterial = highlightm = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
                 }
 
 
@@ -241,6 +245,7 @@ namespace FAB2015
             public FAB2015ENTEGREFORM DeformedForm;
             public string tagGuid;
             public Node DeformedNodeRef;
+            private System.Windows.Media.Media3D.Material highlightm;
             public ModelUIElement3D model;
             public System.Windows.Media.Media3D.Material oldfrontm;
             public System.Windows.Media.Media3D.Material oldbackm;
@@ -310,11 +315,14 @@ namespace FAB2015
 
                 if (geoModel != null)
                 {
-                    oldfrontm = geoModel.Material;
-                    oldbackm = geoModel.BackMaterial;
+                    if (highlightm == null || geoModel.Material != highlightm)
+                    {
+                        oldfrontm = geoModel.Material;
+                        oldbackm = geoModel.BackMaterial;
+                    }
 
 
-                    geoModel.Material = geoModel.BackMaterial = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
+                    geoModel.Material = geoModel.BackMaterial = highlightm = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
                 }
 
 
@@ -371,6 +379,7 @@ namespace FAB2015
             public FAB2015ENTEGREFORM ElementForm;
             public string tagGuid;
             public CMeshedDikdortgenKiris ElementRef;
+            private System.Windows.Media.Media3D.Material highlightm;
             public ModelUIElement3D model;
             public System.Windows.Media.Media3D.Material oldfrontm;
             public System.Windows.Media.Media3D.Material oldbackm;
@@ -433,11 +442,14 @@ namespace FAB2015
 
                 if (geoModel != null)
                 {
-                    oldfrontm = geoModel.Material;
-                    oldbackm = geoModel.BackMaterial;
+                    if (highlightm == null || geoModel.Material != highlightm)
+                    {
+                        oldfrontm = geoModel.Material;
+                        oldbackm = geoModel.BackMaterial;
+                    }
 
 
-                    geoModel.Material = geoModel.BackMaterial = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
+                    geoModel.Material = geoModel.BackMaterial = highlightm = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
                 }
             }
 
@@ -508,6 +520,7 @@ namespace FAB2015
             public FAB2015ENTEGREFORM MakasForm;
             public string tagGuid;
             public CMeshedMakas MakasRef;
+            private System.Windows.Media.Media3D.Material highlightm;
             public ModelUIElement3D model;
             public System.Windows.Media.Media3D.Material oldfrontm;
             public System.Windows.Media.Media3D.Material oldbackm;
@@ -572,11 +585,14 @@ namespace FAB2015
                 if (geoModel != null)
                 {
 
-                    oldfrontm = geoModel.Material;
-                    oldbackm = geoModel.BackMaterial;
+                    if (highlightm == null || geoModel.Material != highlightm)
+                    {
+                        oldfrontm = geoModel.Material;
+                        oldbackm = geoModel.BackMaterial;
+                    }
 
 
-                    geoModel.Material = geoModel.BackMaterial = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
+                    geoModel.Material = geoModel.BackMaterial = highlightm = HelixToolkit.Wpf.MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100.0, 255, true);
                 }
             }
 
