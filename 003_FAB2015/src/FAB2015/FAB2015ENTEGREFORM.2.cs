@@ -277,9 +277,10 @@ namespace FAB2015
                 // This search takes both end heights, so sloped beams can be matched.
                 var find = ProjectGlobal.getSundurmaByNodeMeshed(startX, y_1, endX, y_1, item.StartNode.Location.Z, item.EndNode.Location.Z);
                 if (find == null) continue;
-                // The `as` cast gives null if the match has another type, and the point lines
-                // below would then throw. Only a result of the same beam type works here.
+                // The `as` cast gives null if the match has another type, and that bay is then
+                // skipped. Only a result of the same beam type works here.
                 CMeshedIKiris secondIKiris = find as CMeshedIKiris;
+                if (secondIKiris == null) continue;
                 aralikY = y + ProjectGlobal.listDY[index + 1] / 2;
 
 
