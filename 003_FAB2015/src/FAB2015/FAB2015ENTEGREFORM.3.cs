@@ -562,7 +562,8 @@ namespace FAB2015
                 ProjectAnalysis.opensees.CSurtunmeliSarkacIsolator sarkac = (ProjectAnalysis.opensees.CSurtunmeliSarkacIsolator)ProjectAnalysis.performance.CPerformanceGlobal.hashSurtunmeliSarkacIsolator[elm.Label];
                 if (sarkac != null)
                 {
-                    double r = Convert.ToDouble(scaleTextBox.Text);
+                    double r;
+                    if (!double.TryParse(scaleTextBox.Text, out r)) return;
                     BriefFiniteElementNet.Node n = elm.StartNode;
                     // A zero radius would give a disc with no area, so it is replaced by 0.5. The
                     // change is written back to the isolator object, so later calls and other
