@@ -793,6 +793,8 @@ namespace FAB2015
 
             ProjectGlobal.listPanelY.Add(eastPanel);
             updateHistoryForward();
+            fillTreeView();
+            fillFloorControls();
             UpdateUi();
         }
 
@@ -832,6 +834,7 @@ namespace FAB2015
         {
             Form designLKirisRijit = new FAB2015.design.DesignLKirisRijit();
             designLKirisRijit.ShowDialog();
+            designLKirisRijit.Dispose();
         }
 
         private void NoOpHandler20(object sender, EventArgs e)
