@@ -31,9 +31,10 @@ namespace FAB2015
                     ProjectGlobal.showKolonDonati = false;
                     ProjectGlobal.showSolidShapeLine = false;
                     // The scale is re-read from the text box on every tick, so edits take effect
-                    // during playback. Non-numeric text throws and is swallowed below, so that
-                    // tick is skipped.
-                    ProjectGlobal.buyutmeFakt = Convert.ToDouble(scaleTextBox.Text);
+                    // during playback. Here non-numeric text keeps the previous scale; in the step
+                    // branch it throws and is swallowed below, so that tick is skipped.
+                    double scale;
+                    if (double.TryParse(scaleTextBox.Text, out scale)) ProjectGlobal.buyutmeFakt = scale;
                     ProjectGlobal.showSolidShapeLine = false;
                     ProjectGlobal.showSolidShapePerformans = false;
                     ProjectGlobal.showMeshOnly = false;
@@ -739,6 +740,7 @@ namespace FAB2015
             ProjectGlobal.addKolonMode = false;
             ProjectGlobal.addBKMode = false;
             ProjectGlobal.addKirisMode = true;
+            ProjectGlobal.addRigidLinkMode = false;
             ProjectGlobal.addTriangleMode = false;
             ProjectGlobal.addMakasMode = false;
             ProjectGlobal.addOlukMode = false;
