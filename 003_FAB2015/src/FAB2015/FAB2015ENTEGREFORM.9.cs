@@ -33,6 +33,7 @@ namespace FAB2015
     {
         private void showTextTag(Border border, ModelUIElement3D model, BriefFiniteElementNet.Element elm)
         {
+            bool highlighted = false;
             // A fresh GUID per call keeps this element's tooltip apart from those of every other
             // node or member sharing MainCanvas.
             string tagGuid = Guid.NewGuid().ToString();
@@ -78,10 +79,14 @@ namespace FAB2015
                 GeometryModel3D geo = model.Model as GeometryModel3D;
                 if (geo != null)
                 {
-                    // The materials are saved on every mouse move, right before the highlight is
-                    // applied.
-                    oldfrontm = ((GeometryModel3D)geo).Material;
-                    oldbackm = ((GeometryModel3D)geo).BackMaterial;
+                    // The materials are saved on the first mouse move of a hover, right before the
+                    // highlight is applied.
+                    if (!highlighted)
+                    {
+                        oldfrontm = ((GeometryModel3D)geo).Material;
+                        oldbackm = ((GeometryModel3D)geo).BackMaterial;
+                        highlighted = true;
+                    }
 
                     ((GeometryModel3D)geo).Material = ((GeometryModel3D)geo).BackMaterial =
                     MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Aqua, 100, 255);
@@ -89,10 +94,21 @@ namespace FAB2015
 
                 }
             };
+            model.MouseLeave += delegate(object sender, MouseEventArgs args)
+            {
+                GeometryModel3D geo = model.Model as GeometryModel3D;
+                if (geo != null && highlighted)
+                {
+                    geo.Material = oldfrontm;
+                    geo.BackMaterial = oldbackm;
+                    highlighted = false;
+                }
+            };
         }
 
         private  void showTextTag(Border border, ModelUIElement3D model, double x1, double y1, double z1)
         {
+            bool highlighted = false;
 
             string tagGuid = Guid.NewGuid().ToString();
             Material oldfrontm = null, oldbackm = null;
@@ -141,7 +157,7 @@ namespace FAB2015
                     // point starts in the second interval; with an index of 2 the tooltip shows
                     // "3".
                     int iy = findIndexOfAralıkY(y1)+1; //ilk nokta ikinci aralıkta başlıyor
-                    if (iy == -1)
+                    if (iy == 0)
                         return;
                     string sy = iy.ToString();
 
@@ -155,8 +171,12 @@ namespace FAB2015
                 GeometryModel3D geo = model.Model as GeometryModel3D;
                 if (geo != null)
                 {  
-                    oldfrontm = ((GeometryModel3D)geo).Material;
-                    oldbackm = ((GeometryModel3D)geo).BackMaterial;
+                    if (!highlighted)
+                    {
+                        oldfrontm = ((GeometryModel3D)geo).Material;
+                        oldbackm = ((GeometryModel3D)geo).BackMaterial;
+                        highlighted = true;
+                    }
                     
                     ((GeometryModel3D)geo).Material = ((GeometryModel3D)geo).BackMaterial =
                     MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100, 255);
@@ -214,6 +234,7 @@ namespace FAB2015
                     // to its normal look.
                     geo.Material = oldfrontm;
                     geo.BackMaterial = oldbackm;
+                    highlighted = false;
 
                 }
 
@@ -259,6 +280,7 @@ namespace FAB2015
         /// </summary>
         private void showTextTag(Border border, ModelUIElement3D model, BriefFiniteElementNet.Element elm, string type)
         {
+            bool highlighted = false;
             string tagGuid = Guid.NewGuid().ToString(); 
             Material oldfrontm = null, oldbackm = null;
             
@@ -409,8 +431,12 @@ namespace FAB2015
                 GeometryModel3D geo = model.Model as GeometryModel3D;
                 if (geo != null)
                 {
-                    oldfrontm = ((GeometryModel3D)geo).Material;
-                    oldbackm = ((GeometryModel3D)geo).BackMaterial;
+                    if (!highlighted)
+                    {
+                        oldfrontm = ((GeometryModel3D)geo).Material;
+                        oldbackm = ((GeometryModel3D)geo).BackMaterial;
+                        highlighted = true;
+                    }
                     
                     ((GeometryModel3D)geo).Material = ((GeometryModel3D)geo).BackMaterial =
                     MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red, 100, 255);
@@ -443,6 +469,7 @@ namespace FAB2015
                 {
                     geo.Material = oldfrontm;
                     geo.BackMaterial = oldbackm;
+                    highlighted = false;
                 }
 
 
