@@ -685,11 +685,16 @@ namespace FAB2015
             {
                 ProjectAnalysis.steel.CISteelSection item = null;
                 // The last catalog entry whose name matches wins. If none matches, item stays null
-                // and the loop below dereferences it for the first element that matches.
+                // and nothing is changed.
                 for (int i = 0; i < SteelSectionTables.SteelSectionCatalog.ISections.Count(); i++)
                 {
                     if (SteelSectionTables.SteelSectionCatalog.ISections[i].name.Equals(comboBeamSection.Text))
                         item = SteelSectionTables.SteelSectionCatalog.ISections[i];
+                }
+
+                if (item == null)
+                {
+                    return;
                 }
 
                 for (int i = 0; i < ProjectGlobal.model.Elements.Count; i++)
