@@ -18,6 +18,8 @@ namespace FAB2015
 
         private sealed partial class FoundationHighlighter
         {
+            private Material highlightMaterial;
+
             internal void OnHighlightMouseMove(object sender, MouseEventArgs e)
             {
                 // The filter delegate is built once and cached in BorderFilter, so repeated mouse
@@ -99,12 +101,14 @@ namespace FAB2015
                 if (geometryModel != null)
                 {
                     // The original materials are captured here so HideLabel can restore them; a
-                    // second MouseMove while already red would capture the red material and make
-                    // the highlight permanent, so the restore depends on HideLabel running between
-                    // highlights.
-                    this.oldfrontm = geometryModel.Material;
-                    this.oldbackm = geometryModel.BackMaterial;
-                    geometryModel.Material = geometryModel.BackMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
+                    // second MouseMove while already red keeps the saved originals instead of
+                    // capturing the red material.
+                    if (highlightMaterial == null || geometryModel.Material != highlightMaterial)
+                    {
+                        this.oldfrontm = geometryModel.Material;
+                        this.oldbackm = geometryModel.BackMaterial;
+                    }
+                    geometryModel.Material = geometryModel.BackMaterial = highlightMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
                 }
             }
 
@@ -192,6 +196,7 @@ namespace FAB2015
             public TTPLAKKONSOL MainForm;
             public string tagGuid;
             public Element_KirisSeritTemelX Element;
+            private Material highlightMaterial;
             public ModelUIElement3D model;
             public Material oldfrontm;
             public Material oldbackm;
@@ -229,9 +234,12 @@ namespace FAB2015
                 {
                     // Saved so HideLabel can put the materials back; see the same step in
                     // FoundationHighlighter about repeated hovers.
-                    oldfrontm = geometryModel.Material;
-                    oldbackm = geometryModel.BackMaterial;
-                    geometryModel.Material = geometryModel.BackMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
+                    if (highlightMaterial == null || geometryModel.Material != highlightMaterial)
+                    {
+                        oldfrontm = geometryModel.Material;
+                        oldbackm = geometryModel.BackMaterial;
+                    }
+                    geometryModel.Material = geometryModel.BackMaterial = highlightMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
                 }
             }
 
@@ -307,6 +315,7 @@ namespace FAB2015
             public TTPLAKKONSOL MainForm;
             public string tagGuid;
             public Element_SeritTemelX Element;
+            private Material highlightMaterial;
             public ModelUIElement3D model;
             public Material oldfrontm;
             public Material oldbackm;
@@ -338,9 +347,12 @@ namespace FAB2015
                 GeometryModel3D geometryModel = model.Model as GeometryModel3D;
                 if (geometryModel != null)
                 {
-                    oldfrontm = geometryModel.Material;
-                    oldbackm = geometryModel.BackMaterial;
-                    geometryModel.Material = geometryModel.BackMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
+                    if (highlightMaterial == null || geometryModel.Material != highlightMaterial)
+                    {
+                        oldfrontm = geometryModel.Material;
+                        oldbackm = geometryModel.BackMaterial;
+                    }
+                    geometryModel.Material = geometryModel.BackMaterial = highlightMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
                 }
             }
 
@@ -415,6 +427,7 @@ namespace FAB2015
             public TTPLAKKONSOL MainForm;
             public string tagGuid;
             public Element_KirisSeritTemelY Element;
+            private Material highlightMaterial;
             public ModelUIElement3D model;
             public Material oldfrontm;
             public Material oldbackm;
@@ -446,9 +459,12 @@ namespace FAB2015
                 GeometryModel3D geometryModel = model.Model as GeometryModel3D;
                 if (geometryModel != null)
                 {
-                    oldfrontm = geometryModel.Material;
-                    oldbackm = geometryModel.BackMaterial;
-                    geometryModel.Material = geometryModel.BackMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
+                    if (highlightMaterial == null || geometryModel.Material != highlightMaterial)
+                    {
+                        oldfrontm = geometryModel.Material;
+                        oldbackm = geometryModel.BackMaterial;
+                    }
+                    geometryModel.Material = geometryModel.BackMaterial = highlightMaterial = MaterialHelper.CreateMaterial(System.Windows.Media.Brushes.Red);
                 }
             }
 
