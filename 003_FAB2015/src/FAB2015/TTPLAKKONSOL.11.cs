@@ -596,7 +596,7 @@ namespace FAB2015
                     }
                     // The TextBlock is fetched but not written to here.
                     TextBlock value = border1.Child as TextBlock;
-                    if (model.Model is System.Windows.Media.Media3D.GeometryModel3D Rmodel3D)
+                    if (eksenGroup.Children.OfType<System.Windows.Media.Media3D.GeometryModel3D>().LastOrDefault() is System.Windows.Media.Media3D.GeometryModel3D Rmodel3D)
                     {
                         oldfrontm = Rmodel3D.Material;
                         oldbackm = Rmodel3D.BackMaterial;
@@ -658,7 +658,7 @@ namespace FAB2015
                         return;
                     }
                     d.Visibility = Visibility.Hidden;
-                    if (model.Model is System.Windows.Media.Media3D.GeometryModel3D Rmodel3D)
+                    if (eksenGroup.Children.OfType<System.Windows.Media.Media3D.GeometryModel3D>().LastOrDefault() is System.Windows.Media.Media3D.GeometryModel3D Rmodel3D)
                     {
                         Rmodel3D.Material = oldfrontm;
                         Rmodel3D.BackMaterial = oldbackm;
