@@ -130,7 +130,7 @@ namespace FAB2015 {
                         ProjectGlobalTTPLAKKonsol.isCompleteMafsalConnection) {
                         ProjectGlobalTTPLAKKonsol.RMafsallı = 3;
                     } else if (
-                        ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1 ||
+                        ProjectGlobalTTPLAKKonsol.isArakatRigidConnectionMAB1 ||
                         ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1 ||
                         ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB1) {
                         ProjectGlobalTTPLAKKonsol.RRigid = 7;
