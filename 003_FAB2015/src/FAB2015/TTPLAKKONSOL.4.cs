@@ -116,7 +116,7 @@ namespace FAB2015
 						}
 						else
 						{
-							bool flag9 = (ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1 || ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1) || ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB1;
+							bool flag9 = (ProjectGlobalTTPLAKKonsol.isArakatRigidConnectionMAB1 || ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1) || ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB1;
 							if (flag9)
 							{
 								ProjectGlobalTTPLAKKonsol.RRigid = 7.0;
