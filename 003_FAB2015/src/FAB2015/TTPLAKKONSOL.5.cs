@@ -17,6 +17,7 @@ namespace FAB2015
             // closes it, whatever way it was closed.
             KesitTTPlak KesitKontrolsuz03102023 = new KesitTTPlak();
             KesitKontrolsuz03102023.ShowDialog();
+            KesitKontrolsuz03102023.Dispose();
             refreshElementsProfileCombo();
             String clientAppPath = ProjectGlobal.localApppDataPath;
             String filePath = clientAppPath + AppResources.StringTable.zGovT11BYak(86810);
@@ -100,6 +101,7 @@ namespace FAB2015
             // A temp file is created here, but the PDF is written to the chosen file, and
             // FileMode.Create overwrites an existing one.
             string dest = System.IO.Path.GetTempFileName();
+            File.Delete(dest);
 
             // Dosyanın kaydedileceği bir FileStream nesnesi oluşturuluyor
             using (FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create))
