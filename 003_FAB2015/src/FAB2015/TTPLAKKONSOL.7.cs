@@ -39,11 +39,13 @@ namespace FAB2015
 				GeometryModel3D geometry = model.Model as GeometryModel3D;
 				if (geometry != null)
 				{
-					oldfrontm = geometry.Material;
-					oldbackm = geometry.BackMaterial;
-					// The original materials are saved first so HideLabel can restore them; if a
-					// second move arrives before HideLabel, the saved values are overwritten with
-					// the red material and the panel stays red.
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometry.Material;
+						oldbackm = geometry.BackMaterial;
+					}
+					// The original materials are saved only on the first move so HideLabel can
+					// restore them; later moves before HideLabel keep the saved values.
 					geometry.Material = geometry.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255, true);
 				}
 			}
@@ -95,10 +97,11 @@ namespace FAB2015
 				// Collapsing rather than removing keeps the Border for reuse on the next hover.
 				label.Visibility = Visibility.Collapsed;
 				GeometryModel3D geometry = model.Model as GeometryModel3D;
-				if (geometry != null)
+				if (geometry != null && (oldfrontm != null || oldbackm != null))
 				{
 					geometry.Material = oldfrontm;
 					geometry.BackMaterial = oldbackm;
+					oldfrontm = oldbackm = null;
 				}
 			}
 
@@ -195,8 +198,11 @@ namespace FAB2015
 				GeometryModel3D geometry = model.Model as GeometryModel3D;
 				if (geometry != null)
 				{
-					oldfrontm = geometry.Material;
-					oldbackm = geometry.BackMaterial;
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometry.Material;
+						oldbackm = geometry.BackMaterial;
+					}
 					geometry.Material = geometry.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255, true);
 				}
 			}
@@ -244,10 +250,11 @@ namespace FAB2015
 				}
 				label.Visibility = Visibility.Collapsed;
 				GeometryModel3D geometry = model.Model as GeometryModel3D;
-				if (geometry != null)
+				if (geometry != null && (oldfrontm != null || oldbackm != null))
 				{
 					geometry.Material = oldfrontm;
 					geometry.BackMaterial = oldbackm;
+					oldfrontm = oldbackm = null;
 				}
 			}
 		}
