@@ -301,7 +301,7 @@ namespace FAB2015
                                 // other code only through hashElementSections under the same name.
                                 Form.addElementMakas6(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1,
                                     ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2,
-                                    ProjectGlobalTTPLAKKonsol.CBTMakasSınıfı, name, true);
+                                    ProjectGlobalTTPLAKKonsol.CBTMakasSınıfı, name, isPatchLoadAdded);
                                 ProjectGlobalTTPLAKKonsol.makName = ProjectGlobalTTPLAKKonsol.makName + 1;
 
                                 Form.updateHistoryForward();
@@ -318,9 +318,8 @@ namespace FAB2015
                                 }
 
 
-                                // The name is fixed before either lookup, so the two builds below
-                                // both use this same name when the profile text matches entries in
-                                // both lists.
+                                // The name is fixed before the first lookup; the second build
+                                // takes its name again from the counter.
                                 string name = "OLUK" + ProjectGlobalTTPLAKKonsol.olukName.ToString();
                                 Cls_OlukSection selectedSection = null;
                                 // The profile text is first looked up in listOlukSection; the last
@@ -368,9 +367,9 @@ namespace FAB2015
                                 }
                                 if (selectedSacakSection != null)
                                 {
-                                    // If both lists matched, this overwrites the
-                                    // hashElementSections entry that the earlier build stored
-                                    // under the same name.
+                                    // The name is read again from the counter, so when both lists
+                                    // matched this build gets its own hashElementSections entry.
+                                    name = "OLUK" + ProjectGlobalTTPLAKKonsol.olukName.ToString();
                                     ProjectGlobalTTPLAKKonsol.hashElementSections[name] = selectedSacakSection;
                                     // The section's orientation depends on whether the first click
                                     // lies at exactly x1 == 0. GetSacakSectionSag is used there,
@@ -526,6 +525,7 @@ namespace FAB2015
             /// </summary>
             public Material oldfrontm;
             public Material oldbackm;
+            private bool isHighlighted;
             /// <summary>
             /// Match predicate created from MatchesTag on first use and then reused from this
             /// field.
@@ -570,7 +570,7 @@ namespace FAB2015
                     // The Y label is the 1-based position of the grid line: index 0 is shown as
                     // "1".
                     int aksYNumber = 1 + Owner.findIndexOfAralıkY(NodeSphere.Center.Y);
-                    if (aksYNumber == -1) return;
+                    if (aksYNumber == 0) return;
                     string aksY = aksYNumber.ToString();
                     // The text holds the node index, the X, Y and Z coordinates, and the two grid
                     // labels, in that order.
@@ -590,8 +590,12 @@ namespace FAB2015
                 GeometryModel3D geometry = model.Model as GeometryModel3D;
                 if (geometry != null)
                 {
-                    oldfrontm = geometry.Material;
-                    oldbackm = geometry.BackMaterial;
+                    if (!isHighlighted)
+                    {
+                        oldfrontm = geometry.Material;
+                        oldbackm = geometry.BackMaterial;
+                    }
+                    isHighlighted = true;
                     // Front and back faces both get the same red material, so the node shows red
                     // from any viewing side.
                     geometry.Material = geometry.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100d, 255, true);
@@ -666,6 +670,7 @@ namespace FAB2015
                     // from the last mouse move.
                     geometry.Material = oldfrontm;
                     geometry.BackMaterial = oldbackm;
+                    isHighlighted = false;
                 }
             }
         }
