@@ -294,14 +294,14 @@ namespace FAB2015
                 {
                     try
                     {
-                        double w = 0;
-                        double h = 0;
+                        double w = elm.w;
+                        double h = elm.h;
                         // Creating a CBagKirisi and reading A happens inside the try block, so any
                         // exception it throws is reported through alertUser.
                         CBagKirisi t = new CBagKirisi();
                         double area = t.A;
 
-                        // This writes w and h as 0 onto the element before history, tree and view
+                        // This writes w and h back onto the element before history, tree and view
                         // are refreshed.
                         elm.h = h;
                         elm.w = w;
