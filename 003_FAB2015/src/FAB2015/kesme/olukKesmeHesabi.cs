@@ -448,6 +448,9 @@ namespace FAB2015.kesme
                 // The -1 spacings signal that the section is too small for the shear.
                 etriye.Sk = -1;
                 etriye.So = -1;
+                rpt.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text31);
+
+                etriye.report = rpt;
                 return etriye;
             }
         }
