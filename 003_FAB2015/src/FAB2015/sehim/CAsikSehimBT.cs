@@ -217,10 +217,10 @@ namespace FAB2015.sehim
             // the ratio infinite.
             double iter1 = Math.Pow(Mcr / Mg, 3) * UncrackedInertia;
             double iter2 = (1 - Math.Pow(Mcr / Mg, 3)) * CrackedInertia;
-            // When Mcr > Mg the second term turns negative and is replaced by the full Icr, so Ie
-            // can exceed Ic. Example: ratio 1.2 gives 1.728*Ic + Icr.
+            // When Mcr > Mg the second term turns negative and is replaced by the full Icr; the
+            // sum is then capped at Ic.
             if (iter2 < 0) iter2 = CrackedInertia;
-            Iefg = iter1 + iter2;
+            Iefg = Math.Min(iter1 + iter2, UncrackedInertia);
 
             Report.AppendLine("Ieff_g : " + get2Digits(Iefg) + " mm4");
 
@@ -229,7 +229,7 @@ namespace FAB2015.sehim
 
             if (iter2 < 0) iter2 = CrackedInertia;
 
-            EffectiveInertiaLive = iter1 + iter2;
+            EffectiveInertiaLive = Math.Min(iter1 + iter2, UncrackedInertia);
             Report.AppendLine("Ieff_q : " + get2Digits(EffectiveInertiaLive) + " mm4");
 
             Report.AppendLine("");
