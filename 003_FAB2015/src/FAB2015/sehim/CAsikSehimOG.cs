@@ -196,7 +196,7 @@ namespace FAB2015.sehim
             double iter1 = Math.Pow(Mcr / Mg, 3) * UncrackedInertia;
             double iter2 = (1 - Math.Pow(Mcr / Mg, 3)) * CrackedInertia;
             if (iter2 < 0) iter2 = CrackedInertia;
-            Iefg = iter1 + iter2;
+            Iefg = Math.Min(iter1 + iter2, UncrackedInertia);
 
             Report.AppendLine("Ieff_g : " + get2Digits(Iefg) + " mm4");
 
@@ -205,7 +205,7 @@ namespace FAB2015.sehim
 
             if (iter2 < 0) iter2 = CrackedInertia;
 
-            EffectiveInertiaLive = iter1 + iter2;
+            EffectiveInertiaLive = Math.Min(iter1 + iter2, UncrackedInertia);
             Report.AppendLine("Ieff_q : " + get2Digits(EffectiveInertiaLive) + " mm4");
 
             // A third effective inertia, based on total moment Mmax, is used only for the
@@ -213,11 +213,11 @@ namespace FAB2015.sehim
             iter1 = Math.Pow(Mcr / Mmax, 3) * UncrackedInertia;
             iter2 = (1 - Math.Pow(Mcr / Mmax, 3)) * CrackedInertia;
 
-            // A negative cracked share is again replaced by the full Icr, so this inertia can
-            // exceed Ic when Mcr > Mmax.
+            // A negative cracked share is again replaced by the full Icr, and the sum is capped
+            // at Ic when Mcr > Mmax.
             if (iter2 < 0) iter2 = CrackedInertia;
 
-            EffectiveInertiaPrestressed = iter1 + iter2;
+            EffectiveInertiaPrestressed = Math.Min(iter1 + iter2, UncrackedInertia);
 
             Report.AppendLine("");
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);
