@@ -156,7 +156,7 @@ namespace FAB2015.sehim
             //Yani IefG açıklık ortasındaki efektif atalet hesabı
             double parantezicindeki = Math.Pow((MCr / MG), 3.0) * GrossInertia;
             // If MCr > MG, the ratio cubed exceeds 1 and this term turns negative, so it is
-            // replaced by Icr. That makes Iefg larger than Ic in that case. For example, MCr/MG =
+            // replaced by Icr. Iefg is then capped at Ic. For example, MCr/MG =
             // 0.5 gives 0.125*Ic + 0.875*Icr. A zero MG makes the ratio infinite rather than
             // throwing.
             double Parantezgirintisi = (1.0 - Math.Pow((MCr / MG), 3.0)) * CrackedInertia;
@@ -167,7 +167,7 @@ namespace FAB2015.sehim
                 //atalet momenti eşitlenecektir
                 Parantezgirintisi = CrackedInertia;
             }
-            Iefg = parantezicindeki + Parantezgirintisi;
+            Iefg = Math.Min(parantezicindeki + Parantezgirintisi, GrossInertia);
             Report.AppendLine("Iefg = " + get2Digits(Iefg) + " cm4");
 
             //Açıklık içindeki ekonomik atalet moment Iefq
@@ -184,7 +184,7 @@ namespace FAB2015.sehim
                 Parantezgirintisi = CrackedInertia;
 
             }
-            EffectiveInertiaLive = parantezicindeki + Parantezgirintisi;
+            EffectiveInertiaLive = Math.Min(parantezicindeki + Parantezgirintisi, GrossInertia);
             Report.AppendLine("Iefq = " + get2Digits(EffectiveInertiaLive) + " cm4");
 
             
