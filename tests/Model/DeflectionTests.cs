@@ -67,7 +67,8 @@ namespace FAB2015.Tests
         // Mcr = 2.5·fctd·Ig/250 = 39.94 kNm < Mg = 10·6000²/8 = 45 kNm, so cracked.
         // n = 200000/Ec = 6.289, d = 500 − 35 = 465; 150c² + n·As·c − n·As·d = 0 gives c = 109.47,
         // Icr = 300c³/3 + n·As·(d − c)² = 7.7033e8, Ie = (Mcr/Mg)³·Ig + (1 − (Mcr/Mg)³)·Icr = 2.4164e9,
-        // δg = 5·10·6000⁴/(384·Ec·Ie) = 2.20, δq = 0.15 (Ie,q), λ = 1: total 2.34 mm < 6000/240 = 25.
+        // δg = 5·10·6000⁴/(384·Ec·Ie) = 2.20; Mq = 22.5 kNm < Mcr, so Ie,q is Ig and δq = 0.85; λ = 1:
+        // total 3.05 mm < 6000/240 = 25.
         [Fact]
         public void RectangularBeamMeetsSpanOver240()
         {
@@ -77,12 +78,12 @@ namespace FAB2015.Tests
 
             Assert.Equal(7.70328e8, s.CrackedInertia, 1e3);
             Assert.Equal(2.416424e9, s.Iefg, 1e3);
-            Assert.Equal(2.34, Number(report, Text("ASKREPORT_Text52")), 0.005);
+            Assert.Equal(3.05, Number(report, Text("ASKREPORT_Text52")), 0.005);
             Assert.Contains(Text("ASKREPORT_Text55"), report);
             Assert.DoesNotContain(Text("ASKREPORT_Text56"), report);
         }
 
-        // Same beam under g = 60 kN/m: Mg = 270 kNm, Ie = 7.779e8 ≈ Icr, δg = 40.93, total 41.07 mm > 25.
+        // Same beam under g = 60 kN/m: Mg = 270 kNm, Ie = 7.779e8 ≈ Icr, δg = 40.93, total 41.78 mm > 25.
         [Fact]
         public void HeavyLoadFailsSpanOver240()
         {
@@ -90,7 +91,7 @@ namespace FAB2015.Tests
             Reinforced(e);
             string report = e.sbSehim.ToString();
 
-            Assert.Equal(41.07, Number(report, Text("ASKREPORT_Text52")), 0.005);
+            Assert.Equal(41.78, Number(report, Text("ASKREPORT_Text52")), 0.005);
             Assert.Contains(Text("ASKREPORT_Text56"), report);
         }
 
@@ -108,7 +109,7 @@ namespace FAB2015.Tests
 
         // The same beam prestressed by P = 400 kN at e = yc = 250 mm: Mcr = (2fctd + P/A + P·e/W −
         // Mg/W)·W = 120.3 kNm > Mg, so Ig holds: δg = 1.698, δq = 0.849, camber P·e·L²/(8·Ec·Ig) =
-        // 4.528, total −1.98 mm, where the reinforced beam sags 2.34 mm.
+        // 4.528, total −1.98 mm, where the reinforced beam sags 3.05 mm.
         [Fact]
         public void PrestressCamberIsTakenOff()
         {

@@ -183,7 +183,7 @@ namespace FAB2015.sehim
                 Parantezgirintisi = CrackedInertia;
 
             }
-            EffectiveInertiaLive = parantezicindeki + Parantezgirintisi;
+            EffectiveInertiaLive = Math.Min(parantezicindeki + Parantezgirintisi, GrossInertia);
             Report.AppendLine("Iefq = " + get2Digits(EffectiveInertiaLive) + " cm4");
 
             
