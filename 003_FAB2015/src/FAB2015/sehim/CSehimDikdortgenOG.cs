@@ -163,7 +163,7 @@ namespace FAB2015.sehim
             double cc;
             // Branson-style Ie = (Mcr/M)^3*Ic + (1-(Mcr/M)^3)*Icr. If Mg is 0, the ratio becomes
             // infinite or NaN. If Mcr > M, the second term goes negative and is replaced by the
-            // full Icr, so Ie can exceed Ic.
+            // full Icr, so Ie can exceed Ic; the live-load value is capped at Ic.
             b = System.Math.Pow(_Mcr/Mg,3)*UncrackedInertia;
             cc = (1-System.Math.Pow(_Mcr/ Mg, 3))*CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
@@ -173,7 +173,7 @@ namespace FAB2015.sehim
             b = System.Math.Pow(_Mcr / Mq, 3) * UncrackedInertia;
             cc = (1 - System.Math.Pow(_Mcr / Mq, 3)) * CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
-            EffectiveInertiaLive = b + cc;
+            EffectiveInertiaLive = System.Math.Min(b + cc, UncrackedInertia);
             Report.AppendLine("Ief for q= " + get2Digits(EffectiveInertiaLive) + " cm4 ");
 
             b = System.Math.Pow(_Mcr / Mtoplam, 3) * UncrackedInertia;
