@@ -175,7 +175,8 @@ namespace FAB2015.sehim
             double dV1;
             double dV2;
             // Ie = (Mcr/M)³·Ic + (1-(Mcr/M)³)·Icr; when Mcr exceeds M the second term goes
-            // negative and is replaced by Icr, so Ie then exceeds Ic. G of zero makes the ratio
+            // negative and is replaced by Icr, so the dead-load Ie then exceeds Ic while the
+            // live-load Ie is capped at Ic. G of zero makes the ratio
             // infinite.
             dV1 = Math.Pow(Mcr / G, 3) * UncrackedInertia;
             dV2 = (1 - Math.Pow(Mcr / G, 3)) * CrackedInertia;
@@ -186,7 +187,7 @@ namespace FAB2015.sehim
             dV1 = Math.Pow(Mcr / Q, 3) * UncrackedInertia;
             dV2 = (1 - Math.Pow(Mcr / Q, 3)) * CrackedInertia;
             if (dV2 < 0) dV2 = CrackedInertia;
-            EffectiveInertiaLive = (dV1) + (dV2);
+            EffectiveInertiaLive = Math.Min((dV1) + (dV2), UncrackedInertia);
             Report.AppendLine("Ie= " + get2Digits(EffectiveInertiaLive) + " cm4");
 
             Report.AppendLine("");
