@@ -162,7 +162,7 @@ namespace FAB2015.sehim
             double Iefg2 = (1 - Math.Pow(yayılıYukBasınçMomeni / G, 3)) * CrackedInertia;
             if (Iefg2 < 0)
                 Iefg2 = CrackedInertia;
-            Iefg = Iefg1 + Iefg2;
+            Iefg = Math.Min(Iefg1 + Iefg2, UncrackedInertia);
             Report.AppendLine("Ie = " + get2Digits(Iefg) + " cm4");
 
             Iefg1 = Math.Pow(yayılıYukBasınçMomeni / Q, 3) * UncrackedInertia;
