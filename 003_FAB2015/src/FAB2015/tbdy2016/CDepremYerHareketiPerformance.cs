@@ -494,8 +494,8 @@ namespace FAB2015.tbdy2016
             }
             else if (zeminSınıfıinput.Contains(AppResources.StringTable.GetString(85896)))
             {
-                // This is a step, not a ramp: 1.3 up to and including SS 0.5, and 1.2 above.
-                if (SSinput <= 0.5) result = 1.3; else result = 1.2;
+                // 1.3 up to and including SS 0.5, a ramp down to 1.2 at SS 0.75, and 1.2 above.
+                if (SSinput <= 0.5) result = 1.3; else if (SSinput <= 0.75) result = 1.2 + (0.75 - SSinput) * 0.4; else result = 1.2;
             }
             else if (zeminSınıfıinput.Contains(AppResources.StringTable.GetString(149216)))
             {
