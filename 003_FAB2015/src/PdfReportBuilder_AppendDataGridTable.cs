@@ -180,9 +180,6 @@ internal partial class PdfReportBuilder
         System.Windows.Forms.DataGridViewRowCollection rows49 = dataGridView85.Rows;
         rows49.Add(new string[] { AppResources.StringTable.GetString(35894),
                 ReportTexts.ReportTexts.ALLREPORT_Text143 });
-        System.Windows.Forms.DataGridViewRowCollection rows50 = dataGridView85.Rows;
-        rows50.Add(new string[] { AppResources.StringTable.GetString(35894),
-                ReportTexts.ReportTexts.ALLREPORT_Text143 });
         System.Windows.Forms.DataGridViewRowCollection rows51 = dataGridView85.Rows;
         rows51.Add(new string[] { AppResources.StringTable.GetString(35904),
                 ReportTexts.ReportTexts.ALLREPORT_Text144 });
