@@ -328,7 +328,7 @@ namespace ProjectAnalysis.design
 
             // The test is strict, so a margin of exactly zero reports the thickness as
             // insufficient.
-            if (a_a > 0)
+            if (aa >= 0 && a_a > 0)
             {
                 sb.AppendLine("a > 0 DURUM " + ProjectGlobal.TurkceKarakter(LocalizedText120) + ". ELASTOMER KALINLIĞI YETERLİDİR.");
             }
