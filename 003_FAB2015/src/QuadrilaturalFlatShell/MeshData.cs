@@ -152,7 +152,7 @@ namespace QuadrilaturalFlatShell
                     ii[m] = InvTrans(ii[m]);
                 } });
 
-            // Nodes in retData are matched by Point equality, separately from the Truncate-based
+            // Nodes in retData are matched by Point equality, separately from the tolerance-based
             // matching used by addNodeXYZ2.
             MeshData retData = new MeshData();
             retData.Nodes = new List<Node>();
@@ -206,6 +206,12 @@ namespace QuadrilaturalFlatShell
             return retData;
         }
 
+        // Two coordinates within one thousandth of each other count as the same.
+        private static bool Near(double a, double b)
+        {
+            return Math.Abs(a - b) < 0.001;
+        }
+
         //kesme kontrolü YEDEK
         public static double Truncate(double value, int precision = 3) //Double Rounding Issue For C# Function
         {
@@ -227,13 +233,13 @@ namespace QuadrilaturalFlatShell
         {
             Node n;
 
-            // Linear search of the registry. The first node whose three coordinates agree after
-            // Truncate is returned, and no new node is made.
+            // Linear search of the registry. The first node whose three coordinates agree to
+            // within 0.001 is returned, and no new node is made.
             for (int z1 = 0; z1 < listNode.Count(); z1++)
             {
                 Node temp_node = listNode[z1];
 
-                if (Truncate(temp_node.Location.X) == Truncate(x) && Truncate(temp_node.Location.Y) == Truncate(y) && Truncate(temp_node.Location.Z) == Truncate(z))
+                if (Near(temp_node.Location.X, x) && Near(temp_node.Location.Y, y) && Near(temp_node.Location.Z, z))
                 {
                     n = temp_node;
                     
@@ -390,34 +396,34 @@ namespace QuadrilaturalFlatShell
                     Node mptsNodes = retData.Nodes.First(jj => jj.Location == elm[m]);
 
                     // The FAB2015.ProjectGlobal flags decide which node an element corner gets.
-                    // When any of them is set, a grid point that matches an input corner after
-                    // Truncate is replaced by the caller's own node.
+                    // When any of them is set, a grid point that matches an input corner to
+                    // within 0.001 is replaced by the caller's own node.
                     if (FAB2015.ProjectGlobal.isArakatMafsallıConnection == true || FAB2015.ProjectGlobal.isCompleteMafsalConnection == true || FAB2015.ProjectGlobal.isBagımsızTemel == true)
                     {
                         Node ms = mptsNodes;
                        
                         // This node is taken first for every point, and the checks below overwrite
                         // it only at the four input corners, so those corners become the exact
-                        // Node objects n1 to n4. If two input corners coincide after Truncate, the
+                        // Node objects n1 to n4. If two input corners coincide within 0.001, the
                         // later check wins.
                         recElm.Nodes[m] = FAB2015.ProjectGlobal.addNodeXYZ2(mptsNodes.Location.X, mptsNodes.Location.Y, mptsNodes.Location.Z);
 
-                        if (Truncate(ms.Location.X) == Truncate(n1.Location.X) && Truncate(ms.Location.Y) == Truncate(n1.Location.Y) && Truncate(ms.Location.Z) == Truncate(n1.Location.Z))
+                        if (Near(ms.Location.X, n1.Location.X) && Near(ms.Location.Y, n1.Location.Y) && Near(ms.Location.Z, n1.Location.Z))
                         {
                             recElm.Nodes[m] = n1;
                         }
 
-                        if (Truncate(ms.Location.X) == Truncate(n2.Location.X) && Truncate(ms.Location.Y) == Truncate(n2.Location.Y) && Truncate(ms.Location.Z) == Truncate(n2.Location.Z))
+                        if (Near(ms.Location.X, n2.Location.X) && Near(ms.Location.Y, n2.Location.Y) && Near(ms.Location.Z, n2.Location.Z))
                         {
                             recElm.Nodes[m] = n2;
                         }
 
-                        if (Truncate(ms.Location.X) == Truncate(n3.Location.X) && Truncate(ms.Location.Y) == Truncate(n3.Location.Y) && Truncate(ms.Location.Z) == Truncate(n3.Location.Z))
+                        if (Near(ms.Location.X, n3.Location.X) && Near(ms.Location.Y, n3.Location.Y) && Near(ms.Location.Z, n3.Location.Z))
                         {                         
                             recElm.Nodes[m] = n3;
                         }
 
-                        if (Truncate(ms.Location.X) == Truncate(n4.Location.X) && Truncate(ms.Location.Y) == Truncate(n4.Location.Y) && Truncate(ms.Location.Z) == Truncate(n4.Location.Z))
+                        if (Near(ms.Location.X, n4.Location.X) && Near(ms.Location.Y, n4.Location.Y) && Near(ms.Location.Z, n4.Location.Z))
                         {
                             recElm.Nodes[m] = n4;
                         }
@@ -665,7 +671,7 @@ public static MeshData GenerateRectangleMeshFoundation(Node n1, Node n2, Node n3
             // The line near the high x edge moves a quarter spacing toward its lower neighbour. On
             // y, the line near oY1 moves toward its lower neighbour and the one near oY2 toward
             // its higher one.
-            int rm = rectAxisX.FindIndex(i => Math.Abs(i - oX2) < epsilonY);
+            int rm = rectAxisX.FindIndex(i => Math.Abs(i - oX2) < epsilonX);
 
             if (rm == 0 || rm == rectAxisX.Count - 1)
                 throw new Exception();
@@ -676,7 +682,7 @@ public static MeshData GenerateRectangleMeshFoundation(Node n1, Node n2, Node n3
             }
 
 
-            int lsm = rectAxisY.FindIndex(i => Math.Abs(i - oY1) < epsilonX);
+            int lsm = rectAxisY.FindIndex(i => Math.Abs(i - oY1) < epsilonY);
 
 
             if (lsm == 0 || lsm == rectAxisY.Count - 1)
@@ -688,7 +694,7 @@ public static MeshData GenerateRectangleMeshFoundation(Node n1, Node n2, Node n3
             }
 
 
-            int rsm = rectAxisY.FindIndex(i => Math.Abs(i - oY2) < epsilonX);
+            int rsm = rectAxisY.FindIndex(i => Math.Abs(i - oY2) < epsilonY);
 
             if (rsm == 0 || rsm == rectAxisY.Count - 1)
                 throw new Exception();
