@@ -30,8 +30,8 @@ namespace ReportGeneration
             grid.Columns.Add("Y", "Y");
             grid.Columns.Add("Z", "Z");
             grid.Columns.Add("Mx", "Mx");
-            grid.Columns.Add("Mz", "Qx");
-            grid.Columns.Add("LOAD CASE", "LOAD CASE");
+            grid.Columns.Add("My", "My");
+            grid.Columns.Add("Mz", "Mz");
 
             // Nodes are reached by index through Count(), which walks the sequence again on every
             // pass.
@@ -44,6 +44,7 @@ namespace ReportGeneration
                 int loadCount = node.Loads.Count();
                 PdfPTable table;
                 Paragraph break34;
+                grid.Rows.Clear();
 
                 // A node with zero loads adds no rows, but a table and a spacer are still written
                 // for it.
