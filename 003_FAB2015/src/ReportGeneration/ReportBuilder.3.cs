@@ -229,8 +229,8 @@ namespace ReportGeneration
         /// </summary>
         public void AddNodalLoadTable(Document doc)
         {
-            // Every exception is caught and dropped. A heading already added stays in the document
-            // while the table after it does not, and the caller gets no sign of the failure.
+            // Every exception is passed on to the caller. A heading already added stays in the
+            // document while the table after it does not.
             try
             {
                 BaseFont factorBase = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", BaseFont.EMBEDDED);
@@ -402,6 +402,7 @@ namespace ReportGeneration
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
