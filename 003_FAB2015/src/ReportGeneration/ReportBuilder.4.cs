@@ -97,7 +97,7 @@ namespace ReportGeneration
                     else if (FAB2015.ProjectGlobal.isArakatRigidConnectionMAB1)
                         dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "4" });
                     else if (FAB2015.ProjectGlobal.isArakatMafsallıConnection || FAB2015.ProjectGlobal.isCompleteMafsalConnection)
-                        dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "06" });
+                        dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "6" });
                     else if (FAB2015.ProjectGlobal.isCompleteRigidConnectionMAB3 || FAB2015.ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB3 || FAB2015.ProjectGlobal.isArakatRigidConnectionMAB3)
                         dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "8" });
                     else if (FAB2015.ProjectGlobal.isCompleteRigidConnectionMAB1)
@@ -122,7 +122,7 @@ namespace ReportGeneration
                     else if (FAB2015.ProjectGlobal.isArakatRigidConnectionMAB1)
                         dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "4" });
                     else if (FAB2015.ProjectGlobal.isArakatMafsallıConnection || FAB2015.ProjectGlobal.isCompleteMafsalConnection)
-                        dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "06" });
+                        dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "6" });
                     else if (FAB2015.ProjectGlobal.isCompleteRigidConnectionMAB3 || FAB2015.ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB3 || FAB2015.ProjectGlobal.isArakatRigidConnectionMAB3)
                         dataGridView1.Rows.Add(new string[] { ReportTexts.ReportTexts.ALLREPORT_Text46, "8" });
                     else if (FAB2015.ProjectGlobal.isCompleteRigidConnectionMAB1)
