@@ -27,8 +27,8 @@ namespace ReportGeneration
             dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(20204), AppResources.StringTable.zGovT11BYak(20204));
             dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(36198), AppResources.StringTable.zGovT11BYak(36198));
             dataGridView2.Columns.Add(ReportTexts.ALLREPORT_Text180, ReportTexts.ALLREPORT_Text180);
-            // Text is set only inside the ratio bands. A ratio that falls in none of them, such as
-            // NaN, leaves the previous row's label in place.
+            // Text is set only inside the ratio bands. A NaN ratio, from zero drifts, is given the
+            // lowest band's label.
             string text = ReportTexts.ALLREPORT_Text181;
             // The loop stops one entry short of the list length. The row read at index j is
             // checked against level j + 1.
@@ -52,7 +52,7 @@ namespace ReportGeneration
                     {
                         text = ReportTexts.ALLREPORT_Text183;
                     }
-                    else if (num4 <= 1.2)
+                    else if (num4 <= 1.2 || double.IsNaN(num4))
                     {
                         text = ReportTexts.ALLREPORT_Text181;
                     }
@@ -234,7 +234,7 @@ namespace ReportGeneration
                         {
                             text = ReportTexts.ALLREPORT_Text183;
                         }
-                        else if (num4 <= 1.2)
+                        else if (num4 <= 1.2 || double.IsNaN(num4))
                         {
                             text = ReportTexts.ALLREPORT_Text181;
                         }
