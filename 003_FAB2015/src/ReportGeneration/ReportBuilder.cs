@@ -364,7 +364,7 @@ namespace ReportGeneration
                     storyZ0001.Add(xCurrentStation2);
                 }
                 // Trace: listDZ of 4, 3, 5 with zHasFloor true only at 4 and 7 gives 0, 4, 7, 12.
-                if (i == ProjectGlobal.listDZ.Count - 1)
+                if (i == ProjectGlobal.listDZ.Count - 1 && !hasFloor)
                 {
                     storyZ0001.Add(xCurrentStation2);
                 }
