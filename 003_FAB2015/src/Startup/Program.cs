@@ -40,11 +40,20 @@ namespace Startup
             for (int i = 0; i < array.Length; i++)
             {
                 global::System.Diagnostics.Process process = array[i];
-                // MainModule can throw for processes this user cannot inspect, which ends the
-                // whole check with an exception.
-                if (process.MainModule.FileName == currentProcess.MainModule.FileName && process.Id != currentProcess.Id)
+                // MainModule can throw for processes this user cannot inspect; such processes are
+                // skipped.
+                try
                 {
-                    return true;
+                    if (process.MainModule.FileName == currentProcess.MainModule.FileName && process.Id != currentProcess.Id)
+                    {
+                        return true;
+                    }
+                }
+                catch (global::System.ComponentModel.Win32Exception)
+                {
+                }
+                catch (global::System.InvalidOperationException)
+                {
                 }
             }
             // Stays false when no other copy matches, including when only the current process is
