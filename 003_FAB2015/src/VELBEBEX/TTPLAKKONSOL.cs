@@ -1027,8 +1027,12 @@ namespace FAB2015
 			capMM = 0.0;
 			hacimMM = 0.0;
 			hacimM = 0.0;
-			tane = System.Convert.ToDouble(countComboBox.Text);
-			capMM = System.Convert.ToDouble(diameterComboBox.Text);
+			try
+			{
+				tane = System.Convert.ToDouble(countComboBox.Text);
+				capMM = System.Convert.ToDouble(diameterComboBox.Text);
+			}
+			catch (Exception ex) { alertUser(ProjectGlobalTTPLAKKonsol.findLanguageControlString(21)); return; } // Hatalı
 			// Total bar area is count times pi times the radius squared. For example, 4 bars of 16
 			// mm give 4 * pi * 8 * 8 = 804.25, in the square of the diameter's unit.
 			hacimMM = tane * Math.PI * ((capMM / 2.0) * (capMM / 2.0));
@@ -1048,8 +1052,12 @@ namespace FAB2015
 			hacimM = 0.0;
 			// Same computation as the handler above, so both controls give identical results for
 			// the same inputs.
-			tane = System.Convert.ToDouble(countComboBox.Text);
-			capMM = System.Convert.ToDouble(diameterComboBox.Text);
+			try
+			{
+				tane = System.Convert.ToDouble(countComboBox.Text);
+				capMM = System.Convert.ToDouble(diameterComboBox.Text);
+			}
+			catch (Exception ex) { alertUser(ProjectGlobalTTPLAKKonsol.findLanguageControlString(21)); return; } // Hatalı
 			hacimMM = tane * Math.PI * ((capMM / 2.0) * (capMM / 2.0));
 			hacimM = hacimMM;
 			resultLabel.Text = System.Math.Round(hacimM, 2).ToString() + ProjectGlobalTTPLAKKonsol.findLanguageControlString(811);
