@@ -67,8 +67,11 @@ namespace FAB2015
 				{
 					// The current materials are saved before the highlight is applied.
 					// HideBorderRestoreMaterial puts them back when the pointer leaves.
-					oldfrontm = geometryModel3D.Material;
-					oldbackm = geometryModel3D.BackMaterial;
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometryModel3D.Material;
+						oldbackm = geometryModel3D.BackMaterial;
+					}
 					// The same red material goes on both faces, so the element shows as
 					// highlighted from either side of the camera.
 					geometryModel3D.Material = (geometryModel3D.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255));
@@ -136,6 +139,8 @@ namespace FAB2015
 					{
 						geometryModel3D.Material = oldfrontm;
 						geometryModel3D.BackMaterial = oldbackm;
+						oldfrontm = null;
+						oldbackm = null;
 					}
 				}
 			}
@@ -213,9 +218,12 @@ namespace FAB2015
 
 				if (geometryModel3D != null)
 				{
-					oldfrontm = geometryModel3D.Material;
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometryModel3D.Material;
 
-					oldbackm = geometryModel3D.BackMaterial;
+						oldbackm = geometryModel3D.BackMaterial;
+					}
 
 					geometryModel3D.Material = (geometryModel3D.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255));
 				}
@@ -271,6 +279,8 @@ namespace FAB2015
 					{
 						geometryModel3D.Material = oldfrontm;
 						geometryModel3D.BackMaterial = oldbackm;
+						oldfrontm = null;
+						oldbackm = null;
 					}
 				}
 			}
@@ -337,8 +347,11 @@ namespace FAB2015
 				{
 					// The materials are saved here so the leave handler can undo the red
 					// highlight.
-					oldfrontm = geometryModel3D.Material;
-					oldbackm = geometryModel3D.BackMaterial;
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometryModel3D.Material;
+						oldbackm = geometryModel3D.BackMaterial;
+					}
 					geometryModel3D.Material = (geometryModel3D.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255));
 				}
 			}
@@ -391,6 +404,8 @@ namespace FAB2015
 						geometryModel3D.Material = oldfrontm;
 
 						geometryModel3D.BackMaterial = oldbackm;
+						oldfrontm = null;
+						oldbackm = null;
 					}
 				}
 			}
@@ -453,8 +468,11 @@ namespace FAB2015
 				GeometryModel3D geometryModel3D = model.Model as GeometryModel3D;
 				if (geometryModel3D != null)
 				{
-					oldfrontm = geometryModel3D.Material;
-					oldbackm = geometryModel3D.BackMaterial;
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometryModel3D.Material;
+						oldbackm = geometryModel3D.BackMaterial;
+					}
 					geometryModel3D.Material = (geometryModel3D.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255));
 				}
 			}
@@ -506,6 +524,8 @@ namespace FAB2015
 					{
 						geometryModel3D.Material = oldfrontm;
 						geometryModel3D.BackMaterial = oldbackm;
+						oldfrontm = null;
+						oldbackm = null;
 					}
 				}
 			}
@@ -564,8 +584,11 @@ namespace FAB2015
 				GeometryModel3D geometryModel3D = model.Model as GeometryModel3D;
 				if (geometryModel3D != null)
 				{
-					oldfrontm = geometryModel3D.Material;
-					oldbackm = geometryModel3D.BackMaterial;
+					if (oldfrontm == null && oldbackm == null)
+					{
+						oldfrontm = geometryModel3D.Material;
+						oldbackm = geometryModel3D.BackMaterial;
+					}
 					geometryModel3D.Material = (geometryModel3D.BackMaterial = MaterialHelper.CreateMaterial(Brushes.Red, 100.0, 255));
 				}
 			}
@@ -617,6 +640,8 @@ namespace FAB2015
 					{
 						geometryModel3D.Material = oldfrontm;
 						geometryModel3D.BackMaterial = oldbackm;
+						oldfrontm = null;
+						oldbackm = null;
 					}
 				}
 			}
