@@ -236,14 +236,14 @@ namespace FAB2015.sehim
             // with the full cracked inertia keeps part1 unchanged, so the result can then exceed
             // the gross inertia.
             if (part2 < 0) part2 = CrackedInertia;
-            this.Iefg = part1 + part2;
+            this.Iefg = Math.Min(part1 + part2, GrossInertia);
             Report.AppendLine(Tx._Iefg + get2Digits(Iefg) + Tx._mm4);
             // Same formula for the surcharge moment M2. A zero LiveLoad gives division by zero
             // here.
             part1 = System.Math.Pow(Mg0 / M2, 3) * GrossInertia;
             part2 = (1 - System.Math.Pow(Mg0 / M2, 3)) * CrackedInertia;
             if (part2 < 0) part2 = CrackedInertia;
-            this.EffectiveInertiaLive = part1 + part2;
+            this.EffectiveInertiaLive = Math.Min(part1 + part2, GrossInertia);
             Report.AppendLine(Tx._Iefq + get2Digits(EffectiveInertiaLive) + Tx._mm4);
             Report.AppendLine("");
 

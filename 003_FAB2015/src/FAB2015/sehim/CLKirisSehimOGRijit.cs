@@ -254,7 +254,7 @@ namespace FAB2015.sehim
             double tempArty = System.Math.Pow((finalCheckStress) / myGLoad, 3) * UncrackedInertia;
             double innerRemaind = (1 - System.Math.Pow((finalCheckStress) / myGLoad, 3)) * CrackedInertia;
             if (innerRemaind < 0) innerRemaind = CrackedInertia;
-            Iefg = tempArty + innerRemaind;
+            Iefg = System.Math.Min(tempArty + innerRemaind, UncrackedInertia);
 
 
 
@@ -265,13 +265,13 @@ namespace FAB2015.sehim
             tempArty = System.Math.Pow((finalCheckStress) / myQLoad, 3) * UncrackedInertia;
             innerRemaind = (1 - System.Math.Pow((finalCheckStress) / myQLoad, 3)) * CrackedInertia;
             if (innerRemaind < 0) innerRemaind = CrackedInertia;
-            EffectiveInertiaLive = tempArty + innerRemaind;
+            EffectiveInertiaLive = System.Math.Min(tempArty + innerRemaind, UncrackedInertia);
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text32 + get2Digits(EffectiveInertiaLive) + ReportTexts.ReportTexts.ASKREPORT_Text13);
 
             tempArty = System.Math.Pow((finalCheckStress) / tlPointLoadMoment, 3) * UncrackedInertia;
             innerRemaind = (1 - System.Math.Pow((finalCheckStress) / tlPointLoadMoment, 3)) * CrackedInertia;
             if (innerRemaind < 0) innerRemaind = CrackedInertia;
-            EffectiveInertiaOG = tempArty + innerRemaind;
+            EffectiveInertiaOG = System.Math.Min(tempArty + innerRemaind, UncrackedInertia);
 
             Report.AppendLine("");
 

@@ -213,7 +213,7 @@ namespace FAB2015.sehim
                 this.Report.AppendLine("");
                 this.Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text46);
                 // Branson-type blend (Mcr/M)³·Ig + (1 − (Mcr/M)³)·Icr. When Mcr > M the second
-                // term turns negative and is replaced by Icr, so the result can exceed Ig. A zero
+                // term turns negative and is replaced by Icr, and the result is capped at Ig. A zero
                 // DeadLoad makes the ratio infinite.
                 double m = Math.Pow(Mcr / minpg, 3.0) * GrossInertia;
                 double n = (1.0 - Math.Pow(Mcr / minpg, 3.0)) * CrackedInertia;
@@ -221,7 +221,7 @@ namespace FAB2015.sehim
                 {
                     n = CrackedInertia;
                 }
-                Iefg = m + n;
+                Iefg = Math.Min(m + n, GrossInertia);
                 this.Report.AppendLine("Mg için Ieff hesabı = " + this.get2Digits(this.Iefg) + " mm^4");
                 // Same blend for the live-load moment. A zero LiveLoad gives an infinite ratio
                 // here as well.
@@ -231,7 +231,7 @@ namespace FAB2015.sehim
                 {
                     n = CrackedInertia;
                 }
-                EffectiveInertiaLive = m + n;
+                EffectiveInertiaLive = Math.Min(m + n, GrossInertia);
                 this.Report.AppendLine("Mq için Ieff hesabı = " + this.get2Digits(this.EffectiveInertiaLive) + " mm^4");
                 this.Report.AppendLine("");
                 this.Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);

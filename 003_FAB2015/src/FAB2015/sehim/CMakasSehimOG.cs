@@ -203,7 +203,7 @@ namespace FAB2015.sehim
             {
                 n = CrackedInertia;
             } 
-            Iefg = m + n;
+            Iefg = Math.Min(m + n, GrossInertia);
             this.Report.AppendLine("Mg için Ieff hesabı = " + this.get2Digits(this.Iefg) + " mm^4");
             m = Math.Pow(Mcr / maxpg, 3.0) * this.GrossInertia;
             n = (1.0 - Math.Pow(Mcr / maxpg, 3.0)) * this.CrackedInertia;
@@ -211,7 +211,7 @@ namespace FAB2015.sehim
             {
                 n = CrackedInertia;
             }
-            EffectiveInertiaLive = m + n;
+            EffectiveInertiaLive = Math.Min(m + n, GrossInertia);
             this.Report.AppendLine("Mq için Ieff hesabı = " + this.get2Digits(this.EffectiveInertiaLive) + " mm^4");
             // Effective inertia for the combined moment Mg+Mq. It is used only for the prestress
             // camber, and it is not written to the report.
@@ -221,7 +221,7 @@ namespace FAB2015.sehim
             {
                 n = CrackedInertia;
             }
-            EffectiveInertiaOg = m + n;
+            EffectiveInertiaOg = Math.Min(m + n, GrossInertia);
             this.Report.AppendLine("");
             this.Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);
             double res1 = 0, res2 = 0, res3 = 0;

@@ -160,14 +160,14 @@ namespace FAB2015.sehim
             double v2 = (1 - Math.Pow(mcre / b, 3)) * CrackedInertia;
             if (v2 < 0)
                 v2 = CrackedInertia;
-            Iefg = v + v2;
+            Iefg = Math.Min(v + v2, GrossInertia);
             Report.AppendLine(AppResources.StringTable.zGovT11BYak(244318) + get2Digits(Iefg) + AppResources.StringTable.zGovT11BYak(244200));
 
             v = Math.Pow(mcre / q1, 3) * GrossInertia;
             v2 = (1 - Math.Pow(mcre / q1, 3)) * CrackedInertia;
             if (v2 < 0)
                 v2 = CrackedInertia;
-            EffectiveInertiaLive = v + v2;
+            EffectiveInertiaLive = Math.Min(v + v2, GrossInertia);
             Report.AppendLine(AppResources.StringTable.zGovT11BYak(244334) + get2Digits(EffectiveInertiaLive) + AppResources.StringTable.zGovT11BYak(244200));
 
             Report.AppendLine("");

@@ -156,8 +156,8 @@ namespace FAB2015.sehim
             //Açıklık içindeki ekonomik atalet moment Iefg
             //Yani IefG açıklık ortasındaki efektif atalet hesabı
             double parantezicindeki = Math.Pow((MCr / MG), 3.0) * GrossInertia;
-            // When MCr > MG, this term is negative and is replaced by Icr, so the result then
-            // exceeds Ic. For example, a ratio of 0.5 gives 0.125*Ic + 0.875*Icr. MG = 0 gives an
+            // When MCr > MG, this term is negative and is replaced by Icr, and the result is
+            // capped at Ic. For example, a ratio of 0.5 gives 0.125*Ic + 0.875*Icr. MG = 0 gives an
             // infinite ratio, not an exception.
             double Parantezgirintisi = (1.0 - Math.Pow((MCr / MG), 3.0)) * CrackedInertia;
             if(Parantezgirintisi < 0)
@@ -167,7 +167,7 @@ namespace FAB2015.sehim
                 //atalet momenti eşitlenecektir
                 Parantezgirintisi = CrackedInertia;
             }
-            Iefg = parantezicindeki + Parantezgirintisi;
+            Iefg = Math.Min(parantezicindeki + Parantezgirintisi, GrossInertia);
             Report.AppendLine("Iefg = " + get2Digits(Iefg) + " cm4");
 
             //Açıklık içindeki ekonomik atalet moment Iefq

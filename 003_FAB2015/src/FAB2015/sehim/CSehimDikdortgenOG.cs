@@ -163,11 +163,11 @@ namespace FAB2015.sehim
             double cc;
             // Branson-style Ie = (Mcr/M)^3*Ic + (1-(Mcr/M)^3)*Icr. If Mg is 0, the ratio becomes
             // infinite or NaN. If Mcr > M, the second term goes negative and is replaced by the
-            // full Icr, so Ie can exceed Ic; the live-load value is capped at Ic.
+            // full Icr, and Ie is capped at Ic.
             b = System.Math.Pow(_Mcr/Mg,3)*UncrackedInertia;
             cc = (1-System.Math.Pow(_Mcr/ Mg, 3))*CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
-            Iefg = b + cc;
+            Iefg = Math.Min(b + cc, UncrackedInertia);
             Report.AppendLine("Ief for g= " + get2Digits(Iefg) + " cm4 ");
 
             b = System.Math.Pow(_Mcr / Mq, 3) * UncrackedInertia;
@@ -179,7 +179,7 @@ namespace FAB2015.sehim
             b = System.Math.Pow(_Mcr / Mtoplam, 3) * UncrackedInertia;
             cc = (1 - System.Math.Pow(_Mcr / Mtoplam, 3)) * CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
-            EffectiveInertiaGroup = b + cc;
+            EffectiveInertiaGroup = Math.Min(b + cc, UncrackedInertia);
 
             Report.AppendLine("");
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);

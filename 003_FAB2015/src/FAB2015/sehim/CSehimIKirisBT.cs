@@ -175,13 +175,12 @@ namespace FAB2015.sehim
             double dV1;
             double dV2;
             // Ie = (Mcr/M)³·Ic + (1-(Mcr/M)³)·Icr; when Mcr exceeds M the second term goes
-            // negative and is replaced by Icr, so the dead-load Ie then exceeds Ic while the
-            // live-load Ie is capped at Ic. G of zero makes the ratio
+            // negative and is replaced by Icr, and Ie is capped at Ic. G of zero makes the ratio
             // infinite.
             dV1 = Math.Pow(Mcr / G, 3) * UncrackedInertia;
             dV2 = (1 - Math.Pow(Mcr / G, 3)) * CrackedInertia;
             if (dV2 < 0) dV2 = CrackedInertia;
-            Iefg = (dV1) + (dV2);
+            Iefg = Math.Min(dV1 + dV2, UncrackedInertia);
             Report.AppendLine("Ie= " + get2Digits(Iefg) + " cm4");
 
             dV1 = Math.Pow(Mcr / Q, 3) * UncrackedInertia;

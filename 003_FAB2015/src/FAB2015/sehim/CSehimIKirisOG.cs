@@ -169,7 +169,7 @@ namespace FAB2015.sehim
             Iefg2 = (1 - Math.Pow(yayılıYukBasınçMomeni / Q, 3)) * CrackedInertia;
             if (Iefg2 < 0)
                 Iefg2 = CrackedInertia;
-            EffectiveInertiaLive = Iefg1 + Iefg2;
+            EffectiveInertiaLive = Math.Min(Iefg1 + Iefg2, UncrackedInertia);
             Report.AppendLine("Ie = " + get2Digits(EffectiveInertiaLive) + " cm4");
 
             // This inertia is stored but not printed in the report.
@@ -177,7 +177,7 @@ namespace FAB2015.sehim
             Iefg2 = (1 - Math.Pow(yayılıYukBasınçMomeni / M, 3)) * CrackedInertia;
             if (Iefg2 < 0)
                 Iefg2 = CrackedInertia;
-            EffectiveInertiaPrestressed = Iefg1 + Iefg2;
+            EffectiveInertiaPrestressed = Math.Min(Iefg1 + Iefg2, UncrackedInertia);
 
 
             Report.AppendLine("");

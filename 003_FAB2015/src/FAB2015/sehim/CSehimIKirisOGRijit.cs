@@ -179,19 +179,19 @@ namespace FAB2015.sehim
             b = System.Math.Pow(_Mcr / Mg, 3) * UncrackedInertia;
             cc = (1 - System.Math.Pow(_Mcr / Mg, 3)) * CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
-            Iefg = b + cc;
+            Iefg = Math.Min(b + cc, UncrackedInertia);
             Report.AppendLine("Ief for g= " + get2Digits(Iefg) + " cm4 ");
 
             b = System.Math.Pow(_Mcr / Mq, 3) * UncrackedInertia;
             cc = (1 - System.Math.Pow(_Mcr / Mq, 3)) * CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
-            EffectiveInertiaLive = b + cc;
+            EffectiveInertiaLive = Math.Min(b + cc, UncrackedInertia);
             Report.AppendLine("Ief for q= " + get2Digits(EffectiveInertiaLive) + " cm4 ");
 
             b = System.Math.Pow(_Mcr / Mtoplam, 3) * UncrackedInertia;
             cc = (1 - System.Math.Pow(_Mcr / Mtoplam, 3)) * CrackedInertia;
             if (cc < 0) cc = CrackedInertia;
-            EffectiveInertiaGroup = b + cc;
+            EffectiveInertiaGroup = Math.Min(b + cc, UncrackedInertia);
             Report.AppendLine("");
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);
             double iG = 0;

@@ -175,20 +175,20 @@ namespace FAB2015.sehim
             double tmp2 = (1 - Math.Pow(Mcr / Mg, 3.0)) * Icr;
             if (tmp2 < 0)
                 tmp2 = Icr;
-            Iefg = tmp + tmp2;
+            Iefg = Math.Min(tmp + tmp2, Ic);
             sb.AppendLine("Kirişe gelen sabit yüklerden oluşan eğilme momentine göre etkin atalet momenti Ieffg= " + get2Digits(Iefg) + " mm4");
             tmp = Math.Pow(Mcr / Mq, 3.0) * Ic;
             tmp2 = (1 - Math.Pow(Mcr / Mq, 3.0)) * Icr;
             if (tmp2 < 0)
                 tmp2 = Icr;
-            Iefq = tmp + tmp2;
+            Iefq = Math.Min(tmp + tmp2, Ic);
             sb.AppendLine("Kirişe gelen hareketli yüklerden oluşan eğilme momentine göre etkin atalet momenti Ieffq= " + get2Digits(Iefq) + " mm4");
 
             tmp = Math.Pow(Mcr / M, 3.0) * Ic;
             tmp2 = (1 - Math.Pow(Mcr / M, 3.0)) * Icr;
             if (tmp2 < 0)
                 tmp2 = Icr;
-            IefOG = tmp + tmp2;
+            IefOG = Math.Min(tmp + tmp2, Ic);
             sb.AppendLine("");
 
             sb.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);

@@ -154,12 +154,12 @@ namespace FAB2015.sehim {
             // When Mcr exceeds M the second weight goes negative. It is replaced by the full Icr,
             // so the result then exceeds Ig.
             if (t2 < 0) t2 = CrackedInertia;
-            Iefg = t1 + t2;
+            Iefg = Math.Min(t1 + t2, UncrackedInertia);
             Report.AppendLine("Ieff,g = " + get2Digits(Iefg) + "mm4");
             t1 = (Math.Pow(Mcr / qk, 3)) * UncrackedInertia;
             t2 = (1 - Math.Pow(Mcr / qk, 3)) * CrackedInertia;
             if (t2 < 0) t2 = CrackedInertia;
-            EffectiveInertiaLive = t1 + t2;
+            EffectiveInertiaLive = Math.Min(t1 + t2, UncrackedInertia);
             Report.AppendLine("Ieff,q = " + get2Digits(EffectiveInertiaLive) + "mm4");
             Report.AppendLine("");
 

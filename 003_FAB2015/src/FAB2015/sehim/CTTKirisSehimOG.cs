@@ -140,19 +140,19 @@ namespace FAB2015.sehim {
             // A negative weight, which happens when Mcr exceeds the moment, is replaced by the
             // full Icr.
             if (t2 < 0) t2 = CrackedInertia;
-            Iefg = t1 + t2;
+            Iefg = Math.Min(t1 + t2, UncrackedInertia);
             Report.AppendLine("Ieff,g = " + get2Digits(Iefg) + "mm4");
             t1 = (Math.Pow(Mcr / qk, 3)) * UncrackedInertia;
             t2 = (1 - Math.Pow(Mcr / qk, 3)) * CrackedInertia;
             if (t2 < 0) t2 = CrackedInertia;
-            EffectiveInertiaLive = t1 + t2;
+            EffectiveInertiaLive = Math.Min(t1 + t2, UncrackedInertia);
             Report.AppendLine("Ieff,q = " + get2Digits(EffectiveInertiaLive) + "mm4");
             // A third effective inertia at the total service moment gk+qk. It is used only for the
             // prestress camber.
             t1 = (Math.Pow(Mcr / gpqk, 3)) * UncrackedInertia;
             t2 = (1 - Math.Pow(Mcr / gpqk, 3)) * CrackedInertia;
             if (t2 < 0) t2 = CrackedInertia;
-            EffectiveInertiaPrestressed = t1 + t2;
+            EffectiveInertiaPrestressed = Math.Min(t1 + t2, UncrackedInertia);
             Report.AppendLine("");
 
             Report.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);

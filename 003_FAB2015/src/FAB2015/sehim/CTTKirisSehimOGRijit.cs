@@ -192,18 +192,18 @@ namespace FAB2015.sehim
             // Mcr/M = 1.2 this gives 1.728·Ic + Icr.
             if (_temp2 < 0) _temp2 = CrackedInertia;
 
-            Iefg = _temp + _temp2;
+            Iefg = Math.Min(_temp + _temp2, UncrackedInertia);
 
             ReportBuilder.AppendLine("Iefg : " + get2Digits(Iefg) + " mm4");
             _temp = Math.Pow(McST1 / Mq, 3) * UncrackedInertia;
             _temp2 = (1 - Math.Pow(McST1 / Mq, 3)) * CrackedInertia;
             if (_temp2 < 0) _temp2 = CrackedInertia;
-            EffectiveInertiaLive = _temp + _temp2;
+            EffectiveInertiaLive = Math.Min(_temp + _temp2, UncrackedInertia);
             ReportBuilder.AppendLine("Iefq : " + get2Digits(EffectiveInertiaLive) + " mm4");
             _temp = Math.Pow(McST1 / Mg_p_Mq, 3) * UncrackedInertia;
             _temp2 = (1 - Math.Pow(McST1 / Mg_p_Mq, 3)) * CrackedInertia;
             if (_temp2 < 0) _temp2 = CrackedInertia;
-            EffectiveInertiaOg = _temp + _temp2;
+            EffectiveInertiaOg = Math.Min(_temp + _temp2, UncrackedInertia);
             ReportBuilder.AppendLine("");
 
             ReportBuilder.AppendLine(ReportTexts.ReportTexts.ASKREPORT_Text47);

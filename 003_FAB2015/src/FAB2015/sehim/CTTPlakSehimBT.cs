@@ -217,14 +217,14 @@ namespace FAB2015.sehim
             m = Math.Pow((ipt / qr), 3) * GrossInertia;
             n = (1 - Math.Pow((ipt / qr), 3)) * CrackedInertia;
             if (n < 0) n = CrackedInertia;
-            Iefg = m + n;
+            Iefg = Math.Min(m + n, GrossInertia);
             Report.AppendLine($@"{(global::__Resources.__Text57)}{get2Digits(Iefg)} {(global::__Resources.__Text42)}");
             // Same blend for live-load moment qs; a zero LiveLoad makes ipt/qs infinite and
             // EffectiveInertiaLive infinite, which only matters when bcutted is true.
             m = Math.Pow((ipt / qs), 3) * GrossInertia;
             n = (1 - Math.Pow((ipt / qs), 3)) * CrackedInertia;
             if (n < 0) n = CrackedInertia;
-            EffectiveInertiaLive = m + n;
+            EffectiveInertiaLive = Math.Min(m + n, GrossInertia);
             Report.AppendLine($@"{(global::__Resources.__Text58)}{get2Digits(EffectiveInertiaLive)} {(global::__Resources.__Text42)}");
 
             Report.AppendLine("");

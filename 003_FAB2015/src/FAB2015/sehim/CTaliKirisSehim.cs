@@ -161,7 +161,7 @@ namespace FAB2015.sehim
             double tmp2 = (1 - Math.Pow(Mcr / Mg, 3.0)) * Icr;
             if (tmp2 < 0)
                 tmp2 = Icr;
-            Iefg = tmp + tmp2;
+            Iefg = Math.Min(tmp + tmp2, Ic);
             sb.AppendLine("Kirişe gelen sabit yüklerden oluşan eğilme momentine göre etkin atalet momenti Ieffg= " + get2Digits(Iefg) + " mm4");
 
             sb.AppendLine("");
