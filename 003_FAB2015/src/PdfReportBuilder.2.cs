@@ -114,7 +114,7 @@ partial class PdfReportBuilder
                 // column-stack height, then rounded to 4 decimals. Example: 1.0·0.04/6 = 0.00667,
                 // which rounds to 0.0067 and passes the 0.008 limit. A zero lColumns gives
                 // infinity or NaN.
-                double maxDriftX_Son = Math.Round(deltaKatsayisiX * maxDriftX / lColumns, 4);
+                double maxDriftX_Son = Math.Round(Math.Abs(deltaKatsayisiX * maxDriftX / lColumns), 4);
                 bool driftControlCheckX = false;
                 // The drift check is inclusive, and it compares the rounded value, not the raw
                 // one.
@@ -126,7 +126,7 @@ partial class PdfReportBuilder
                 double deltaKatsayisiY = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
                 double driftY = endElement.EndNode.GetNodalDisplacement(FAB2015.ProjectGlobal.combEY1).DY - startElement.StartNode.GetNodalDisplacement(FAB2015.ProjectGlobal.combEY1).DY;
                 double maxDriftY = h / I * FAB2015.ProjectGlobal.buyutmeKatsayısıY * driftY;
-                double maxDriftY_Son = Math.Round(deltaKatsayisiY * maxDriftY / lColumns, 4);
+                double maxDriftY_Son = Math.Round(Math.Abs(deltaKatsayisiY * maxDriftY / lColumns), 4);
                 bool driftControlCheckY = false;
                 if (maxDriftY_Son <= limitDriftDegeri) driftControlCheckY = true;
                 realColsStr = Math.Round(maxDriftY_Son, 4) + AppResources.StringTable.GetString(40446) + limitDriftDegeri + AppResources.StringTable.GetString(40474) + FAB2015.ProjectGlobal.yesOrNo(driftControlCheckY);

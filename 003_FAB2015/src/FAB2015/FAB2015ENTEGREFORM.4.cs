@@ -437,7 +437,7 @@ namespace FAB2015
                     // Rounded to 4 places before comparison, so 0.00804 becomes 0.008 and passes
                     // the 0.008 limit. Example: R / I = 3, scale 1.1, dxbase = 0.01, pp = 1 and h
                     // = 6 give deltaPreDX = 0.033 and theta 0.0055, which passes.
-                    double thetaPuroduX = System.Math.Round((pp * deltaPreDX) / h, 4);
+                    double thetaPuroduX = System.Math.Round(System.Math.Abs((pp * deltaPreDX) / h), 4);
 
                     // Limit control X direction
                     bool xCon = false;
@@ -458,7 +458,7 @@ namespace FAB2015
 
                     double deltaPreY = (R / vcNod) * ProjectGlobal.buyutmeKatsayısıY * dybase;
 
-                    double thetaPurodY = System.Math.Round((pq * deltaPreY) / h, 4);
+                    double thetaPurodY = System.Math.Round(System.Math.Abs((pq * deltaPreY) / h), 4);
 
                     // Limit control Y direction
                     bool yCon = false;
@@ -479,7 +479,7 @@ namespace FAB2015
 
                     double dxbaseWC4 = dxbaseW;
 
-                    double thetaPurodWX = System.Math.Round(pf * dxbaseWC4 / h, 4);
+                    double thetaPurodWX = System.Math.Round(System.Math.Abs(pf * dxbaseWC4 / h), 4);
                     // Rüzgar dolayısıyla ek öteleme kontrolü yok. Büyütilmiş de değil üstelik.
 
                     // Limit control for wind X direction
@@ -496,7 +496,7 @@ namespace FAB2015
 
                     double dybaseWC4 = dybaseW;
 
-                    double thetaPurodWY = System.Math.Round(ph * dybaseWC4 / h, 4);
+                    double thetaPurodWY = System.Math.Round(System.Math.Abs(ph * dybaseWC4 / h), 4);
 
                     // Limit control for wind Y direction
                     bool wyCon = false;

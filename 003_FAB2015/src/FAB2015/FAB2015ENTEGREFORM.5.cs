@@ -257,7 +257,7 @@ namespace FAB2015
                 double altYDeplasmanX = bottomColumn.StartNode.GetNodalDisplacement(ProjectGlobal.combEX1).DX;
                 double deltaX = ustYDeplasmanX - altYDeplasmanX;
                 double VDevrilmeX = katsayıR / inertia * ProjectGlobal.buyutmeKatsayısıX * deltaX;
-                double ratioX = Math.Round((deltaKatsayisiX * VDevrilmeX ) / columnLength, 4);
+                double ratioX = Math.Round(Math.Abs((deltaKatsayisiX * VDevrilmeX ) / columnLength), 4);
 
                 bool durumX = false;
                 if (ratioX <= depremSiniri)
@@ -277,7 +277,7 @@ namespace FAB2015
                 double deltaY = ustYDeplasmanY - altYDeplasmanY;
                 double VDevrilmeY = katsayıR / inertia * ProjectGlobal.buyutmeKatsayısıY * deltaY;
 
-                double ratioY = Math.Round((deltaKatsayisiY * VDevrilmeY) / columnLength, 4);
+                double ratioY = Math.Round(Math.Abs((deltaKatsayisiY * VDevrilmeY) / columnLength), 4);
 
                 bool durumY = false;
                 if (ratioY <= depremSiniri)
@@ -297,7 +297,7 @@ namespace FAB2015
                 double deltaXWX = ustYDeplasmanXWX - altYDeplasmanXWX;
                 double VDevrilmeXWX = deltaXWX;
 
-                double ratioXWX = Math.Round((deltaKatsayisiXWX * VDevrilmeXWX) / columnLength, 4);
+                double ratioXWX = Math.Round(Math.Abs((deltaKatsayisiXWX * VDevrilmeXWX) / columnLength), 4);
 
                 bool durumXWX = false;
                 if (ratioXWX <= sinir)
@@ -315,7 +315,7 @@ namespace FAB2015
                 double deltaYWY = ustYDeplasmanYWY - altYDeplasmanYWY;
                 double VDevrilmeYWY = deltaYWY;
 
-                double ratioYWY = Math.Round((deltaKatsayisiYWY * VDevrilmeYWY) / columnLength, 4);
+                double ratioYWY = Math.Round(Math.Abs((deltaKatsayisiYWY * VDevrilmeYWY) / columnLength), 4);
 
                 bool durumYWY = false;
                 if (ratioYWY <= sinir)

@@ -265,7 +265,7 @@ namespace FAB2015
 							// height the ratio is 0.008, which passes because the comparison uses
 							// <=.
 							double num14 = r / num11 * ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıX * num13;
-							double num15 = Math.Round(deltaKatsayısıX * num14 / num10, 4);
+							double num15 = Math.Round(Math.Abs(deltaKatsayısıX * num14 / num10), 4);
 							bool flag18 = false;
 							bool flag19 = num15 <= num9;
 							if (flag19)
@@ -277,7 +277,7 @@ namespace FAB2015
 							double deltaKatsayısıY = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
 							double num16 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEY1).DY - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEY1).DY;
 							double num17 = r / num11 * ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıY * num16;
-							double num18 = Math.Round(deltaKatsayısıY * num17 / num10, 4);
+							double num18 = Math.Round(Math.Abs(deltaKatsayısıY * num17 / num10), 4);
 							bool flag20 = false;
 							bool flag21 = num18 <= num9;
 							if (flag21)
@@ -292,7 +292,7 @@ namespace FAB2015
 							// base-shear scaling.
 							double num19 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWX).DX - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWX).DX;
 							double num20 = num19;
-							double num21 = Math.Round(deltaKatsayısıX2 * num20 / num10, 4);
+							double num21 = Math.Round(Math.Abs(deltaKatsayısıX2 * num20 / num10), 4);
 							bool flag22 = false;
 							bool flag23 = num21 <= num9;
 							if (flag23)
@@ -304,7 +304,7 @@ namespace FAB2015
 							double deltaKatsayısıY2 = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
 							double num22 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWY).DY - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWY).DY;
 							double num23 = num22;
-							double num24 = Math.Round(deltaKatsayısıY2 * num23 / num10, 4);
+							double num24 = Math.Round(Math.Abs(deltaKatsayısıY2 * num23 / num10), 4);
 							bool flag24 = false;
 							bool flag25 = num24 <= num9;
 							if (flag25)

@@ -132,7 +132,7 @@ namespace ReportGeneration
                     double deltaEsnek1 = (R / I) * ProjectGlobal.buyutmeKatsayısıX * temp;
                     // Drift ratio rounded to 4 places before the limit check, so values within
                     // rounding of the limit pass. Example: delta 1 × 0.016 / 3.0 = 0.0053.
-                    double thetaNormal1X = Math.Round(deltaX1 * deltaEsnek1 / zLength, 4);
+                    double thetaNormal1X = Math.Round(Math.Abs(deltaX1 * deltaEsnek1 / zLength), 4);
 
                     bool thetaNormal1IsLessThanNumber = false;
                     if (thetaNormal1X <= thetaMaksimum)
@@ -149,7 +149,7 @@ namespace ReportGeneration
                     double deltaY1 = CTDBYUtils.getDeltaKatsayısıY();
                     double temp1 = (capitals2NodeLast.EndNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY - capitals2NodeFirst.StartNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY);
                     double deltaEsnek2 = (R / I) * ProjectGlobal.buyutmeKatsayısıY * temp1;
-                    double thetaNormal1Y = Math.Round(deltaY1 * deltaEsnek2 / zLength, 4);
+                    double thetaNormal1Y = Math.Round(Math.Abs(deltaY1 * deltaEsnek2 / zLength), 4);
 
                     bool thetaNormal1IsLessThanNumberY = false;
                     if (thetaNormal1Y <= thetaMaksimum)
@@ -316,7 +316,7 @@ namespace ReportGeneration
                     // Drift is scaled by q over the importance value. Example: q=3.9, importance
                     // 1.0, factor 1, temp 0.003 gives 0.0117.
                     double deltaEsnek1 = (over_strength_factor_x / importanceFactor_all) * ProjectGlobal.buyutmeKatsayısıX * temp;
-                    double thetaNormal1X = Math.Round(deltaX1 * deltaEsnek1 / zLength, 4);
+                    double thetaNormal1X = Math.Round(Math.Abs(deltaX1 * deltaEsnek1 / zLength), 4);
 
                     bool thetaNormal1IsLessThanNumber = false;
                     // The drift limit comes from the Eurocode settings rather than a fixed
@@ -333,7 +333,7 @@ namespace ReportGeneration
                     double deltaY1 = qK;
                     double temp1 = (capitals2NodeLast.EndNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY - capitals2NodeFirst.StartNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY);
                     double deltaEsnek2 = (over_strength_factor_x / importanceFactor_all) * ProjectGlobal.buyutmeKatsayısıY * temp1;
-                    double thetaNormal1Y = Math.Round(deltaY1 * deltaEsnek2 / zLength, 4);
+                    double thetaNormal1Y = Math.Round(Math.Abs(deltaY1 * deltaEsnek2 / zLength), 4);
 
                     bool thetaNormal1IsLessThanNumberY = false;
                     if (thetaNormal1Y <= interstorydriftcoeefficient)

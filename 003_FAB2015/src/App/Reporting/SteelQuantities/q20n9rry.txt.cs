@@ -109,7 +109,7 @@ namespace App.Reporting.SteelQuantities
                 // The drift ratio is rounded to 4 decimals before the limit check, so rounding can
                 // decide the outcome right at the limit. Continuing the example with a coefficient
                 // of 1 and H = 3: 0.016 / 3 = 0.00533, which is at most 0.008 and passes.
-                double converXTeta1 = Math.Round((deltaKatsayisi * combx / H), 4);
+                double converXTeta1 = Math.Round(Math.Abs((deltaKatsayisi * combx / H)), 4);
                 bool xAr = false; if (converXTeta1 <= teta_limit) xAr = true;
                 entity = (Math.Round(converXTeta1, 4)).ToString() + (AppResources.StringTable.GetString(40446)) + teta_limit.ToString() + (AppResources.StringTable.GetString(40458)) + ProjectGlobal.yesOrNo(xAr);
                 string[] xarr =
@@ -131,7 +131,7 @@ namespace App.Reporting.SteelQuantities
                 double deltaKatsayisi2 = CTDBYUtils.getDeltaKatsayısıY();
                 double deltay = (last.EndNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY - first.StartNode.GetNodalDisplacement(ProjectGlobal.combEY1).DY);
                 double comby = R / IKatsayisi * ProjectGlobal.buyutmeKatsayısıY * deltay;
-                double converYTeta1 = Math.Round((deltaKatsayisi2 * comby / H), 4);
+                double converYTeta1 = Math.Round(Math.Abs((deltaKatsayisi2 * comby / H)), 4);
                 bool yAr = false; if (converYTeta1 <= teta_limit) yAr = true;
                 entity = (Math.Round(converYTeta1, 4)).ToString() + (AppResources.StringTable.GetString(40446)) + teta_limit.ToString() + (AppResources.StringTable.GetString(40474)) + ProjectGlobal.yesOrNo(yAr);
                 string[] yarr =
