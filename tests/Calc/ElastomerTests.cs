@@ -54,6 +54,11 @@ namespace FAB2015.Tests.Calc
             string thin = CElastomerMesnet.getElastomerReport(false, 20000, 50000, 100000, 120, 120, 10, 400).ToString();
             Assert.Equal(-3.54, Value(thin, "a ="), 1);
             Assert.Contains("a <= 0 DURUM", thin);
+
+            // A 600 × 600 × 10 pad gives A = 15, past the charts' A = 2 to 7, so aa has no value
+            // and the thickness is not declared sufficient.
+            string wide = CElastomerMesnet.getElastomerReport(true, 20000, 300000, 500000, 600, 600, 10, 100).ToString();
+            Assert.Contains("a <= 0 DURUM", wide);
         }
     }
 }

@@ -52,7 +52,8 @@ namespace FAB2015.Tests.Calc
 
         // The bands and height classes: ZC with SS = 0.2 gives SDS = 0.26 < 0.33 (DTS 4), where
         // 56 < HN ≤ 91 is BYS 3; ZE with SS = 1.0 gives Fs = 1.1, SDS = 1.1 ≥ 0.75 (DTS 1), where the
-        // same 60 m building is BYS 2.
+        // same 60 m building is BYS 2. Between the ZC table's 1.3 at SS = 0.5 and 1.2 at 0.75, SS = 0.6
+        // gives Fs = 1.26.
         [Fact]
         public void DtsBandSetsHeightClass()
         {
@@ -60,6 +61,7 @@ namespace FAB2015.Tests.Calc
             Assert.Equal(0.26, low.getSDS(), 9);
             Assert.Equal(StringTable.GetString(101524), low.getDTS());
             Assert.Equal(3, low.getBYS());
+            Assert.Equal(1.26, Site(StringTable.GetString(85896), 0.6, 0.05, 0.5, 60, 2).getFs(), 9);
 
             var high = Site(StringTable.GetString(149224), 1.0, 0.3, 0.5, 60, 2);
             Assert.Equal(1.1, high.getFs(), 9);
