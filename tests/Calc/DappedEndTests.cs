@@ -2,7 +2,7 @@ using Xunit;
 
 namespace FAB2015.Tests.Calc
 {
-    /// <summary>Job 2, dapped beam end (N, mm): the design of the nib and the check for extra steel.</summary>
+    /// <summary>Dapped beam end (N, mm): the design of the nib and the check for extra steel.</summary>
     public class DappedEndTests
     {
         // b = 300, h = 400, d = 365, a = 150, C35, Vd = 300 kN, Hd raised to 0.2·Vd = 60 kN, fyd = 365:

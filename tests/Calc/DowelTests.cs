@@ -6,7 +6,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Job 4, dowels of a supported beam from the earthquake shear of the columns under its ends:
+    /// Dowels of a supported beam from the earthquake shear of the columns under its ends:
     /// Vt = 2·max|V|, then the first size h (25, 26, 28, …) with 1.4·h²·√(fcd·365) ≥ Vt.
     /// </summary>
     public class DowelTests

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FAB2015.Tests.Calc
 {
-    /// <summary>Job 7, the elastomer bearing report, checked line by line against its own formulas.</summary>
+    /// <summary>The elastomer bearing report, checked line by line against its own formulas.</summary>
     public class ElastomerTests
     {
         static string Line(string report, string head)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FAB2015.Tests.Calc
 {
-    /// <summary>Job 9, flat-shell meshes over four corner nodes, and the shells they make solved.</summary>
+    /// <summary>Flat-shell meshes over four corner nodes, and the shells they make solved.</summary>
     public class FlatShellMeshTests
     {
         static Node[] Plate(double a, double b)

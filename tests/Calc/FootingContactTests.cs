@@ -5,7 +5,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Issue 24, item 2: a single footing whose column's earthquake moment puts the resultant
+    /// A single footing whose column's earthquake moment puts the resultant
     /// beyond the kern, from the main window's Analysis driver.
     /// </summary>
     public class FootingContactTests

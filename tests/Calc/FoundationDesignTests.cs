@@ -12,7 +12,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Issue 18, items 1, 2, 5 and 6: a one-storey pinned hall of 12 × 7.5 m (the engine tests'
+    /// A one-storey pinned hall of 12 × 7.5 m (the engine tests'
     /// project) with inverted-V steel trusses along X, a tie beam on the y = 0 line and a wall
     /// panel between its first two columns, run once through the main window's Analysis driver;
     /// the footings, tie beam, truss and panel designs it leaves are checked by hand.

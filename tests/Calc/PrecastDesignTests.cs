@@ -8,7 +8,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Issue 8, the shared prestressed-member check and the purlin pass that stops the run, against
+    /// The shared prestressed-member check and the purlin pass that stops the run, against
     /// values worked by hand.
     /// </summary>
     public class PrecastDesignTests

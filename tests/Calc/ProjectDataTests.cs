@@ -16,7 +16,7 @@ using Xunit;
 
 namespace FAB2015.Tests.Calc
 {
-    /// <summary>Job 10, the project data the program writes with BinaryFormatter and reads back.</summary>
+    /// <summary>The project data the program writes with BinaryFormatter and reads back.</summary>
     public class ProjectDataTests
     {
         static T RoundTrip<T>(T data)

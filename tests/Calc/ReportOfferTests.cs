@@ -14,7 +14,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Issue 19: the report sections past their hidden font (a font of the test's own stands under
+    /// The report sections past their hidden font (a font of the test's own stands under
     /// the hidden names, which stay as they are), the page header, the nodal-load table, the cost
     /// offer's canopy and TT beams, and the soil class chosen in Project settings.
     /// </summary>
@@ -122,7 +122,7 @@ namespace FAB2015.Tests.Calc
             Assert.Equal(3, Count(text, "(Joint "));
         }
 
-        // E9 offer. A 10 m canopy I beam (its label holds the I-beam marker) meshed into segments,
+        // The cost offer. A 10 m canopy I beam (its label holds the I-beam marker) meshed into segments,
         // with a design record under its own label as the canopy design keeps it: listed once,
         // bottom 4Ø16 = 4·10·1.58 = 63.2 kg, top 2Ø12 = 17.76 kg, stirrups Ø10 at 100/200 = 73.30 kg;
         // a 6 m rectangular canopy beam the same way: its bottom 3Ø14 = 3·6·w(Ø14) kg, once.

@@ -5,7 +5,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Job 5, TBDY-2018 ground motion: site factors from Table 2.1/2.2, spectrum from eq. 2.2,
+    /// TBDY-2018 ground motion: site factors from Table 2.1/2.2, spectrum from eq. 2.2,
     /// vertical spectrum from eq. 2.4, DTS from Table 3.2 and BYS from Table 3.3. The soil class
     /// text is the table entry the soil list offers (149216 is ZD), as the program passes it.
     /// </summary>

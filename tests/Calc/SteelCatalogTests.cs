@@ -5,7 +5,7 @@ using Xunit;
 
 namespace FAB2015.Tests.Calc
 {
-    /// <summary>Job 8, the steel section catalogue read from the DATA tables beside the program.</summary>
+    /// <summary>The steel section catalogue read from the DATA tables beside the program.</summary>
     public class SteelCatalogTests
     {
         // UPN 100 (DIN 1026-1): h 100, b 50, tw 6, tf 8.5, 10.6 kg/m → 10.6·9.81 = 103.986 N/m.

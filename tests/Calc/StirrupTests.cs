@@ -7,7 +7,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Job 3, stirrups of gutters and I beams (N, mm), B420C stirrups (fyd 365). Shared numbers for
+    /// Stirrups of gutters and I beams (N, mm), B420C stirrups (fyd 365). Shared numbers for
     /// C40: fctd = 0.35·√40/1.5 = 1.47573; a two-leg Ø5 is 39.27 mm², a two-leg Ø8 100.53 mm².
     /// </summary>
     public class StirrupTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace FAB2015.Tests.Calc
 {
     /// <summary>
-    /// Issue 18, strips along Y and mats on the Winkler subgrade, designed by the main window's
+    /// Strips along Y and mats on the Winkler subgrade, designed by the main window's
     /// pinned driver on the 12 × 7.5 m hall of the engine tests (columns at x = 0, 6, 12 and
     /// y = 0, 7.5), k = 1000 kN/m³, qt = 200 kN/m².
     /// </summary>

@@ -14,9 +14,9 @@ using Xunit;
 namespace FAB2015.Tests.Data
 {
     /// <summary>
-    /// Issue 7, the data jobs: the project file the main window saves (M2) read back as
+    /// The data jobs: the project file the main window saves read back as
     /// deserializeData reads it, the binder that maps an original file's type names, the section
-    /// catalogue files, the undo history, the licence guard of the loader, and the axis DXF (M6).
+    /// catalogue files, the undo history, the licence guard of the loader, and the axis DXF.
     /// </summary>
     public class ProjectFileTests
     {
@@ -156,7 +156,7 @@ namespace FAB2015.Tests.Data
             Assert.Equal(new[] { 1.8, 0.1, 0.3, 1.2 }, new[] { S, TB, TC, TD });
         }
 
-        // M6: the axis plan holds the three X axes (A, B, C) and three Y axes (1, 2, 3) as lines on
+        // The axis plan holds the three X axes (A, B, C) and three Y axes (1, 2, 3) as lines on
         // the axes layer, their bubbles and names, the spacings 6 and 5 and the column at A1.
         [Fact]
         public void AxesToDxf()

@@ -9,7 +9,7 @@ using Xunit;
 namespace FAB2015.Tests.Dialogs
 {
     /// <summary>
-    /// Issue 11: the cost offer's take-off per diameter (E9), the rigid beam end welds (E11) and the
+    /// The cost offer's take-off per diameter, the rigid beam end welds and the
     /// node restraint window, on records of our own worked by hand.
     /// </summary>
     public class DialogTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace FAB2015.Tests.Engine
 {
     /// <summary>
-    /// Issue 9, the analysis engine: the Ritz vectors against a shear frame worked by hand, a
+    /// The analysis engine: the Ritz vectors against a shear frame worked by hand, a
     /// pinned precast frame whose loads balance its reactions, an eccentric plan that trips A1,
     /// slender columns over the drift limit, the G2 stage of a rigid building, and the main
     /// window's run through RunSectionStiffnessAnalysis.

@@ -10,7 +10,7 @@ using Xunit;
 namespace FAB2015.Tests.Engine
 {
     /// <summary>
-    /// Issue 17, wrong results in the runs and designs: the main window's drivers (rigid, isolated,
+    /// Wrong results in the runs and designs: the main window's drivers (rigid, isolated,
     /// Eurocode) through their buttons' handlers, the result windows they feed, the TT slab
     /// design and the TT console's first Solve, on halls of our own.
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace FAB2015.Tests.MainWindow
 {
     /// <summary>
-    /// Issue 7, M3: a two-by-two grid with two storeys built through the main window's own
+    /// A two-by-two grid with two storeys built through the main window's own
     /// handlers, and the grid look-ups the handlers place members with.
     /// </summary>
     public class MainWindowTests

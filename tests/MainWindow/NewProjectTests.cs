@@ -7,7 +7,7 @@ using Xunit;
 namespace FAB2015.Tests.MainWindow
 {
     /// <summary>
-    /// Issue 17, items 1 and 2: New makes the grid and its columns, the grid stays editable, the
+    /// New makes the grid and its columns, the grid stays editable, the
     /// analysis runs on it; a mode button and two node clicks place a beam.
     /// </summary>
     public class NewProjectTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace FAB2015.Tests
 {
     /// <summary>
-    /// Job 1, the deflection checks, driven as the design pass does: the element's catalogue section,
+    /// The deflection checks, driven as the design pass does: the element's catalogue section,
     /// span (m → mm), loads (kN/m = N/mm), bars and the beam class go in, the element's sbSehim
     /// report comes out. The report texts are hidden, so each test lets them echo their keys to
     /// tell the span/240 verdicts apart.

@@ -3,7 +3,7 @@ using Xunit;
 namespace FAB2015.Tests
 {
     /// <summary>
-    /// Job 6, section properties, on catalogue sections as the settings hold them; each value is
+    /// Section properties, on catalogue sections as the settings hold them; each value is
     /// worked by hand from Σ(A), Σ(A·y)/ΣA and Σ(b·h³/12 + A·dy²).
     /// </summary>
     public class SectionTests

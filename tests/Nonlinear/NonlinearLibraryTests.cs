@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FAB2015.Tests.Nonlinear
 {
-    /// <summary>The nonlinear library's jobs N1-N6, each against a value worked by hand (N, m).</summary>
+    /// <summary>The nonlinear library's jobs, each against a value worked by hand (N, m).</summary>
     public class NonlinearLibraryTests
     {
         static readonly LoadCase Push = new LoadCase("push", LoadType.Other);
@@ -51,7 +51,7 @@ namespace FAB2015.Tests.Nonlinear
         static TestElasticPlastic Steel() => TestElasticPlastic.Create(240, 2e11, 0.02, 0.1, 360);
 
         [Fact]
-        public void N1_NewtonRaphson_CantileverTipDeflectionIsPL3Over3EI()
+        public void NewtonRaphson_CantileverTipDeflectionIsPL3Over3EI()
         {
             var (model, tip) = TwoNodes(3);
             model.Elements.Add(new FrameElement2Node(model.Nodes[0], tip) { E = 2e11, G = 8e10, A = 0.01, Iy = 2e-5, Iz = 2e-5, J = 1e-5 });
@@ -64,7 +64,7 @@ namespace FAB2015.Tests.Nonlinear
         }
 
         [Fact]
-        public void N2_Pushover_ReturnsLastFactorBelowTheSpringsUltimateForce()
+        public void Pushover_ReturnsLastFactorBelowTheSpringsUltimateForce()
         {
             var (model, top) = TwoNodes(0);
             model.Elements.Add(Spring(model.Nodes[0], top));
@@ -77,7 +77,7 @@ namespace FAB2015.Tests.Nonlinear
         }
 
         [Fact]
-        public void N3_GeometricNonlinearFrame_TensionStiffensTheTip()
+        public void GeometricNonlinearFrame_TensionStiffensTheTip()
         {
             double l = 2, e = 2e11, a = 0.01, i = 1e-6, t = 2e5, p = 200;
             var (model, tip) = TwoNodes(l);
@@ -96,7 +96,7 @@ namespace FAB2015.Tests.Nonlinear
         }
 
         [Fact]
-        public void N4_MaterialNonlinearBar_ElasticCantileverTipDeflection()
+        public void MaterialNonlinearBar_ElasticCantileverTipDeflection()
         {
             var (model, tip) = TwoNodes(2);
             var section = new BiaxialConsiderationElementSection(new PolygonSection(Rectangle(0.1, 0.2), Steel()));
@@ -110,7 +110,7 @@ namespace FAB2015.Tests.Nonlinear
         }
 
         [Fact]
-        public void N5_PlasticSpring_DeformationPastYield()
+        public void PlasticSpring_DeformationPastYield()
         {
             var (model, top) = TwoNodes(0);
             model.Elements.Add(Spring(model.Nodes[0], top));
@@ -123,7 +123,7 @@ namespace FAB2015.Tests.Nonlinear
         }
 
         [Fact]
-        public void N6_ElasticPlasticMaterial_SectionMomentWithElasticCore()
+        public void ElasticPlasticMaterial_SectionMomentWithElasticCore()
         {
             var section = new PolygonSection(Rectangle(0.1, 0.2), Steel());
 
@@ -135,7 +135,7 @@ namespace FAB2015.Tests.Nonlinear
         }
 
         [Fact]
-        public void N6_ElasticPlasticMaterial_CompressionPastYieldLosesTheElasticModulus()
+        public void ElasticPlasticMaterial_CompressionPastYieldLosesTheElasticModulus()
         {
             var section = new PolygonSection(Rectangle(0.1, 0.2), Steel());
 

@@ -14,7 +14,7 @@ using Xunit;
 namespace FAB2015.Tests.Nonlinear
 {
     /// <summary>
-    /// Issue 13, the nonlinear window's calculations against values worked by hand, and the OpenSees
+    /// The nonlinear window's calculations against values worked by hand, and the OpenSees
     /// files the program writes and reads.
     /// </summary>
     public class NonlinearWindowTests

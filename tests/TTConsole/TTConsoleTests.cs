@@ -11,7 +11,7 @@ using Xunit;
 namespace FAB2015.Tests.TTConsole
 {
     /// <summary>
-    /// Issue 12: the TT console as one window on the one ProjectGlobal — it constructs without
+    /// The TT console as one window on the one ProjectGlobal — it constructs without
     /// WPF, writes its project file with the fields its loader reads, lists the TT slab designs
     /// in its results grid and checks a basement, on data of our own.
     /// </summary>

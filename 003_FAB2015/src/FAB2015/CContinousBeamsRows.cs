@@ -9,7 +9,7 @@ using ProjectAnalysis.rigidconn.MAB4;
 namespace FAB2015
 {
     /// <summary>
-    /// Continuous rows of rigidly connected beams (E5) shared by the row classes below: beams
+    /// Continuous rows of rigidly connected beams shared by the row classes below: beams
     /// along one axis on one line and level that meet end to end form a row; at every joint of a
     /// row the two beams get the same support bars, sized for the larger hogging and the larger
     /// sagging moment of the two ends (the G2 envelopes), as
@@ -131,7 +131,7 @@ namespace FAB2015
         public static object ttOrL(string label) { Cls_Metraj m = CDesignCommon.metraj(); return m.ttkirişler[label] ?? m.lkirişler[label]; }
     }
 
-    /// <summary>Rows of frame I beams along X (E5); their joints get common support bars (ikirişler).</summary>
+    /// <summary>Rows of frame I beams along X; their joints get common support bars (ikirişler).</summary>
     public static class CContinousBeamsXDirection
     {
         /// <summary>Rows of the last processBeams call; null before it.</summary>
@@ -144,7 +144,7 @@ namespace FAB2015
         }
     }
 
-    /// <summary>Rows along X of rectangular beams carrying hollow-core planks (E5); joints get common support bars (dkirişlerBDD).</summary>
+    /// <summary>Rows along X of rectangular beams carrying hollow-core planks; joints get common support bars (dkirişlerBDD).</summary>
     public static class CContinousBeamsXDirectionBDDKKiris
     {
         public static List<List<FrameElement2Node>> list;
@@ -157,7 +157,7 @@ namespace FAB2015
     }
 
     /// <summary>
-    /// Rows along X of the independent rectangular beams (E5), the X twin of
+    /// Rows along X of the independent rectangular beams, the X twin of
     /// CContinousBeamsYDirectionBagımsızDikdortgenKirisler; joints get common support bars (dkirişler).
     /// </summary>
     public static class CContinousBeamsXDirectionBagimsizDikdortgenKirisler
@@ -171,7 +171,7 @@ namespace FAB2015
         }
     }
 
-    /// <summary>Rows along X of the TT and L beams carrying TT slabs with the MAB4 connection: both end reports of every beam (E5).</summary>
+    /// <summary>Rows along X of the TT and L beams carrying TT slabs with the MAB4 connection: both end reports of every beam.</summary>
     public static class CContinousBeamsXDirectionTTPDosemeMAB4
     {
         public static List<List<FrameElement2Node>> list;
@@ -183,7 +183,7 @@ namespace FAB2015
         }
     }
 
-    /// <summary>Rows along Y of the frame I beams with the MAB4 connection: both end reports of every beam (E5), the Y twin of CContinousBeamsXDirectionMAB4.</summary>
+    /// <summary>Rows along Y of the frame I beams with the MAB4 connection: both end reports of every beam, the Y twin of CContinousBeamsXDirectionMAB4.</summary>
     public static class CContinousBeamsYDirectionMAB4
     {
         public static List<List<FrameElement2Node>> list;

@@ -102,8 +102,8 @@ namespace FAB2015
                 // diagonal of LASDAMBDA_kxk and reduced eigenvectors as columns of R_Nxk.
                 mp.GeneralEigenProblem(rrtkrr, rrtmrr, out LASDAMBDA_kxk, out R_Nxk);
 
-                // Negative, NaN or infinite eigenvalues become 0. Step 92 then gives 2π/0 = +∞ for
-                // them, and the check at step 102 drops those modes.
+                // Negative, NaN or infinite eigenvalues become 0. The period formula below then gives
+                // 2π/0 = +∞ for them, and the infinity check drops those modes.
                 for (int i = 0; i < LASDAMBDA_kxk.RowCount; i++)
                 {
                     for (int j = 0; j < LASDAMBDA_kxk.ColumnCount; j++)
@@ -163,8 +163,8 @@ namespace FAB2015
 
 
 
-                // Sums MstarN over all modes of this pass. Step 235 divides it by toplamKat to get
-                // the stopping ratio.
+                // Sums MstarN over all modes of this pass. The end of the pass divides it by
+                // toplamKat to get the stopping ratio.
                 double ToplamVx = 0;   //Tüm katlara etki eden toplam kat kesme kuvveti
 
 
@@ -252,7 +252,7 @@ namespace FAB2015
                         double localkat = results.hN[i];
                         double RaAlterusedSAsolution = 0;
                         // DOFs higher than ZBodrumKatlarinToplamYuksekligi use RaUst. All others
-                        // use the blended value from step 189.
+                        // use the blended value RaAlttePeriod.
                         if (localkat > ProjectGlobal.ZBodrumKatlarinToplamYuksekligi)
                         {
                             RaAlterusedSAsolution = RaUst;  //sar-062 period formuluyle hesaplana RaUst

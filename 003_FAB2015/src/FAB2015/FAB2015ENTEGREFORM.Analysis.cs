@@ -5,7 +5,7 @@
  * its irregularity, drift and buckling gates (run_R7_E1_GQ), the G2 stage for rigid connections
  * (runG2), then the final pass that designs the frame members and foundations
  * (runE1FINALMafsallı). The work is ProjectGlobal's engine (ProjectGlobal.Engine*.cs); no lambdas
- * here (../shared/WINDOWS.md).
+ * here.
  */
 using System.Collections.Generic;
 using System.Windows.Forms;

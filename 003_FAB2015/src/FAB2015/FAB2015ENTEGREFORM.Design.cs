@@ -115,7 +115,7 @@ namespace FAB2015
 
         /// <summary>
         /// Columns, then the checks that close the design pass: strong column / weak beam, joint
-        /// shear (E6) and the dowels from the final frame.
+        /// shear and the dowels from the final frame.
         /// </summary>
         public int analizDizaynKolonlarMafsallı()
         {

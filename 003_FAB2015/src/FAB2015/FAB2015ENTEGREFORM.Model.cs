@@ -2,7 +2,7 @@
  * The main window's model builders: the members its axis-grid handlers, mode clicks and the
  * project loader place in ProjectGlobal.model and the project lists. The work is done by
  * ProjectGlobal (ProjectGlobal.Model.cs); these methods pick the catalogue sections from the
- * window's combos and hand on. Written without lambdas (see ../shared/WINDOWS.md).
+ * window's combos and hand on. Written without lambdas.
  */
 namespace FAB2015
 {

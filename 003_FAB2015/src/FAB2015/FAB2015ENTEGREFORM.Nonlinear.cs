@@ -5,7 +5,7 @@ namespace FAB2015
 {
     /// <summary>
     /// The main window's members the nonlinear window (ProjectAnalysis.posttension.forms.FormNonlinear)
-    /// calls. No lambdas here (see ../shared/WINDOWS.md): loops as the window's own code writes them.
+    /// calls. No lambdas here: loops as the window's own code writes them.
     /// </summary>
     public partial class FAB2015ENTEGREFORM
     {

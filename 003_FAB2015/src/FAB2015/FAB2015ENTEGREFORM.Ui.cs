@@ -10,7 +10,7 @@ namespace FAB2015
     /// The main window's UI glue: the axis grid look-ups its handlers place members with, the
     /// filling of the axis, level and section combos, the structure tree, the progress and message
     /// display, the mode buttons and the animation steps. Written with plain loops (no lambdas),
-    /// as the window's WPF view asks (see ../shared/WINDOWS.md).
+    /// as the window's WPF view asks.
     /// </summary>
     public partial class FAB2015ENTEGREFORM
     {

@@ -2,7 +2,7 @@
  * The TT console's analysis entry point and the stages of its run that its own files do not hold:
  * the Y-direction pass (the twin of its X pass), the connection rigidity set-up, the quantity
  * take-off reset and the second-order axial forces. The work is the shared engine's
- * (ProjectGlobal.Engine*.cs); these pass it on and log it. No lambdas (see ../shared/WINDOWS.md).
+ * (ProjectGlobal.Engine*.cs); these pass it on and log it. No lambdas.
  */
 namespace FAB2015
 {

@@ -2,8 +2,7 @@
  * The TT console's model builders and removers: the members its loader and click handlers call
  * by the main window's names. The work is ProjectGlobal's (ProjectGlobal.Model.cs), the same the
  * main window's builders hand on to, so both windows build the one model the same way; these
- * methods only pick the console's section choices and name the new shells. No lambdas (see
- * ../shared/WINDOWS.md).
+ * methods only pick the console's section choices and name the new shells. No lambdas.
  */
 namespace FAB2015
 {

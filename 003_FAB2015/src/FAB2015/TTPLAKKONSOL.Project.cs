@@ -4,7 +4,7 @@
  * (ProjectAnalysis.main.MyData, which holds every field of the console's MyDataTTPKONSOL its
  * loader deserializeData reads), so either window opens what the other saved; the recent list
  * and the catalogue files are the main window's too (CRecentProjects, CGeometryFile). No
- * lambdas (see ../shared/WINDOWS.md).
+ * lambdas.
  */
 namespace FAB2015
 {

@@ -3,7 +3,7 @@
  * filling of its combos, tree and results grid, the progress and log display, and the callbacks
  * the analysis run invokes on the window's thread. The state it shows is ProjectGlobal's (the one
  * state the main window shows too). Written with plain loops (no lambdas), as the window's WPF
- * view asks (see ../shared/WINDOWS.md).
+ * view asks.
  */
 namespace FAB2015
 {

@@ -4,7 +4,7 @@
  * console constructs where WPF does not run); the hover label helper under the names the handler
  * classes call; the drawing of the model with the console's own hover and click handler classes;
  * the internal-force diagram; and the missing halves of those handler classes. Written with plain
- * loops and no lambdas (see ../shared/WINDOWS.md).
+ * loops and no lambdas.
  */
 namespace FAB2015
 {

@@ -18,7 +18,7 @@ namespace ProjectAnalysis.posttension.forms
     /// <summary>
     /// The nonlinear window's own helpers: lists of hinges and isolators, the element tree's
     /// selection, the ground-motion records, the beam lines of the beam data set, the computed
-    /// Mander hinges, the OpenSees runs and the performance table. No lambdas (../shared/WINDOWS.md);
+    /// Mander hinges, the OpenSees runs and the performance table. No lambdas;
     /// the 3D view is in FormNonlinear.View.cs.
     /// </summary>
     public partial class FormNonlinear

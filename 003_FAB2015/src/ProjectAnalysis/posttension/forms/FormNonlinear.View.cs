@@ -32,7 +32,7 @@ namespace ProjectAnalysis.posttension.forms
     /// <summary>
     /// The window's 3D view. Its WPF parts are held as properties over object fields and made
     /// where the window's code first asks for them (the host goes into viewportPanel then), so the
-    /// window itself loads without WPF (../shared/WINDOWS.md). The methods here name WPF types:
+    /// window itself loads without WPF. The methods here name WPF types:
     /// computing code calls only helixupdate.
     /// </summary>
     public partial class FormNonlinear
