@@ -70,7 +70,7 @@ namespace FAB2015.Tests.Dialogs
 
             using (var t = new CTeklif())
             {
-                Assert.Equal(118.8, t.briNwd9DOQF(label), 9);
+                Assert.Equal(118.8, t.IKirisStirrupLength(label), 9);
                 t.IKirisDONATI();
                 DataGridView rebar = Grid(t, "secondGrid"), strand = Grid(t, "thirdGrid");
                 // columns: description, label, key, then Ø5 6 8 10 12 14 16 …

@@ -266,7 +266,7 @@ namespace FAB2015.Tests.Engine
                 for (int i = 0; i < 2; i++)
                 {
                     Click(console, "RunAnalysisAndDesign");
-                    foreach (object line in ((TTConsoleLog)Member(console, "bJsuuGMwJx")).listBox1.Items)
+                    foreach (object line in ((TTConsoleLog)Member(console, "analysisLog")).listBox1.Items)
                         if (line.ToString().Contains("0.008")) logs[i] += line + "\n";
                 }
             }

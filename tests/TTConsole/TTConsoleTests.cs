@@ -37,7 +37,7 @@ namespace FAB2015.Tests.TTConsole
             {
                 Assert.Null(Field(console, "mainViewportObject"));
                 Assert.NotNull(Field(console, "resultsGrid"));
-                Assert.NotNull(((TTConsoleLog)Field(console, "bJsuuGMwJx")).listBox1);
+                Assert.NotNull(((TTConsoleLog)Field(console, "analysisLog")).listBox1);
             }
         }
 
@@ -130,7 +130,7 @@ namespace FAB2015.Tests.TTConsole
                 console.isBodrumKriterlereUyuyormu();
                 Assert.NotEqual(ProjectGlobal.EVETSTRING, ProjectGlobal.isBodrumluKriteriUygunmuBina);
                 Assert.Equal("Hayır", ProjectGlobal.isBodrumluBina);
-                Assert.Equal(2, ((TTConsoleLog)Field(console, "bJsuuGMwJx")).listBox1.Items.Count);
+                Assert.Equal(2, ((TTConsoleLog)Field(console, "analysisLog")).listBox1.Items.Count);
             }
             ProjectGlobal.ZBodrumKatlarinToplamYuksekligi = 0;
         }

@@ -209,11 +209,11 @@ namespace FAB2015
 								this.rebarWeight32 = element_IKiris.diaAstNumA * lengthInMeters * (double)this.rebarCatalog.hashRebAgırlık[32];
 							}
 							this.addRowDonatıTablo(frameElement2Node.Label + AppResources.StringTable.zGovT11BYak(15202) + ReportTexts.ReportTexts.ALLREPORT_Text223 + AppResources.StringTable.zGovT11BYak(15202), userLabel, sectionName, this.rebarWeight5, this.rebarWeight6, this.rebarWeight8, this.rebarWeight10, this.rebarWeight12, this.rebarWeight14, this.rebarWeight16, this.rebarWeight18, this.rebarWeight20, this.rebarWeight22, this.rebarWeight24, this.rebarWeight25, this.rebarWeight26, this.rebarWeight28, this.rebarWeight30, this.rebarWeight32, this.extraRebarWeight1, this.extraRebarWeight2, this.extraRebarWeight3, this.extraRebarWeight4, this.extraRebarWeight5, this.extraRebarWeight6, this.extraRebarWeight7, this.extraRebarWeight8);
-							// briNwd9DOQF returns the stirrup length for this label. It is
+							// IKirisStirrupLength returns the stirrup length for this label. It is
 							// multiplied only by the unit weight, with no bar count, so the value
 							// must already be a total length in metres. For example, 120 m of
 							// stirrups at unit weight w gives 120w.
-							double stirrupLength = this.briNwd9DOQF(frameElement2Node.Label);
+							double stirrupLength = this.IKirisStirrupLength(frameElement2Node.Label);
 							// Stirrups are mapped only for diameters 5 through 18. For any other
 							// diameter, the stirrup row carries no stirrup weight from this step.
 							if (element_IKiris.etr1.dia == 5)

@@ -230,7 +230,7 @@ namespace FAB2015
         /// end and at spacing So in between (as the TT beam take-off counts them). Uses etr1, or etr
         /// when etr1 is missing; 0 when the beam or its stirrups are not designed.
         /// </summary>
-        public double briNwd9DOQF(string label)
+        public double IKirisStirrupLength(string label)
         {
             if (ProjectGlobal.projeMetraj == null || ProjectGlobal.projeMetraj.ikirişler == null) return 0;
             Element_IKiris beam = ProjectGlobal.projeMetraj.ikirişler[label] as Element_IKiris;

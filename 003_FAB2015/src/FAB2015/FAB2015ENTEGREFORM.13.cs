@@ -111,7 +111,7 @@ namespace FAB2015
                     border.Child = new TextBlock() as UIElement;
                     // Called only once, right after the Border is created and its TextBlock
                     // attached.
-                    NodeForm.ITpNbQMGcCw(border);
+                    NodeForm.StyleHoverLabel(border);
                 }
 
                 var tblock = border.Child as TextBlock;
@@ -279,7 +279,7 @@ namespace FAB2015
 
 
                     border.Child = new TextBlock() as UIElement;
-                    DeformedForm.ITpNbQMGcCw(border);
+                    DeformedForm.StyleHoverLabel(border);
                 }
 
                 var tblock = border.Child as TextBlock;
@@ -414,7 +414,7 @@ namespace FAB2015
 
 
                     border.Child = new TextBlock() as UIElement;
-                    ElementForm.ITpNbQMGcCw(border);
+                    ElementForm.StyleHoverLabel(border);
                 }
 
                 var tblock = border.Child as TextBlock;
@@ -554,7 +554,7 @@ namespace FAB2015
 
 
                     border.Child = new TextBlock() as UIElement;
-                    MakasForm.ITpNbQMGcCw(border);
+                    MakasForm.StyleHoverLabel(border);
                 }
 
                 var tblock = border.Child as TextBlock;

@@ -62,8 +62,8 @@ namespace FAB2015
                     ProjectGlobal.showMeshOnly = false;
                     // The deformed-shape data for this step is prepared before the redraw is
                     // invoked, so the redraw sees the current step.
-                    appNdncB88b(num);
-                    Invoke(new System.Windows.Forms.MethodInvoker(fPcNqit59QR));
+                    MoveDeformedShapeToStep(num);
+                    Invoke(new System.Windows.Forms.MethodInvoker(UpdateAnimationProgress));
                 }
             }
             catch (Exception)
@@ -152,7 +152,7 @@ namespace FAB2015
             ProjectGlobal.addTriangleModeCati = true;
             // Reset the click counter so the first viewport click is treated as the first point.
             ProjectGlobal.tıkNum = 1;
-            XI0N4YuIZC7(a as System.Windows.Forms.ToolStripButton);
+            CheckModeButton(a as System.Windows.Forms.ToolStripButton);
         }
 
         private void OnKatKirissizSlabClick(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
@@ -512,13 +512,13 @@ namespace FAB2015
             bool flag = StringTable.T0JvTHAdiZy(8944);
             if (flag) return;
 
-            if (wxJNASC24TO.Text != "")
+            if (comboTtKirisSection.Text != "")
             {
                 Cls_TTKirisSection section = null;
                 for (int i = 0; i < ProjectGlobal.projeAyarları.listTTKirisSection.Count(); i++)
                 {
 
-                    if (ProjectGlobal.projeAyarları.listTTKirisSection[i].name.Equals(wxJNASC24TO.Text)) section = ProjectGlobal.projeAyarları.listTTKirisSection[i];
+                    if (ProjectGlobal.projeAyarları.listTTKirisSection[i].name.Equals(comboTtKirisSection.Text)) section = ProjectGlobal.projeAyarları.listTTKirisSection[i];
                 }
 
                 // As with the L-beam handler, the key list is snapshotted before the hash table is
@@ -749,7 +749,7 @@ namespace FAB2015
             ProjectGlobal.elementSelectMode = false;
             ProjectGlobal.addTriangleModeCati = false;
             ProjectGlobal.tıkNum = 1;
-            XI0N4YuIZC7(a as System.Windows.Forms.ToolStripButton);
+            CheckModeButton(a as System.Windows.Forms.ToolStripButton);
         }
 
         private void OnBlankClickNine(object a, System.EventArgs b)
@@ -773,7 +773,7 @@ namespace FAB2015
             ProjectGlobal.addTriangleMode = false;
             ProjectGlobal.addTriangleModeCati = false;
             ProjectGlobal.tıkNum = 1;
-            XI0N4YuIZC7(a as System.Windows.Forms.ToolStripButton);
+            CheckModeButton(a as System.Windows.Forms.ToolStripButton);
         }
 
         private void OnCulvertModeClick(object a, System.EventArgs b)
@@ -793,7 +793,7 @@ namespace FAB2015
             ProjectGlobal.addTriangleMode = false;
             ProjectGlobal.addTriangleModeCati = false;
             ProjectGlobal.tıkNum = 1;
-            XI0N4YuIZC7(a as System.Windows.Forms.ToolStripButton);
+            CheckModeButton(a as System.Windows.Forms.ToolStripButton);
         }
 
         private void OnAxisExportClick(object a, System.EventArgs b)

@@ -273,7 +273,7 @@ namespace FAB2015
             // The click counter is set to 1, so truss placement starts from its first pick.
             ProjectGlobal.tıkNum = 1;
             // When the sender is not a ToolStripButton, the 'as' cast passes null.
-            XI0N4YuIZC7(a as ToolStripButton);
+            CheckModeButton(a as ToolStripButton);
         }
 
         private void ShowFormUtils(object a, System.EventArgs b)
@@ -396,7 +396,7 @@ namespace FAB2015
         private void SetDetailLevel(object a, EventArgs b)
         {
             // Index 0 sets the knowledge-level factor to 1. Any other selection sets it to 0.75.
-            if (go6N1IupsW5.SelectedIndex == 0)
+            if (knowledgeLevelCombo.SelectedIndex == 0)
                 ProjectAnalysis.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı = 1;
             else
                 ProjectAnalysis.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı = 0.75;
@@ -473,7 +473,7 @@ namespace FAB2015
             ProjectGlobal.addDugumYukMode = a == elementLoadModeButton;
             ProjectGlobal.elementSelectMode = a == elementSelectModeButton;
             ProjectGlobal.elementDeleteMode = a == elementDeleteModeButton;
-            XI0N4YuIZC7(a as ToolStripButton);
+            CheckModeButton(a as ToolStripButton);
         }
 
         private void SetNodeRestraintMode(object a, EventArgs b)
@@ -492,7 +492,7 @@ namespace FAB2015
             ProjectGlobal.elementSelectMode = false;
             ProjectGlobal.addTriangleMode = false;
             ProjectGlobal.addTriangleModeCati = false;
-            XI0N4YuIZC7(a as ToolStripButton);
+            CheckModeButton(a as ToolStripButton);
         }
 
         private void HandleReservedEvent33(object a, EventArgs b)

@@ -130,7 +130,7 @@ namespace FAB2015
 
                         tooltip.Child = new TextBlock();
 
-                        Owner.madeRectangle73072(tooltip);
+                        Owner.StyleNodeHoverLabel(tooltip);
 
                     }
 
@@ -314,7 +314,7 @@ namespace FAB2015
 
                         tooltip.Child = new TextBlock();
 
-                        Owner.madeRectangle73072(tooltip);
+                        Owner.StyleNodeHoverLabel(tooltip);
 
                     }
 

@@ -114,12 +114,12 @@ namespace FAB2015
         /// <summary>Asks for a file name and saves the project there; the file becomes the project's file.</summary>
         public void projeFarklıKaydet()
         {
-            XvoNqQoNmal.Filter = ProjectFileFilter;
-            XvoNqQoNmal.DefaultExt = "fab";
+            saveFileDialog.Filter = ProjectFileFilter;
+            saveFileDialog.DefaultExt = "fab";
             if (!string.IsNullOrEmpty(ProjectGlobal.fabFilename))
-                XvoNqQoNmal.FileName = Path.GetFileName(ProjectGlobal.fabFilename);
-            if (XvoNqQoNmal.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(XvoNqQoNmal.FileName)) return;
-            ProjectGlobal.fabFilename = XvoNqQoNmal.FileName;
+                saveFileDialog.FileName = Path.GetFileName(ProjectGlobal.fabFilename);
+            if (saveFileDialog.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(saveFileDialog.FileName)) return;
+            ProjectGlobal.fabFilename = saveFileDialog.FileName;
             projeKaydet();
         }
 
@@ -160,8 +160,8 @@ namespace FAB2015
             ProjectGlobal.colName2 = 50001;
             fillSpacingGrids(spacingsX, spacingsY, heights);
             applySpacingGrids();
-            if (column.Count == 2) { mF2N5ObQNAF.Text = column[0]; kVdN5UwKuTB.Text = column[1]; }
-            ProjectGlobal.addGridColumns(KesitUret.GetRectangularSectionColumn(Convert.ToDouble(mF2N5ObQNAF.Text) / 100, Convert.ToDouble(kVdN5UwKuTB.Text) / 100));
+            if (column.Count == 2) { columnBxBox.Text = column[0]; columnByBox.Text = column[1]; }
+            ProjectGlobal.addGridColumns(KesitUret.GetRectangularSectionColumn(Convert.ToDouble(columnBxBox.Text) / 100, Convert.ToDouble(columnByBox.Text) / 100));
             showProjectName();
             projectHistory.Clear();
             projectHistory.Record();

@@ -231,7 +231,7 @@ namespace FAB2015
 
             FillCombo(comboBeamSection, beams);
             FillCombo(comboLKirisSection, lBeams);
-            FillCombo(wxJNASC24TO, ttBeams);
+            FillCombo(comboTtKirisSection, ttBeams);
             FillCombo(comboTtPlakSection, ttSlabs);
             FillCombo(trussSectionComboBox, trusses);
             FillCombo(boxSectionComboBox, boxes);
@@ -397,7 +397,7 @@ namespace FAB2015
         /// Shows which placement mode is on: the clicked mode button is checked and every other
         /// button of the mode bar unchecked (all unchecked when the click came from elsewhere).
         /// </summary>
-        private void XI0N4YuIZC7(ToolStripButton button)
+        private void CheckModeButton(ToolStripButton button)
         {
             foreach (ToolStripItem item in modeToolStrip.Items)
             {
@@ -412,7 +412,7 @@ namespace FAB2015
         /// drawn at step 0 by drawDeformedShapeNLTickInitializeModel and named with the bar's label,
         /// is moved to the bar's displaced ends at this step.
         /// </summary>
-        private void appNdncB88b(int step)
+        private void MoveDeformedShapeToStep(int step)
         {
             if (ProjectGlobal.model == null) return;
             foreach (Element element in ProjectGlobal.model.Elements)
@@ -435,7 +435,7 @@ namespace FAB2015
         /// Shows how far the animation has played in the progress bar: the steps shown so far
         /// (dtindex) over the numSteps + 1 steps of the run.
         /// </summary>
-        private void fPcNqit59QR()
+        private void UpdateAnimationProgress()
         {
             double frames = ProjectGlobal.numSteps + 1;
             int value = frames > 0 ? (int)(progressBar.Maximum * ProjectGlobal.dtindex / frames) : 0;

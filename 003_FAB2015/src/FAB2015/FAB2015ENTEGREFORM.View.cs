@@ -104,7 +104,7 @@ namespace FAB2015
         }
 
         /// <summary>The hover label helper under the name the handler classes call (ShowInfoNotification).</summary>
-        internal void ITpNbQMGcCw(Border border)
+        internal void StyleHoverLabel(Border border)
         {
             ShowInfoNotification(border);
         }
@@ -116,7 +116,7 @@ namespace FAB2015
         }
 
         /// <summary>The hover label helper under the name the nonlinear node handlers call (ShowInfoNotification).</summary>
-        internal void madeRectangle73072(Border border)
+        internal void StyleNodeHoverLabel(Border border)
         {
             ShowInfoNotification(border);
         }
@@ -319,14 +319,14 @@ namespace FAB2015
             /// <summary>True for a label Border among the canvas's children.</summary>
             internal bool IsBorderElement(UIElement i) { return i is Border; }
             internal bool IsBorderControl(UIElement i) { return i is Border; }
-            internal bool qDZvX3ONpoi(UIElement i) { return i is Border; }
-            internal bool I0IvXYYAOCy(UIElement i) { return i is Border; }
-            internal bool UcHvXok1KEM(UIElement i) { return i is Border; }
-            internal bool JjuvXpIyrMd(UIElement i) { return i is Border; }
-            internal bool PQ4vXEs1Rm5(UIElement i) { return i is Border; }
-            internal bool cylvXPoKFJd(UIElement i) { return i is Border; }
-            internal bool JwUvXkWaWdV(UIElement i) { return i is Border; }
-            internal bool sPOvXqLJOWO(UIElement i) { return i is Border; }
+            internal bool PanelXHighlightChildFilter(UIElement i) { return i is Border; }
+            internal bool PanelXLabelChildFilter(UIElement i) { return i is Border; }
+            internal bool PanelYChildFilter(UIElement i) { return i is Border; }
+            internal bool SphereChildFilter(UIElement i) { return i is Border; }
+            internal bool FloorChildFilter(UIElement i) { return i is Border; }
+            internal bool BeamChildFilter(UIElement i) { return i is Border; }
+            internal bool FoundationWallXChildFilter(UIElement i) { return i is Border; }
+            internal bool FoundationWallYChildFilter(UIElement i) { return i is Border; }
             internal bool SeritTemelYChildFilter(UIElement i) { return i is Border; }
             internal bool BirlesikTemelXChildFilter(UIElement i) { return i is Border; }
             internal bool BirlesikTemelYChildFilter(UIElement i) { return i is Border; }
@@ -338,22 +338,22 @@ namespace FAB2015
             internal void ClearMouseEventHandled(object sender, MouseEventArgs e) { e.Handled = false; }
             internal void ClearPreviewMouseHandled(object sender, MouseEventArgs e) { e.Handled = false; }
             internal void SetPreviewMouseUnhandled(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void JD2vXlmistN(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void PGvvXbDrg0L(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void WNQvXX9URT8(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void j6BvXnbmAmc(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void O7ivX4BhUsh(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void NBJvXI0LlRF(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void MX3vXTEuieW(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void rERvXUqfmai(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void hmpvXC6OHkS(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void phVvXLalW4I(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void zivvXaSQPKu(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void wfHvXdTmoQn(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void a4jvXueHl3g(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void PyKvXDMwLkA(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void bwZvXAD57j2(object sender, MouseEventArgs e) { e.Handled = false; }
-            internal void PIEvX5Kr553(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void PanelXHighlightBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void PanelXHighlightBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void PanelXLabelBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void PanelXLabelBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void PanelYBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void PanelYBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void SphereBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void SphereBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void FloorBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void FloorBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void BeamBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void BeamBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void FoundationWallXBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void FoundationWallXBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void FoundationWallYBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
+            internal void FoundationWallYBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
             internal void SeritTemelYBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
             internal void SeritTemelYBorderPreviewMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }
             internal void BirlesikTemelXBorderMouseMove(object sender, MouseEventArgs e) { e.Handled = false; }

@@ -3,7 +3,7 @@ namespace FAB2015
     using System.Windows.Forms;
 
     /// <summary>
-    /// The TT console's analysis log (the console's bJsuuGMwJx): a list of timestamped lines the
+    /// The TT console's analysis log (the console's analysisLog): a list of timestamped lines the
     /// analysis run writes (TTPLAKKONSOL.addtoProgress through its LogWriter), newest at the bottom.
     /// </summary>
     public class TTConsoleLog : UserControl

@@ -287,9 +287,9 @@ namespace FAB2015 {
                     bool areBuckled = cB.areColumnsBuckled(out lst_col_names);
                     if (areBuckled) {
                         addtoProgress(ReportTexts.MF_Text18);
-                        for (int thj652 = 0; thj652 < lst_col_names.Count;
-                            thj652++) {
-                            addtoProgress(lst_col_names[thj652]);
+                        for (int colIndex = 0; colIndex < lst_col_names.Count;
+                            colIndex++) {
+                            addtoProgress(lst_col_names[colIndex]);
                         }
 
                         alertUser(ReportTexts.MF_Text18);
@@ -314,9 +314,9 @@ namespace FAB2015 {
                             cB2.areColumnsBuckled(out lst_col_names2);
                         if (areBuckled2) {
                             addtoProgress(ReportTexts.MF_Text18);
-                            for (int cio840 = 0; cio840 < lst_col_names2.Count;
-                                cio840++) {
-                                addtoProgress(lst_col_names2[cio840]);
+                            for (int craneColIndex = 0; craneColIndex < lst_col_names2.Count;
+                                craneColIndex++) {
+                                addtoProgress(lst_col_names2[craneColIndex]);
                             }
 
                             alertUser(ReportTexts.MF_Text19);

@@ -440,13 +440,13 @@ namespace FAB2015 {
                 // The timestamp is taken once, so the list box entry and the stored note carry the
                 // same time.
                 string time = DateTime.Now.ToString(AppResources.StringTable.zGovT11BYak(441856));
-                Owner.bJsuuGMwJx.listBox1.Items.Add(time + AppResources.StringTable.zGovT11BYak(143150) + text);
+                Owner.analysisLog.listBox1.Items.Add(time + AppResources.StringTable.zGovT11BYak(143150) + text);
                 // Scrolls the list so the newest entry is visible. With an empty list this would
                 // be -1, but the Add just above guarantees at least one item.
-                Owner.bJsuuGMwJx.listBox1.TopIndex = Owner.bJsuuGMwJx.listBox1.Items.Count - 1;
+                Owner.analysisLog.listBox1.TopIndex = Owner.analysisLog.listBox1.Items.Count - 1;
                 // Forces a repaint right away, so each note shows up while a long run is still on
                 // the UI thread and not only when it ends.
-                Owner.bJsuuGMwJx.Refresh();
+                Owner.analysisLog.Refresh();
                 // Moves by the bar's Step value and stops at Maximum, so extra log lines past the
                 // expected count leave the bar full.
                 Owner.progressBar.PerformStep();
@@ -497,7 +497,7 @@ namespace FAB2015 {
                     // A TextBlock child is what the check below tests for, so a newly created
                     // Border always leads to the diagram being shown.
                     border.Child = new TextBlock();
-                    Owner.dx5YtrlFQk(border);
+                    Owner.StyleHoverLabel(border);
                 }
                 // A Border found with some other child does not open the diagram. Only its
                 // materials are recorded below.

@@ -28,7 +28,7 @@ namespace FAB2015
 					label.MouseMove += HandlerCache.Instance.KeepMouseUnhandled9;
 					label.PreviewMouseMove += HandlerCache.Instance.KeepMouseUnhandled10;
 					label.Child = new TextBlock();
-					Form.dx5YtrlFQk(label);
+					Form.StyleHoverLabel(label);
 				}
 				TextBlock text = label.Child as TextBlock;
 				if (text != null)
@@ -155,7 +155,7 @@ namespace FAB2015
 					label.MouseMove += HandlerCache.Instance.KeepMouseUnhandled11;
 					label.PreviewMouseMove += HandlerCache.Instance.KeepMouseUnhandled12;
 					label.Child = new TextBlock();
-					Form.dx5YtrlFQk(label);
+					Form.StyleHoverLabel(label);
 				}
 				TextBlock text = label.Child as TextBlock;
 				// The node lookup runs even when the text update is skipped later, so getNodeXYZ

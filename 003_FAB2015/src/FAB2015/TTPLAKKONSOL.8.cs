@@ -238,7 +238,7 @@ namespace FAB2015
                                 // The class value is parsed from the form's text box on every
                                 // placement. Text that is not a number throws here, before
                                 // anything is added, and the catch reports the error.
-                                ProjectGlobalTTPLAKKonsol.CKirişSınıfı = System.Convert.ToDouble(Form.GPKhdn3G2r.Text);
+                                ProjectGlobalTTPLAKKonsol.CKirişSınıfı = System.Convert.ToDouble(Form.concreteClassBox.Text);
                                 Form.addElement6(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1, ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2,
                                     sectionTTPlak, ProjectGlobalTTPLAKKonsol.CKirişSınıfı, name, MAB1_complete);
                                 // The name counter is advanced only after addElement6 returns, so
@@ -255,7 +255,7 @@ namespace FAB2015
                                 string name = "";
                                 bool MAB1_complete = false;
                                 // As the TT branch: the rectangular beam section chosen in
-                                // beamSectionCombo, kept under the new name, concrete from GPKhdn3G2r.
+                                // beamSectionCombo, kept under the new name, concrete from concreteClassBox.
                                 CDikdortgenKiris beamSection = null;
                                 for (int k = 0; k < ProjectGlobal.projeAyarları.listDikdortgenKirisSection.Count; k++)
                                     if (ProjectGlobal.projeAyarları.listDikdortgenKirisSection[k].name.Equals(Form.beamSectionCombo.Text))
@@ -263,7 +263,7 @@ namespace FAB2015
                                 if (beamSection == null) return;
                                 name = "KIRIS" + ProjectGlobalTTPLAKKonsol.beamNameIndependentKiris.ToString();
                                 ProjectGlobalTTPLAKKonsol.hashElementSections[name] = beamSection;
-                                ProjectGlobalTTPLAKKonsol.CKirişSınıfı = System.Convert.ToDouble(Form.GPKhdn3G2r.Text);
+                                ProjectGlobalTTPLAKKonsol.CKirişSınıfı = System.Convert.ToDouble(Form.concreteClassBox.Text);
                                 Form.addElement6(ProjectGlobalTTPLAKKonsol.x1, ProjectGlobalTTPLAKKonsol.y1, ProjectGlobalTTPLAKKonsol.z1, ProjectGlobalTTPLAKKonsol.x2, ProjectGlobalTTPLAKKonsol.y2, ProjectGlobalTTPLAKKonsol.z2,
                                     KesitUret.GetRectangularSection(beamSection.h / 1000.0, beamSection.b / 1000.0), ProjectGlobalTTPLAKKonsol.CKirişSınıfı, name, MAB1_complete);
                                 ProjectGlobalTTPLAKKonsol.beamNameIndependentKiris++;
@@ -552,8 +552,8 @@ namespace FAB2015
                     border.MouseMove += HandlerCache.BorderMouseHandler13 ?? (HandlerCache.BorderMouseHandler13 = HandlerCache.Instance.KeepMouseUnhandled13);
                     border.PreviewMouseMove += HandlerCache.BorderMouseHandler14 ?? (HandlerCache.BorderMouseHandler14 = HandlerCache.Instance.KeepMouseUnhandled14);
                     border.Child = new TextBlock();
-                    // The new Border is passed to dx5YtrlFQk only when it is first made.
-                    Owner.dx5YtrlFQk(border);
+                    // The new Border is passed to StyleHoverLabel only when it is first made.
+                    Owner.StyleHoverLabel(border);
                 }
 
                 TextBlock textBlock = border.Child as TextBlock;

@@ -43,7 +43,7 @@ namespace FAB2015
                         // The child must stay a TextBlock. The text step below casts with "as" and
                         // silently skips the update for any other child type.
                         a.Child = new TextBlock();
-                        Owner.dx5YtrlFQk(a);
+                        Owner.StyleHoverLabel(a);
                     }
                     var tBlock = a.Child as TextBlock;
                     if (tBlock != null)
@@ -206,7 +206,7 @@ namespace FAB2015
                     tp.MouseMove += HandlerCache.BorderMouseHandler19 ?? (HandlerCache.BorderMouseHandler19 = new MouseEventHandler(HandlerCache.Instance.KeepMouseUnhandled19));
                     tp.PreviewMouseMove += HandlerCache.BorderMouseHandler20 ?? (HandlerCache.BorderMouseHandler20 = new MouseEventHandler(HandlerCache.Instance.KeepMouseUnhandled20));
                     tp.Child = new TextBlock();
-                    Owner.dx5YtrlFQk(tp);
+                    Owner.StyleHoverLabel(tp);
                 }
                 TextBlock tBlock = tp.Child as TextBlock;
                 if (tBlock != null)
@@ -346,7 +346,7 @@ namespace FAB2015
                         tp.MouseMove += HandlerCache.BorderMouseHandler21 ?? (HandlerCache.BorderMouseHandler21 = new MouseEventHandler(HandlerCache.Instance.KeepMouseUnhandled21));
                         tp.PreviewMouseMove += HandlerCache.BorderMouseHandler22 ?? (HandlerCache.BorderMouseHandler22 = new MouseEventHandler(HandlerCache.Instance.KeepMouseUnhandled22));
                         tp.Child = new TextBlock();
-                        Owner.dx5YtrlFQk(tp);
+                        Owner.StyleHoverLabel(tp);
                     }
                     TextBlock tBlock = tp.Child as TextBlock;
                     if (tBlock != null)
@@ -457,7 +457,7 @@ namespace FAB2015
                         tp.MouseMove += HandlerCache.BorderMouseHandler23 ?? (HandlerCache.BorderMouseHandler23 = new MouseEventHandler(HandlerCache.Instance.KeepMouseUnhandled23));
                         tp.PreviewMouseMove += HandlerCache.BorderMouseHandler24 ?? (HandlerCache.BorderMouseHandler24 = new MouseEventHandler(HandlerCache.Instance.KeepMouseUnhandled24));
                         tp.Child = new TextBlock();
-                        Owner.dx5YtrlFQk(tp);
+                        Owner.StyleHoverLabel(tp);
                     }
                     TextBlock tBlock = tp.Child as TextBlock;
                     if (tBlock != null)

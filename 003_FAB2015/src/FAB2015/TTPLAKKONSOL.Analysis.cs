@@ -20,7 +20,7 @@ namespace FAB2015
         /// </summary>
         public void makeAnalysisAndDesign()
         {
-            bJsuuGMwJx.listBox1.Items.Clear();
+            analysisLog.listBox1.Items.Clear();
             ProjectGlobal.analizNotları.Clear();
             progressBar.Value = 0;
             tabControl.SelectedTab = logTab;

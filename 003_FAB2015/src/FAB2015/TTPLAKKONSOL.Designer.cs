@@ -5,7 +5,7 @@ namespace FAB2015
     /// one button per command of the console's files), the backstage File page (new, open, save,
     /// recent projects), the side panel (axis spacing grids dataGridView1-3, the section and
     /// concrete inputs the click handlers read, the structure tree, the results grid with its PDF
-    /// button, the rebar area calculator and the analysis log bJsuuGMwJx), the status bar with the
+    /// button, the rebar area calculator and the analysis log analysisLog), the status bar with the
     /// progress bar, the file dialogs and viewportPanel, the plain panel the 3D view is placed in
     /// by the view code (TTPLAKKONSOL.View.cs). Every handler of the console's files is wired here.
     /// No WPF object is made here. Dispose(bool) stands in TTPLAKKONSOL.5.cs.
@@ -41,7 +41,7 @@ namespace FAB2015
             this.viewGroupLabel = new System.Windows.Forms.ToolStripLabel();
             this.scaleTextBox = new System.Windows.Forms.ToolStripTextBox();
             this.modeShapeButton = new System.Windows.Forms.ToolStripButton();
-            this.v3fAqResU7 = new System.Windows.Forms.ToolStripComboBox();
+            this.internalForceCaseCombo = new System.Windows.Forms.ToolStripComboBox();
             this.internalForcesButton = new System.Windows.Forms.ToolStripButton();
             this.homeSep1 = new System.Windows.Forms.ToolStripSeparator();
             this.editGroupLabel = new System.Windows.Forms.ToolStripLabel();
@@ -178,7 +178,7 @@ namespace FAB2015
             this.rebarLayout = new System.Windows.Forms.TableLayoutPanel();
             this.ProFile = new System.Windows.Forms.ComboBox();
             this.OlukProfileSelectButton = new System.Windows.Forms.ComboBox();
-            this.GPKhdn3G2r = new System.Windows.Forms.TextBox();
+            this.concreteClassBox = new System.Windows.Forms.TextBox();
             this.ResultCaseCombo = new System.Windows.Forms.ComboBox();
             this.beamSectionCombo = new System.Windows.Forms.ComboBox();
             this.columnBxBox = new System.Windows.Forms.TextBox();
@@ -192,7 +192,7 @@ namespace FAB2015
             this.resultsButtonPanel = new System.Windows.Forms.Panel();
             this.exportPdfButton = new System.Windows.Forms.Button();
             this.resultsInfoLink = new System.Windows.Forms.LinkLabel();
-            this.bJsuuGMwJx = new TTConsoleLog();
+            this.analysisLog = new TTConsoleLog();
             this.viewportPanel = new System.Windows.Forms.Panel();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
@@ -289,8 +289,8 @@ namespace FAB2015
             this.modeShapeButton.Name = "modeShapeButton";
             this.modeShapeButton.Text = "Mode shape";
             this.modeShapeButton.Click += new System.EventHandler(this.ApplyScaleFactor);
-            this.v3fAqResU7.Name = "v3fAqResU7";
-            this.v3fAqResU7.Size = new System.Drawing.Size(160, 25);
+            this.internalForceCaseCombo.Name = "internalForceCaseCombo";
+            this.internalForceCaseCombo.Size = new System.Drawing.Size(160, 25);
             this.internalForcesButton.Name = "internalForcesButton";
             this.internalForcesButton.Text = "Internal forces";
             this.internalForcesButton.Click += new System.EventHandler(this.ShowInternalForces);
@@ -319,7 +319,7 @@ namespace FAB2015
             this.projectSpecsButton.Name = "projectSpecsButton";
             this.projectSpecsButton.Text = "Project details";
             this.projectSpecsButton.Click += new System.EventHandler(this.ShowProjectSpecs);
-            this.homeStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.backStageShowButton, this.viewGroupLabel, this.scaleTextBox, this.modeShapeButton, this.v3fAqResU7, this.internalForcesButton, this.homeSep1, this.editGroupLabel, this.undoButton, this.redoButton, this.toggleViewButton, this.togglePanelButton, this.homeSep2, this.projectGroupLabel, this.projectSpecsButton });
+            this.homeStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.backStageShowButton, this.viewGroupLabel, this.scaleTextBox, this.modeShapeButton, this.internalForceCaseCombo, this.internalForcesButton, this.homeSep1, this.editGroupLabel, this.undoButton, this.redoButton, this.toggleViewButton, this.togglePanelButton, this.homeSep2, this.projectGroupLabel, this.projectSpecsButton });
             this.homeTab.Controls.Add(this.homeStrip);
             this.ribbonTabs.Controls.Add(this.homeTab);
             // modelTab: the click modes of the 3D view, each button named after the mode it sets (OnModeButtonClick)
@@ -726,10 +726,10 @@ namespace FAB2015
             this.concreteClassLabel.Text = "Concrete (MPa)";
             this.concreteClassLabel.AutoSize = true;
             this.concreteClassLabel.Name = "concreteClassLabel";
-            this.GPKhdn3G2r.Name = "GPKhdn3G2r";
-            this.GPKhdn3G2r.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.concreteClassBox.Name = "concreteClassBox";
+            this.concreteClassBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sectionsLayout.Controls.Add(this.concreteClassLabel, 0, 2);
-            this.sectionsLayout.Controls.Add(this.GPKhdn3G2r, 1, 2);
+            this.sectionsLayout.Controls.Add(this.concreteClassBox, 1, 2);
             this.resultCaseLabel.Text = "Result case";
             this.resultCaseLabel.AutoSize = true;
             this.resultCaseLabel.Name = "resultCaseLabel";
@@ -758,7 +758,7 @@ namespace FAB2015
             this.columnByBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sectionsLayout.Controls.Add(this.columnByLabel, 0, 6);
             this.sectionsLayout.Controls.Add(this.columnByBox, 1, 6);
-            this.GPKhdn3G2r.Text = "30";
+            this.concreteClassBox.Text = "30";
             this.sectionsTab.Controls.Add(this.sectionsLayout);
             this.structureTree.Dock = System.Windows.Forms.DockStyle.Fill;
             this.structureTree.Name = "structureTree";
@@ -810,9 +810,9 @@ namespace FAB2015
             this.rebarLayout.Controls.Add(this.diameterComboBox, 1, 1);
             this.rebarLayout.Controls.Add(this.resultLabel, 1, 2);
             this.rebarTab.Controls.Add(this.rebarLayout);
-            this.bJsuuGMwJx.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bJsuuGMwJx.Name = "bJsuuGMwJx";
-            this.logTab.Controls.Add(this.bJsuuGMwJx);
+            this.analysisLog.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.analysisLog.Name = "analysisLog";
+            this.logTab.Controls.Add(this.analysisLog);
             this.progressBar.Name = "progressBar";
             this.progressBar.Size = new System.Drawing.Size(200, 16);
             this.progressBar.Step = 1;
@@ -963,7 +963,7 @@ namespace FAB2015
         private System.Windows.Forms.ToolStripLabel viewGroupLabel;
         private System.Windows.Forms.ToolStripTextBox scaleTextBox;
         private System.Windows.Forms.ToolStripButton modeShapeButton;
-        private System.Windows.Forms.ToolStripComboBox v3fAqResU7;
+        private System.Windows.Forms.ToolStripComboBox internalForceCaseCombo;
         private System.Windows.Forms.ToolStripButton internalForcesButton;
         private System.Windows.Forms.ToolStripSeparator homeSep1;
         private System.Windows.Forms.ToolStripLabel editGroupLabel;
@@ -1102,7 +1102,7 @@ namespace FAB2015
         private System.Windows.Forms.TableLayoutPanel rebarLayout;
         private System.Windows.Forms.ComboBox ProFile;
         private System.Windows.Forms.ComboBox OlukProfileSelectButton;
-        private System.Windows.Forms.TextBox GPKhdn3G2r;
+        private System.Windows.Forms.TextBox concreteClassBox;
         private System.Windows.Forms.ComboBox ResultCaseCombo;
         private System.Windows.Forms.ComboBox beamSectionCombo;
         private System.Windows.Forms.TextBox columnBxBox;
@@ -1116,7 +1116,7 @@ namespace FAB2015
         private System.Windows.Forms.Panel resultsButtonPanel;
         private System.Windows.Forms.Button exportPdfButton;
         private System.Windows.Forms.LinkLabel resultsInfoLink;
-        private TTConsoleLog bJsuuGMwJx;
+        private TTConsoleLog analysisLog;
         private System.Windows.Forms.Panel viewportPanel;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripProgressBar progressBar;

@@ -50,7 +50,7 @@ namespace FAB2015
             ProjectGlobal.colName = 1;
             ProjectGlobal.colName2 = 50001;
             resultsGrid.Columns.Clear();
-            bJsuuGMwJx.listBox1.Items.Clear();
+            analysisLog.listBox1.Items.Clear();
             progressBar.Value = 0;
             fillSpacingGrids(spacingsX, spacingsY, heights);
             applySpacingGrids();
@@ -86,7 +86,7 @@ namespace FAB2015
             if (!File.Exists(fileName))
             {
                 RemoveRecentFile(fileName);
-                qNlblDmvQ9();
+                RefreshRecentFiles();
                 alertUser(fileName);
                 return;
             }
@@ -167,7 +167,7 @@ namespace FAB2015
         public void AddRecentFile(string fileName)
         {
             CRecentProjects.Add(fileName);
-            qNlblDmvQ9();
+            RefreshRecentFiles();
         }
 
         /// <summary>Takes the file off the recent projects.</summary>
@@ -177,7 +177,7 @@ namespace FAB2015
         }
 
         /// <summary>Rebuilds the backstage's recent projects list.</summary>
-        private void qNlblDmvQ9()
+        private void RefreshRecentFiles()
         {
             recentFilesList.BeginUpdate();
             recentFilesList.Items.Clear();

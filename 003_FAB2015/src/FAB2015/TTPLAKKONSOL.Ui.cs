@@ -185,7 +185,7 @@ namespace FAB2015
         }
 
         /// <summary>
-        /// Fills the internal-force case combo (v3fAqResU7) and the result case combo with the
+        /// Fills the internal-force case combo (internalForceCaseCombo) and the result case combo with the
         /// names of the load combinations, once a solve has left results (as the main window's
         /// refreshLoadCombos). The result case combo also offers the nonlinear envelopes its
         /// node labels read.
@@ -202,9 +202,9 @@ namespace FAB2015
             foreach (DictionaryEntry item in ProjectGlobal.hashLoadCombos)
                 names.Add(item.Key.ToString());
             names.Sort(StringComparer.Ordinal);
-            v3fAqResU7.Items.Clear();
+            internalForceCaseCombo.Items.Clear();
             for (int i = 0; i < names.Count; i++)
-                v3fAqResU7.Items.Add(names[i]);
+                internalForceCaseCombo.Items.Add(names[i]);
             FillCombo(ResultCaseCombo, names);
         }
 
@@ -222,7 +222,7 @@ namespace FAB2015
                 Invoke(new MethodInvoker(clearCombos));
                 return;
             }
-            v3fAqResU7.Text = "";
+            internalForceCaseCombo.Text = "";
             ResultCaseCombo.Text = "";
         }
 
@@ -353,7 +353,7 @@ namespace FAB2015
         }
 
         /// <summary>
-        /// Adds a timestamped line to the analysis log (bJsuuGMwJx) and the stored analysis notes
+        /// Adds a timestamped line to the analysis log (analysisLog) and the stored analysis notes
         /// (ProjectGlobal.analizNotları), moving the progress bar one step; the work is the
         /// LogWriter's, run on the window's thread.
         /// </summary>
@@ -398,7 +398,7 @@ namespace FAB2015
         private bool isViewToggled;
 
         /// <summary>Redraws the model as lines (isViewToggled) or as solids.</summary>
-        private void u2eXCbu6BP()
+        private void ApplyViewState()
         {
             ProjectGlobal.showSkeletonShape = isViewToggled;
             ProjectGlobal.showSolidShape = !isViewToggled;
@@ -412,7 +412,7 @@ namespace FAB2015
         /// <summary>Opens the backstage (the File page: new, open, save, recent projects).</summary>
         private void ShowBackStageClick(object sender, EventArgs e)
         {
-            qNlblDmvQ9();
+            RefreshRecentFiles();
             backStage.ShowBackStage();
         }
 

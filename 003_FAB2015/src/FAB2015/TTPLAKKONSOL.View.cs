@@ -72,27 +72,27 @@ namespace FAB2015
         /// Gives a new hover label its look: the main window's hover label helper
         /// (ShowInfoNotification). Called once, when the label is made.
         /// </summary>
-        internal void dx5YtrlFQk(Border border)
+        internal void StyleHoverLabel(Border border)
         {
             FAB2015ENTEGREFORM.ShowInfoNotification(border);
         }
 
-        /// <summary>The hover label helper under the name the foundation handlers call (dx5YtrlFQk).</summary>
+        /// <summary>The hover label helper under the name the foundation handlers call (StyleHoverLabel).</summary>
         internal void RegisterInfoBorder(Border border)
         {
-            dx5YtrlFQk(border);
+            StyleHoverLabel(border);
         }
 
-        /// <summary>The hover label helper under the name the nonlinear node handlers call (dx5YtrlFQk).</summary>
+        /// <summary>The hover label helper under the name the nonlinear node handlers call (StyleHoverLabel).</summary>
         internal void BringBorderToFront(Border border)
         {
-            dx5YtrlFQk(border);
+            StyleHoverLabel(border);
         }
 
-        /// <summary>The hover label helper under the name the foundation previews call (dx5YtrlFQk).</summary>
+        /// <summary>The hover label helper under the name the foundation previews call (StyleHoverLabel).</summary>
         internal void MovableElement(Border border)
         {
-            dx5YtrlFQk(border);
+            StyleHoverLabel(border);
         }
 
         /// <summary>Mouse moves over a preview label stay unhandled, so the model under it still gets them.</summary>
@@ -431,10 +431,10 @@ namespace FAB2015
 
         //------------------------------Internal forces-----------------------------
 
-        /// <summary>Draws the internal force diagram of member <paramref name="label"/> under the combination chosen in v3fAqResU7 (the main window's showInternalForcesDiagram).</summary>
+        /// <summary>Draws the internal force diagram of member <paramref name="label"/> under the combination chosen in internalForceCaseCombo (the main window's showInternalForcesDiagram).</summary>
         private void showInternalForcesDiagram(string label)
         {
-            FAB2015ENTEGREFORM.showInternalForcesDiagram(MainViewport, ref internalForceDiagramObject, ProjectGlobal.hashLoadCombos[v3fAqResU7.Text] as LoadCombination, label, (FAB2015ENTEGREFORM.InternalForceType)selectedInternalForce);
+            FAB2015ENTEGREFORM.showInternalForcesDiagram(MainViewport, ref internalForceDiagramObject, ProjectGlobal.hashLoadCombos[internalForceCaseCombo.Text] as LoadCombination, label, (FAB2015ENTEGREFORM.InternalForceType)selectedInternalForce);
         }
 
         //------------------------------The other halves of the handler classes-----------------------------

@@ -62,11 +62,11 @@ namespace FAB2015
 
 		private void ShowInternalForces(object sender, EventArgs e) // Display Internak Forces Diagram Button
 		{
-			// Nothing happens unless boxed_BZSYS is set, and an empty v3fAqResU7 also returns
+			// Nothing happens unless boxed_BZSYS is set, and an empty internalForceCaseCombo also returns
 			// without changing the display.
 			if (ProjectGlobalTTPLAKKonsol.boxed_BZSYS)
 			{
-				if (v3fAqResU7.Text == "")
+				if (internalForceCaseCombo.Text == "")
 					return;
 
 				try
@@ -666,7 +666,7 @@ namespace FAB2015
 			else
 				isViewToggled = true;
 
-			u2eXCbu6BP();
+			ApplyViewState();
 		}
 
 		private void IgnoreEvent16(object sender, EventArgs e)
@@ -1003,7 +1003,7 @@ namespace FAB2015
 
 				// The list is rebuilt after the removal, so the removed entry disappears from the
 				// view.
-				qNlblDmvQ9();
+				RefreshRecentFiles();
 			}
 		}
 

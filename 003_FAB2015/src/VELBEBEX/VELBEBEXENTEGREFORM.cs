@@ -35,7 +35,7 @@ namespace FAB2015
                         double kirisH
                             = Convert.ToDouble(beamHeightBox.Text) / 100;
                         double bw
-                            = Convert.ToDouble(BlcNtwSITWR.Text) / 100;
+                            = Convert.ToDouble(beamWebWidthBox.Text) / 100;
                         double H
                             = Convert.ToDouble(heightBox.Text) / 100;
                         double genislik
@@ -48,7 +48,7 @@ namespace FAB2015
                         // also aborts the add, but the value is not stored on either strip
                         // element.
                         double txtTabanBasinci
-                            = Convert.ToDouble(qEBNS8dhH5l.Text);
+                            = Convert.ToDouble(soilPressureBox.Text);
 
                         double x1 =
                             Convert.ToDouble(ProjectGlobal.hashtableX[comboX1.Text]);
@@ -552,14 +552,14 @@ namespace FAB2015
             {
                 // The same save dialog is shared across exports, so its filter is reset on each
                 // use.
-                XvoNqQoNmal.Filter = "Gömülü Model Dosyası(*.e3d)|*.e3d";
+                saveFileDialog.Filter = "Gömülü Model Dosyası(*.e3d)|*.e3d";
 
                 String path = null;
-                DialogResult dr = XvoNqQoNmal.ShowDialog();
+                DialogResult dr = saveFileDialog.ShowDialog();
                 if (dr == DialogResult.OK)
                 {
 
-                    path = this.XvoNqQoNmal.FileName;
+                    path = this.saveFileDialog.FileName;
 
                     String path2 = "";
                     // Any name that contains ".e3d" anywhere, not only at the end, is kept as is;
@@ -667,14 +667,14 @@ namespace FAB2015
         {
             if (true)
             {
-                XvoNqQoNmal.Filter = "Gömülü Model Dosyası(*.e3d)|*.e3d";
+                saveFileDialog.Filter = "Gömülü Model Dosyası(*.e3d)|*.e3d";
 
                 String path = null;
-                DialogResult dr = XvoNqQoNmal.ShowDialog();
+                DialogResult dr = saveFileDialog.ShowDialog();
                 if (dr == DialogResult.OK)
                 {
 
-                    path = this.XvoNqQoNmal.FileName;
+                    path = this.saveFileDialog.FileName;
 
                     String path2 = "";
                     if (!path.Contains(".e3d"))
@@ -734,14 +734,14 @@ namespace FAB2015
                 // The background is set to white before the dialog and again before export, so the
                 // saved image has a white background; it is not restored afterwards.
                 MainViewport.Background = System.Windows.Media.Brushes.White;
-                XvoNqQoNmal.Filter = "Bitmap(*.jpg)|*.jpg|All Files(*.*)|*.*";
+                saveFileDialog.Filter = "Bitmap(*.jpg)|*.jpg|All Files(*.*)|*.*";
 
                 String path = null;
-                DialogResult dr = XvoNqQoNmal.ShowDialog();
+                DialogResult dr = saveFileDialog.ShowDialog();
                 if (dr == DialogResult.OK)
                 {
 
-                    path = this.XvoNqQoNmal.FileName;
+                    path = this.saveFileDialog.FileName;
                     MainViewport.Background = System.Windows.Media.Brushes.White;
                     // Writes the image to the chosen path; the format follows from the chosen file
                     // name.
