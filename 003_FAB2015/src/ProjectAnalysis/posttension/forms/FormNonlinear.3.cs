@@ -8,59 +8,59 @@ namespace ProjectAnalysis.posttension.forms
         {
             ProjectAnalysis.prestressed.materials.CPTConcreteStrengthClass loselectedConcreteStrengthClass = null;
 
-            if (this.k3tZRjmPZCU.SelectedIndex == 0) {
+            if (this.beamConcreteComboBox.SelectedIndex == 0) {
                 loselectedConcreteStrengthClass =
                     ProjectAnalysis.prestressed.materials.CPTConcreteMaterialPropeties.getConcreteClass(ProjectAnalysis.prestressed.materials.CPTConcreteStrengthClasses.C40_50,
                                                                                                                                           ProjectAnalysis.prestressed.materials.CPTCementStrengthClasses.CEM325R,
                                                                                                                                           (double)7);
-            } else if (this.k3tZRjmPZCU.SelectedIndex == 1) {
+            } else if (this.beamConcreteComboBox.SelectedIndex == 1) {
                 loselectedConcreteStrengthClass =
                     ProjectAnalysis.prestressed.materials.CPTConcreteMaterialPropeties.getConcreteClass(ProjectAnalysis.prestressed.materials.CPTConcreteStrengthClasses.C50_60,
                                                                                                                                           ProjectAnalysis.prestressed.materials.CPTCementStrengthClasses.CEM325R,
                                                                                                                                           (double)7);
             }
 
-            string matType = oK1ZBKqXBO5.Text;
+            string matType = prestressSteelComboBox.Text;
             ProjectAnalysis.prestressed.materials.CPTPrestressingMaterialClass selectedMat = ProjectAnalysis.prestressed.materials.CPTPrestressingMaterialProperties.getPrestressingMaterialClass(matType);
-            double hf = Convert.ToDouble(UJgZRgo40SA.Text);
-            double hfalt = Convert.ToDouble(bm3ZRiUjZre.Text);
-            double h = Convert.ToDouble(nDOZRH9eYTB.Text);
-            double bw = Convert.ToDouble(EZjZRtUSobX.Text);
-            double Ap1 = Convert.ToDouble(TS8ZR2gOV5N.Text);
-            double Ap2 = Convert.ToDouble(zDyZRGBwMEH.Text);
+            double hf = Convert.ToDouble(hfTextBox.Text);
+            double hfalt = Convert.ToDouble(hfBottomTextBox.Text);
+            double h = Convert.ToDouble(hTextBox.Text);
+            double bw = Convert.ToDouble(bwTextBox.Text);
+            double Ap1 = Convert.ToDouble(ap1TextBox.Text);
+            double Ap2 = Convert.ToDouble(ap2TextBox.Text);
 
 
             double ds1 = hf + 35;
             double ds2 = h + hf + hfalt - 35;
 
 
-            double As1 = Convert.ToDouble(IJVZBUy8l22.Text);
-            double As2 = Convert.ToDouble(QVDZBY8KrOA.Text);
+            double As1 = Convert.ToDouble(as1TextBox.Text);
+            double As2 = Convert.ToDouble(as2TextBox.Text);
 
-            double dc2 = Convert.ToDouble(CcMZGEB6TlN.Text);
-            double dc1 = Convert.ToDouble(eEAZRMBJ4c6.Text);
+            double dc2 = Convert.ToDouble(dp2TextBox.Text);
+            double dc1 = Convert.ToDouble(dp1TextBox.Text);
 
 
             double MUstNegative = Convert.ToDouble(mesnetMomentMyTextBox.Text);
-            double MAltPositive = Convert.ToDouble(b9iZR96Mleh.Text);
+            double MAltPositive = Convert.ToDouble(spanMomentMyTextBox.Text);
 
-            double Vg = Convert.ToDouble(DUfZBDvSlNM.Text);
-            double Vq = Convert.ToDouble(WPUZBuqqpdW.Text);
-            double Ve = Convert.ToDouble(j4FZBk1KhkV.Text);
+            double Vg = Convert.ToDouble(vgTextBox.Text);
+            double Vq = Convert.ToDouble(vqTextBox.Text);
+            double Ve = Convert.ToDouble(veTextBox.Text);
 
-            double Mg2 = Convert.ToDouble(bOKZRdYEYMq.Text);
-            double Mq3 = Convert.ToDouble(GZ6ZRa9MnSe.Text);
+            double Mg2 = Convert.ToDouble(mgTextBox.Text);
+            double Mq3 = Convert.ToDouble(mqTextBox.Text);
             double Md = Convert.ToDouble(momentMyTextBox.Text);
 
-            double L = Convert.ToDouble(waJZRcGaHBO.Text) * 1000;
+            double L = Convert.ToDouble(spanLengthTextBox.Text) * 1000;
             double Next = 0;
 
             double m = 1;
-            double toppingStrength = Convert.ToDouble(SCwZBZuoUNn.Text);
+            double toppingStrength = Convert.ToDouble(toppingClassComboBox.Text);
             double EcTopping = FAB2015.ProjectGlobal.getEc(toppingStrength);
             double EcBeam = FAB2015.ProjectGlobal.getEc(loselectedConcreteStrengthClass.fck);
             m = EcTopping / EcBeam;
-            double balt = Convert.ToDouble(TyyZREZGyEU.Text);
+            double balt = Convert.ToDouble(bBottomTextBox.Text);
             double fyk = selectedMat.fpk;
             double lamdaMalzeme = 1.15;
 
@@ -71,32 +71,32 @@ namespace ProjectAnalysis.posttension.forms
             double Pe2 = 0.85 * Pinit2;
 
 
-            double beffbla = Convert.ToDouble(ksVZB7TiA4e.Text);
+            double beffbla = Convert.ToDouble(bEffTextBox.Text);
 
             double concreteWeight = (beffbla * hf + bw);
             concreteWeight *= m;
-            i3yZGmO5alQ.Text = "Topping " + Math.Round(concreteWeight, 0).ToString();
+            toppingWeightLabel.Text = "Topping " + Math.Round(concreteWeight, 0).ToString();
             double crossloadWeight = (bw / 1000) * (h / 1000) + (balt / 1000) * (hfalt / 1000);
             double SelfWeight = crossloadWeight * 25;
             double Mtransfer = SelfWeight * L * L / 8.0;
 
-            int AsANumberOfRebars = (int)hIsZB6yswSK.Value;
-            int AsNumberOfRebars = (int)eaOZBo12uHP.Value;
+            int AsANumberOfRebars = (int)asPrimeBarCountUpDown.Value;
+            int AsNumberOfRebars = (int)asBarCountUpDown.Value;
 
-            double AsADia = (double)gXnZBTEJ0TU.Value;
-            double AsDia = (double)w3OZBbeReSb.Value;
+            double AsADia = (double)asPrimeDiameterUpDown.Value;
+            double AsDia = (double)asDiameterUpDown.Value;
 
-            double Ap1NumberOfHalat = Convert.ToDouble(pd0Z24shTIT.Text.Split(new[] { '-' })[1].ToString());
-            string Ap1TypeOfHalat = KR5ZRDw7WVV.Text;
+            double Ap1NumberOfHalat = Convert.ToDouble(ap1StrandsComboBox.Text.Split(new[] { '-' })[1].ToString());
+            string Ap1TypeOfHalat = strandType1ComboBox.Text;
 
-            double Ap2NumberOfHalat = Convert.ToDouble(GK9Z2o2WKPa.Text.Split(new[] { '-' })[1].ToString());
+            double Ap2NumberOfHalat = Convert.ToDouble(ap2StrandsComboBox.Text.Split(new[] { '-' })[1].ToString());
             string Ap2TypeOfHalat = strandType2ComboBox.Text;
 
 
             MyMAB2ClassValues settings = new MyMAB2ClassValues();
-            settings.concreteMaterialType = this.k3tZRjmPZCU.Text;
+            settings.concreteMaterialType = this.beamConcreteComboBox.Text;
             settings.prestressMatType = matType;
-            settings.toppingBetonSınıfı = SCwZBZuoUNn.Text;
+            settings.toppingBetonSınıfı = toppingClassComboBox.Text;
 
             settings.hf = hf;
             settings.hfalt = hfalt;
@@ -174,52 +174,52 @@ namespace ProjectAnalysis.posttension.forms
         private void LoadModelFromFile(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             string filt = ProjectAnalysis.posttension.messages.CPTMessages.msg_binary_files;
-            gmoZBLDgebS.Filter = filt;
+            openDataDialog.Filter = filt;
 
             string bppath = null;
 
-            System.Windows.Forms.DialogResult res = gmoZBLDgebS.ShowDialog();
+            System.Windows.Forms.DialogResult res = openDataDialog.ShowDialog();
             if (res == System.Windows.Forms.DialogResult.OK) {
-                bppath = gmoZBLDgebS.FileName;
+                bppath = openDataDialog.FileName;
                 using (System.IO.FileStream fs = System.IO.File.OpenRead(bppath)) {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     f.Binder = new BriefFiniteElementNet.FemNetSerializationBinder();
 
                     MyMAB2ClassValues settings = (MyMAB2ClassValues)f.Deserialize(fs);
-                    oK1ZBKqXBO5.Text = settings.prestressMatType;
-                    k3tZRjmPZCU.Text = settings.concreteMaterialType;
-                    SCwZBZuoUNn.Text = settings.toppingBetonSınıfı;
-                    UJgZRgo40SA.Text = settings.hf.ToString();
-                    bm3ZRiUjZre.Text = settings.hfalt.ToString();
-                    nDOZRH9eYTB.Text = settings.h.ToString();
-                    EZjZRtUSobX.Text = settings.bw.ToString();
-                    TS8ZR2gOV5N.Text = settings.Ap1.ToString();
-                    zDyZRGBwMEH.Text = settings.Ap2.ToString();
-                    IJVZBUy8l22.Text = settings.As1.ToString();
-                    QVDZBY8KrOA.Text = settings.As2.ToString();
-                    CcMZGEB6TlN.Text = settings.dp2.ToString();
-                    eEAZRMBJ4c6.Text = settings.dp1.ToString();
+                    prestressSteelComboBox.Text = settings.prestressMatType;
+                    beamConcreteComboBox.Text = settings.concreteMaterialType;
+                    toppingClassComboBox.Text = settings.toppingBetonSınıfı;
+                    hfTextBox.Text = settings.hf.ToString();
+                    hfBottomTextBox.Text = settings.hfalt.ToString();
+                    hTextBox.Text = settings.h.ToString();
+                    bwTextBox.Text = settings.bw.ToString();
+                    ap1TextBox.Text = settings.Ap1.ToString();
+                    ap2TextBox.Text = settings.Ap2.ToString();
+                    as1TextBox.Text = settings.As1.ToString();
+                    as2TextBox.Text = settings.As2.ToString();
+                    dp2TextBox.Text = settings.dp2.ToString();
+                    dp1TextBox.Text = settings.dp1.ToString();
                     mesnetMomentMyTextBox.Text = settings.MUstNegative.ToString();
-                    b9iZR96Mleh.Text = settings.MAltPositive.ToString();
-                    DUfZBDvSlNM.Text = settings.Vg.ToString();
-                    WPUZBuqqpdW.Text = settings.Vq.ToString();
-                    j4FZBk1KhkV.Text = settings.Ve.ToString();
-                    bOKZRdYEYMq.Text = settings.Mg2.ToString();
-                    GZ6ZRa9MnSe.Text = settings.Mq3.ToString();
+                    spanMomentMyTextBox.Text = settings.MAltPositive.ToString();
+                    vgTextBox.Text = settings.Vg.ToString();
+                    vqTextBox.Text = settings.Vq.ToString();
+                    veTextBox.Text = settings.Ve.ToString();
+                    mgTextBox.Text = settings.Mg2.ToString();
+                    mqTextBox.Text = settings.Mq3.ToString();
                     momentMyTextBox.Text = settings.Md.ToString();
-                    waJZRcGaHBO.Text = (settings.L / 1000.0).ToString();
-                    TyyZREZGyEU.Text = settings.balt.ToString();
-                    ksVZB7TiA4e.Text = settings.beffkatsayi.ToString();
+                    spanLengthTextBox.Text = (settings.L / 1000.0).ToString();
+                    bBottomTextBox.Text = settings.balt.ToString();
+                    bEffTextBox.Text = settings.beffkatsayi.ToString();
 
-                    hIsZB6yswSK.Value = settings.AsANumberOfRebars;
-                    gXnZBTEJ0TU.Value = (decimal)settings.AsADia;
+                    asPrimeBarCountUpDown.Value = settings.AsANumberOfRebars;
+                    asPrimeDiameterUpDown.Value = (decimal)settings.AsADia;
 
-                    eaOZBo12uHP.Value = settings.AsNumberOfRebars;
-                    w3OZBbeReSb.Value = (decimal)settings.AsDia;
+                    asBarCountUpDown.Value = settings.AsNumberOfRebars;
+                    asDiameterUpDown.Value = (decimal)settings.AsDia;
 
-                    pd0Z24shTIT.Text = "Ap1-" + ((decimal)settings.Ap1NumberOfHalat).ToString();
-                    KR5ZRDw7WVV.Text = settings.Ap1TypeOfHalat;
-                    GK9Z2o2WKPa.Text = "Ap2-" + ((decimal)settings.Ap2NumberOfHalat).ToString();
+                    ap1StrandsComboBox.Text = "Ap1-" + ((decimal)settings.Ap1NumberOfHalat).ToString();
+                    strandType1ComboBox.Text = settings.Ap1TypeOfHalat;
+                    ap2StrandsComboBox.Text = "Ap2-" + ((decimal)settings.Ap2NumberOfHalat).ToString();
                     strandType2ComboBox.Text = settings.Ap2TypeOfHalat;
                 }
             }
@@ -232,14 +232,14 @@ namespace ProjectAnalysis.posttension.forms
 
             iTextSharp.text.Font iTextSharpFont1 = new iTextSharp.text.Font(f1, 8, iTextSharp.text.Font.NORMAL);
 
-            iTextSharp.text.pdf.PdfPTable pdftable = new iTextSharp.text.pdf.PdfPTable(this.xhVZRFfPFjC.ColumnCount);
+            iTextSharp.text.pdf.PdfPTable pdftable = new iTextSharp.text.pdf.PdfPTable(this.beamResultsGrid.ColumnCount);
 
             pdftable.DefaultCell.Padding = 3;
             pdftable.WidthPercentage = 100;
             pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
             pdftable.DefaultCell.BorderWidth = 1;
 
-            foreach (System.Windows.Forms.DataGridViewColumn column in this.xhVZRFfPFjC.Columns) {
+            foreach (System.Windows.Forms.DataGridViewColumn column in this.beamResultsGrid.Columns) {
                 iTextSharp.text.Paragraph par = new iTextSharp.text.Paragraph();
 
                 par.Font = iTextSharpFont1;
@@ -253,7 +253,7 @@ namespace ProjectAnalysis.posttension.forms
                 pdftable.AddCell(cell);
             }
 
-            foreach (System.Windows.Forms.DataGridViewRow row in this.xhVZRFfPFjC.Rows) {
+            foreach (System.Windows.Forms.DataGridViewRow row in this.beamResultsGrid.Rows) {
                 foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells) {
                     if (cell.Value != null) {
                         iTextSharp.text.Paragraph par = new iTextSharp.text.Paragraph();
@@ -290,7 +290,7 @@ namespace ProjectAnalysis.posttension.forms
 
         private void FillFieldsFromSectionString(object sender, System.EventArgs e)
         {
-            string txt = this.V9IZBSMoRaX.Text;
+            string txt = this.beamLineComboBox.Text;
 
             string elemName = txt.Split(new[] { ':' })[2];
 
@@ -306,60 +306,60 @@ namespace ProjectAnalysis.posttension.forms
             string Md = txt.Split(new[] { ':' })[11];
 
 
-            DUfZBDvSlNM.Text = Vg;
-            WPUZBuqqpdW.Text = Vq;
-            j4FZBk1KhkV.Text = Ve;
+            vgTextBox.Text = Vg;
+            vqTextBox.Text = Vq;
+            veTextBox.Text = Ve;
             mesnetMomentMyTextBox.Text = sj1;
-            b9iZR96Mleh.Text = sj2;
-            bOKZRdYEYMq.Text = Mg2;
-            GZ6ZRa9MnSe.Text = Mq3;
+            spanMomentMyTextBox.Text = sj2;
+            mgTextBox.Text = Mg2;
+            mqTextBox.Text = Mq3;
             momentMyTextBox.Text = Md;
 
             string sn = elemName.Split('-')[0];
             object secobj = (object)FAB2015.ProjectGlobal.hashElementSections[sn];
 
-            UJgZRgo40SA.Text = (FAB2015.ProjectGlobal.topping * 10d).ToString();
+            hfTextBox.Text = (FAB2015.ProjectGlobal.topping * 10d).ToString();
 
             if (sn.Contains("TT")) {
                 FAB2015.Cls_TTKirisSection ttsec = (FAB2015.Cls_TTKirisSection)secobj;
-                TyyZREZGyEU.Text = ttsec.bwl.ToString();
-                bm3ZRiUjZre.Text = ttsec.h1.ToString();
-                nDOZRH9eYTB.Text = ttsec.h2.ToString();
-                EZjZRtUSobX.Text = ttsec.bw.ToString();
-                CcMZGEB6TlN.Text = (ttsec.h1 + ttsec.h2 - 200).ToString();
+                bBottomTextBox.Text = ttsec.bwl.ToString();
+                hfBottomTextBox.Text = ttsec.h1.ToString();
+                hTextBox.Text = ttsec.h2.ToString();
+                bwTextBox.Text = ttsec.bw.ToString();
+                dp2TextBox.Text = (ttsec.h1 + ttsec.h2 - 200).ToString();
             }
 
             if (sn.Contains("K1") || sn.Contains("K-1")) {
                 FAB2015.CDikdortgenKiris d1sec = (FAB2015.CDikdortgenKiris)secobj;
-                nDOZRH9eYTB.Text = d1sec.h.ToString();
-                EZjZRtUSobX.Text = d1sec.b.ToString();
-                TyyZREZGyEU.Text = "0";
-                bm3ZRiUjZre.Text = "0";
-                CcMZGEB6TlN.Text = (d1sec.h - 200).ToString();
+                hTextBox.Text = d1sec.h.ToString();
+                bwTextBox.Text = d1sec.b.ToString();
+                bBottomTextBox.Text = "0";
+                hfBottomTextBox.Text = "0";
+                dp2TextBox.Text = (d1sec.h - 200).ToString();
             } else if (sn.Contains("KC") || sn.Contains("L")) {
                 FAB2015.Cls_LKirisSection lsec = (FAB2015.Cls_LKirisSection)secobj;
-                TyyZREZGyEU.Text = lsec.BottomFlangeWidth.ToString();
-                bm3ZRiUjZre.Text = lsec.BottomFlangeHeight.ToString();
-                nDOZRH9eYTB.Text = lsec.WebHeight.ToString();
-                EZjZRtUSobX.Text = lsec.WebWidth.ToString();
-                CcMZGEB6TlN.Text = (lsec.BottomFlangeHeight + lsec.WebHeight - 200).ToString();
+                bBottomTextBox.Text = lsec.BottomFlangeWidth.ToString();
+                hfBottomTextBox.Text = lsec.BottomFlangeHeight.ToString();
+                hTextBox.Text = lsec.WebHeight.ToString();
+                bwTextBox.Text = lsec.WebWidth.ToString();
+                dp2TextBox.Text = (lsec.BottomFlangeHeight + lsec.WebHeight - 200).ToString();
 
             }
 
             else if (sn.Contains("bax")) {
-                nDOZRH9eYTB.Text = (FAB2015.ProjectGlobal.rijitlikKirisiHeight * 10).ToString();
+                hTextBox.Text = (FAB2015.ProjectGlobal.rijitlikKirisiHeight * 10).ToString();
                 double h1 = FAB2015.ProjectGlobal.rijitlikKirisiHeight * 10;
-                EZjZRtUSobX.Text = (FAB2015.ProjectGlobal.rijitlikKirisiWidth * 10).ToString();
-                TyyZREZGyEU.Text = "0";
-                bm3ZRiUjZre.Text = "0";
-                CcMZGEB6TlN.Text = (h1 - 200).ToString();
+                bwTextBox.Text = (FAB2015.ProjectGlobal.rijitlikKirisiWidth * 10).ToString();
+                bBottomTextBox.Text = "0";
+                hfBottomTextBox.Text = "0";
+                dp2TextBox.Text = (h1 - 200).ToString();
             }
 
             else if (sn.Contains("CT") || sn.Contains("R-CTLM")) {
                 FAB2015.CDikdortgenKiris dsec = (FAB2015.CDikdortgenKiris)FAB2015.ProjectGlobal.hashElementSections[sn];
-                nDOZRH9eYTB.Text = (dsec.h).ToString();
-                EZjZRtUSobX.Text = dsec.b.ToString();
-                CcMZGEB6TlN.Text = (dsec.h - 200).ToString();
+                hTextBox.Text = (dsec.h).ToString();
+                bwTextBox.Text = dsec.b.ToString();
+                dp2TextBox.Text = (dsec.h - 200).ToString();
 
             }
 
@@ -367,19 +367,19 @@ namespace ProjectAnalysis.posttension.forms
 
         private void AddSpringHingeFromFields(object sender, System.EventArgs e)
         {
-            string elementName = this.CuQZB1Mkspn.Text;
-            double assignedPostiveMoment = Convert.ToDouble(xrnZgJ19Sxh.Text);
-            double assignedNegativeMoment = Convert.ToDouble(s63Zg09U5yy.Text);
+            string elementName = this.beamSpringNameTextBox.Text;
+            double assignedPostiveMoment = Convert.ToDouble(beamSpringM1pTextBox.Text);
+            double assignedNegativeMoment = Convert.ToDouble(beamSpringTh1pTextBox.Text);
 
-            double temp1 = Convert.ToDouble(MkBZgr93jRV.Text);
-            double temp2 = Convert.ToDouble(k5kZgZn35yH.Text);
-            double temp3 = Convert.ToDouble(Tt3ZBjJuAmk.Text);
-            double temp4 = Convert.ToDouble(BDKZB8aAk44.Text);
-            double temp5 = Convert.ToDouble(hQTZBMF72ul.Text);
-            double temp6 = Convert.ToDouble(VGlZB90327e.Text);
+            double temp1 = Convert.ToDouble(beamSpringM2pTextBox.Text);
+            double temp2 = Convert.ToDouble(beamSpringTh2pTextBox.Text);
+            double temp3 = Convert.ToDouble(beamSpringM1nTextBox.Text);
+            double temp4 = Convert.ToDouble(beamSpringTh1nTextBox.Text);
+            double temp5 = Convert.ToDouble(beamSpringM2nTextBox.Text);
+            double temp6 = Convert.ToDouble(beamSpringTh2nTextBox.Text);
 
-            double ApUst = Convert.ToDouble(TS8ZR2gOV5N.Text);
-            double ApAlt = Convert.ToDouble(zDyZRGBwMEH.Text);
+            double ApUst = Convert.ToDouble(ap1TextBox.Text);
+            double ApAlt = Convert.ToDouble(ap2TextBox.Text);
 
             ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo models = new ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo(
 
@@ -406,16 +406,16 @@ namespace ProjectAnalysis.posttension.forms
 
         private void SelectEquivalentFile(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            System.Windows.Forms.DialogResult result = wrBZ23NbjG3.ShowDialog();
+            System.Windows.Forms.DialogResult result = openEqDialogKuzeyGuney.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK) {
-                this.WN1ZRpEPKA4 = wrBZ23NbjG3.FileName;
+                this.eqFilePathKuzeyGuney = openEqDialogKuzeyGuney.FileName;
 
-                FAB2015.ProjectGlobal.eqivmefilenameKuzeyGuney = WN1ZRpEPKA4;
-                this.XnGZgdp3VJK.Text = FAB2015.ProjectGlobal.eqivmefilenameKuzeyGuney;
+                FAB2015.ProjectGlobal.eqivmefilenameKuzeyGuney = eqFilePathKuzeyGuney;
+                this.txtEqFileKuzeyGuney.Text = FAB2015.ProjectGlobal.eqivmefilenameKuzeyGuney;
 
 
 
-                loadRecord(this.D2wZgqwXB7d, ProjectAnalysis.posttension.messages.CPTMessages.x_comp_name, this.WN1ZRpEPKA4, this.KNCZ1UNKheF);
+                loadRecord(this.chartKuzeyGuney, ProjectAnalysis.posttension.messages.CPTMessages.x_comp_name, this.eqFilePathKuzeyGuney, this.lstEqRecordInfoKuzeyGuney);
 
             }
         }
@@ -423,16 +423,16 @@ namespace ProjectAnalysis.posttension.forms
 
         private void AddSpringHingeFromInputs(object sender, System.EventArgs e)
         {
-            string elementName = this.RfBZgQJkIej.Text;
-            double assignedPostiveMoment = Convert.ToDouble(this.WtFZgj8sw1v.Text);
-            double assignedNegativeMoment = Convert.ToDouble(this.uPwZg88bMRq.Text);
+            string elementName = this.springNameTextBox.Text;
+            double assignedPostiveMoment = Convert.ToDouble(this.springM1pTextBox.Text);
+            double assignedNegativeMoment = Convert.ToDouble(this.springTh1pTextBox.Text);
 
-            double temp1 = Convert.ToDouble(this.UFOZgM6Xw1c.Text);
-            double temp2 = Convert.ToDouble(this.htNZg9HwNBi.Text);
-            double temp3 = Convert.ToDouble(this.kqkZgVP9d55.Text);
-            double temp4 = Convert.ToDouble(this.elDZgW6M75r.Text);
-            double temp5 = Convert.ToDouble(this.suBZgGVZVLE.Text);
-            double temp6 = Convert.ToDouble(this.GMhZgtafh0d.Text);
+            double temp1 = Convert.ToDouble(this.springM2pTextBox.Text);
+            double temp2 = Convert.ToDouble(this.springTh2pTextBox.Text);
+            double temp3 = Convert.ToDouble(this.springM1nTextBox.Text);
+            double temp4 = Convert.ToDouble(this.springTh1nTextBox.Text);
+            double temp5 = Convert.ToDouble(this.springM2nTextBox.Text);
+            double temp6 = Convert.ToDouble(this.springTh2nTextBox.Text);
 
             ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo models = new ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo(
 
@@ -457,13 +457,13 @@ namespace ProjectAnalysis.posttension.forms
         private void RemoveSelectedSpringHinge(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
 
-            removeSpringHingeByName(this.oFEZghV9iIp.Text);
+            removeSpringHingeByName(this.springHingeComboBox.Text);
             refreshHingeListSpring();
         }
 
         private void AssignManderHingeToColumns(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            string springHingeName = this.USAZ2J9Ql8V.Text;
+            string springHingeName = this.assignManderComboBox.Text;
 
 
             ProjectAnalysis.performance.nonlineerperformans.CManderHingeInfo selectedSpring = getManderHingeByName(springHingeName);
@@ -512,7 +512,7 @@ namespace ProjectAnalysis.posttension.forms
 
         private void AssignSpringHingeToColumns(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            string elemName = this.hHOZ2vxnVna.Text;
+            string elemName = this.assignSpringComboBox.Text;
             ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo selectedSpring = getSpringHingeByName(elemName);
             if (selectedSpring != null) {
                 collectedLabels.Clear();
@@ -531,7 +531,7 @@ namespace ProjectAnalysis.posttension.forms
 
         private void ClearHingeAssignments(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            this.MOHZgz8XqXd.Text = "";
+            this.hingeAssignmentsTextBox.Text = "";
 
             ProjectAnalysis.performance.CPerformanceGlobal.hashKolonKirisPerformans.Clear();
 
@@ -553,50 +553,50 @@ namespace ProjectAnalysis.posttension.forms
 
         private void LoadManderHingeIntoGrid(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < this.aB1ZtXTOZuL.RowCount; i++) {
-                for (int j = 0; j < this.aB1ZtXTOZuL.ColumnCount; j++) {
-                    aB1ZtXTOZuL.Rows[i].Cells[j].Value = null;
+            for (int i = 0; i < this.manderCapacityGrid.RowCount; i++) {
+                for (int j = 0; j < this.manderCapacityGrid.ColumnCount; j++) {
+                    manderCapacityGrid.Rows[i].Cells[j].Value = null;
                 }
             }
 
-            string sName = this.Ob4ZgYwZkXs.Text;
+            string sName = this.manderHingeComboBox.Text;
             ProjectAnalysis.performance.nonlineerperformans.CManderHingeInfo selectedSpring = getManderHingeByName(sName);
             if (selectedSpring != null) {
                 var selectedSpringF = selectedSpring;
-                this.WOyZgCuPfXv.Text = selectedSpringF.s.ToString();
-                this.eZ0Zgyx9YHE.Text = selectedSpringF.etrcap.ToString();
-                this.QPfZgi26JUW.Text = selectedSpringF.dA.ToString();
-                this.VtPZgPXNjEe.Text = selectedSpringF.db.ToString();
+                this.hoopSpacingTextBox.Text = selectedSpringF.s.ToString();
+                this.hoopDiameterTextBox.Text = selectedSpringF.etrcap.ToString();
+                this.coverTextBox.Text = selectedSpringF.dA.ToString();
+                this.barDiameterTextBox.Text = selectedSpringF.db.ToString();
                 this.heightTextBox.Text = selectedSpringF.by.ToString();
                 this.widthTextBox.Text = selectedSpringF.bx.ToString();
-                this.VtPZgPXNjEe.Text = selectedSpringF.db.ToString();
-                this.GjPZgOTNQRc.Text = selectedSpringF.celikTip;
-                this.C7dZHXoBLAL.Text = (selectedSpringF.fco / ProjectAnalysis.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı).ToString();
+                this.barDiameterTextBox.Text = selectedSpringF.db.ToString();
+                this.manderSteelGradeComboBox.Text = selectedSpringF.celikTip;
+                this.concreteFcTextBox.Text = (selectedSpringF.fco / ProjectAnalysis.performance.CPerformanceGlobal.BilgiDuzeyKatsayısı).ToString();
 
 
                 System.Collections.Generic.List<double> lx = selectedSpring.listIntervalX;
                 System.Collections.Generic.List<double> ly = selectedSpring.listIntervalY;
 
                 for (int i = 0; i < lx.Count; i++) {
-                    this.aB1ZtXTOZuL.Rows[0].Cells[i + 1].Value = lx[i];
+                    this.manderCapacityGrid.Rows[0].Cells[i + 1].Value = lx[i];
                 }
 
                 for (int i = 0; i < ly.Count; i++) {
-                    this.aB1ZtXTOZuL.Rows[i + 1].Cells[0].Value = ly[i];
+                    this.manderCapacityGrid.Rows[i + 1].Cells[0].Value = ly[i];
                 }
 
                 System.Collections.Generic.List<double> capacityList = selectedSpring.listCap;
                 System.Collections.Generic.List<int> capacityRow = selectedSpring.listCapYCoord;
                 System.Collections.Generic.List<int> capacityColumn = selectedSpring.listCapXcoord;
                 for (int i = 0; i < capacityList.Count; i++) {
-                    aB1ZtXTOZuL.Rows[capacityRow[i]].Cells[capacityColumn[i]].Value = capacityList[i];
+                    manderCapacityGrid.Rows[capacityRow[i]].Cells[capacityColumn[i]].Value = capacityList[i];
                 }
 
                 if (selectedSpringF.isUseFRP) {
-                    this.nPBZ1co0d7r.Checked = true;
-                    this.MpKZ1H9ldjK.Text = selectedSpringF.frpproducer;
-                    this.gagZ1tBshlC.Text = selectedSpringF.frpMaterial;
-                    this.dSEZ1RJXkvl.Value = (decimal)selectedSpringF.nf;
+                    this.frpWrapCheckBox.Checked = true;
+                    this.frpProducerTextBox.Text = selectedSpringF.frpproducer;
+                    this.frpMaterialComboBox.Text = selectedSpringF.frpMaterial;
+                    this.frpLayersUpDown.Value = (decimal)selectedSpringF.nf;
                 }
             }
 
@@ -605,18 +605,18 @@ namespace ProjectAnalysis.posttension.forms
 
         private void LoadSpringHingeIntoFields(object sender, System.EventArgs e)
         {
-            string springHingeName = this.oFEZghV9iIp.Text;
+            string springHingeName = this.springHingeComboBox.Text;
             ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo selectedSpring = getSpringHingeByName(springHingeName);
             if (selectedSpring != null) {
                 var selectedSpringF = selectedSpring;
-                this.WtFZgj8sw1v.Text = selectedSpringF.M1p.ToString();
-                this.uPwZg88bMRq.Text = selectedSpringF.TH1p.ToString();
-                this.UFOZgM6Xw1c.Text = selectedSpringF.M2p.ToString();
-                this.htNZg9HwNBi.Text = selectedSpringF.TH2p.ToString();
-                this.kqkZgVP9d55.Text = selectedSpringF.M1n.ToString();
-                this.elDZgW6M75r.Text = selectedSpringF.TH1n.ToString();
-                this.suBZgGVZVLE.Text = selectedSpringF.M2n.ToString();
-                this.GMhZgtafh0d.Text = selectedSpringF.TH2n.ToString();
+                this.springM1pTextBox.Text = selectedSpringF.M1p.ToString();
+                this.springTh1pTextBox.Text = selectedSpringF.TH1p.ToString();
+                this.springM2pTextBox.Text = selectedSpringF.M2p.ToString();
+                this.springTh2pTextBox.Text = selectedSpringF.TH2p.ToString();
+                this.springM1nTextBox.Text = selectedSpringF.M1n.ToString();
+                this.springTh1nTextBox.Text = selectedSpringF.TH1n.ToString();
+                this.springM2nTextBox.Text = selectedSpringF.M2n.ToString();
+                this.springTh2nTextBox.Text = selectedSpringF.TH2n.ToString();
             }
         }
     }

@@ -192,7 +192,7 @@ namespace ProjectAnalysis.posttension.forms
             double jackingForce = Convert.ToDouble(anchorageInputE.Text);
             double wedgeAnchorageLoss = Convert.ToDouble(anchorageInputF.Text);
             double strandAnchorageLoss = Convert.ToDouble(anchorageForceTextBox.Text) * 1000;
-            double wedgeSettlement = Convert.ToDouble(C7dZHXoBLAL.Text);
+            double wedgeSettlement = Convert.ToDouble(concreteFcTextBox.Text);
 
             List<string> results =
                 ProjectAnalysis.prestressed.anchorage.CPTAnchorageCalculations.

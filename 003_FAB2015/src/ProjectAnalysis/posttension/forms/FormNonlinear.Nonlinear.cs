@@ -33,7 +33,7 @@ namespace ProjectAnalysis.posttension.forms
         string eqFilePath;
 
         /// <summary>The record file of the north–south browse (the same path as <see cref="eqFilePath"/>).</summary>
-        string WN1ZRpEPKA4
+        string eqFilePathKuzeyGuney
         {
             get { return eqFilePath; }
             set { eqFilePath = value; }
@@ -84,8 +84,8 @@ namespace ProjectAnalysis.posttension.forms
             if (CPerformanceGlobal.manderHingeList == null) CPerformanceGlobal.manderHingeList = new List<CManderHingeInfo>();
             List<string> names = new List<string>();
             foreach (CManderHingeInfo h in CPerformanceGlobal.manderHingeList) names.Add(h.hingeName ?? "");
-            fill(Ob4ZgYwZkXs, names);
-            fill(USAZ2J9Ql8V, names);
+            fill(manderHingeComboBox, names);
+            fill(assignManderComboBox, names);
         }
 
         /// <summary>Fills the spring hinge choosers with the names of CPerformanceGlobal.springHingeList.</summary>
@@ -94,8 +94,8 @@ namespace ProjectAnalysis.posttension.forms
             if (CPerformanceGlobal.springHingeList == null) CPerformanceGlobal.springHingeList = new List<CSpringHingeInfo>();
             List<string> names = new List<string>();
             foreach (CSpringHingeInfo h in CPerformanceGlobal.springHingeList) names.Add(h.hingeName ?? "");
-            fill(oFEZghV9iIp, names);
-            fill(hHOZ2vxnVna, names);
+            fill(springHingeComboBox, names);
+            fill(assignSpringComboBox, names);
         }
 
         /// <summary>Fills the isolator choosers with the names of CPerformanceGlobal.SurtunmeliSarkacIsolatorList.</summary>
@@ -177,20 +177,20 @@ namespace ProjectAnalysis.posttension.forms
         {
             string[] grades = { "S220", "S420", "B420C", "B500C" };
             options(steelGradeBox, grades, 1);
-            options(GjPZgOTNQRc, grades, 1);
-            options(oK1ZBKqXBO5, CPTPrestressingMaterialProperties.names, 2);
+            options(manderSteelGradeComboBox, grades, 1);
+            options(prestressSteelComboBox, CPTPrestressingMaterialProperties.names, 2);
             options(txtStrandName, CPTPrestressingMaterialProperties.names, 2);
-            options(KR5ZRDw7WVV, CPTPrestressingMaterialProperties.names, 2);
+            options(strandType1ComboBox, CPTPrestressingMaterialProperties.names, 2);
             options(strandType2ComboBox, CPTPrestressingMaterialProperties.names, 2);
             string[] classes = { "C40/50", "C50/60" };
-            options(k3tZRjmPZCU, classes, 0);
+            options(beamConcreteComboBox, classes, 0);
             options(cmbConcreteClass, classes, 0);
             string[] ap1 = new string[20], ap2 = new string[20];
             for (int i = 0; i < 20; i++) { ap1[i] = "Ap1-" + (i + 1); ap2[i] = "Ap2-" + (i + 1); }
-            options(pd0Z24shTIT, ap1, 3);
-            options(GK9Z2o2WKPa, ap2, 1);
-            options(SCwZBZuoUNn, new string[] { "25", "30", "35", "40" }, 1);
-            options(gagZ1tBshlC, new string[] { "CFRP", "GFRP", "AFRP" }, 0);
+            options(ap1StrandsComboBox, ap1, 3);
+            options(ap2StrandsComboBox, ap2, 1);
+            options(toppingClassComboBox, new string[] { "25", "30", "35", "40" }, 1);
+            options(frpMaterialComboBox, new string[] { "CFRP", "GFRP", "AFRP" }, 0);
         }
 
         static void options(ComboBox box, string[] items, int first)
@@ -304,7 +304,7 @@ namespace ProjectAnalysis.posttension.forms
                     string line = group + ":" + (r + 1) + ":" + f.Label + "-" + k3(L) + ":" + (sec != null ? sec.GetType().Name : "") + ":"
                         + k3(ms1 / 1000) + ":" + k3(ms2 / 1000) + ":" + k3(vg / 1000) + ":" + k3(vq / 1000) + ":" + k3(ve / 1000) + ":"
                         + k3(mg / 1000) + ":" + k3(mq / 1000) + ":" + k3(md / 1000);
-                    if (!V9IZBSMoRaX.Items.Contains(line)) V9IZBSMoRaX.Items.Add(line);
+                    if (!beamLineComboBox.Items.Contains(line)) beamLineComboBox.Items.Add(line);
                 }
             }
         }
@@ -378,8 +378,8 @@ namespace ProjectAnalysis.posttension.forms
             double bdk = CPerformanceGlobal.BilgiDuzeyKatsayısı > 0 ? CPerformanceGlobal.BilgiDuzeyKatsayısı : 1;
             CManderHingeInfo h = CManderHinge.build(label, sec.bx * 1000, sec.by * 1000,
                 (int)barCountUpDown1.Value, (double)barDiameterUpDown1.Value, (int)barCountUpDown2.Value, (double)barDiameterUpDown2.Value,
-                num(WOyZgCuPfXv, 100), num(eZ0Zgyx9YHE, 10), num(QPfZgi26JUW, 40), GjPZgOTNQRc.Text, num(C7dZHXoBLAL, 25) * bdk,
-                nPBZ1co0d7r.Checked, MpKZ1H9ldjK.Text, gagZ1tBshlC.Text, (int)dSEZ1RJXkvl.Value);
+                num(hoopSpacingTextBox, 100), num(hoopDiameterTextBox, 10), num(coverTextBox, 40), manderSteelGradeComboBox.Text, num(concreteFcTextBox, 25) * bdk,
+                frpWrapCheckBox.Checked, frpProducerTextBox.Text, frpMaterialComboBox.Text, (int)frpLayersUpDown.Value);
             if (CPerformanceGlobal.manderHingeList == null) CPerformanceGlobal.manderHingeList = new List<CManderHingeInfo>();
             CManderHingeInfo old;
             while ((old = getManderHingeByName(label)) != null) CPerformanceGlobal.manderHingeList.Remove(old);
