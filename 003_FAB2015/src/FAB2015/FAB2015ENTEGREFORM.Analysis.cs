@@ -1,6 +1,6 @@
 /*
- * The main window's analysis drivers: each chains the stages of FAB2015ENTEGREFORM.4.cs and .5.cs
- * in the order the TT console's runAnalysisNDesignMafsallı (TTPLAKKONSOL.3.cs) runs them — the
+ * The main window's analysis drivers: each chains the stages of FAB2015ENTEGREFORM.HingedAnalysis.cs and .SeismicRuns.cs
+ * in the order the TT console's runAnalysisNDesignMafsallı (TTPLAKKONSOL.HingedRun.cs) runs them — the
  * relative-drift run with its X and Y passes and precast member designs, the combined pass with
  * its irregularity, drift and buckling gates (run_R7_E1_GQ), the G2 stage for rigid connections
  * (runG2), then the final pass that designs the frame members and foundations
@@ -18,7 +18,7 @@ namespace FAB2015
     public partial class FAB2015ENTEGREFORM
     {
         /// <summary>
-        /// The analysis the VELBEBEX solve buttons start: by the design code and the project's
+        /// The analysis the ribbon's solve buttons start: by the design code and the project's
         /// isolators, the stiffness set-up and driver of ApplyEurocodeStiffnessAnalysis,
         /// ApplyFrameSectionsAndIsolators or RunSectionStiffnessAnalysis.
         /// </summary>

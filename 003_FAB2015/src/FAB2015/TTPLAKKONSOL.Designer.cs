@@ -8,7 +8,7 @@ namespace FAB2015
     /// button, the rebar area calculator and the analysis log analysisLog), the status bar with the
     /// progress bar, the file dialogs and viewportPanel, the plain panel the 3D view is placed in
     /// by the view code (TTPLAKKONSOL.View.cs). Every handler of the console's files is wired here.
-    /// No WPF object is made here. Dispose(bool) stands in TTPLAKKONSOL.5.cs.
+    /// No WPF object is made here. Dispose(bool) stands in TTPLAKKONSOL.PdfExport.cs.
     /// </summary>
     partial class TTPLAKKONSOL
     {

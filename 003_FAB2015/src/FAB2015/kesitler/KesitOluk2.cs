@@ -4,7 +4,7 @@ namespace FAB2015.kesitler
 {
     /// <summary>
     /// Editor of the second gutter catalogue (ProjectGlobal.projeAyarları2.listOlukSection2,
-    /// COlukSection2), opened from the main window's section menu (the VELBEBEX part); the caller
+    /// COlukSection2), opened from the main window's section menu (the ribbon commands); the caller
     /// saves the catalogue after it closes. The catalogue is created when the project has none yet.
     /// </summary>
     public class KesitOluk2 : SectionListForm

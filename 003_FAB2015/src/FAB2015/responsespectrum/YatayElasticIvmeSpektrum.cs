@@ -2,8 +2,8 @@ namespace FAB2015.responsespectrum
 {
     /// <summary>
     /// The horizontal elastic design spectrum Sae(T) of TBDY-2018 (2.3.4) for the project's site
-    /// (CDepremYerHareketiPerformance.getSaeT), T from 0 to 8 s. Opened by the main window's VELBEBEX
-    /// part (OnOpenHorizontalElasticSpectrum).
+    /// (CDepremYerHareketiPerformance.getSaeT), T from 0 to 8 s. Opened by the main window's ribbon
+    /// commands (OnOpenHorizontalElasticSpectrum).
     /// </summary>
     public class YatayElasticİvmeSpektrum : SpectrumForm
     {

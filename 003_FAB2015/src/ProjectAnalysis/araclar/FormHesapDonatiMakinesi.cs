@@ -7,7 +7,7 @@ namespace ProjectAnalysis.araclar
     /// <summary>
     /// Rebar calculator: for a required steel area (mm²) the number of bars of each diameter that
     /// provides it, with the area provided and the weight per metre (0.00617·d² kg/m per bar);
-    /// and the area of n bars of a chosen diameter. Opened by the main window's VELBEBEX part
+    /// and the area of n bars of a chosen diameter. Opened by the main window's ribbon commands
     /// (OnOpenDonatiCalculator) and the TT console.
     /// </summary>
     public class FormHesapDonatıMakinesi : Form

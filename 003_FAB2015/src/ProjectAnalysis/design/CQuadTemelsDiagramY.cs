@@ -8,7 +8,7 @@ namespace ProjectAnalysis.design
     /// <summary>
     /// Results of the strip foundations along Y (ProjectGlobal.projeMetraj.seritTemellerY and
     /// seritKirisTemellerY; the strips themselves when no result is there yet), with the moment and
-    /// shear diagrams of a designed strip. Opened by the main window's VELBEBEX part and the TT
+    /// shear diagrams of a designed strip. Opened by the main window's ribbon commands and the TT
     /// console.
     /// </summary>
     public class CQuadTemelsDiagramY : DesignRecordForm

@@ -5,7 +5,7 @@ namespace ProjectAnalysis.design
 {
     /// <summary>
     /// Design of the tie beams (ProjectGlobal.projeMetraj.bkirişler; the tie beams of listBkX / listBkY
-    /// when no result is there yet). Opened by the main window's VELBEBEX part and the TT console.
+    /// when no result is there yet). Opened by the main window's ribbon commands and the TT console.
     /// </summary>
     public class DesignBagKirisi : DesignRecordForm
     {

@@ -6,7 +6,7 @@ namespace ProjectAnalysis.design
     /// <summary>
     /// Design of the wall footings under the gutter lines, along X
     /// (ProjectGlobal.projeMetraj.duvarAltıTemellerX; the footings themselves when no result is there
-    /// yet). Opened by the main window's VELBEBEX part and the TT console.
+    /// yet). Opened by the main window's ribbon commands and the TT console.
     /// </summary>
     public class DesignDuvarAltıTemelOluk : DesignRecordForm
     {

@@ -5,7 +5,7 @@ namespace ProjectAnalysis.design
 {
     /// <summary>
     /// Design of the mat foundations (ProjectGlobal.projeMetraj.matTemeller; the mats themselves when
-    /// no result is there yet). Opened by the main window's VELBEBEX part and the TT console.
+    /// no result is there yet). Opened by the main window's ribbon commands and the TT console.
     /// </summary>
     public class DesignMatFoundation : DesignRecordForm
     {

@@ -5,7 +5,7 @@ namespace ProjectAnalysis.design
 {
     /// <summary>
     /// Design of the strip foundations along X (ProjectGlobal.projeMetraj.seritTemellerX; the strips
-    /// themselves when no result is there yet). Opened by the main window's VELBEBEX part and the TT
+    /// themselves when no result is there yet). Opened by the main window's ribbon commands and the TT
     /// console.
     /// </summary>
     public class DesignSeritXForm : DesignRecordForm

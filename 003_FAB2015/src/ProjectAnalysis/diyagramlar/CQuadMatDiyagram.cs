@@ -5,7 +5,7 @@ namespace ProjectAnalysis.diyagramlar
 {
     /// <summary>
     /// Results of the mat foundations for their diagrams (ProjectGlobal.projeMetraj.matTemeller; the
-    /// mats themselves when no result is there yet). Opened by the main window's VELBEBEX part and the
+    /// mats themselves when no result is there yet). Opened by the main window's ribbon commands and the
     /// TT console.
     /// </summary>
     public class CQuadMatDiyagram : DesignRecordForm

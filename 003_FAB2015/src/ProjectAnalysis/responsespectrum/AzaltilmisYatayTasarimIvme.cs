@@ -6,7 +6,7 @@ namespace ProjectAnalysis.responsespectrum
     /// The reduced horizontal design spectrum of TBDY-2018 (4.2): SaR(T) = Sae(T)/Ra(T) with
     /// Ra(T) = R/I for T &gt; TB and Ra(T) = D + (R/I − D)·T/TB for T ≤ TB, where R is the project's
     /// pinned (RMafsallı) or rigid (RRigid) system factor, D its overstrength factor and I its
-    /// importance factor (ProjectGlobal). T from 0 to 6 s. Opened by the main window's VELBEBEX part
+    /// importance factor (ProjectGlobal). T from 0 to 6 s. Opened by the main window's ribbon commands
     /// and the TT console.
     /// </summary>
     public class AzaltılmısYatayTasarımİvme : SpectrumForm

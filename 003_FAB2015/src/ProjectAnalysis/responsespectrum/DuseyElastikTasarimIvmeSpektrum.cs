@@ -5,7 +5,7 @@ namespace ProjectAnalysis.responsespectrum
     /// <summary>
     /// The vertical elastic design spectrum SaeD(T) of TBDY-2018 (2.3.5) for the project's site
     /// (CDepremYerHareketiPerformance.getSaeDT), T from 0 to TL/2 = 3 s. Opened by the main window's
-    /// VELBEBEX part (OnOpenVerticalSpectrum, design code 0) and the TT console.
+    /// ribbon commands (OnOpenVerticalSpectrum, design code 0) and the TT console.
     /// </summary>
     public class DuseyElastikTasarımİvmeSpektrum : SpectrumForm
     {
@@ -27,7 +27,7 @@ namespace ProjectAnalysis.responsespectrum
     /// The vertical elastic spectrum of EN 1998-1 (3.2.2.3, type 1: avg = 0.90·ag, TB = 0.05 s,
     /// TC = 0.15 s, TD = 1.0 s, η = 1), with the design ground acceleration taken from the
     /// project's site as ag = 0.4·SDS (the plateau SDS over the factor 2.5), in g; T from 0 to 4 s.
-    /// Opened by the main window's VELBEBEX part (OnOpenVerticalSpectrum, design code 2).
+    /// Opened by the main window's ribbon commands (OnOpenVerticalSpectrum, design code 2).
     /// </summary>
     public class DuseyElastikTasarımİvmeSpektrumEUROCODE : SpectrumForm
     {
