@@ -18,7 +18,7 @@ internal partial class PdfReportBuilder
         }
         iTextSharp.text.pdf.BaseFont bf = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", iTextSharp.text.pdf.BaseFont.CP1252, true);
         Font arial8 = new Font(bf, 8, Font.NORMAL);
-        this.HdfmB5Hh85(document, ReportTexts.ReportTexts.ALLREPORT_Text25);
+        this.AddTitleLine(document, ReportTexts.ReportTexts.ALLREPORT_Text25);
         DataGridView dataGridView2 = new DataGridView();
         dataGridView2.Columns.Add("Period Value", "Period Value");
         dataGridView2.Columns.Add("Yapı Sonunda ", "Yapı Sonunda ");
@@ -152,10 +152,10 @@ internal partial class PdfReportBuilder
         {
             iTextSharp.text.pdf.BaseFont bf = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", iTextSharp.text.pdf.BaseFont.CP1252, true);
             Font arial8 = new Font(bf, 8, Font.NORMAL);
-            this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter(projeAdi));
+            this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter(projeAdi));
             // The last two rows get empty strings rather than null, so they still produce blank
             // cells and keep each row at two cells.
-            DataGridView dataGridView2 = this.bebmcoZkYG(2);
+            DataGridView dataGridView2 = this.CreateBlankGrid(2);
             dataGridView2.Rows.Add(ReportTexts.ReportTexts.ProjeSpecs_groupBox2, FAB2015.ProjectGlobal.TurkceKarakter(FAB2015.ProjectGlobal.projeSpecs.proje_mad));
             dataGridView2.Rows.Add(ReportTexts.ReportTexts.ProjeSpecs_label9, FAB2015.ProjectGlobal.TurkceKarakter(FAB2015.ProjectGlobal.projeSpecs.proje_munvani));
             dataGridView2.Rows.Add(ReportTexts.ReportTexts.ProjeSpecs_label11, FAB2015.ProjectGlobal.projeSpecs.proje_modano);
@@ -210,7 +210,7 @@ internal partial class PdfReportBuilder
         // a file is missing, Image.GetInstance throws and the rest of this section is never
         // written.
         string directoryName = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-        this.HdfmB5Hh85(document, ReportTexts.ReportTexts.ALLREPORT_Text105);
+        this.AddTitleLine(document, ReportTexts.ReportTexts.ALLREPORT_Text105);
         Image instance = Image.GetInstance(directoryName + "\\picturesopsi\\chosenopt_x.png");
         // ScaleToFit keeps the aspect ratio and fits the image inside 500 by 500 points. Alignment
         // 1 centres the image.
@@ -220,7 +220,7 @@ internal partial class PdfReportBuilder
         // The Y chart always starts on a new page, even when the X chart leaves room on the
         // current one.
         document.NewPage();
-        this.HdfmB5Hh85(document, ReportTexts.ReportTexts.ALLREPORT_Text106);
+        this.AddTitleLine(document, ReportTexts.ReportTexts.ALLREPORT_Text106);
         instance = Image.GetInstance(directoryName + "\\picturesopsi\\chosenopt_y.png");
         instance.ScaleToFit(500f, 500f);
         instance.Alignment = 1;
@@ -232,27 +232,27 @@ internal partial class PdfReportBuilder
         {
            return; 
         }
-        this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*"));
-        this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*"));
+        this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*"));
+        this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*"));
         // The roof loads are stored in N/m²; dividing by 1000 gives the kN/m² shown in the label.
-        this.HdfmB5Hh85(document, ReportTexts.ReportTexts.ASKREPORT_Text7 + ": KN/M²\t" + (FAB2015.ProjectGlobal.karYükü / 1000.0).ToString());
-        this.HdfmB5Hh85(document, ReportTexts.ReportTexts.ASKREPORT_Text8 + ": KN/M²\t" + (FAB2015.ProjectGlobal.catıKaplamaYükü / 1000.0).ToString());
-        this.HdfmB5Hh85(document, ReportTexts.ReportTexts.ASKREPORT_Text9 + ": KN/M²\t" + (FAB2015.ProjectGlobal.catıTesisatYükü / 1000.0).ToString());
-        this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*") + (FAB2015.ProjectGlobal.getWindQPlus(FAB2015.ProjectGlobal.getZMax()) / 1000.0).ToString());
-        this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*deltaT : C" + '\u00b0') + FAB2015.ProjectGlobal.deltaT.ToString());
+        this.AddTitleLine(document, ReportTexts.ReportTexts.ASKREPORT_Text7 + ": KN/M²\t" + (FAB2015.ProjectGlobal.karYükü / 1000.0).ToString());
+        this.AddTitleLine(document, ReportTexts.ReportTexts.ASKREPORT_Text8 + ": KN/M²\t" + (FAB2015.ProjectGlobal.catıKaplamaYükü / 1000.0).ToString());
+        this.AddTitleLine(document, ReportTexts.ReportTexts.ASKREPORT_Text9 + ": KN/M²\t" + (FAB2015.ProjectGlobal.catıTesisatYükü / 1000.0).ToString());
+        this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*") + (FAB2015.ProjectGlobal.getWindQPlus(FAB2015.ProjectGlobal.getZMax()) / 1000.0).ToString());
+        this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*deltaT : C" + '\u00b0') + FAB2015.ProjectGlobal.deltaT.ToString());
         // The load analysis has to run before the loop, because the loop reads
         // listOfColonsLoadAnalysis and each entry's report, which that call fills.
         FAB2015.ProjectGlobal.performYukAnalysis();
-        this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*"));
+        this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter("*AÇIKLAMA*"));
         for (int index = 0; index < FAB2015.ProjectGlobal.listOfColonsLoadAnalysis.Count; ++index)
         {
             CLoadAnalysisMain Analysis = FAB2015.ProjectGlobal.listOfColonsLoadAnalysis[index];
-            this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter("\n*AÇIKLAMA*") + Analysis.nodeName);
-            this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter(Analysis.report));
+            this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter("\n*AÇIKLAMA*") + Analysis.nodeName);
+            this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter(Analysis.report));
         }
         // The diaphragm report is a static member, so it is written once after all the columns
         // rather than once per column.
-        this.HdfmB5Hh85(document, FAB2015.ProjectGlobal.TurkceKarakter(CCatiDiyafram.report));
+        this.AddTitleLine(document, FAB2015.ProjectGlobal.TurkceKarakter(CCatiDiyafram.report));
     }
     public string FormatTwoDecimals(double a)
     {

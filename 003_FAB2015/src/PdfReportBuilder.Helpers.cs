@@ -12,7 +12,7 @@ internal partial class PdfReportBuilder
     private readonly ReportGeneration.ReportBuilder writer = new ReportGeneration.ReportBuilder();
 
     /// <summary>Writes a section title (the writer's AddTextParagraph).</summary>
-    public void HdfmB5Hh85(Document document, string text) { writer.AddTextParagraph(document, text); }
+    public void AddTitleLine(Document document, string text) { writer.AddTextParagraph(document, text); }
     /// <summary>Writes a text paragraph (the writer's AddTextParagraph).</summary>
     public void AddParagraph(Document document, string text) { writer.AddTextParagraph(document, text); }
     /// <summary>Writes a section title (the writer's AddTextParagraph).</summary>
@@ -23,7 +23,7 @@ internal partial class PdfReportBuilder
     /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
     public DataGridView CreateGrid(int columns) { return writer.CreateEmptyGrid(columns); }
     /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
-    public DataGridView bebmcoZkYG(int columns) { return writer.CreateEmptyGrid(columns); }
+    public DataGridView CreateBlankGrid(int columns) { return writer.CreateEmptyGrid(columns); }
     /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
     public DataGridView dtgGenelBilgilerOlustur(int columns) { return writer.CreateEmptyGrid(columns); }
     /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
@@ -39,5 +39,5 @@ internal partial class PdfReportBuilder
     /// <summary>A rotation in mrad (rad × 1000, two places: FormatMillimeters).</summary>
     public string FormatRotation(double radians) { return FormatMillimeters(radians); }
     /// <summary>A rotation in mrad (rad × 1000, two places: FormatMillimeters).</summary>
-    public string GOMmSO5ObU(double radians) { return FormatMillimeters(radians); }
+    public string FormatNodeRotation(double radians) { return FormatMillimeters(radians); }
 }

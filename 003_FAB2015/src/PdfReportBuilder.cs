@@ -21,7 +21,7 @@ internal partial class PdfReportBuilder
         // six columns within the page width.
         BaseFont bf = BaseFont.CreateFont(StringTable.zGovT11BYak(15114), StringTable.zGovT11BYak(15170), embedded: true);
         Font font = new Font(bf, 8f, 0);
-        HdfmB5Hh85(pdfDoc, ReportTexts.ReportTexts.ALLREPORT_Text29);
+        AddTitleLine(pdfDoc, ReportTexts.ReportTexts.ALLREPORT_Text29);
         // The grid is only a staging table and is never shown. Its columns and rows are copied
         // into the PDF table.
         DataGridView datagridview1 = new DataGridView();
@@ -126,7 +126,7 @@ internal partial class PdfReportBuilder
 
         BaseFont bf = BaseFont.CreateFont(StringTable.zGovT11BYak(15114), StringTable.zGovT11BYak(15170), embedded: true);
         Font font = new Font(bf, 8f, 0);
-        HdfmB5Hh85(pdfDoc, StringTable.zGovT11BYak(36222));
+        AddTitleLine(pdfDoc, StringTable.zGovT11BYak(36222));
         DataGridView datagridview1 = new DataGridView();
         datagridview1.Columns.Add(StringTable.zGovT11BYak(36264), StringTable.zGovT11BYak(36264));
         datagridview1.Columns.Add(StringTable.zGovT11BYak(36276), StringTable.zGovT11BYak(36276));
@@ -148,8 +148,8 @@ internal partial class PdfReportBuilder
                 double num = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RX * ProjectGlobal.buyutmeKatsayısıX;
                 double num2 = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
                 double rZ = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RZ;
-                // Translations go through FormatMillimeters; rotations go through GOMmSO5ObU.
-                datagridview1.Rows.Add(StringTable.zGovT11BYak(36010) + node.Label, FormatMillimeters(dX), FormatMillimeters(dY), FormatMillimeters(dZ), GOMmSO5ObU(num), GOMmSO5ObU(num2), GOMmSO5ObU(rZ));
+                // Translations go through FormatMillimeters; rotations go through FormatNodeRotation.
+                datagridview1.Rows.Add(StringTable.zGovT11BYak(36010) + node.Label, FormatMillimeters(dX), FormatMillimeters(dY), FormatMillimeters(dZ), FormatNodeRotation(num), FormatNodeRotation(num2), FormatNodeRotation(rZ));
             }
         }
         iTextSharp.text.pdf.PdfPTable pdfPTable = new iTextSharp.text.pdf.PdfPTable(datagridview1.ColumnCount);
@@ -200,7 +200,7 @@ internal partial class PdfReportBuilder
 
         BaseFont bf = BaseFont.CreateFont(StringTable.zGovT11BYak(15114), StringTable.zGovT11BYak(15170), embedded: true);
         Font font = new Font(bf, 8f, 0);
-        HdfmB5Hh85(pdfDoc, ReportTexts.ReportTexts.ALLREPORT_Text27);
+        AddTitleLine(pdfDoc, ReportTexts.ReportTexts.ALLREPORT_Text27);
         DataGridView datagridview1 = new DataGridView();
         datagridview1.Columns.Add(ReportTexts.ReportTexts.ALLREPORT_Text179, ReportTexts.ReportTexts.ALLREPORT_Text179);
         datagridview1.Columns.Add(StringTable.zGovT11BYak(20164), StringTable.zGovT11BYak(20164));

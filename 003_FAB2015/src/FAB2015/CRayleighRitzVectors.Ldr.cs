@@ -19,16 +19,16 @@ namespace FAB2015
         public CDynamicAnalysisResults results = new CDynamicAnalysisResults();
 
         /// <summary>Default vector count of the settings (10); the passes are bounded by the massed freedoms instead (ritzVektorSiniri).</summary>
-        public int lwHwySCeq8;
+        public int varsayilanVektorSayisi;
 
         /// <summary>Share of the total mass the modes must reach before the Ritz basis stops growing (0.95, TBDY-2018 4.8.2).</summary>
-        public double i3Yw6PIvry;
+        public double kutleOraniSiniri;
 
         /// <summary>Gravitational acceleration the pass was made with (m/s²).</summary>
-        public double zsSwivIXsJ;
+        public double yerCekimiIvmesi;
 
         /// <summary>The stiffness of the released freedoms of the last pass.</summary>
-        public ZoneDividedMatrix gg9wESWF4g;
+        public ZoneDividedMatrix reducedStiffness;
 
         /// <summary>Most Ritz vectors a pass builds: the number of freedoms that carry mass.</summary>
         public int ritzVektorSiniri = int.MaxValue;
@@ -113,7 +113,7 @@ namespace FAB2015
             ritzBasis.Clear();
             factorizedK = null;
             kSolver = null;
-            zsSwivIXsJ = ProjectGlobal.gAcc;
+            yerCekimiIvmesi = ProjectGlobal.gAcc;
 
             CSparse.Storage.CoordinateStorage<double> m = new CSparse.Storage.CoordinateStorage<double>(n, n, n);
             MatrixJagged r = new MatrixJagged(n, 1);
@@ -145,7 +145,7 @@ namespace FAB2015
                 return;
             }
 
-            TrAwORXf3a(false, toplamKutle, massMatrix);
+            computeRitzModes(false, toplamKutle, massMatrix);
 
             int modes = results.listMassKuvvetleriVector.Count;
             for (int k = 0; k < modes; k++)
@@ -179,7 +179,7 @@ namespace FAB2015
         }
 
         /// <summary>The dense matrix as a CSparse matrix (zeros left out).</summary>
-        CSparse.Double.SparseMatrix byxwIdHg8p(MatrixJagged a)
+        CSparse.Double.SparseMatrix getSparseMatrix(MatrixJagged a)
         {
             CSparse.Storage.CoordinateStorage<double> c = new CSparse.Storage.CoordinateStorage<double>(a.RowCount, a.ColumnCount, a.RowCount * a.ColumnCount);
             for (int i = 0; i < a.RowCount; i++)
@@ -201,7 +201,7 @@ namespace FAB2015
                 x.Multiply(col, xc);
                 for (int i = 0; i < n; i++) xr[i, j] = xc[i];
             }
-            return byxwIdHg8p(r.Transpose() * xr);
+            return getSparseMatrix(r.Transpose() * xr);
         }
 
         /// <summary>The vectors side by side: R = [R0 R1 … Ri], n×k.</summary>

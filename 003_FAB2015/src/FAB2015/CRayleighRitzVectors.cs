@@ -24,11 +24,11 @@ namespace FAB2015
     {
         public CRayleighRitzVectors()
         {
-            this.lwHwySCeq8 = 10;
+            this.varsayilanVektorSayisi = 10;
             // Threshold compared with the cumulative effective-mass ratio on each pass; the loop
             // stops once the ratio exceeds it.
-            this.i3Yw6PIvry = 0.95;
-            this.zsSwivIXsJ = ProjectGlobal.gAcc;
+            this.kutleOraniSiniri = 0.95;
+            this.yerCekimiIvmesi = ProjectGlobal.gAcc;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace FAB2015
         /// the same units as MstarN. massMatrix must have the same size as the unconstrained
         /// stiffness block, since its row count sizes the solve buffer.
         /// </summary>
-        private int TrAwORXf3a(bool kutleMerkeziDikkateAlinacak, double toplamKat, CSparse.Double.SparseMatrix massMatrix)
+        private int computeRitzModes(bool kutleMerkeziDikkateAlinacak, double toplamKat, CSparse.Double.SparseMatrix massMatrix)
         {
             int dofcnt = massMatrix.RowCount;
             // Replaced on every call, so spectrum lists from an earlier run never carry over.
@@ -55,11 +55,11 @@ namespace FAB2015
 
             // The released-released block is the unconstrained stiffness. Every later projection
             // uses it, so all vectors live in free-DOF coordinates.
-            gg9wESWF4g = CalcUtil.GetReducedZoneDividedMatrix(ktt, dof);
-            var kUnconstrained = gg9wESWF4g.ReleasedReleasedPart;
+            reducedStiffness = CalcUtil.GetReducedZoneDividedMatrix(ktt, dof);
+            var kUnconstrained = reducedStiffness.ReleasedReleasedPart;
             // The factorization is needed only for the starting solve below. Later vectors are
             // built by getri from kUnconstrained directly.
-            CholeskySolver cholesky = new CholeskySolver(gg9wESWF4g.ReleasedReleasedPart);
+            CholeskySolver cholesky = new CholeskySolver(reducedStiffness.ReleasedReleasedPart);
             cholesky.Initialize();
 
             // The first row of the transpose is the first column of results.R, and it is the load
@@ -203,7 +203,7 @@ namespace FAB2015
                     results.Ki.Add(RT_K_R.At(0, 0));
                     // Li = φᵀMJ with the full mass matrix. hstari is then LiTeta/Li, a
                     // mass-and-mode-weighted height.
-                    CSparse.Storage.CompressedColumnStorage<double> LiX = byxwIdHg8p(mode.Transpose()).Multiply(massMatrix).Multiply(byxwIdHg8p(deplasmankatsayilarivector));
+                    CSparse.Storage.CompressedColumnStorage<double> LiX = getSparseMatrix(mode.Transpose()).Multiply(massMatrix).Multiply(getSparseMatrix(deplasmankatsayilarivector));
                     results.Li.Add(LiX.At(0, 0));
                     // Li = RT M J = Li
                     double hstari = LiTeta / LiX.At(0, 0);
@@ -298,7 +298,7 @@ namespace FAB2015
 
                 // When the loop exits, the lists still hold this pass's modes, and they feed the
                 // combination below.
-                if (steplast > i3Yw6PIvry) break;
+                if (steplast > kutleOraniSiniri) break;
                 if (steplast > 1) break;
                 if (R.Count >= ritzVektorSiniri) break; // no more vectors than massed freedoms: the basis spans them all
 

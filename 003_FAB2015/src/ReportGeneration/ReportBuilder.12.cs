@@ -18,7 +18,7 @@ namespace ReportGeneration
             BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", true);
             iTextSharp.text.Font normalFont = new iTextSharp.text.Font(baseFont, 8, iTextSharp.text.Font.NORMAL);
 
-            odoNVOXnwWG(document, Name.litera41009);
+            WriteParagraph(document, Name.litera41009);
 
             // The grid is only a row buffer for the PDF table and is never shown on screen.
             DataGridView grid = new DataGridView();
@@ -74,12 +74,12 @@ namespace ReportGeneration
                     {
                         "1" + node.Label.ToString(),
                         loadCaseName,
-                        HEuNs7Vrmev(Fx),
-                        HEuNs7Vrmev(Fy),
-                        HEuNs7Vrmev(Fz),
-                        HEuNs7Vrmev(Mx),
-                        HEuNs7Vrmev(My),
-                        HEuNs7Vrmev(Mz)
+                        FormatForce(Fx),
+                        FormatForce(Fy),
+                        FormatForce(Fz),
+                        FormatForce(Mx),
+                        FormatForce(My),
+                        FormatForce(Mz)
                     };
                     grid.Rows.Add(newRow);
                 }
@@ -142,7 +142,7 @@ namespace ReportGeneration
             BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1254", true);
             iTextSharp.text.Font normalFont = new iTextSharp.text.Font(baseFont, 8, iTextSharp.text.Font.NORMAL);
 
-            odoNVOXnwWG(document, ReportTexts.ReportTexts.ALLREPORT_Text22);
+            WriteParagraph(document, ReportTexts.ReportTexts.ALLREPORT_Text22);
 
             DataGridView grid = new DataGridView();
 
@@ -162,7 +162,7 @@ namespace ReportGeneration
                 double z = node.Location.Z;
                 // The label uses the same "1" prefix as the loads table, so both tables print
                 // matching IDs.
-                string[] newRow = new string[] { "1" + node.Label.ToString(), MlVNs0mUAT1(x), MlVNs0mUAT1(y), MlVNs0mUAT1(z) };
+                string[] newRow = new string[] { "1" + node.Label.ToString(), FormatCoordinate(x), FormatCoordinate(y), FormatCoordinate(z) };
                 grid.Rows.Add(newRow);
             }
 

@@ -32,8 +32,8 @@ namespace ReportGeneration
             {
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
                 iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 8.0f, 0);
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(title));
-                DataGridView grid = MTINVTDmgJU(2);
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(title));
+                DataGridView grid = CreateBlankGrid(2);
                 grid.Rows.Add(new object[] { ReportTexts.ReportTexts.ProjeSpecs_groupBox2, FAB2015.ProjectGlobal.TurkceKarakter(FAB2015.ProjectGlobal.projeSpecs.proje_mad) });
                 grid.Rows.Add(new object[] { ReportTexts.ReportTexts.ProjeSpecs_label9, FAB2015.ProjectGlobal.TurkceKarakter(FAB2015.ProjectGlobal.projeSpecs.proje_munvani) });
                 grid.Rows.Add(new object[] { ReportTexts.ReportTexts.ProjeSpecs_label11, FAB2015.ProjectGlobal.projeSpecs.proje_modano });
@@ -87,7 +87,7 @@ namespace ReportGeneration
             {
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
                 iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 8.0f, 0);
-                odoNVOXnwWG(document, ReportTexts.ReportTexts.ALLREPORT_Text105);
+                WriteParagraph(document, ReportTexts.ReportTexts.ALLREPORT_Text105);
                 iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(AppResources.StringTable.zGovT11BYak(238752));
                 // ScaleToFit keeps the aspect ratio and fits the larger side to 500 points.
                 image.ScaleToFit(500.0f, 500.0f);
@@ -96,7 +96,7 @@ namespace ReportGeneration
                 // The second drawing always starts on a fresh page, independent of how much room
                 // the first one left.
                 document.NewPage();
-                odoNVOXnwWG(document, ReportTexts.ReportTexts.ALLREPORT_Text106);
+                WriteParagraph(document, ReportTexts.ReportTexts.ALLREPORT_Text106);
                 image = iTextSharp.text.Image.GetInstance(AppResources.StringTable.zGovT11BYak(238826));
                 image.ScaleToFit(500.0f, 500.0f);
                 image.Alignment = (Element.ALIGN_CENTER);
@@ -107,39 +107,39 @@ namespace ReportGeneration
         {
             if (AppResources.StringTable.T0JvTHAdiZy(9208))
             {
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS1));
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS2));
-                odoNVOXnwWG(document, ReportTexts.ReportTexts.ASKREPORT_Text7 + AppResources.StringTable.zGovT11BYak(43226) + (FAB2015.ProjectGlobal.karYükü / 1000).ToString());
-                odoNVOXnwWG(document, ReportTexts.ReportTexts.ASKREPORT_Text8 + AppResources.StringTable.zGovT11BYak(43226) + (FAB2015.ProjectGlobal.catıKaplamaYükü / 1000).ToString());
-                odoNVOXnwWG(document, ReportTexts.ReportTexts.ASKREPORT_Text9 + AppResources.StringTable.zGovT11BYak(43226) + (FAB2015.ProjectGlobal.catıTesisatYükü / 1000).ToString());
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS1));
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS2));
+                WriteParagraph(document, ReportTexts.ReportTexts.ASKREPORT_Text7 + AppResources.StringTable.zGovT11BYak(43226) + (FAB2015.ProjectGlobal.karYükü / 1000).ToString());
+                WriteParagraph(document, ReportTexts.ReportTexts.ASKREPORT_Text8 + AppResources.StringTable.zGovT11BYak(43226) + (FAB2015.ProjectGlobal.catıKaplamaYükü / 1000).ToString());
+                WriteParagraph(document, ReportTexts.ReportTexts.ASKREPORT_Text9 + AppResources.StringTable.zGovT11BYak(43226) + (FAB2015.ProjectGlobal.catıTesisatYükü / 1000).ToString());
                 // Levels are counted from 1, so the wind line is written for listDZ.Count() - 1
                 // levels.
                 for (int level = 1; level < FAB2015.ProjectGlobal.listDZ.Count(); level++)
                 {
-                    odoNVOXnwWG(document, AppResources.StringTable.zGovT11BYak(238894) + FAB2015.ProjectGlobal.getZTotalLevel(level).ToString() + AppResources.StringTable.zGovT11BYak(147036) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC22) +
+                    WriteParagraph(document, AppResources.StringTable.zGovT11BYak(238894) + FAB2015.ProjectGlobal.getZTotalLevel(level).ToString() + AppResources.StringTable.zGovT11BYak(147036) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC22) +
                         AppResources.StringTable.zGovT11BYak(238904) + FAB2015.ProjectGlobal.getWindQPlusOnlyQ(FAB2015.ProjectGlobal.getZTotalLevel(level)).ToString() + AppResources.StringTable.zGovT11BYak(238918));
                 }
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS4) + FAB2015.ProjectGlobal.deltaT.ToString());
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS4) + FAB2015.ProjectGlobal.deltaT.ToString());
                 // The load analysis must run before the loop below, because
                 // listOfColonsLoadAnalysis is read right after it.
                 FAB2015.ProjectGlobal.performYukAnalysis();
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS5));
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS5));
                 for (int i = 0; i < FAB2015.ProjectGlobal.listOfColonsLoadAnalysis.Count; i++)
                 {
                     ProjectAnalysis.load.CLoadAnalysisMain loadAnalysis = FAB2015.ProjectGlobal.listOfColonsLoadAnalysis[i];
-                    odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS6) + loadAnalysis.nodeName);
-                    odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(loadAnalysis.report));
+                    WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_LOADANALYSIS6) + loadAnalysis.nodeName);
+                    WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(loadAnalysis.report));
                 }
                 // The roof diaphragm report is written only under this design code.
                 if (FAB2015.ProjectGlobal.currentDesignCode == (int)ProjectGlobal.DesignCodes.TS500_deprem500)
                 {
-                    odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(CCatiDiyafram.report));
+                    WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(CCatiDiyafram.report));
                 }
                 // The staged load-case report and the EZREPORT text are appended after the
                 // per-column reports, in this fixed order.
                 StringBuilder stagedReport = FAB2015.ProjectGlobal.LoadCaseAsamalıRapor();
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(stagedReport.ToString()));
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.EZREPORT.ToString());
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(stagedReport.ToString()));
+                WriteParagraph(document, FAB2015.ProjectGlobal.EZREPORT.ToString());
             }
         }
         public void AddSecondOrderYTable(iTextSharp.text.Document document)
@@ -164,7 +164,7 @@ namespace ReportGeneration
                         }
                     }
                 }
-                DataGridView grid = YAZNVUucdQD(new string[]{
+                DataGridView grid = CreateHeaderGrid(new string[]{
                        FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC39) + AppResources.StringTable.zGovT11BYak(133864),
                        AppResources.StringTable.zGovT11BYak(238936),
                        AppResources.StringTable.zGovT11BYak(16310),
@@ -244,7 +244,7 @@ namespace ReportGeneration
                 }
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
                 iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 8.0f, 0);
-                odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(239048) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC53) + AppResources.StringTable.zGovT11BYak(90442)));
+                WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(239048) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC53) + AppResources.StringTable.zGovT11BYak(90442)));
                 iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(grid.ColumnCount);
                 table.DefaultCell.Padding = 3.0f;
                 table.WidthPercentage = 100;
@@ -299,7 +299,7 @@ namespace ReportGeneration
                 }
             }
             // The columns match the Y table except for the three direction-specific headers.
-            DataGridView grid = YAZNVUucdQD(new string[]{
+            DataGridView grid = CreateHeaderGrid(new string[]{
                        FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC39) + AppResources.StringTable.zGovT11BYak(133864),
                        AppResources.StringTable.zGovT11BYak(239060),
                        AppResources.StringTable.zGovT11BYak(16310),
@@ -352,7 +352,7 @@ namespace ReportGeneration
             }
             iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 8.0f, 0);
-            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(239136) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC53) + AppResources.StringTable.zGovT11BYak(19420)));
+            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(239136) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC53) + AppResources.StringTable.zGovT11BYak(19420)));
             iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(grid.ColumnCount);
             table.DefaultCell.Padding = 3.0f;
             table.WidthPercentage = 100;
@@ -395,9 +395,9 @@ namespace ReportGeneration
             AppendColumnXMinusReport(document);
             WriteColumnChecks(document);
             AppendColumnYReport(document);
-            odoNVOXnwWG(document, AppResources.StringTable.zGovT11BYak(43478));
-            odoNVOXnwWG(document, AppResources.StringTable.zGovT11BYak(43534));
-            odoNVOXnwWG(document, AppResources.StringTable.zGovT11BYak(43724));
+            WriteParagraph(document, AppResources.StringTable.zGovT11BYak(43478));
+            WriteParagraph(document, AppResources.StringTable.zGovT11BYak(43534));
+            WriteParagraph(document, AppResources.StringTable.zGovT11BYak(43724));
             // The floor loop starts at 1 and stops before the last entry of realFloors, so both
             // ends are left out.
             for (int floor = 1; floor < (FAB2015.ProjectGlobal.realFloors.Count - 1); floor++)
@@ -407,7 +407,7 @@ namespace ReportGeneration
                 if (FAB2015.ProjectGlobal.nodeHasAnyFloor(level))
                 {
                     string heading = ReportTexts.ReportTexts.MF_Text38 + AppResources.StringTable.zGovT11BYak(15202) + floor.ToString();
-                    odoNVOXnwWG(document, heading);
+                    WriteParagraph(document, heading);
                     // A floor missing from hashGucluKolonKat gives null, which falls through to
                     // the second message.
                     string status = (string)FAB2015.CCheckGucluKolonZayifKiris.hashGucluKolonKat[(int)floor];
@@ -415,11 +415,11 @@ namespace ReportGeneration
                     // text. Any other text, including an empty string, gives the second.
                     if (status != null && status.Contains(AppResources.StringTable.zGovT11BYak(43856)))
                     {
-                        odoNVOXnwWG(document, ReportTexts.ReportTexts.MF_Text39);
+                        WriteParagraph(document, ReportTexts.ReportTexts.MF_Text39);
                     }
                     else
                     {
-                        odoNVOXnwWG(document, ReportTexts.ReportTexts.MF_Text40);
+                        WriteParagraph(document, ReportTexts.ReportTexts.MF_Text40);
                     }
                 }
             }

@@ -116,14 +116,14 @@ namespace ReportGeneration
                     {
                         if (bys < 4)
                         {
-                            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232178)));
+                            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232178)));
                         }
                     }
                     else
                     {
                         if (bys < 2)
                         {
-                            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232282)));
+                            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232282)));
                         }
                     
                     }
@@ -138,14 +138,14 @@ namespace ReportGeneration
                     {
                         if (bys < 6)
                         {
-                            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232402)));
+                            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232402)));
                         }
                     }
                     else
                     {
                         if (bys < 6)
                         {
-                            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232402)));
+                            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232402)));
                         }
                 
                     }
@@ -164,7 +164,7 @@ namespace ReportGeneration
                 {
                     if (FAB2015.ProjectGlobal.getHN()>16)
                     {
-                        odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232544)));
+                        WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232544)));
                        
                     }
 
@@ -175,7 +175,7 @@ namespace ReportGeneration
                     {
                         if (bys < 7)
                         {
-                            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232646)));
+                            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232646)));
                         }           
 
                     }
@@ -221,7 +221,7 @@ namespace ReportGeneration
             {
                 if (hkdf> 12)
                 {
-                    odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232768)));
+                    WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(232768)));
                 }
             }
 
@@ -243,14 +243,14 @@ namespace ReportGeneration
            
             // Warnings above are written first. The model text follows them, then a separator line
             // and the YC2 heading.
-            odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(cmderr));
+            WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(cmderr));
 
-            odoNVOXnwWG(document, AppResources.StringTable.zGovT11BYak(15408));
-            odoNVOXnwWG(document, ReportTexts.ReportTexts.YC2);
+            WriteParagraph(document, AppResources.StringTable.zGovT11BYak(15408));
+            WriteParagraph(document, ReportTexts.ReportTexts.YC2);
             // Writes one line for each item in listVincler. An empty list writes only the heading.
             foreach (var item in FAB2015.ProjectGlobal.listVincler)
             {
-               odoNVOXnwWG(document, FAB2015.ProjectGlobal.TurkceKarakter(item.vincname));
+               WriteParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(item.vincname));
             }
         
         }
@@ -263,19 +263,19 @@ namespace ReportGeneration
             iTextSharp.text.Font redFont = new iTextSharp.text.Font(bf, 12.0f, iTextSharp.text.Font.NORMAL);
             // The blank entries act as vertical spacers. Their count and the size argument set
             // where the title lands on the page.
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text8), true, 20);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(FAB2015.ProjectGlobal.projeSpecs.proje_ad), true, 25);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text9), true, 20);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text8), true, 20);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(FAB2015.ProjectGlobal.projeSpecs.proje_ad), true, 25);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text9), true, 20);
             // The date comes from the current culture's short format, so the cover text depends on
             // the machine's regional settings.
-            Lg4NV6ch6sI(document, ReportTexts.ReportTexts.ALLREPORT_Text10 + DateTime.Now.ToShortDateString(), true, 20);
+            WriteSizedParagraph(document, ReportTexts.ReportTexts.ALLREPORT_Text10 + DateTime.Now.ToShortDateString(), true, 20);
 
         }
         public void AddNoticeSection (iTextSharp.text.Document document)
@@ -283,33 +283,33 @@ namespace ReportGeneration
 
             BaseFont bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), BaseFont.EMBEDDED);
             iTextSharp.text.Font redFont = new iTextSharp.text.Font(bf, 12.0f, iTextSharp.text.Font.NORMAL);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text11), true, 25);
-            Lg4NV6ch6sI(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text11), true, 25);
+            WriteSizedParagraph(document, "", true, 40);
         }
         public void AddDisclaimerSection( iTextSharp.text.Document document)
         {
 
             BaseFont bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), BaseFont.EMBEDDED);
             iTextSharp.text.Font redFont = new iTextSharp.text.Font(bf, 12.0f, iTextSharp.text.Font.NORMAL);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text12), true, 25);
-            Lg4NV6ch6sI(document, "", true, 40);        
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text12), true, 25);
+            WriteSizedParagraph(document, "", true, 40);        
         }
         public void AddFooterNoteSection(iTextSharp.text.Document document)
         {
 
             BaseFont bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), BaseFont.EMBEDDED);
                 iTextSharp.text.Font redFont = new iTextSharp.text.Font(bf, 12.0f, iTextSharp.text.Font.NORMAL);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, "", true, 40);
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text13), true, 25);
-            Lg4NV6ch6sI(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, "", true, 40);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.ALLREPORT_Text13), true, 25);
+            WriteSizedParagraph(document, "", true, 40);
         }
         public void AddDataGridTable(iTextSharp.text.Document document)
         {
@@ -318,12 +318,12 @@ namespace ReportGeneration
             iTextSharp.text.Font redFont = new iTextSharp.text.Font(bf, 10.0f, iTextSharp.text.Font.NORMAL);
 
             // The heading is written before the table, so it always appears above it.
-            Lg4NV6ch6sI(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC3), true, 10);
+            WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC3), true, 10);
 
 
             // The PDF table takes its column count from this grid at line 299. Every row added
             // below must supply exactly three values to keep the cells aligned.
-            DataGridView grd = MTINVTDmgJU(3);
+            DataGridView grd = CreateBlankGrid(3);
             string[] TurkLBl ;
             // YC5 is repeated in the second and third columns.
             grd.Rows.Add(new string[] { FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC4), FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC5), FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC5) });

@@ -19,7 +19,7 @@ namespace ReportGeneration
             // installed on the reader's machine.
             iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font fntTable = new iTextSharp.text.Font(baseFont, 8f, 0);
-            odoNVOXnwWG(pdfPage, ReportTexts.ALLREPORT_Text29);
+            WriteParagraph(pdfPage, ReportTexts.ALLREPORT_Text29);
             DataGridView dataGridView2 = new DataGridView();
             dataGridView2.Columns.Add(ReportTexts.ALLREPORT_Text179, ReportTexts.ALLREPORT_Text179);
             dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(20164), AppResources.StringTable.zGovT11BYak(20164));
@@ -128,7 +128,7 @@ namespace ReportGeneration
             {
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
                 iTextSharp.text.Font fntTable = new iTextSharp.text.Font(baseFont, 8f, 0);
-                odoNVOXnwWG(pdfPage, ReportTexts.ALLREPORT_DEP1);
+                WriteParagraph(pdfPage, ReportTexts.ALLREPORT_DEP1);
                 DataGridView dataGridView = new DataGridView();
                 dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(36264), AppResources.StringTable.zGovT11BYak(36264));
                 dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(36276), AppResources.StringTable.zGovT11BYak(36276));
@@ -151,16 +151,16 @@ namespace ReportGeneration
                         double NodalDisplacement5 = n.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
                         double NodalDisplacement6 = n.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RZ;
                         // The first three values go through FormatMillimetres and the three
-                        // rotations through mhxNV4ja8xG, matching the column order above.
+                        // rotations through FormatRotation, matching the column order above.
                         string[] values = new string[]
                         {
                             AppResources.StringTable.zGovT11BYak(36010) + n.Label,
                             FormatMillimetres(NodalDisplacement),
                             FormatMillimetres(NodalDisplacement2),
                             FormatMillimetres(NodalDisplacement3),
-                            mhxNV4ja8xG(NodalDisplacement4),
-                            mhxNV4ja8xG(NodalDisplacement5),
-                            mhxNV4ja8xG(NodalDisplacement6)
+                            FormatRotation(NodalDisplacement4),
+                            FormatRotation(NodalDisplacement5),
+                            FormatRotation(NodalDisplacement6)
                         };
                         dataGridView.Rows.Add(values);
                     }
@@ -209,7 +209,7 @@ namespace ReportGeneration
             {
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
                 iTextSharp.text.Font fntTable = new iTextSharp.text.Font(baseFont, 8f, 0);
-                odoNVOXnwWG(pdfPage, ReportTexts.ALLREPORT_Text27);
+                WriteParagraph(pdfPage, ReportTexts.ALLREPORT_Text27);
                 DataGridView dataGridView2 = new DataGridView();
                 dataGridView2.Columns.Add(ReportTexts.ALLREPORT_Text179, ReportTexts.ALLREPORT_Text179);
                 dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(20164), AppResources.StringTable.zGovT11BYak(20164));
@@ -294,7 +294,7 @@ namespace ReportGeneration
             if (AppResources.StringTable.T0JvTHAdiZy(9116)) return;
             iTextSharp.text.pdf.BaseFont baseFont2 = iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font fntTable2 = new iTextSharp.text.Font(baseFont2, 8f, 0);
-            odoNVOXnwWG(pdfPage, AppResources.StringTable.zGovT11BYak(36386));
+            WriteParagraph(pdfPage, AppResources.StringTable.zGovT11BYak(36386));
             string[] columns = new string[]
             {
                 AppResources.StringTable.zGovT11BYak(15702),
@@ -312,7 +312,7 @@ namespace ReportGeneration
                 AppResources.StringTable.zGovT11BYak(36920),
                 AppResources.StringTable.zGovT11BYak(36988)
             };
-            DataGridView dataGridView2 = YAZNVUucdQD(columns);
+            DataGridView dataGridView2 = CreateHeaderGrid(columns);
             foreach (DictionaryEntry valorLista in CCheckGucluKolonZayifKiris.hashGucluKolonYName)
             {
                 bool flag = false;
@@ -375,7 +375,7 @@ namespace ReportGeneration
                     dataGridView2.Rows.Add(values2);
                 }
             }
-            dNGNsv9cD5M(dataGridView2, pdfPage);
+            AppendGridTable(dataGridView2, pdfPage);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ReportGeneration
         // ---- a text paragraph (AddTextParagraph: 8 pt, then a spacer) ----
 
         /// <summary>Writes a text paragraph (AddTextParagraph).</summary>
-        public void odoNVOXnwWG(Document document, string text) { AddTextParagraph(document, text); }
+        public void WriteParagraph(Document document, string text) { AddTextParagraph(document, text); }
         /// <summary>Writes a text paragraph (AddTextParagraph).</summary>
         public void createPDFNarrow(Document document, string text) { AddTextParagraph(document, text); }
         /// <summary>Writes a heading line (AddTextParagraph).</summary>
@@ -32,12 +32,12 @@ namespace ReportGeneration
         public void addParagraph(string text, Document document) { AddTextParagraph(document, text); }
 
         /// <summary>Writes a paragraph of the given font size, centred or not (AddSizedParagraph).</summary>
-        public void Lg4NV6ch6sI(Document document, string text, bool centered, int fontSize) { AddSizedParagraph(document, text, centered, fontSize); }
+        public void WriteSizedParagraph(Document document, string text, bool centered, int fontSize) { AddSizedParagraph(document, text, centered, fontSize); }
 
         // ---- grids that stage the rows of a table ----
 
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (CreateEmptyGrid).</summary>
-        public DataGridView MTINVTDmgJU(int columns) { return CreateEmptyGrid(columns); }
+        public DataGridView CreateBlankGrid(int columns) { return CreateEmptyGrid(columns); }
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (CreateEmptyGrid).</summary>
         public DataGridView makeTable(int columns) { return CreateEmptyGrid(columns); }
         /// <summary>A grid of <paramref name="columns"/> unnamed columns for a label/value table (CreateEmptyGrid).</summary>
@@ -49,7 +49,7 @@ namespace ReportGeneration
         /// <summary>A grid with these column headers (CreateGridWithHeaders).</summary>
         public DataGridView CreateDataGridView(string[] headers) { return CreateGridWithHeaders(headers); }
         /// <summary>A grid with these column headers (CreateGridWithHeaders).</summary>
-        public DataGridView YAZNVUucdQD(string[] headers) { return CreateGridWithHeaders(headers); }
+        public DataGridView CreateHeaderGrid(string[] headers) { return CreateGridWithHeaders(headers); }
 
         // ---- a filled grid written as a PDF table (AppendGridAsTable) ----
 
@@ -62,16 +62,16 @@ namespace ReportGeneration
         /// <summary>Writes the grid as a table (AppendGridAsTable).</summary>
         public void WriteGrid(DataGridView grid, Document document) { AppendGridAsTable(grid, document); }
         /// <summary>Writes the grid as a table (AppendGridAsTable).</summary>
-        public void dNGNsv9cD5M(DataGridView grid, Document document) { AppendGridAsTable(grid, document); }
+        public void AppendGridTable(DataGridView grid, Document document) { AppendGridAsTable(grid, document); }
 
         // ---- number formats ----
 
         /// <summary>A force or moment in kN or kNm (N or Nm / 1000, two places: FormatKiloValue).</summary>
-        public string HEuNs7Vrmev(double value) { return FormatKiloValue(value); }
+        public string FormatForce(double value) { return FormatKiloValue(value); }
         /// <summary>A coordinate in m, two places (FormatTwoPlaces).</summary>
-        public string MlVNs0mUAT1(double value) { return FormatTwoPlaces(value); }
+        public string FormatCoordinate(double value) { return FormatTwoPlaces(value); }
         /// <summary>A rotation in mrad (rad × 1000, two places: FormatMillimetres).</summary>
-        public string mhxNV4ja8xG(double radians) { return FormatMillimetres(radians); }
+        public string FormatRotation(double radians) { return FormatMillimetres(radians); }
 
         // ---- sections the two reports call ----
 

@@ -22,14 +22,14 @@ namespace App.Reporting
         /// <summary>Writes a text line (the writer's AddTextParagraph).</summary>
         public void autoNewLine(Document document, string text) { writer.AddTextParagraph(document, text); }
         /// <summary>Writes a table title (the writer's AddTextParagraph).</summary>
-        public void FVOwGPxmfu(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddTableTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
 
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
         public DataGridView CreateGrid(int columns) { return writer.CreateEmptyGrid(columns); }
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
         public DataGridView CreateReportGrid(int columns) { return writer.CreateEmptyGrid(columns); }
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
-        public DataGridView J77wtgDoUO(int columns) { return writer.CreateEmptyGrid(columns); }
+        public DataGridView CreateBlankGrid(int columns) { return writer.CreateEmptyGrid(columns); }
         /// <summary>A grid with these column headers (the writer's CreateGridWithHeaders).</summary>
         public DataGridView CreateGrid(string[] headers) { return writer.CreateGridWithHeaders(headers); }
         /// <summary>A grid with these column headers (the writer's CreateGridWithHeaders).</summary>

@@ -23,12 +23,12 @@ namespace App.Reporting
                 // characters in element names and headers.
                 BaseFont font = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), BaseFont.EMBEDDED);
                 Font _standardFont = new Font(font, 8, Font.NORMAL);
-                FVOwGPxmfu(document, ReportTexts.ReportTexts.ALLREPORT_Text19);
+                AddTableTitle(document, ReportTexts.ReportTexts.ALLREPORT_Text19);
 
                 // Every row added below must supply exactly the grid's column count of values,
                 // because the PDF table is built with that many columns and fills cells in row
                 // order.
-                DataGridView rcDataGridView = J77wtgDoUO(2);
+                DataGridView rcDataGridView = CreateBlankGrid(2);
                 rcDataGridView.Rows.Add(new string[]
                 {
                     ReportTexts.ReportTexts.ALLREPORT_Text54,

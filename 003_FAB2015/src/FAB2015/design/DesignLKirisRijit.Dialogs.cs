@@ -52,7 +52,7 @@ namespace FAB2015.design
         private System.Windows.Forms.Label pilycAd;
         private System.Windows.Forms.Label label28;
         private System.Windows.Forms.NumericUpDown dBolmeSayisiCK;
-        private System.Windows.Forms.DataGridView cmBIgIdxList;
+        private System.Windows.Forms.DataGridView dataGridViewMesnetDonati;
         private System.Windows.Forms.DataGridViewTextBoxColumn mKatNoKol;
         private System.Windows.Forms.DataGridViewTextBoxColumn DonatiTipi;
         private System.Windows.Forms.DataGridViewTextBoxColumn TorbeTipi;
@@ -142,7 +142,7 @@ namespace FAB2015.design
             dataGridViewKatbilgi.Rows.Clear();
             dataGridViewKatlar.Rows.Clear();
             dgYukSonucKolonlar.Rows.Clear();
-            cmBIgIdxList.Rows.Clear();
+            dataGridViewMesnetDonati.Rows.Clear();
             mResults.Clear();
             richKatRaporu.Clear();
             richHakkinda.Clear();
@@ -238,25 +238,25 @@ namespace FAB2015.design
         /// </summary>
         private void fillSupportBars()
         {
-            cmBIgIdxList.Rows.Clear();
+            dataGridViewMesnetDonati.Rows.Clear();
             Element_LKiriş k = kirişElementi;
             if (k == null || kirişFrame == null) return;
             string sep = AppResources.StringTable.zGovT11BYak(245974);
             string x = AppResources.StringTable.zGovT11BYak(245990);
             string mm = AppResources.StringTable.zGovT11BYak(15282);
-            cmBIgIdxList.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text17 + sep, k.numAs_SolUst + x + k.diaAs_SolUst, mm);
-            cmBIgIdxList.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text18 + sep, k.numAs_SolAlt + x + k.diaAs_SolAlt, mm);
-            cmBIgIdxList.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text19 + sep, k.numAs_SagUst + x + k.diaAs_SagUst, mm);
-            cmBIgIdxList.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text20 + sep, k.numAs_SagAlt + x + k.diaAs_SagAlt, mm);
+            dataGridViewMesnetDonati.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text17 + sep, k.numAs_SolUst + x + k.diaAs_SolUst, mm);
+            dataGridViewMesnetDonati.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text18 + sep, k.numAs_SolAlt + x + k.diaAs_SolAlt, mm);
+            dataGridViewMesnetDonati.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text19 + sep, k.numAs_SagUst + x + k.diaAs_SagUst, mm);
+            dataGridViewMesnetDonati.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text20 + sep, k.numAs_SagAlt + x + k.diaAs_SagAlt, mm);
 
             int dia = (int)numBcptBnz.Value;
             int num = (int)numBcptYk.Value;
             double plate;
             if (!CDialogKit.TryNumber(bcpnkesitb.Text, out plate)) plate = ProjectAnalysis.materials.CElemanSteelClasses.plakaKalinligi;
             double As = num * Math.PI * dia * dia / 4.0;
-            cmBIgIdxList.Rows.Add("As (" + num + x + dia + ")", r2(As), AppResources.StringTable.zGovT11BYak(15250));
-            cmBIgIdxList.Rows.Add(AppResources.StringTable.zGovT11BYak(244898), r2(k.Asrigid), AppResources.StringTable.zGovT11BYak(15250));
-            cmBIgIdxList.Rows.Add("As ≥ Asrigid", As >= k.Asrigid ? "OK" : "NOT OK", "");
+            dataGridViewMesnetDonati.Rows.Add("As (" + num + x + dia + ")", r2(As), AppResources.StringTable.zGovT11BYak(15250));
+            dataGridViewMesnetDonati.Rows.Add(AppResources.StringTable.zGovT11BYak(244898), r2(k.Asrigid), AppResources.StringTable.zGovT11BYak(15250));
+            dataGridViewMesnetDonati.Rows.Add("As ≥ Asrigid", As >= k.Asrigid ? "OK" : "NOT OK", "");
 
             if (ProjectGlobal.isArakatRigidConnectionMAB3 || ProjectGlobal.isCompleteRigidConnectionMAB3 || ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB3)
             {
@@ -265,11 +265,11 @@ namespace FAB2015.design
                 CKaynakHesabi KH = new CKaynakHesabi();
                 KH.donatıPlakaKaynakHesap(fps, kirişFrame.Label, dia, num, true, true, plate);
                 KH.plakaPlakaKaynakHesap(fps, kirişFrame.Label, dia, num, true, true, plate);
-                cmBIgIdxList.Rows.Add(AppResources.StringTable.zGovT11BYak(246002), r2(plate), mm);
-                cmBIgIdxList.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text21, r2(KH.finalKaynakLengthdonatıPlaka), mm);
-                cmBIgIdxList.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text22, r2(KH.finallkhesapPlakaPlaka), mm);
-                cmBIgIdxList.Rows.Add(AppResources.StringTable.zGovT11BYak(246040), Math.Floor(KH.a_donatiplaka).ToString(), mm);
-                cmBIgIdxList.Rows.Add(AppResources.StringTable.zGovT11BYak(246106), Math.Floor(KH.a_plakaplaka).ToString(), mm);
+                dataGridViewMesnetDonati.Rows.Add(AppResources.StringTable.zGovT11BYak(246002), r2(plate), mm);
+                dataGridViewMesnetDonati.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text21, r2(KH.finalKaynakLengthdonatıPlaka), mm);
+                dataGridViewMesnetDonati.Rows.Add(ReportTexts.ReportTexts.BDKIRISIRIJIT_Text22, r2(KH.finallkhesapPlakaPlaka), mm);
+                dataGridViewMesnetDonati.Rows.Add(AppResources.StringTable.zGovT11BYak(246040), Math.Floor(KH.a_donatiplaka).ToString(), mm);
+                dataGridViewMesnetDonati.Rows.Add(AppResources.StringTable.zGovT11BYak(246106), Math.Floor(KH.a_plakaplaka).ToString(), mm);
             }
         }
 
@@ -353,7 +353,7 @@ namespace FAB2015.design
 
         private void lnkLinBay2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            TTPLAKKONSOL.ExportGridToPdf(cmBIgIdxList, saveFileDialog1, cboRowCol.Text + " " + tabKesitHesap.Text);
+            TTPLAKKONSOL.ExportGridToPdf(dataGridViewMesnetDonati, saveFileDialog1, cboRowCol.Text + " " + tabKesitHesap.Text);
         }
 
         private void lnklinbay5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

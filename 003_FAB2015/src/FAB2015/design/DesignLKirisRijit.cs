@@ -50,7 +50,7 @@ namespace FAB2015.design
             this.pilycAd = new System.Windows.Forms.Label();
             this.label28 = new System.Windows.Forms.Label();
             this.dBolmeSayisiCK = new System.Windows.Forms.NumericUpDown();
-            this.cmBIgIdxList = new System.Windows.Forms.DataGridView();
+            this.dataGridViewMesnetDonati = new System.Windows.Forms.DataGridView();
             this.mKatNoKol = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DonatiTipi = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TorbeTipi = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -110,7 +110,7 @@ namespace FAB2015.design
             ((System.ComponentModel.ISupportInitialize)(this.udParalelSayisi)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dikroadx)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dBolmeSayisiCK)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmBIgIdxList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMesnetDonati)).BeginInit();
             this.pViewTabYukler.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numDonNormOnNwF)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numPILk2)).BeginInit();
@@ -297,7 +297,7 @@ namespace FAB2015.design
             this.tabKesitHesap.Controls.Add(this.pilycAd);
             this.tabKesitHesap.Controls.Add(this.label28);
             this.tabKesitHesap.Controls.Add(this.dBolmeSayisiCK);
-            this.tabKesitHesap.Controls.Add(this.cmBIgIdxList);
+            this.tabKesitHesap.Controls.Add(this.dataGridViewMesnetDonati);
             this.tabKesitHesap.Location = new System.Drawing.Point(4, 22);
             this.tabKesitHesap.Name = "tabKesitHesap";
             this.tabKesitHesap.Size = new System.Drawing.Size(1387, 511);
@@ -561,23 +561,23 @@ namespace FAB2015.design
             0});
             this.dBolmeSayisiCK.ValueChanged += new System.EventHandler(this.dBolmeSayisiCK_ValueChanged);
             // 
-            // cmBIgIdxList
+            // dataGridViewMesnetDonati
             // 
-            this.cmBIgIdxList.AllowUserToAddRows = false;
-            this.cmBIgIdxList.AllowUserToDeleteRows = false;
-            this.cmBIgIdxList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.cmBIgIdxList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-            this.cmBIgIdxList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.cmBIgIdxList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewMesnetDonati.AllowUserToAddRows = false;
+            this.dataGridViewMesnetDonati.AllowUserToDeleteRows = false;
+            this.dataGridViewMesnetDonati.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridViewMesnetDonati.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.dataGridViewMesnetDonati.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewMesnetDonati.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.mKatNoKol,
             this.DonatiTipi,
             this.TorbeTipi});
-            this.cmBIgIdxList.Location = new System.Drawing.Point(5, 3);
-            this.cmBIgIdxList.Name = "cmBIgIdxList";
-            this.cmBIgIdxList.ReadOnly = true;
-            this.cmBIgIdxList.Size = new System.Drawing.Size(1375, 433);
-            this.cmBIgIdxList.TabIndex = 289;
-            this.cmBIgIdxList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.cmBIgIdxList_CellFormatting);
+            this.dataGridViewMesnetDonati.Location = new System.Drawing.Point(5, 3);
+            this.dataGridViewMesnetDonati.Name = "dataGridViewMesnetDonati";
+            this.dataGridViewMesnetDonati.ReadOnly = true;
+            this.dataGridViewMesnetDonati.Size = new System.Drawing.Size(1375, 433);
+            this.dataGridViewMesnetDonati.TabIndex = 289;
+            this.dataGridViewMesnetDonati.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.cmBIgIdxList_CellFormatting);
             // 
             // mKatNoKol
             // 
@@ -1147,7 +1147,7 @@ namespace FAB2015.design
             ((System.ComponentModel.ISupportInitialize)(this.udParalelSayisi)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dikroadx)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dBolmeSayisiCK)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmBIgIdxList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMesnetDonati)).EndInit();
             this.pViewTabYukler.ResumeLayout(false);
             this.pViewTabYukler.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numDonNormOnNwF)).EndInit();

@@ -20,7 +20,7 @@ namespace App.Reporting.SteelQuantities
 
         	BaseFont bf=BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font tableFont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL);
-            qMj3a9aX5E(document, ReportTexts.ReportTexts.ALLREPORT_Text25);
+            AddTitleLine(document, ReportTexts.ReportTexts.ALLREPORT_Text25);
             
             // Tablo verilerini hazırla
             DataGridView table = new DataGridView();
@@ -140,8 +140,8 @@ namespace App.Reporting.SteelQuantities
 
             BaseFont bf=BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font tableFont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL);
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(title));
-            DataGridView table = zGK3L7FfvI(2);
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(title));
+            DataGridView table = CreateBlankGrid(2);
             table.Rows.Add(new string[] { ReportTexts.ReportTexts.ProjeSpecs_groupBox2, ProjectGlobal.TurkceKarakter( ProjectGlobal.projeSpecs.proje_mad )});
             table.Rows.Add(new string[] { ReportTexts.ReportTexts.ProjeSpecs_label9, ProjectGlobal.TurkceKarakter(ProjectGlobal.projeSpecs.proje_munvani )});                      
             table.Rows.Add(new string[] { ReportTexts.ReportTexts.ProjeSpecs_label11, ProjectGlobal.projeSpecs.proje_modano });
@@ -201,7 +201,7 @@ namespace App.Reporting.SteelQuantities
              BaseFont bf = BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
             iTextSharp.text.Font iTextFont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL);
             string exepath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            qMj3a9aX5E(document, ReportTexts.ReportTexts.ALLREPORT_Text105);
+            AddTitleLine(document, ReportTexts.ReportTexts.ALLREPORT_Text105);
             Image img3d = Image.GetInstance(exepath+ AppResources.StringTable.zGovT11BYak(43064));
             // ScaleToFit keeps the aspect ratio inside a 500 x 500 point box.
             img3d.ScaleToFit(500, 500);
@@ -209,7 +209,7 @@ namespace App.Reporting.SteelQuantities
             document.Add(img3d);
             // Puts the second image and its heading on a page of their own.
             document.NewPage();
-            qMj3a9aX5E(document, ReportTexts.ReportTexts.ALLREPORT_Text106);
+            AddTitleLine(document, ReportTexts.ReportTexts.ALLREPORT_Text106);
             img3d = Image.GetInstance(exepath + AppResources.StringTable.zGovT11BYak(43104));
             img3d.ScaleToFit(500, 500);
             img3d.Alignment = Element.ALIGN_CENTER;
@@ -220,30 +220,30 @@ namespace App.Reporting.SteelQuantities
         {
              if (!AppResources.StringTable.T0JvTHAdiZy(804)) return;
 
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43138)));
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43164)));
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43138)));
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43164)));
             // Loads are divided by 1000 for display, so 750 prints as 0.75. Integer-typed loads
             // would truncate, double-typed loads keep the fraction.
-            qMj3a9aX5E(document, ReportTexts.ReportTexts.ASKREPORT_Text7 + AppResources.StringTable.zGovT11BYak(43226)+(ProjectGlobal.karYükü/1000).ToString());
-            qMj3a9aX5E(document, ReportTexts.ReportTexts.ASKREPORT_Text8 + AppResources.StringTable.zGovT11BYak(43226)+(ProjectGlobal.catıKaplamaYükü/1000).ToString());
-            qMj3a9aX5E(document, ReportTexts.ReportTexts.ASKREPORT_Text9 + AppResources.StringTable.zGovT11BYak(43226)+(ProjectGlobal.catıTesisatYükü / 1000).ToString());
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43248))+(ProjectGlobal.getWindQPlus( ProjectGlobal.getZMax() ) / 1000).ToString());
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43312))+ProjectGlobal.deltaT.ToString());
+            AddTitleLine(document, ReportTexts.ReportTexts.ASKREPORT_Text7 + AppResources.StringTable.zGovT11BYak(43226)+(ProjectGlobal.karYükü/1000).ToString());
+            AddTitleLine(document, ReportTexts.ReportTexts.ASKREPORT_Text8 + AppResources.StringTable.zGovT11BYak(43226)+(ProjectGlobal.catıKaplamaYükü/1000).ToString());
+            AddTitleLine(document, ReportTexts.ReportTexts.ASKREPORT_Text9 + AppResources.StringTable.zGovT11BYak(43226)+(ProjectGlobal.catıTesisatYükü / 1000).ToString());
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43248))+(ProjectGlobal.getWindQPlus( ProjectGlobal.getZMax() ) / 1000).ToString());
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43312))+ProjectGlobal.deltaT.ToString());
 
             // This must run before the loop, because it fills listOfColonsLoadAnalysis and the
             // reports read below.
             ProjectGlobal.performYukAnalysis();
             
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43380)));
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43380)));
             // Each column gets a node-name line and then its report, in list order. An empty list
             // leaves only the heading above.
             for (int i = 0; i < ProjectGlobal.listOfColonsLoadAnalysis.Count; i++)
             {
                 ProjectAnalysis.load.CLoadAnalysisMain lAnalysis = ProjectGlobal.listOfColonsLoadAnalysis[i];
-                qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43454)) + lAnalysis.nodeName);
-                qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(lAnalysis.report));
+                AddTitleLine(document, ProjectGlobal.TurkceKarakter(AppResources.StringTable.zGovT11BYak(43454)) + lAnalysis.nodeName);
+                AddTitleLine(document, ProjectGlobal.TurkceKarakter(lAnalysis.report));
             }
-            qMj3a9aX5E(document, ProjectGlobal.TurkceKarakter(ProjectAnalysis.catidiyafram.CCatiDiyafram.report));
+            AddTitleLine(document, ProjectGlobal.TurkceKarakter(ProjectAnalysis.catidiyafram.CCatiDiyafram.report));
             
         }
 

@@ -14,7 +14,7 @@ namespace App.Reporting.SteelQuantities
         private readonly ReportGeneration.ReportBuilder writer = new ReportGeneration.ReportBuilder();
 
         /// <summary>Writes a title (the writer's AddTextParagraph).</summary>
-        public void qMj3a9aX5E(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddTitleLine(Document document, string text) { writer.AddTextParagraph(document, text); }
         /// <summary>Writes a text line (the writer's AddTextParagraph).</summary>
         public void AddContentLine(Document document, string text) { writer.AddTextParagraph(document, text); }
         /// <summary>Writes a table title (the writer's AddTextParagraph).</summary>
@@ -33,7 +33,7 @@ namespace App.Reporting.SteelQuantities
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
         public DataGridView GridViewForTesting(int columns) { return writer.CreateEmptyGrid(columns); }
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
-        public DataGridView zGK3L7FfvI(int columns) { return writer.CreateEmptyGrid(columns); }
+        public DataGridView CreateBlankGrid(int columns) { return writer.CreateEmptyGrid(columns); }
         /// <summary>A grid with these column headers (the writer's CreateGridWithHeaders).</summary>
         public DataGridView getDataGridView(string[] headers) { return writer.CreateGridWithHeaders(headers); }
 
