@@ -20,7 +20,7 @@ namespace FAB2015
                 // Reuses the single label Border on the canvas whose Tag equals this handler's
                 // tagGuid, so repeated hovers over the same slab never stack labels. BorderFinder
                 // is created on first use and cached in the field.
-                Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.mf ?? (FAB2015ENTEGREFORM.HandlerCache.mf = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FloorChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesFloorTag)));
+                Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.cachedFloorChildFilter ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFloorChildFilter = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FloorChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesFloorTag)));
                 // The first hover over this slab creates the label. Its Tag is set before it is
                 // added to the canvas so that later lookups by tagGuid find it.
                 if (border == null)
@@ -30,8 +30,8 @@ namespace FAB2015
                     newBorder.Tag = tagGuid;
                     border = newBorder;
                     children.Add(newBorder);
-                    border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.mg ?? (FAB2015ENTEGREFORM.HandlerCache.mg = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FloorBorderMouseMove));
-                    border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.mh ?? (FAB2015ENTEGREFORM.HandlerCache.mh = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FloorBorderPreviewMouseMove));
+                    border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedFloorBorderMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFloorBorderMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FloorBorderMouseMove));
+                    border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedFloorBorderPreviewMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFloorBorderPreviewMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FloorBorderPreviewMouseMove));
                     border.Child = new TextBlock();
                     Form.StyleHoverLabel(border);
                 }
@@ -210,7 +210,7 @@ namespace FAB2015
                 if (AppResources.StringTable.T0JvTHAdiZy(15300))
                     return;
                 // Same label lookup or creation as for slabs, keyed by this beam's tagGuid.
-                Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.mj ?? (FAB2015ENTEGREFORM.HandlerCache.mj = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.BeamChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesBeamTag)));
+                Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.cachedBeamChildFilter ?? (FAB2015ENTEGREFORM.HandlerCache.cachedBeamChildFilter = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.BeamChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesBeamTag)));
                 if (border == null)
                 {
                     UIElementCollection children = Form.MainCanvas.Children;
@@ -218,8 +218,8 @@ namespace FAB2015
                     newBorder.Tag = tagGuid;
                     border = newBorder;
                     children.Add(newBorder);
-                    border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.mk ?? (FAB2015ENTEGREFORM.HandlerCache.mk = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.BeamBorderMouseMove));
-                    border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.ml ?? (FAB2015ENTEGREFORM.HandlerCache.ml = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.BeamBorderPreviewMouseMove));
+                    border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedBeamBorderMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedBeamBorderMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.BeamBorderMouseMove));
+                    border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedBeamBorderPreviewMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedBeamBorderPreviewMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.BeamBorderPreviewMouseMove));
                     border.Child = new TextBlock();
                     Form.StyleHoverLabel(border);
                 }
@@ -378,7 +378,7 @@ namespace FAB2015
                 // early on true instead.
                 if (AppResources.StringTable.T0JvTHAdiZy(15316))
                 {
-                    Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.mm ?? (FAB2015ENTEGREFORM.HandlerCache.mm = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallXChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesWallXTag)));
+                    Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallXChildFilter ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallXChildFilter = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallXChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesWallXTag)));
                     if (border == null)
                     {
                         UIElementCollection children = Form.MainCanvas.Children;
@@ -386,8 +386,8 @@ namespace FAB2015
                         newBorder.Tag = tagGuid;
                         border = newBorder;
                         children.Add(newBorder);
-                        border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.mn ?? (FAB2015ENTEGREFORM.HandlerCache.mn = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallXBorderMouseMove));
-                        border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.mo ?? (FAB2015ENTEGREFORM.HandlerCache.mo = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallXBorderPreviewMouseMove));
+                        border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallXBorderMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallXBorderMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallXBorderMouseMove));
+                        border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallXBorderPreviewMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallXBorderPreviewMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallXBorderPreviewMouseMove));
                         border.Child = new TextBlock();
                         Form.StyleHoverLabel(border);
                     }
@@ -511,7 +511,7 @@ namespace FAB2015
                 if (AppResources.StringTable.T0JvTHAdiZy(15328))
                     return;
                 // Finds or creates this wall's single label by tagGuid.
-                Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.mp ?? (FAB2015ENTEGREFORM.HandlerCache.mp = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallYChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesWallYTag)));
+                Border border = System.Linq.Enumerable.FirstOrDefault<Border>(System.Linq.Enumerable.Cast<Border>(System.Linq.Enumerable.Where<System.Windows.UIElement>(System.Linq.Enumerable.Cast<System.Windows.UIElement>(Form.MainCanvas.Children), FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallYChildFilter ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallYChildFilter = new Func<System.Windows.UIElement, bool>(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallYChildFilter)))), BorderFinder ?? (BorderFinder = new Func<Border, bool>(MatchesWallYTag)));
                 if (border == null)
                 {
                     UIElementCollection children = Form.MainCanvas.Children;
@@ -519,8 +519,8 @@ namespace FAB2015
                     newBorder.Tag = tagGuid;
                     border = newBorder;
                     children.Add(newBorder);
-                    border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.mq ?? (FAB2015ENTEGREFORM.HandlerCache.mq = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallYBorderMouseMove));
-                    border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.mr ?? (FAB2015ENTEGREFORM.HandlerCache.mr = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallYBorderPreviewMouseMove));
+                    border.MouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallYBorderMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallYBorderMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallYBorderMouseMove));
+                    border.PreviewMouseMove += FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallYBorderPreviewMouseMove ?? (FAB2015ENTEGREFORM.HandlerCache.cachedFoundationWallYBorderPreviewMouseMove = new System.Windows.Input.MouseEventHandler(FAB2015ENTEGREFORM.HandlerCache.HandlerSource.FoundationWallYBorderPreviewMouseMove));
                     border.Child = new TextBlock();
                     Form.StyleHoverLabel(border);
                 }

@@ -313,8 +313,8 @@ namespace FAB2015
             /// <summary>The instance whose methods back the cached delegates (it has no state).</summary>
             public static readonly HandlerCache HandlerSource = new HandlerCache();
 
-            public static Func<UIElement, bool> lm, lq, lt, lw, mf, mj, mm, mp;
-            public static MouseEventHandler ln, lo, lr, ls, lu, lv, lz, ma, mg, mh, mk, ml, mn, mo, mq, mr;
+            public static Func<UIElement, bool> cachedPanelXHighlightChildFilter, cachedPanelXLabelChildFilter, cachedPanelYChildFilter, cachedSphereChildFilter, cachedFloorChildFilter, cachedBeamChildFilter, cachedFoundationWallXChildFilter, cachedFoundationWallYChildFilter;
+            public static MouseEventHandler cachedPanelXHighlightBorderMouseMove, cachedPanelXHighlightBorderPreviewMouseMove, cachedPanelXLabelBorderMouseMove, cachedPanelXLabelBorderPreviewMouseMove, cachedPanelYBorderMouseMove, cachedPanelYBorderPreviewMouseMove, cachedSphereBorderMouseMove, cachedSphereBorderPreviewMouseMove, cachedFloorBorderMouseMove, cachedFloorBorderPreviewMouseMove, cachedBeamBorderMouseMove, cachedBeamBorderPreviewMouseMove, cachedFoundationWallXBorderMouseMove, cachedFoundationWallXBorderPreviewMouseMove, cachedFoundationWallYBorderMouseMove, cachedFoundationWallYBorderPreviewMouseMove;
 
             /// <summary>True for a label Border among the canvas's children.</summary>
             internal bool IsBorderElement(UIElement i) { return i is Border; }
