@@ -53,11 +53,11 @@ internal partial class PdfReportBuilder
         paragraph.Add("\n" + ReportTexts.ReportTexts.ALLREPORT_Text187 + ": " + this.FormatKiloNewtons(num3, 2) + " kN");
         // W / 9.81 turns the weight W into a mass with g = 9.81; that value is divided by 1000
         // again inside FormatKiloNewtons, even though the label still says kN.
-        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + ": " + this.FormatKiloNewtons(FAB2015.ProjectGlobal.W / 9.81, 2) + " kN");
+        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + ": " + this.FormatKiloNewtons(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + " kN");
         // The participation ratio uses the unscaled sums, so the two divisions by 1000 cancel out.
         // For example, num3 = 900000 and W / 9.81 = 1000000 give 90 %. A W of zero gives infinity
         // or NaN here, not an exception.
-        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + ": " + this.FormatRounded(100.0 * num3 / (FAB2015.ProjectGlobal.W / 9.81), 2) + " % \n");
+        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + ": " + this.FormatRounded(100.0 * num3 / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + " % \n");
         int index2 = 0;
         double num4 = 0.0;
         // This repeats the X-direction sum for Y and has the same rule: resultsY.MStari must have
@@ -69,8 +69,8 @@ internal partial class PdfReportBuilder
             ++index2;
         }
         paragraph.Add("\n" + ReportTexts.ReportTexts.ALLREPORT_Text190 + ": " + this.FormatKiloNewtons(num4, 2) + " kN");
-        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + ": " + this.FormatKiloNewtons(FAB2015.ProjectGlobal.W / 9.81, 2) + " kN");
-        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + ": " + this.FormatRounded(100.0 * num4 / (FAB2015.ProjectGlobal.W / 9.81), 2) + " % \n");
+        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + ": " + this.FormatKiloNewtons(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + " kN");
+        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + ": " + this.FormatRounded(100.0 * num4 / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + " % \n");
 
         // These period, hn, tpa and dab values are worked out but not written to the report. Any
         // side effects of the getters still happen every time this section is built.

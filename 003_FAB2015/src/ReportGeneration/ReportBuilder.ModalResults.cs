@@ -219,8 +219,8 @@ namespace ReportGeneration
                     // W / 9.81 turns the weight into a mass, so the percentage is 100 * sum / (W /
                     // 9.81). For example, a sum of 900 against W / 9.81 = 1000 prints 90. If W is
                     // zero, the double division yields an infinite or NaN value, not an exception.
-                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.GetString(41640));
-                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num12) / (FAB2015.ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.GetString(41654));
+                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
+                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num12) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
                     // The counter and the running sum must be reset before the Y pass, or the Y
                     // total would include the X masses.
                     num11 = 0;
@@ -232,8 +232,8 @@ namespace ReportGeneration
                     }
 
                     para2.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num12, 2) + AppResources.StringTable.GetString(41640));
-                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.GetString(41640));
-                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num12) / (FAB2015.ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.GetString(41654));
+                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
+                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num12) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 
                     // The four periods and num21 are read once and reused by both the comparisons
                     // and the printed text, so the printed values are the same ones that were
@@ -348,8 +348,8 @@ namespace ReportGeneration
                     Paragraph paragraph11 = new Paragraph();
                     paragraph11.Font = font;
                     paragraph11.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num31, 2) + AppResources.StringTable.GetString(41640));
-                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.GetString(41640));
-                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num31) / (FAB2015.ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.GetString(41654));
+                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
+                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num31) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
                     num30 = 0;
                     num31 = 0.0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair8 in FAB2015.ProjectGlobal.resultsY.eigenDict)
@@ -359,8 +359,8 @@ namespace ReportGeneration
                     }
 
                     paragraph11.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num31, 2) + AppResources.StringTable.GetString(41640));
-                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.GetString(41640));
-                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num31) / (FAB2015.ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.GetString(41654));
+                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
+                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num31) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
                     // This branch only prints the scale factors and never recomputes them, so the
                     // values come from whatever last set them, for example an earlier
                     // ANKARA_AFAD_2013 run.

@@ -61,11 +61,11 @@ namespace App.Reporting
 				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.FormatThousands(num2, 2) + AppResources.StringTable.GetString(41640));
 				// W / 9.81 turns weight into mass. For example, W = 981000 gives 100000, which
 				// FormatThousands shows as 100.
-				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.GetString(41640));
+				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
 				// The percentage is participating mass over total mass. For example, 85000 /
 				// 100000 gives 85. A W of zero makes the division infinite or NaN rather than
 				// throwing.
-				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * num2 / (ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.GetString(41654));
+				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * num2 / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 				// The sum is reset again so the Y total does not include the X modes.
 				num = 0;
 				num2 = 0.0;
@@ -75,8 +75,8 @@ namespace App.Reporting
 					num++;
 				}
 				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.FormatThousands(num2, 2) + AppResources.StringTable.GetString(41640));
-				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.GetString(41640));
-				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * num2 / (ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.GetString(41654));
+				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
+				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * num2 / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 				double xPeriodNoTpa = ProjectGlobal.getXPeriodNoTpa();
 				double yPeriodNoTpa = ProjectGlobal.getYPeriodNoTpa();
 				double periodXWithTPA = ProjectGlobal.getPeriodXWithTPA();

@@ -52,11 +52,11 @@ namespace App.Reporting.SteelQuantities
             prgr.Add(AppResources.StringTable.zGovT11BYak(15408)+ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(mTot,2)+AppResources.StringTable.zGovT11BYak(41640));
             // W / 9.81 turns weight into mass with g = 9.81, and FormatThousands then divides by
             // 1000. For example, W = 981000 gives 100000, which prints as "100".
-            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(ProjectGlobal.W/9.81, 2) +AppResources.StringTable.zGovT11BYak(41640));
+            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(ProjectGlobal.W/ProjectGlobal.gAcc, 2) +AppResources.StringTable.zGovT11BYak(41640));
             // This is the participation percentage. With mTot = 90000 and W / 9.81 = 100000 it
             // prints 90. A W of zero gives Infinity or NaN from double division rather than an
             // exception.
-            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.zGovT11BYak(15202) + FormatRounded(100 * mTot / (ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.zGovT11BYak(41654));
+            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.zGovT11BYak(15202) + FormatRounded(100 * mTot / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.zGovT11BYak(41654));
            
             
             // The reset keeps the X sum out of the Y total. Both the index and the sum restart for
@@ -70,8 +70,8 @@ namespace App.Reporting.SteelQuantities
                 i++;
             }
             prgr.Add(AppResources.StringTable.zGovT11BYak(15408)+ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(mTot, 2) + AppResources.StringTable.zGovT11BYak(41640));
-            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(ProjectGlobal.W / 9.81, 2) + AppResources.StringTable.zGovT11BYak(41640));
-            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.zGovT11BYak(15202) + FormatRounded(100 * mTot / (ProjectGlobal.W / 9.81), 2) + AppResources.StringTable.zGovT11BYak(41654));
+            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.zGovT11BYak(15202) + FormatThousands(ProjectGlobal.W / ProjectGlobal.gAcc, 2) + AppResources.StringTable.zGovT11BYak(41640));
+            prgr.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.zGovT11BYak(15202) + FormatRounded(100 * mTot / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.zGovT11BYak(41654));
             document.Add(prgr);
             // PdfPTable tablosu oluştur ve tabloyu ekle
             PdfPTable pdfTable = new PdfPTable(table.ColumnCount);
