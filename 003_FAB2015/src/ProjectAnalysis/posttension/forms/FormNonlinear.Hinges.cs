@@ -368,15 +368,15 @@ namespace ProjectAnalysis.posttension.forms
         private void AddSpringHingeFromFields(object sender, System.EventArgs e)
         {
             string elementName = this.beamSpringNameTextBox.Text;
-            double assignedPostiveMoment = Convert.ToDouble(beamSpringM1pTextBox.Text);
-            double assignedNegativeMoment = Convert.ToDouble(beamSpringTh1pTextBox.Text);
+            double m1p = Convert.ToDouble(beamSpringM1pTextBox.Text);
+            double th1p = Convert.ToDouble(beamSpringTh1pTextBox.Text);
 
-            double temp1 = Convert.ToDouble(beamSpringM2pTextBox.Text);
-            double temp2 = Convert.ToDouble(beamSpringTh2pTextBox.Text);
-            double temp3 = Convert.ToDouble(beamSpringM1nTextBox.Text);
-            double temp4 = Convert.ToDouble(beamSpringTh1nTextBox.Text);
-            double temp5 = Convert.ToDouble(beamSpringM2nTextBox.Text);
-            double temp6 = Convert.ToDouble(beamSpringTh2nTextBox.Text);
+            double m2p = Convert.ToDouble(beamSpringM2pTextBox.Text);
+            double th2p = Convert.ToDouble(beamSpringTh2pTextBox.Text);
+            double m1n = Convert.ToDouble(beamSpringM1nTextBox.Text);
+            double th1n = Convert.ToDouble(beamSpringTh1nTextBox.Text);
+            double m2n = Convert.ToDouble(beamSpringM2nTextBox.Text);
+            double th2n = Convert.ToDouble(beamSpringTh2nTextBox.Text);
 
             double ApUst = Convert.ToDouble(ap1TextBox.Text);
             double ApAlt = Convert.ToDouble(ap2TextBox.Text);
@@ -384,14 +384,14 @@ namespace ProjectAnalysis.posttension.forms
             ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo models = new ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo(
 
             elementName,
-            assignedPostiveMoment,
-            assignedNegativeMoment,
-            temp1,
-            temp2,
-            temp3,
-            temp4,
-            temp5,
-            temp6);
+            m1p,
+            th1p,
+            m2p,
+            th2p,
+            m1n,
+            th1n,
+            m2n,
+            th2n);
 
             models.ApUst = ApUst;
             models.ApAlt = ApAlt;
@@ -424,27 +424,27 @@ namespace ProjectAnalysis.posttension.forms
         private void AddSpringHingeFromInputs(object sender, System.EventArgs e)
         {
             string elementName = this.springNameTextBox.Text;
-            double assignedPostiveMoment = Convert.ToDouble(this.springM1pTextBox.Text);
-            double assignedNegativeMoment = Convert.ToDouble(this.springTh1pTextBox.Text);
+            double m1p = Convert.ToDouble(this.springM1pTextBox.Text);
+            double th1p = Convert.ToDouble(this.springTh1pTextBox.Text);
 
-            double temp1 = Convert.ToDouble(this.springM2pTextBox.Text);
-            double temp2 = Convert.ToDouble(this.springTh2pTextBox.Text);
-            double temp3 = Convert.ToDouble(this.springM1nTextBox.Text);
-            double temp4 = Convert.ToDouble(this.springTh1nTextBox.Text);
-            double temp5 = Convert.ToDouble(this.springM2nTextBox.Text);
-            double temp6 = Convert.ToDouble(this.springTh2nTextBox.Text);
+            double m2p = Convert.ToDouble(this.springM2pTextBox.Text);
+            double th2p = Convert.ToDouble(this.springTh2pTextBox.Text);
+            double m1n = Convert.ToDouble(this.springM1nTextBox.Text);
+            double th1n = Convert.ToDouble(this.springTh1nTextBox.Text);
+            double m2n = Convert.ToDouble(this.springM2nTextBox.Text);
+            double th2n = Convert.ToDouble(this.springTh2nTextBox.Text);
 
             ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo models = new ProjectAnalysis.performance.nonlineerperformans.CSpringHingeInfo(
 
             elementName,
-            assignedPostiveMoment,
-            assignedNegativeMoment,
-            temp1,
-            temp2,
-            temp3,
-            temp4,
-            temp5,
-            temp6);
+            m1p,
+            th1p,
+            m2p,
+            th2p,
+            m1n,
+            th1n,
+            m2n,
+            th2n);
 
             ProjectAnalysis.performance.CPerformanceGlobal.springHingeList.Add(models);
 

@@ -187,21 +187,21 @@ namespace ProjectAnalysis.posttension.forms
         {
             if (AppResources.StringTable.GetFlag(13604))
             {
-            double fc = Convert.ToDouble(sectionWidthTextBox.Text);
-            double ltot = Convert.ToDouble(sectionHeightTextBox.Text);
-            double jackingForce = Convert.ToDouble(anchorageInputE.Text);
-            double wedgeAnchorageLoss = Convert.ToDouble(anchorageInputF.Text);
-            double strandAnchorageLoss = Convert.ToDouble(anchorageForceTextBox.Text) * 1000;
-            double wedgeSettlement = Convert.ToDouble(concreteFcTextBox.Text);
+            double sectionWidth = Convert.ToDouble(sectionWidthTextBox.Text);
+            double sectionHeight = Convert.ToDouble(sectionHeightTextBox.Text);
+            double plateWidth = Convert.ToDouble(anchorageInputE.Text);
+            double plateHeight = Convert.ToDouble(anchorageInputF.Text);
+            double anchorageForce = Convert.ToDouble(anchorageForceTextBox.Text) * 1000;
+            double concreteFck = Convert.ToDouble(concreteFcTextBox.Text);
 
             List<string> results =
                 ProjectAnalysis.prestressed.anchorage.CPTAnchorageCalculations.
-                getSingleConcentricAnchorageRectangleSection(fc,
-                                                             ltot,
-                                                             jackingForce,
-                                                             wedgeAnchorageLoss,
-                                                             strandAnchorageLoss,
-                                                             wedgeSettlement);
+                getSingleConcentricAnchorageRectangleSection(sectionWidth,
+                                                             sectionHeight,
+                                                             plateWidth,
+                                                             plateHeight,
+                                                             anchorageForce,
+                                                             concreteFck);
             // Results from the previous run are cleared first, so the list only shows the current
             // calculation.
             anchorageResultsListBox.Items.Clear();
