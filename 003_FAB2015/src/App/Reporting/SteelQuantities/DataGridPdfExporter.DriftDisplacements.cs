@@ -11,7 +11,7 @@ namespace App.Reporting.SteelQuantities
 {
 	internal partial class DataGridPdfExporter
 	{
-		public void AddDriftRatioYReport(Document P_0)
+		public void AddDriftRatioYReport(Document document)
 		{
 			// This report is skipped when the flag is true, which is the opposite of
 			// AddDriftRatioXReport below, where the same kind of check must be true for the report
@@ -22,7 +22,7 @@ namespace App.Reporting.SteelQuantities
 			}
 			global::iTextSharp.text.pdf.BaseFont baseFont = global::iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
 			global::iTextSharp.text.Font font = new global::iTextSharp.text.Font(baseFont, 8f, 0);
-			this.AddSectionTitle(P_0, ReportTexts.ReportTexts.ALLREPORT_Text29);
+			this.AddSectionTitle(document, ReportTexts.ReportTexts.ALLREPORT_Text29);
 			DataGridView dataGridView = new DataGridView();
 			dataGridView.Columns.Add(ReportTexts.ReportTexts.ALLREPORT_Text179, ReportTexts.ReportTexts.ALLREPORT_Text179);
 			dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(20164), AppResources.StringTable.zGovT11BYak(20164));
@@ -126,18 +126,18 @@ namespace App.Reporting.SteelQuantities
 					}
 				}
 			}
-			P_0.Add(pdfPTable);
+			document.Add(pdfPTable);
 			Paragraph paragraph3 = new Paragraph();
 			// A trailing paragraph is added after the table, presumably as spacing before the next
 			// section.
 			paragraph3.Add(AppResources.StringTable.zGovT11BYak(15408));
-			P_0.Add(paragraph3);
+			document.Add(paragraph3);
 		}
 
-		public string ToMillimetreString(double P_0)
+		public string ToMillimetreString(double metres)
 		{
 			// Input is taken as metres and shown to two decimals, so 0.012345 becomes 12.35.
-			return Math.Round(P_0 * 1000.0, 2).ToString();
+			return Math.Round(metres * 1000.0, 2).ToString();
 		}
 
 		/// <summary>
@@ -145,7 +145,7 @@ namespace App.Reporting.SteelQuantities
 		/// The X and Y components are multiplied by the model's scale factors, while DZ and RZ are
 		/// written unscaled.
 		/// </summary>
-		public void AddNodalDisplacementReport(Document P_0)
+		public void AddNodalDisplacementReport(Document document)
 		{
 			if (AppResources.StringTable.T0JvTHAdiZy(736L))
 			{
@@ -153,7 +153,7 @@ namespace App.Reporting.SteelQuantities
 			}
 			global::iTextSharp.text.pdf.BaseFont baseFont = global::iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
 			global::iTextSharp.text.Font font = new global::iTextSharp.text.Font(baseFont, 8f, 0);
-			this.AddSectionTitle(P_0, AppResources.StringTable.zGovT11BYak(36222));
+			this.AddSectionTitle(document, AppResources.StringTable.zGovT11BYak(36222));
 			DataGridView dataGridView = new DataGridView();
 			dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(36264), AppResources.StringTable.zGovT11BYak(36264));
 			dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(36276), AppResources.StringTable.zGovT11BYak(36276));
@@ -229,13 +229,13 @@ namespace App.Reporting.SteelQuantities
 					}
 				}
 			}
-			P_0.Add(pdfPTable);
+			document.Add(pdfPTable);
 			Paragraph paragraph3 = new Paragraph();
 			paragraph3.Add(AppResources.StringTable.zGovT11BYak(15408));
-			P_0.Add(paragraph3);
+			document.Add(paragraph3);
 		}
 
-		public void AddDriftRatioXReport(Document P_0)
+		public void AddDriftRatioXReport(Document document)
 		{
 			// The body runs only when this check is true. The Y report returns early on a true
 			// result instead.
@@ -244,7 +244,7 @@ namespace App.Reporting.SteelQuantities
 			{
 				global::iTextSharp.text.pdf.BaseFont baseFont = global::iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
 				global::iTextSharp.text.Font font = new global::iTextSharp.text.Font(baseFont, 8f, 0);
-				this.AddSectionTitle(P_0, ReportTexts.ReportTexts.ALLREPORT_Text27);
+				this.AddSectionTitle(document, ReportTexts.ReportTexts.ALLREPORT_Text27);
 				DataGridView dataGridView = new DataGridView();
 				dataGridView.Columns.Add(ReportTexts.ReportTexts.ALLREPORT_Text179, ReportTexts.ReportTexts.ALLREPORT_Text179);
 				dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(20164), AppResources.StringTable.zGovT11BYak(20164));
@@ -332,10 +332,10 @@ namespace App.Reporting.SteelQuantities
 						}
 					}
 				}
-				P_0.Add(pdfPTable);
+				document.Add(pdfPTable);
 				Paragraph paragraph3 = new Paragraph();
 				paragraph3.Add(AppResources.StringTable.zGovT11BYak(15408));
-				P_0.Add(paragraph3);
+				document.Add(paragraph3);
 			}
 		}
 	}
