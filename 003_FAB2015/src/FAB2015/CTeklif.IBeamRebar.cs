@@ -38,7 +38,7 @@ namespace FAB2015
 						// again by the same index.
 						global::BriefFiniteElementNet.FrameElement2Node frameElement2Node = (global::BriefFiniteElementNet.FrameElement2Node)ProjectGlobal.model.Elements[elementIndex];
 						// A beam qualifies when its label contains any of the first three markers,
-						// or when it contains the fourth marker. The check at line 221 reuses the
+						// or when it contains the fourth marker. The support bar check below reuses the
 						// first three markers to decide which beams get support bar rows, so
 						// changing a marker here means revisiting that check too.
 						if (!(!frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(85068)) && !frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(85090)) && !frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(85118))) || frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(556)))
@@ -138,8 +138,8 @@ namespace FAB2015
 							string userLabel = ProjectGlobal.getUserLabel(frameElement2Node.Label);
 							string sectionName = sec.name;
 							// The row caption is the element label, followed by a separator, a
-							// report text and the same separator again. The rows at lines 169 and
-							// 218 follow the same pattern with their own report texts.
+							// report text and the same separator again. The rows of the second bar set and
+							// the stirrups follow the same pattern with their own report texts.
 							this.addRowDonatıTablo(frameElement2Node.Label + AppResources.StringTable.zGovT11BYak(15202) + ReportTexts.ReportTexts.ALLREPORT_Text222 + AppResources.StringTable.zGovT11BYak(15202), userLabel, sectionName, this.rebarWeight5, this.rebarWeight6, this.rebarWeight8, this.rebarWeight10, this.rebarWeight12, this.rebarWeight14, this.rebarWeight16, this.rebarWeight18, this.rebarWeight20, this.rebarWeight22, this.rebarWeight24, this.rebarWeight25, this.rebarWeight26, this.rebarWeight28, this.rebarWeight30, this.rebarWeight32, this.extraRebarWeight1, this.extraRebarWeight2, this.extraRebarWeight3, this.extraRebarWeight4, this.extraRebarWeight5, this.extraRebarWeight6, this.extraRebarWeight7, this.extraRebarWeight8);
 							// The second set of main bars, diaAstA with count diaAstNumA, uses the
 							// same beam length and the same diameter mapping as the first set,
@@ -277,11 +277,11 @@ namespace FAB2015
 							}
 							// An empty row closes the main bar and stirrup block of each beam. It
 							// comes before the support bar rows, which are then followed by their
-							// own empty row at line 485.
+							// own empty row.
 							this.addRowDonatıTabloEmpty();
 							// Support bars are listed only for labels that contain one of the
 							// first two markers, or the third marker. This test is narrower than
-							// the entry test at line 28, which also admits labels carrying only
+							// the entry test above, which also admits labels carrying only
 							// the fourth marker.
 							if (!(!frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(85068)) && !frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(85090))) || frameElement2Node.Label.Contains(AppResources.StringTable.zGovT11BYak(85118)))
 							{
@@ -561,7 +561,7 @@ namespace FAB2015
 									}
 									this.addRowDonatıTablo(frameElement2Node.Label + AppResources.StringTable.zGovT11BYak(151992), userLabel, sectionName, this.rebarWeight5, this.rebarWeight6, this.rebarWeight8, this.rebarWeight10, this.rebarWeight12, this.rebarWeight14, this.rebarWeight16, this.rebarWeight18, this.rebarWeight20, this.rebarWeight22, this.rebarWeight24, this.rebarWeight25, this.rebarWeight26, this.rebarWeight28, this.rebarWeight30, this.rebarWeight32, this.extraRebarWeight1, this.extraRebarWeight2, this.extraRebarWeight3, this.extraRebarWeight4, this.extraRebarWeight5, this.extraRebarWeight6, this.extraRebarWeight7, this.extraRebarWeight8);
 									// This closes the support bar block. Together with the empty
-									// row at line 488, a beam with support bars ends with two
+									// row before the support bars, a beam with support bars ends with two
 									// consecutive empty rows.
 									this.addRowDonatıTabloEmpty();
 								}

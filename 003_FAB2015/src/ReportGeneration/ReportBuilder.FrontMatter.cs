@@ -26,7 +26,7 @@ namespace ReportGeneration
 
             
             // Only design codes 0 and 2 set the base text. Any other code leaves cmderr empty, yet
-            // line 209 still writes it as a paragraph.
+            // the code below still writes it as a paragraph.
             if (FAB2015.ProjectGlobal.currentDesignCode == 0)
             {
 
@@ -99,7 +99,7 @@ namespace ReportGeneration
 
             // The outer list includes isCompleteArakatVeCatiRigidConnectionMAB2, which the
             // connection branches above never test. For that flag the base text stays empty, but
-            // the inner test at line 94 still applies the warnings.
+            // the inner test still applies the warnings.
             if( FAB2015.ProjectGlobal.isArakatRigidConnectionMAB3 || FAB2015.ProjectGlobal.isCompleteRigidConnectionMAB3 || FAB2015.ProjectGlobal.isArakatRigidConnectionMAB1 || FAB2015.ProjectGlobal.isCompleteRigidConnectionMAB1 || FAB2015.ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB2 || FAB2015.ProjectGlobal.isCompleteArakatVeCatiRigidConnectionMAB3)
             {
 
@@ -321,7 +321,7 @@ namespace ReportGeneration
             WriteSizedParagraph(document, FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC3), true, 10);
 
 
-            // The PDF table takes its column count from this grid at line 299. Every row added
+            // The PDF table takes its column count from this grid. Every row added
             // below must supply exactly three values to keep the cells aligned.
             DataGridView grd = CreateBlankGrid(3);
             string[] TurkLBl ;
