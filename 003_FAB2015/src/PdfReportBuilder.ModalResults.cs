@@ -37,40 +37,40 @@ internal partial class PdfReportBuilder
             ++num;
         }
         int index1 = 0;
-        double num3 = 0.0;
+        double mStariSumX = 0.0;
         // Only the count of X eigen entries is used here: MStari is read at the same positions, so
         // MStari must hold at least as many entries as eigenDict or the indexer throws.
         foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> keyValuePair in FAB2015.ProjectGlobal.resultsX.eigenDict)
         {
             double key = keyValuePair.Key;
-            num3 += FAB2015.ProjectGlobal.resultsX.MStari[index1];
+            mStariSumX += FAB2015.ProjectGlobal.resultsX.MStari[index1];
             ++index1;
         }
         Paragraph paragraph = new Paragraph();
         paragraph.Font = arial8;
-        // num3 goes through FormatKiloNewtons, so it is divided by 1000 and rounded to two places
-        // before printing.
-        paragraph.Add("\n" + ReportTexts.ReportTexts.ALLREPORT_Text187 + ": " + this.FormatKiloNewtons(num3, 2) + " kN");
+        // mStariSumX goes through FormatKiloNewtons, so it is divided by 1000 and rounded to two
+        // places before printing.
+        paragraph.Add("\n" + ReportTexts.ReportTexts.ALLREPORT_Text187 + ": " + this.FormatKiloNewtons(mStariSumX, 2) + " kN");
         // W / 9.81 turns the weight W into a mass with g = 9.81; that value is divided by 1000
         // again inside FormatKiloNewtons, even though the label still says kN.
         paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + ": " + this.FormatKiloNewtons(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + " kN");
         // The participation ratio uses the unscaled sums, so the two divisions by 1000 cancel out.
-        // For example, num3 = 900000 and W / 9.81 = 1000000 give 90 %. A W of zero gives infinity
-        // or NaN here, not an exception.
-        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + ": " + this.FormatRounded(100.0 * num3 / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + " % \n");
+        // For example, mStariSumX = 900000 and W / 9.81 = 1000000 give 90 %. A W of zero gives
+        // infinity or NaN here, not an exception.
+        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + ": " + this.FormatRounded(100.0 * mStariSumX / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + " % \n");
         int index2 = 0;
-        double num4 = 0.0;
+        double mStariSumY = 0.0;
         // This repeats the X-direction sum for Y and has the same rule: resultsY.MStari must have
         // at least as many entries as resultsY.eigenDict.
         foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> keyValuePair in FAB2015.ProjectGlobal.resultsY.eigenDict)
         {
             double key = keyValuePair.Key;
-            num4 += FAB2015.ProjectGlobal.resultsY.MStari[index2];
+            mStariSumY += FAB2015.ProjectGlobal.resultsY.MStari[index2];
             ++index2;
         }
-        paragraph.Add("\n" + ReportTexts.ReportTexts.ALLREPORT_Text190 + ": " + this.FormatKiloNewtons(num4, 2) + " kN");
+        paragraph.Add("\n" + ReportTexts.ReportTexts.ALLREPORT_Text190 + ": " + this.FormatKiloNewtons(mStariSumY, 2) + " kN");
         paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + ": " + this.FormatKiloNewtons(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + " kN");
-        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + ": " + this.FormatRounded(100.0 * num4 / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + " % \n");
+        paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + ": " + this.FormatRounded(100.0 * mStariSumY / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + " % \n");
 
         // These period, hn, tpa and dab values are worked out but not written to the report. Any
         // side effects of the getters still happen every time this section is built.
@@ -109,7 +109,7 @@ internal partial class PdfReportBuilder
             string str = FAB2015.ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
             phrase.Add(str);
             PdfPCell pdfPcell = new PdfPCell(new Phrase(phrase));
-            pdfTable.AddCell((PdfPCell)pdfPcell);
+            pdfTable.AddCell(pdfPcell);
         }
         // A DataGridView that allows user rows ends with an empty new row. Its cells have null
         // values and are skipped, so that row never reaches the PDF.
@@ -175,7 +175,7 @@ internal partial class PdfReportBuilder
                 string str = FAB2015.ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
                 phrase.Add(str);
                 PdfPCell pdfPcell = new PdfPCell(new Phrase(phrase));
-                pdfTable.AddCell((PdfPCell)pdfPcell);
+                pdfTable.AddCell(pdfPcell);
             }
             foreach (DataGridViewRow dataGridViewRow in (System.Collections.IEnumerable)dataGridView2.Rows)
             {

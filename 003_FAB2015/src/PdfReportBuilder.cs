@@ -37,26 +37,26 @@ internal partial class PdfReportBuilder
         for (int i = 0; i < ProjectGlobal.deltaimaxEY1.Count() - 1; i++)
         {
             double num = ProjectGlobal.getZTotalLevel(i + 1);
-            bool num2 = ProjectGlobal.nodeHasAnyFloor(num);
+            bool hasFloor = ProjectGlobal.nodeHasAnyFloor(num);
             ProjectGlobal.getMeshedMakasOrSundurmaByZ(num);
-            if (num2)
+            if (hasFloor)
             {
                 // With a zero average and positive max the ratio is infinity and rates as 182.
                 // With 0/0 the ratio is NaN and the rating carries over from the previous row.
-                double num3 = ProjectGlobal.deltaimaxEY1[i] / ProjectGlobal.deltaiortEY1[i];
-                if (num3 > 1.2 && num3 <= 2.0)
+                double driftRatio = ProjectGlobal.deltaimaxEY1[i] / ProjectGlobal.deltaiortEY1[i];
+                if (driftRatio > 1.2 && driftRatio <= 2.0)
                 {
                     text = ReportTexts.ReportTexts.ALLREPORT_Text183;
                 }
                 else
                 {
-                    if (num3 <= 1.2)
+                    if (driftRatio <= 1.2)
                     {
                         text = ReportTexts.ReportTexts.ALLREPORT_Text181;
                     }
                     else
                     {
-                        if (num3 > 2.0)
+                        if (driftRatio > 2.0)
                         {
                             text = ReportTexts.ReportTexts.ALLREPORT_Text182;
                         }
@@ -77,8 +77,8 @@ internal partial class PdfReportBuilder
             iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
             paragraph.Font = font;
             // Header text gets the same character conversion as the cells.
-            string text2 = ProjectGlobal.TurkceKarakter(column.HeaderText);
-            paragraph.Add(text2);
+            string headerText = ProjectGlobal.TurkceKarakter(column.HeaderText);
+            paragraph.Add(headerText);
             iTextSharp.text.pdf.PdfPCell pdfPCell = new PdfPCell(new iTextSharp.text.Phrase(paragraph));
             pdfPTable.AddCell(pdfPCell);
         }
@@ -93,8 +93,8 @@ internal partial class PdfReportBuilder
                     iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
                     paragraph2.Font = font;
                     // Text goes through TurkceKarakter before it reaches the embedded font.
-                    string text5 = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                    paragraph2.Add(text5);
+                    string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                    paragraph2.Add(cellText);
                     pdfPTable.AddCell(paragraph2);
                 }
             }
@@ -146,10 +146,10 @@ internal partial class PdfReportBuilder
                 double dY = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).DY * ProjectGlobal.buyutmeKatsayısıY;
                 double dZ = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).DZ;
                 double num = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RX * ProjectGlobal.buyutmeKatsayısıX;
-                double num2 = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
+                double rY = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
                 double rZ = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RZ;
                 // Translations go through FormatMillimeters; rotations go through FormatNodeRotation.
-                datagridview1.Rows.Add(StringTable.zGovT11BYak(36010) + node.Label, FormatMillimeters(dX), FormatMillimeters(dY), FormatMillimeters(dZ), FormatNodeRotation(num), FormatNodeRotation(num2), FormatNodeRotation(rZ));
+                datagridview1.Rows.Add(StringTable.zGovT11BYak(36010) + node.Label, FormatMillimeters(dX), FormatMillimeters(dY), FormatMillimeters(dZ), FormatNodeRotation(num), FormatNodeRotation(rY), FormatNodeRotation(rZ));
             }
         }
         iTextSharp.text.pdf.PdfPTable pdfPTable = new iTextSharp.text.pdf.PdfPTable(datagridview1.ColumnCount);
@@ -178,8 +178,8 @@ internal partial class PdfReportBuilder
                 {
                     iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
                     paragraph2.Font = font;
-                    string text2 = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                    paragraph2.Add(text2);
+                    string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                    paragraph2.Add(cellText);
                     pdfPTable.AddCell(paragraph2);
                 }
             }
@@ -216,30 +216,30 @@ internal partial class PdfReportBuilder
         {
             double num = ProjectGlobal.getZTotalLevel(i + 1);
             // Levels with no floor get no row, so row labels can skip numbers.
-            bool num2 = ProjectGlobal.nodeHasAnyFloor(num);
+            bool hasFloor = ProjectGlobal.nodeHasAnyFloor(num);
             ProjectGlobal.getMeshedMakasOrSundurmaByZ(num);
-            if (num2)
+            if (hasFloor)
             {
                 // The rating depends on max/average drift. With a zero average and positive max
                 // the ratio is infinity and rates as 182; with 0/0 it is NaN, no branch matches,
                 // and the row keeps the previous row's rating (or 181 on the first row). Example:
                 // 0.012 / 0.010 = 1.2 rates 181, and 0.013 / 0.010 = 1.3 rates 183.
-                double num3 = ProjectGlobal.deltaimaxEX1[i] / ProjectGlobal.deltaiortEX1[i];
+                double driftRatio = ProjectGlobal.deltaimaxEX1[i] / ProjectGlobal.deltaiortEX1[i];
                 // The bands are ratio <= 1.2 for 181, 1.2 < ratio <= 2.0 for 183, and > 2.0 for
                 // 182. The upper bound is inclusive, so exactly 2.0 still rates 183.
-                if (num3 > 1.2 && num3 <= 2.0)
+                if (driftRatio > 1.2 && driftRatio <= 2.0)
                 {
                     text = ReportTexts.ReportTexts.ALLREPORT_Text183;
                 }
                 else
                 {
-                    if (num3 <= 1.2)
+                    if (driftRatio <= 1.2)
                     {
                         text = ReportTexts.ReportTexts.ALLREPORT_Text181;
                     }
                     else
                     {
-                        if (num3 > 2.0)
+                        if (driftRatio > 2.0)
                         {
                             text = ReportTexts.ReportTexts.ALLREPORT_Text182;
                         }
@@ -261,8 +261,8 @@ internal partial class PdfReportBuilder
         {
             iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
             paragraph.Font = font;
-            string text2 = ProjectGlobal.TurkceKarakter(column.HeaderText);
-            paragraph.Add(text2);
+            string headerText = ProjectGlobal.TurkceKarakter(column.HeaderText);
+            paragraph.Add(headerText);
             iTextSharp.text.pdf.PdfPCell pdfPCell = new PdfPCell(new iTextSharp.text.Phrase(paragraph));
             pdfPTable.AddCell(pdfPCell);
         }
@@ -277,8 +277,8 @@ internal partial class PdfReportBuilder
                 {
                     iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
                     paragraph2.Font = font;
-                    string text5 = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                    paragraph2.Add(text5);
+                    string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                    paragraph2.Add(cellText);
                     pdfPTable.AddCell(paragraph2);
                 }
             }

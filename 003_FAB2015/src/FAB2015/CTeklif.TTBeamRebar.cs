@@ -288,41 +288,41 @@ namespace FAB2015
 						// The perimeter of this first stirrup set uses bwl and h1, each less 50
 						// mm, and is converted to metres. For example, bwl = 200 and h1 = 600 give
 						// (150 + 550) × 2 / 1000 = 1.4 m per stirrup.
-						double num2 = (cls_TTKirisSection.bwl - 50.0 + (cls_TTKirisSection.h1 - 50.0)) * 2.0 / 1000.0;
+						double stirrupPerimeter = (cls_TTKirisSection.bwl - 50.0 + (cls_TTKirisSection.h1 - 50.0)) * 2.0 / 1000.0;
 						// The stirrup count is the length divided by the spacing Sk, both in
 						// millimetres, with no rounding. For example, L = 12000 and Sk = 100 give
 						// 120 stirrups. A spacing of zero makes the count infinite.
-						double num3 = element_TTKiriş.L / element_TTKiriş2.etrAse.Sk;
+						double stirrupCount = element_TTKiriş.L / element_TTKiriş2.etrAse.Sk;
 						// Only stirrup sizes 8 to 18 are priced. Any other size leaves every
 						// weight at zero.
 						if (element_TTKiriş.etrAse.dia == 8)
 						{
-							rebarWeight8 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[8];
+							rebarWeight8 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[8];
 						}
 
 						if (element_TTKiriş.etrAse.dia == 10)
 						{
-							rebarWeight10 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[10];
+							rebarWeight10 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[10];
 						}
 
 						if (element_TTKiriş.etrAse.dia == 12)
 						{
-							rebarWeight12 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[12];
+							rebarWeight12 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[12];
 						}
 
 						if (element_TTKiriş.etrAse.dia == 14)
 						{
-							rebarWeight14 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[14];
+							rebarWeight14 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[14];
 						}
 
 						if (element_TTKiriş.etrAse.dia == 16)
 						{
-							rebarWeight16 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[16];
+							rebarWeight16 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[16];
 						}
 
 						if (element_TTKiriş.etrAse.dia == 18)
 						{
-							rebarWeight18 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[18];
+							rebarWeight18 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[18];
 						}
 
 						addRowDonatıTablo(frameElement2Node.Label + " " + ReportTexts.ReportTexts.ALLREPORT_Text228 + " ", userLabel, name, rebarWeight5, rebarWeight6, rebarWeight8, rebarWeight10, rebarWeight12, rebarWeight14, rebarWeight16, rebarWeight18, rebarWeight20, rebarWeight22, rebarWeight24, rebarWeight25, rebarWeight26, rebarWeight28, rebarWeight30, rebarWeight32, extraRebarWeight1, extraRebarWeight2, extraRebarWeight3, extraRebarWeight4, extraRebarWeight5, extraRebarWeight6, extraRebarWeight7, extraRebarWeight8);
@@ -330,33 +330,34 @@ namespace FAB2015
 						// width bw, each less 50 mm of cover, and is converted to metres. For
 						// example, num = 700 and bw = 200 give (650 + 150) × 2 / 1000 = 1.6 m per
 						// stirrup.
-						num2 = (num - 50.0 + (cls_TTKirisSection.bw - 50.0)) * 2.0 / 1000.0;
-						// num4 is the length of the closely spaced stirrup zone at each end, taken
-						// as twice the section height num. num5 counts the stirrups in both end
-						// zones at spacing Sk, and num6 counts the stirrups in the middle part at
-						// spacing So. For example, num = 700, Sk = 100, So = 200 and L = 12000
-						// give num4 = 1400, num5 = 2 × 1400 / 100 = 28 and num6 = (12000 − 2800) /
-						// 200 = 46, so 74 stirrups in total.
-						double num4 = 2.0 * num;
-						double num5 = 2.0 * num4 / element_TTKiriş2.etr.Sk;
-						// When L is shorter than 2 × num4, the middle length is negative, so num6
-						// and the stirrup total are reduced.
-						double num6 = (element_TTKiriş.L - 2.0 * num4) / element_TTKiriş2.etr.So;
-						num3 = num5 + num6;
+						stirrupPerimeter = (num - 50.0 + (cls_TTKirisSection.bw - 50.0)) * 2.0 / 1000.0;
+						// endZoneLength is the length of the closely spaced stirrup zone at each
+						// end, taken as twice the section height num. endStirrupCount counts the
+						// stirrups in both end zones at spacing Sk, and spanStirrupCount counts
+						// the stirrups in the middle part at spacing So. For example, num = 700,
+						// Sk = 100, So = 200 and L = 12000 give endZoneLength = 1400,
+						// endStirrupCount = 2 × 1400 / 100 = 28 and spanStirrupCount =
+						// (12000 − 2800) / 200 = 46, so 74 stirrups in total.
+						double endZoneLength = 2.0 * num;
+						double endStirrupCount = 2.0 * endZoneLength / element_TTKiriş2.etr.Sk;
+						// When L is shorter than 2 × endZoneLength, the middle length is
+						// negative, so spanStirrupCount and the stirrup total are reduced.
+						double spanStirrupCount = (element_TTKiriş.L - 2.0 * endZoneLength) / element_TTKiriş2.etr.So;
+						stirrupCount = endStirrupCount + spanStirrupCount;
 						// Only main-stirrup sizes 8, 10 and 12 are priced.
 						if (element_TTKiriş.etr.dia == 8)
 						{
-							rebarWeight8 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[8];
+							rebarWeight8 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[8];
 						}
 
 						if (element_TTKiriş.etr.dia == 10)
 						{
-							rebarWeight10 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[10];
+							rebarWeight10 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[10];
 						}
 
 						if (element_TTKiriş.etr.dia == 12)
 						{
-							rebarWeight12 = num3 * num2 * (double)rebarCatalog.hashRebAgırlık[12];
+							rebarWeight12 = stirrupCount * stirrupPerimeter * (double)rebarCatalog.hashRebAgırlık[12];
 						}
 
 						addRowDonatıTablo(frameElement2Node.Label + " " + ReportTexts.ReportTexts.ALLREPORT_Text229 + " ", userLabel, name, rebarWeight5, rebarWeight6, rebarWeight8, rebarWeight10, rebarWeight12, rebarWeight14, rebarWeight16, rebarWeight18, rebarWeight20, rebarWeight22, rebarWeight24, rebarWeight25, rebarWeight26, rebarWeight28, rebarWeight30, rebarWeight32, extraRebarWeight1, extraRebarWeight2, extraRebarWeight3, extraRebarWeight4, extraRebarWeight5, extraRebarWeight6, extraRebarWeight7, extraRebarWeight8);

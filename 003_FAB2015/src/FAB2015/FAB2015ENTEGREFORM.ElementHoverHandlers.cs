@@ -329,14 +329,14 @@ namespace FAB2015
                         try
                         {
                             double num = System.Convert.ToDouble(Form.textBoxWidth.Text) / 100.0;
-                            double num2 = System.Convert.ToDouble(Form.textBoxHeight.Text) / 100.0;
+                            double beamHeight = System.Convert.ToDouble(Form.textBoxHeight.Text) / 100.0;
                             CBagKirisi cBagKirisi = new CBagKirisi();
                             double a = cBagKirisi.A;
-                            double num3 = System.Math.Min(num * 1000.0, num2 * 1000.0);
+                            double minDimension = System.Math.Min(num * 1000.0, beamHeight * 1000.0);
                             // Height is set before width. Both assignments happen only after both
                             // text boxes have parsed, so a bad width never leaves a half-updated
                             // beam.
-                            Element.h = num2;
+                            Element.h = beamHeight;
                             Element.w = num;
                             // A history entry is recorded only when the resize succeeds.
                             Form.updateHistoryForward();

@@ -19,12 +19,12 @@ namespace FAB2015
 		/// </summary>
 		public int runAnalysisNDesignMafsallıGoreliOteleme()
 		{
-			bool flag2 = false;
+			bool noElements = false;
 			if (ProjectGlobalTTPLAKKonsol.model.Elements.Count == 0)
 			{
-				flag2 = true;
+				noElements = true;
 			}
-			if (!flag2)
+			if (!noElements)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				updateProgress(MF_Text5);
@@ -41,18 +41,15 @@ namespace FAB2015
 				removeAndAddAşıkElementsMakasSundurma();
 				ProjectGlobalTTPLAKKonsol.model.Nodes.Clear();
 				ProjectGlobalTTPLAKKonsol.model.Nodes.Add(ProjectGlobalTTPLAKKonsol.listNode.ToArray());
-				int num = runTaliElemanlar();
+				int taliResult = runTaliElemanlar();
 				updateProgress(MF_Text10);
-				bool flag3 = num == -1;
-				if (flag3)
+				if (taliResult == -1)
 				{
-					int result = -1;
-					return result;
+					return -1;
 				}
 				// Any result from runTaliElemanlar other than -1 or 0 skips the whole analysis and
 				// still reaches the success return of 0.
-				bool flag4 = num == 0;
-				if (flag4)
+				if (taliResult == 0)
 				{
 					// The two one-direction runs must come first: they store Vtx/VtBx and
 					// Vty/VtBy, which the base-shear scaling further down reads.
@@ -67,21 +64,18 @@ namespace FAB2015
 					ProjectGlobalTTPLAKKonsol.findRigidityCenter();
 					updateProgress(MF_Text9);
 					analizDizaynSundurmaKirişler();
-					int num2 = analizDizaynMakaslar(true);
-					bool flag5 = num2 == -1;
-					if (flag5)
+					int makasResult = analizDizaynMakaslar(true);
+					if (makasResult == -1)
 					{
 						Cursor.Current = Cursors.Default;
 						updateProgress(MF_Text6);
 						base.Invoke(new MethodInvoker(onMakasDesignFailed));
 						refreshLoadCombosMafsallı();
 						UpdateUi();
-						int result = -1;
-						return result;
+						return -1;
 					}
-					int num3 = analizDizaynAşıklar();
-					bool flag6 = num3 == -1;
-					if (flag6)
+					int asikResult = analizDizaynAşıklar();
+					if (asikResult == -1)
 					{
 						alertUser(MF_Text7);
 						Cursor.Current = Cursors.Default;
@@ -89,8 +83,7 @@ namespace FAB2015
 						base.Invoke(new MethodInvoker(onAsikDesignFailed));
 						refreshLoadCombosMafsallı();
 						UpdateUi();
-						int result = -1;
-						return result;
+						return -1;
 					}
 					analizDizaynOluklar();
 					analizDizaynTTPlaklarMafsallı();
@@ -102,22 +95,22 @@ namespace FAB2015
 					// The combined run uses twice W/gAcc, while the one-direction run uses W/gAcc
 					// alone.
 					double g = 2.0 * ProjectGlobalTTPLAKKonsol.W / ProjectGlobalTTPLAKKonsol.gAcc;
-					bool flag7 = (ProjectGlobalTTPLAKKonsol.isArakatRigidConnectionMAB3 || ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB3) || ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB3;
-					if (flag7)
+					bool isRigidMAB3 = (ProjectGlobalTTPLAKKonsol.isArakatRigidConnectionMAB3 || ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB3) || ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB3;
+					if (isRigidMAB3)
 					{
 						ProjectGlobalTTPLAKKonsol.RRigid = 5.0;
 					}
 					else
 					{
-						bool flag8 = ProjectGlobalTTPLAKKonsol.isArakatMafsallıConnection || ProjectGlobalTTPLAKKonsol.isCompleteMafsalConnection;
-						if (flag8)
+						bool isHingedConnection = ProjectGlobalTTPLAKKonsol.isArakatMafsallıConnection || ProjectGlobalTTPLAKKonsol.isCompleteMafsalConnection;
+						if (isHingedConnection)
 						{
 							ProjectGlobalTTPLAKKonsol.RMafsallı = 3.0;
 						}
 						else
 						{
-							bool flag9 = (ProjectGlobalTTPLAKKonsol.isArakatRigidConnectionMAB1 || ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1) || ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB1;
-							if (flag9)
+							bool isRigidMAB1 = (ProjectGlobalTTPLAKKonsol.isArakatRigidConnectionMAB1 || ProjectGlobalTTPLAKKonsol.isCompleteRigidConnectionMAB1) || ProjectGlobalTTPLAKKonsol.isCompleteArakatVeCatiRigidConnectionMAB1;
+							if (isRigidMAB1)
 							{
 								ProjectGlobalTTPLAKKonsol.RRigid = 7.0;
 							}
@@ -126,8 +119,7 @@ namespace FAB2015
 					// When isUse45R holds, RMafsallı is cut to 80 %; for example 3.0 becomes 2.4.
 					// This runs after the R assignments above, so it scales whatever value they
 					// left.
-					bool flag11 = ProjectAnalysis.CDevrilmeMoment.isUse45R();
-					if (flag11)
+					if (ProjectAnalysis.CDevrilmeMoment.isUse45R())
 					{
 						ProjectGlobalTTPLAKKonsol.RMafsallı = 0.8 * ProjectGlobalTTPLAKKonsol.RMafsallı;
 						addtoProgress(GetString(94884));
@@ -175,51 +167,47 @@ namespace FAB2015
 					ProjectGlobalTTPLAKKonsol.checkA1DüzensizligiEY1();
 					ProjectGlobalTTPLAKKonsol.checkA1DüzensizligiEY2();
 					ProjectGlobalTTPLAKKonsol.checkA1DüzensizligiWY();
-					bool flag12 = true;
+					bool allDriftChecksPassed = true;
 					ProjectGlobalTTPLAKKonsol.checkYanXY();
 					updateProgress(MF_Text16);
-					double num4 = 1.0;
-					// num4 is the least share of Vtx that VtBx must reach: 0.9 when either count
+					double minShearRatio = 1.0;
+					// minShearRatio is the least share of Vtx that VtBx must reach: 0.9 when either count
 					// check holds, otherwise 0.8.
-					bool flag13 = ProjectGlobalTTPLAKKonsol.isnbibiggerThan12() || ProjectGlobalTTPLAKKonsol.isnkiBiggerThan2();
-					if (flag13)
+					if (ProjectGlobalTTPLAKKonsol.isnbibiggerThan12() || ProjectGlobalTTPLAKKonsol.isnkiBiggerThan2())
 					{
-						num4 = 0.9;
+						minShearRatio = 0.9;
 					}
 					else
 					{
-						num4 = 0.8;
+						minShearRatio = 0.8;
 					}
-					double num5 = ProjectGlobalTTPLAKKonsol.resultsX.Vtx;
-					double num6 = ProjectGlobalTTPLAKKonsol.resultsY.Vty;
+					double vtx = ProjectGlobalTTPLAKKonsol.resultsX.Vtx;
+					double vty = ProjectGlobalTTPLAKKonsol.resultsY.Vty;
 					double vtBx = ProjectGlobalTTPLAKKonsol.resultsX.VtBx;
 					double vtBy = ProjectGlobalTTPLAKKonsol.resultsY.VtBy;
-					double num7 = num4 * num5;
-					double num8 = num4 * num6;
+					double minVtBx = minShearRatio * vtx;
+					double minVtBy = minShearRatio * vty;
 					// VtBx is scaled up only when it falls below that share. For example, with
-					// num4 0.8, Vtx 1000 and VtBx 600, the factor is 800 / 600 ≈ 1.333. When VtBx
+					// minShearRatio 0.8, Vtx 1000 and VtBx 600, the factor is 800 / 600 ≈ 1.333. When VtBx
 					// is not below the share, the factor keeps its earlier value.
-					bool flag14 = vtBx < num7;
-					if (flag14)
+					if (vtBx < minVtBx)
 					{
-						ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıX = num4 * num5 / vtBx;
+						ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıX = minShearRatio * vtx / vtBx;
 					}
-					bool flag15 = vtBy < num8;
-					if (flag15)
+					if (vtBy < minVtBy)
 					{
-						ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıY = num4 * num6 / vtBy;
+						ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıY = minShearRatio * vty / vtBy;
 					}
 					string isesnekderz = ProjectGlobalTTPLAKKonsol.isesnekderz;
 					// This is the drift ratio limit that all four checks below use. It doubles to
 					// 0.016 when isesnekderz contains string 264.
-					double num9 = 0.008;
-					bool flag16 = isesnekderz.Contains(GetString(264));
-					if (flag16)
+					double driftLimit = 0.008;
+					if (isesnekderz.Contains(GetString(264)))
 					{
-						num9 = 0.016;
+						driftLimit = 0.016;
 					}
-					List<double> list = new List<double>();
-					List<double> list2 = new List<double>();
+					List<double> thetaXOverLimit = new List<double>();
+					List<double> thetaYOverLimit = new List<double>();
 					double r = ProjectGlobalTTPLAKKonsol.getR();
 					double d = FAB2015.tbdy2016.CTDBYUtils.getD();
 					double ch = FAB2015.tbdy2016.CTDBYUtils.getCh();
@@ -231,24 +219,24 @@ namespace FAB2015
 					// height.
 					for (int i = 0; i < cbuckle.realFloorColumnsList.Count; i++)
 					{
-						List<FrameElement2Node> list4 = cbuckle.realFloorColumnsList[i];
-						FrameElement2Node frameElement2Node = list4[list4.Count - 1];
-						FrameElement2Node frameElement2Node2 = list4[0];
-						// num10 is the line height, and every drift ratio divides by it. A zero
+						List<FrameElement2Node> columnLine = cbuckle.realFloorColumnsList[i];
+						FrameElement2Node frameElement2Node = columnLine[columnLine.Count - 1];
+						FrameElement2Node frameElement2Node2 = columnLine[0];
+						// lineHeight is the line's full height, and every drift ratio divides by it. A zero
 						// height would give Infinity or NaN instead of a number.
-						double num10 = frameElement2Node.EndNode.Location.Z - frameElement2Node2.StartNode.Location.Z;
+						double lineHeight = frameElement2Node.EndNode.Location.Z - frameElement2Node2.StartNode.Location.Z;
 						double z = frameElement2Node.EndNode.Location.Z;
-						double num11 = ProjectGlobalTTPLAKKonsol.I;
-						int num12 = ProjectGlobalTTPLAKKonsol.findZIndex(z);
+						double importanceFactor = ProjectGlobalTTPLAKKonsol.I;
+						int floorIndex = ProjectGlobalTTPLAKKonsol.findZIndex(z);
 						// A line whose top level has no floor index is skipped entirely. It adds
-						// no result and does not affect flag12.
-						bool flag17 = num12 < 0;
-						if (!flag17)
+						// no result and does not affect allDriftChecksPassed.
+						bool noFloorIndex = floorIndex < 0;
+						if (!noFloorIndex)
 						{
 							string str = GetString(532);
-							for (int j = 0; j < list4.Count; j++)
+							for (int j = 0; j < columnLine.Count; j++)
 							{
-								FrameElement2Node frameElement2Node3 = list4[j];
+								FrameElement2Node frameElement2Node3 = columnLine[j];
 								// Each label must contain an 'n'; otherwise indexing [1] throws.
 								// The report shows the text after the first 'n'.
 								str = str + GetString(17024) + frameElement2Node3.Label.Split(new char[]
@@ -258,133 +246,123 @@ namespace FAB2015
 							}
 							addtoProgress(str);
 							double deltaKatsayısıX = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıX();
-							double num13 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEX1).DX - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEX1).DX;
+							double elasticDeltaX = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEX1).DX - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEX1).DX;
 							// Seismic drift is the elastic displacement difference multiplied by
 							// r/I and the base-shear factor. For example, with r 8, I 1, factor 1
 							// and Δ 0.01, the result is 0.08. With a coefficient of 1 over a 10 m
 							// height the ratio is 0.008, which passes because the comparison uses
 							// <=.
-							double num14 = r / num11 * ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıX * num13;
-							double num15 = Math.Round(Math.Abs(deltaKatsayısıX * num14 / num10), 4);
-							bool flag18 = false;
-							bool flag19 = num15 <= num9;
-							if (flag19)
+							double seismicDeltaX = r / importanceFactor * ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıX * elasticDeltaX;
+							double driftRatioX = Math.Round(Math.Abs(deltaKatsayısıX * seismicDeltaX / lineHeight), 4);
+							bool driftXPassed = false;
+							if (driftRatioX <= driftLimit)
 							{
-								flag18 = true;
+								driftXPassed = true;
 							}
-							str = Math.Round(num15, 4).ToString() + GetString(40446) + num9.ToString() + GetString(40458) + ProjectGlobalTTPLAKKonsol.yesOrNo(flag18);
+							str = Math.Round(driftRatioX, 4).ToString() + GetString(40446) + driftLimit.ToString() + GetString(40458) + ProjectGlobalTTPLAKKonsol.yesOrNo(driftXPassed);
 							addtoProgress(str);
 							double deltaKatsayısıY = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
-							double num16 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEY1).DY - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEY1).DY;
-							double num17 = r / num11 * ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıY * num16;
-							double num18 = Math.Round(Math.Abs(deltaKatsayısıY * num17 / num10), 4);
-							bool flag20 = false;
-							bool flag21 = num18 <= num9;
-							if (flag21)
+							double elasticDeltaY = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEY1).DY - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combEY1).DY;
+							double seismicDeltaY = r / importanceFactor * ProjectGlobalTTPLAKKonsol.buyutmeKatsayısıY * elasticDeltaY;
+							double driftRatioY = Math.Round(Math.Abs(deltaKatsayısıY * seismicDeltaY / lineHeight), 4);
+							bool driftYPassed = false;
+							if (driftRatioY <= driftLimit)
 							{
-								flag20 = true;
+								driftYPassed = true;
 							}
-							str = Math.Round(num18, 4).ToString() + GetString(40446) + num9.ToString() + GetString(40474) + ProjectGlobalTTPLAKKonsol.yesOrNo(flag20);
+							str = Math.Round(driftRatioY, 4).ToString() + GetString(40446) + driftLimit.ToString() + GetString(40474) + ProjectGlobalTTPLAKKonsol.yesOrNo(driftYPassed);
 							addtoProgress(str);
 							addtoProgress("");
 							double deltaKatsayısıX2 = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıX();
 							// Wind drift uses the raw displacement difference, with no r/I or
 							// base-shear scaling.
-							double num19 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWX).DX - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWX).DX;
-							double num20 = num19;
-							double num21 = Math.Round(Math.Abs(deltaKatsayısıX2 * num20 / num10), 4);
-							bool flag22 = false;
-							bool flag23 = num21 <= num9;
-							if (flag23)
+							double windDeltaX = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWX).DX - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWX).DX;
+							double windDriftRatioX = Math.Round(Math.Abs(deltaKatsayısıX2 * windDeltaX / lineHeight), 4);
+							bool windXPassed = false;
+							if (windDriftRatioX <= driftLimit)
 							{
-								flag22 = true;
+								windXPassed = true;
 							}
-							str = Math.Round(num21, 4).ToString() + GetString(92868) + num9.ToString() + GetString(92878) + ProjectGlobalTTPLAKKonsol.yesOrNo(flag22);
+							str = Math.Round(windDriftRatioX, 4).ToString() + GetString(92868) + driftLimit.ToString() + GetString(92878) + ProjectGlobalTTPLAKKonsol.yesOrNo(windXPassed);
 							addtoProgress(str);
 							double deltaKatsayısıY2 = FAB2015.tbdy2016.CTDBYUtils.getDeltaKatsayısıY();
-							double num22 = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWY).DY - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWY).DY;
-							double num23 = num22;
-							double num24 = Math.Round(Math.Abs(deltaKatsayısıY2 * num23 / num10), 4);
-							bool flag24 = false;
-							bool flag25 = num24 <= num9;
-							if (flag25)
+							double windDeltaY = frameElement2Node.EndNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWY).DY - frameElement2Node2.StartNode.GetNodalDisplacement(ProjectGlobalTTPLAKKonsol.combWY).DY;
+							double windDriftRatioY = Math.Round(Math.Abs(deltaKatsayısıY2 * windDeltaY / lineHeight), 4);
+							bool windYPassed = false;
+							if (windDriftRatioY <= driftLimit)
 							{
-								flag24 = true;
+								windYPassed = true;
 							}
-							str = Math.Round(num24, 4).ToString() + GetString(40446) + num9.ToString() + GetString(92892) + ProjectGlobalTTPLAKKonsol.yesOrNo(flag24);
+							str = Math.Round(windDriftRatioY, 4).ToString() + GetString(40446) + driftLimit.ToString() + GetString(92892) + ProjectGlobalTTPLAKKonsol.yesOrNo(windYPassed);
 							addtoProgress(str);
 							addtoProgress("");
-							bool flag26 = false;
-							double num25 = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiXLessThan012(num12, num10), 4);
+							bool thetaXPassed = false;
+							double thetaX = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiXLessThan012(floorIndex, lineHeight), 4);
 							// This is the second-order stability limit. For example, with d 2.5,
 							// ch 1 and r 8, it is 0.12 × 2.5 / 8 = 0.0375.
-							double num26 = 0.12 * d / (ch * r);
-							str = GetString(40490) + Math.Round(num26, 7).ToString();
+							double thetaLimit = 0.12 * d / (ch * r);
+							str = GetString(40490) + Math.Round(thetaLimit, 7).ToString();
 							addtoProgress(str);
 							// Only values over the limit are collected. A value at or under the
-							// limit adds nothing, and the theta results do not affect flag30.
-							bool flag27 = num25 <= num26;
-							if (flag27)
+							// limit adds nothing, and the theta results do not affect lineDriftPassed.
+							if (thetaX <= thetaLimit)
 							{
-								flag26 = true;
+								thetaXPassed = true;
 							}
 							else
 							{
-								flag26 = false;
-								list.Add(num25);
+								thetaXPassed = false;
+								thetaXOverLimit.Add(thetaX);
 							}
-							str = GetString(92906) + Math.Round(num25, 4).ToString();
+							str = GetString(92906) + Math.Round(thetaX, 4).ToString();
 							addtoProgress(str);
-							bool flag28 = false;
-							double num27 = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiYLessThan012(num12, num10), 4);
-							bool flag29 = num27 <= num26;
-							if (flag29)
+							bool thetaYPassed = false;
+							double thetaY = Math.Round(ProjectGlobalTTPLAKKonsol.isTetaiYLessThan012(floorIndex, lineHeight), 4);
+							if (thetaY <= thetaLimit)
 							{
-								flag28 = true;
+								thetaYPassed = true;
 							}
 							else
 							{
-								flag28 = false;
-								list2.Add(num27);
+								thetaYPassed = false;
+								thetaYOverLimit.Add(thetaY);
 							}
-							str = GetString(92934) + Math.Round(num27, 4).ToString();
+							str = GetString(92934) + Math.Round(thetaY, 4).ToString();
 							addtoProgress(str);
 							// Every piece of the line gets a pass or fail tag. The tag depends
 							// only on the four drift checks.
-							bool flag30 = flag18 && flag20 && flag22 && flag24;
-							if (!flag30)
+							bool lineDriftPassed = driftXPassed && driftYPassed && windXPassed && windYPassed;
+							if (!lineDriftPassed)
 							{
-								for (int k = 0; k < list4.Count; k++)
+								for (int k = 0; k < columnLine.Count; k++)
 								{
-									FrameElement2Node frameElement2Node4 = list4[k];
+									FrameElement2Node frameElement2Node4 = columnLine[k];
 									frameElement2Node4.Tag = GetString(17060);
 								}
 							}
 							else
 							{
-								for (int l = 0; l < list4.Count; l++)
+								for (int l = 0; l < columnLine.Count; l++)
 								{
-									FrameElement2Node frameElement2Node5 = list4[l];
+									FrameElement2Node frameElement2Node5 = columnLine[l];
 									frameElement2Node5.Tag = GetString(86092);
 								}
 							}
 							// One failing column line is enough to fail the whole run. All lines
 							// are still checked and reported first.
-							flag12 &= flag30;
+							allDriftChecksPassed &= lineDriftPassed;
 							addtoProgress("");
 						}
 					}
-					bool flag31 = list.Count > 0;
-					if (flag31)
+					if (thetaXOverLimit.Count > 0)
 					{
-						double num28 = list.Max();
+						double maxThetaX = thetaXOverLimit.Max();
 						// The second-order factor comes from the largest theta over the limit,
 						// with a floor of 1. For example, with ch 1, r 8, d 2.5 and theta 0.05,
 						// the factor is 0.88 + 3.2 × 0.05 = 1.04. With no theta over the limit,
 						// the factor is 1.
-						ProjectGlobalTTPLAKKonsol.beta2MertebeX = 0.88 + ch * r / d * num28;
-						bool flag32 = ProjectGlobalTTPLAKKonsol.beta2MertebeX < 1.0;
-						if (flag32)
+						ProjectGlobalTTPLAKKonsol.beta2MertebeX = 0.88 + ch * r / d * maxThetaX;
+						if (ProjectGlobalTTPLAKKonsol.beta2MertebeX < 1.0)
 						{
 							ProjectGlobalTTPLAKKonsol.beta2MertebeX = 1.0;
 						}
@@ -395,13 +373,11 @@ namespace FAB2015
 						ProjectGlobalTTPLAKKonsol.beta2MertebeX = 1.0;
 						addtoProgress(GetString(40940) + ProjectGlobalTTPLAKKonsol.beta2MertebeX.ToString());
 					}
-					bool flag33 = list2.Count > 0;
-					if (flag33)
+					if (thetaYOverLimit.Count > 0)
 					{
-						double num29 = list2.Max();
-						ProjectGlobalTTPLAKKonsol.beta2MertebeY = 0.88 + ch * r / d * num29;
-						bool flag34 = ProjectGlobalTTPLAKKonsol.beta2MertebeY < 1.0;
-						if (flag34)
+						double maxThetaY = thetaYOverLimit.Max();
+						ProjectGlobalTTPLAKKonsol.beta2MertebeY = 0.88 + ch * r / d * maxThetaY;
+						if (ProjectGlobalTTPLAKKonsol.beta2MertebeY < 1.0)
 						{
 							ProjectGlobalTTPLAKKonsol.beta2MertebeY = 1.0;
 						}
@@ -414,8 +390,7 @@ namespace FAB2015
 					}
 					// The beta factors above are already stored before this failure return, so
 					// they stay set even when the run fails.
-					bool flag35 = !flag12;
-					if (flag35)
+					if (!allDriftChecksPassed)
 					{
 						alertUser(MF_Text27);
 						Cursor.Current = Cursors.Default;
@@ -423,13 +398,11 @@ namespace FAB2015
 						base.Invoke(new MethodInvoker(onDriftCheckFailed));
 						refreshLoadCombosMafsallı();
 						UpdateUi();
-						int result = -1;
-						return result;
+						return -1;
 					}
 				}
 				updateProgress(GetString(95064));
-				int result2 = 0;
-				return result2;
+				return 0;
 			}
 			return -1;
 		}
@@ -499,9 +472,8 @@ namespace FAB2015
 			checkBeamColumnRigidity();
 			ProjectGlobalTTPLAKKonsol.findActualFloorLevels();
 			analizDizaynSundurmaKirişler();
-			int num = analizDizaynMakaslar(false);
-			bool flag = num == -1;
-			if (flag)
+			int makasResult = analizDizaynMakaslar(false);
+			if (makasResult == -1)
 			{
 				Cursor.Current = Cursors.Default;
 				alertUser(MF_Text6);
@@ -511,9 +483,8 @@ namespace FAB2015
 			}
 			else
 			{
-				int num2 = analizDizaynAşıklar();
-				bool flag2 = num2 == -1;
-				if (flag2)
+				int asikResult = analizDizaynAşıklar();
+				if (asikResult == -1)
 				{
 					alertUser(MF_Text7);
 					Cursor.Current = Cursors.Default;
@@ -567,9 +538,8 @@ namespace FAB2015
 			checkBeamColumnRigidity();
 			ProjectGlobalTTPLAKKonsol.findActualFloorLevels();
 			analizDizaynSundurmaKirişler();
-			int num = analizDizaynMakaslar(false);
-			bool flag = num == -1;
-			if (flag)
+			int makasResult = analizDizaynMakaslar(false);
+			if (makasResult == -1)
 			{
 				Cursor.Current = Cursors.Default;
 				alertUser(MF_Text6);
@@ -579,9 +549,8 @@ namespace FAB2015
 			}
 			else
 			{
-				int num2 = analizDizaynAşıklar();
-				bool flag2 = num2 == -1;
-				if (flag2)
+				int asikResult = analizDizaynAşıklar();
+				if (asikResult == -1)
 				{
 					alertUser(MF_Text7);
 					Cursor.Current = Cursors.Default;

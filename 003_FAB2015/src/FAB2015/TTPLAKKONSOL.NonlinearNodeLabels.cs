@@ -124,13 +124,13 @@ namespace FAB2015
             internal void HideLabelAndRestoreMaterials(object sender, MouseEventArgs args)
             {
                 Border border4 = null;
-                foreach (object obj2 in Owner.MainCanvas.Children)
+                foreach (object canvasChild in Owner.MainCanvas.Children)
                 {
-                    if (obj2 is Border)
+                    if (canvasChild is Border)
                     {
-                        if (tagGuid.Equals((obj2 as Border).Tag))
+                        if (tagGuid.Equals((canvasChild as Border).Tag))
                         {
-                            border4 = (obj2 as Border);
+                            border4 = (canvasChild as Border);
                             break;
                         }
                     }
@@ -251,13 +251,13 @@ namespace FAB2015
             internal void HideStepLabelAndRestoreMaterials(object sender, MouseEventArgs args)
             {
                 Border border4 = null;
-                foreach (object obj2 in Owner.MainCanvas.Children)
+                foreach (object canvasChild in Owner.MainCanvas.Children)
                 {
-                    if (obj2 is Border)
+                    if (canvasChild is Border)
                     {
-                        if (tagGuid.Equals((obj2 as Border).Tag))
+                        if (tagGuid.Equals((canvasChild as Border).Tag))
                         {
-                            border4 = (obj2 as Border);
+                            border4 = (canvasChild as Border);
                             break;
                         }
                     }

@@ -121,8 +121,8 @@ namespace FAB2015
                 Paragraph paragraph2 = new Paragraph();
                 float paragraphFontSize2 = 1;
                 paragraph2.Font = arialFont;
-                String text2 = ProjectGlobal.TurkceKarakter(Text);
-                paragraph2.Add(text2);
+                String titleText = ProjectGlobal.TurkceKarakter(Text);
+                paragraph2.Add(titleText);
                 document.Add(paragraph2);
 
                 // Dökümana tablonun eklenmesi

@@ -47,16 +47,16 @@ namespace ReportGeneration
                     // including 1.2 gives Text181, above 1.2 up to 2.0 gives Text183, and above
                     // 2.0 gives Text182. For example, max 0.006 and mean 0.004 give 1.5, which is
                     // Text183.
-                    double num4 = ProjectGlobal.deltaimaxEY1[j] / ProjectGlobal.deltaiortEY1[j];
-                    if (num4 > 1.2 && num4 <= 2.0)
+                    double driftRatio = ProjectGlobal.deltaimaxEY1[j] / ProjectGlobal.deltaiortEY1[j];
+                    if (driftRatio > 1.2 && driftRatio <= 2.0)
                     {
                         text = ReportTexts.ALLREPORT_Text183;
                     }
-                    else if (num4 <= 1.2 || double.IsNaN(num4))
+                    else if (driftRatio <= 1.2 || double.IsNaN(driftRatio))
                     {
                         text = ReportTexts.ALLREPORT_Text181;
                     }
-                    else if (num4 > 2.0)
+                    else if (driftRatio > 2.0)
                     {
                         text = ReportTexts.ALLREPORT_Text182;
                     }
@@ -229,16 +229,16 @@ namespace ReportGeneration
                     {
                         // Same banding as the Y table: up to 1.2 gives Text181, up to 2.0 gives
                         // Text183, and above 2.0 gives Text182.
-                        double num4 = ProjectGlobal.deltaimaxEX1[j] / ProjectGlobal.deltaiortEX1[j];
-                        if (num4 > 1.2 && num4 <= 2.0)
+                        double driftRatio = ProjectGlobal.deltaimaxEX1[j] / ProjectGlobal.deltaiortEX1[j];
+                        if (driftRatio > 1.2 && driftRatio <= 2.0)
                         {
                             text = ReportTexts.ALLREPORT_Text183;
                         }
-                        else if (num4 <= 1.2 || double.IsNaN(num4))
+                        else if (driftRatio <= 1.2 || double.IsNaN(driftRatio))
                         {
                             text = ReportTexts.ALLREPORT_Text181;
                         }
-                        else if (num4 > 2.0)
+                        else if (driftRatio > 2.0)
                         {
                             text = ReportTexts.ALLREPORT_Text182;
                         }

@@ -143,13 +143,13 @@ namespace ReportGeneration
 						designDispY = q / gamma * ProjectGlobal.buyutmeKatsayısıY * relativeDispY;
 						double driftY;
 						driftY = Math.Round(reductionY * designDispY / storeyHeight, 4);
-						bool flag2;
-						flag2 = false;
+						bool driftYPasses;
+						driftYPasses = false;
 						if (driftY <= interstorydriftcoeefficient)
 						{
-							flag2 = true;
+							driftYPasses = true;
 						}
-						text = Math.Round(driftY, 4).ToString() + AppResources.StringTable.GetString(40446) + interstorydriftcoeefficient.ToString() + AppResources.StringTable.GetString(40474) + ProjectGlobal.yesOrNo(flag2);
+						text = Math.Round(driftY, 4).ToString() + AppResources.StringTable.GetString(40446) + interstorydriftcoeefficient.ToString() + AppResources.StringTable.GetString(40474) + ProjectGlobal.yesOrNo(driftYPasses);
 						driftYGrid.Rows.Add(new string[11]
 						{
 							FormatElementPairLabel(bottomElement, topElement),
@@ -164,18 +164,18 @@ namespace ReportGeneration
 							interstorydriftcoeefficient.ToString(),
 							text
 						});
-						bool flag3 = false;
+						bool thetaXPasses = false;
 						// Theta is rounded to 4 places before comparison with 0.2, so a value like
 						// 0.20004 rounds to 0.2 and passes.
 						double thetaX = Math.Round(ProjectGlobal.isTetaiXLessThan01EUROCODE(floorIndex, storeyHeight), 4);
 						double thetaLimit = 0.2;
 						if (thetaX <= thetaLimit)
 						{
-							flag3 = true;
+							thetaXPasses = true;
 						}
 						else
 						{
-							flag3 = false;
+							thetaXPasses = false;
 						}
 						text = AppResources.StringTable.GetString(164676) + Math.Round(thetaX, 4).ToString();
 						// The row must hold 5 cells matching stabilityXColumns.
@@ -187,15 +187,15 @@ namespace ReportGeneration
 							AppResources.StringTable.GetString(8600),
 							ProjectGlobal.yesOrNo(thetaX <= 0.2)
 						});
-						bool flag4 = false;
+						bool thetaYPasses = false;
 						double thetaY = Math.Round(ProjectGlobal.isTetaiYLessThan01EUROCODE(floorIndex, storeyHeight), 4);
 						if (thetaY <= thetaLimit)
 						{
-							flag4 = true;
+							thetaYPasses = true;
 						}
 						else
 						{
-							flag4 = false;
+							thetaYPasses = false;
 						}
 						text = AppResources.StringTable.GetString(164714) + Math.Round(thetaY, 4).ToString();
 						stabilityYGrid.Rows.Add(new string[5]

@@ -58,8 +58,8 @@ namespace ReportGeneration
                     num = 0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair2 in FAB2015.ProjectGlobal.resultsY.eigenDict)
                     {
-                        double num3 = pair2.Key;
-                        string[] textArray2 = new string[] { (num + 1).ToString(), num3.ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.MStari[num] / 1000.0, 2).ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.Vbi[num] / 1000.0, 2).ToString() };
+                        double periodY = pair2.Key;
+                        string[] textArray2 = new string[] { (num + 1).ToString(), periodY.ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.MStari[num] / 1000.0, 2).ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.Vbi[num] / 1000.0, 2).ToString() };
                         y.Rows.Add(textArray2);
                         num++;
                     }
@@ -81,8 +81,8 @@ namespace ReportGeneration
                     {
                         foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair3 in FAB2015.ProjectGlobal.results.eigenDict)
                         {
-                            double num4 = pair3.Key;
-                            string[] textArray3 = new string[] { (num + 1).ToString(), num4.ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyustList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaUstList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyaltList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltSuperList[num].ToString() };
+                            double period = pair3.Key;
+                            string[] textArray3 = new string[] { (num + 1).ToString(), period.ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyustList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaUstList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyaltList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltSuperList[num].ToString() };
                             view3.Rows.Add(textArray3);
                             num++;
                         }
@@ -205,56 +205,56 @@ namespace ReportGeneration
                     }
                     // Sums the X effective masses over as many entries as eigenDict has modes; any
                     // entries in MStari beyond that count are left out.
-                    int num11 = 0;
-                    double num12 = 0.0;
+                    int modeIndex = 0;
+                    double massSum = 0.0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair4 in FAB2015.ProjectGlobal.resultsX.eigenDict)
                     {
-                        num12 += FAB2015.ProjectGlobal.resultsX.MStari[num11];
-                        num11++;
+                        massSum += FAB2015.ProjectGlobal.resultsX.MStari[modeIndex];
+                        modeIndex++;
                     }
 
                     Paragraph para2 = new Paragraph();
                     para2.Font = font;
-                    para2.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num12, 2) + AppResources.StringTable.GetString(41640));
+                    para2.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(massSum, 2) + AppResources.StringTable.GetString(41640));
                     // W / 9.81 turns the weight into a mass, so the percentage is 100 * sum / (W /
                     // 9.81). For example, a sum of 900 against W / 9.81 = 1000 prints 90. If W is
                     // zero, the double division yields an infinite or NaN value, not an exception.
                     para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
-                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num12) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
+                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * massSum) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
                     // The counter and the running sum must be reset before the Y pass, or the Y
                     // total would include the X masses.
-                    num11 = 0;
-                    num12 = 0.0;
+                    modeIndex = 0;
+                    massSum = 0.0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair5 in FAB2015.ProjectGlobal.resultsY.eigenDict)
                     {
-                        num12 += FAB2015.ProjectGlobal.resultsY.MStari[num11];
-                        num11++;
+                        massSum += FAB2015.ProjectGlobal.resultsY.MStari[modeIndex];
+                        modeIndex++;
                     }
 
-                    para2.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num12, 2) + AppResources.StringTable.GetString(41640));
+                    para2.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(massSum, 2) + AppResources.StringTable.GetString(41640));
                     para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
-                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num12) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
+                    para2.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * massSum) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 
-                    // The four periods and num21 are read once and reused by both the comparisons
+                    // The four periods and tpa are read once and reused by both the comparisons
                     // and the printed text, so the printed values are the same ones that were
                     // compared.
                     double getXPeriodNoTpa = FAB2015.ProjectGlobal.getXPeriodNoTpa();
                     double getYPeriodNoTpa = FAB2015.ProjectGlobal.getYPeriodNoTpa();
                     double getPeriodXWithTPA = FAB2015.ProjectGlobal.getPeriodXWithTPA();
                     double getPeriodYWithTPA = FAB2015.ProjectGlobal.getPeriodYWithTPA();
-                    double num20 = FAB2015.ProjectGlobal.getHN();
-                    double num21 = FAB2015.ProjectGlobal.getTPA();
-                    double num22 = 1.4 * num21;
+                    double hn = FAB2015.ProjectGlobal.getHN();
+                    double tpa = FAB2015.ProjectGlobal.getTPA();
+                    double periodLimit = 1.4 * tpa;
                     this.AddHeading(document, AppResources.StringTable.GetString(41664));
                     this.AddHeading(document, AppResources.StringTable.GetString(658) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC43) + AppResources.StringTable.GetString(238666) + getXPeriodNoTpa.ToString());
                     this.AddHeading(document, AppResources.StringTable.GetString(18012) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC43) + AppResources.StringTable.GetString(238678) + getYPeriodNoTpa.ToString());
-                    this.AddHeading(document, AppResources.StringTable.GetString(41832) + num21.ToString());
-                    this.AddHeading(document, AppResources.StringTable.GetString(41850) + (1.4 * num21).ToString());
-                    // Each direction is compared against 1.4 * num21. Above that limit, the report
+                    this.AddHeading(document, AppResources.StringTable.GetString(41832) + tpa.ToString());
+                    this.AddHeading(document, AppResources.StringTable.GetString(41850) + (1.4 * tpa).ToString());
+                    // Each direction is compared against 1.4 * tpa. Above that limit, the report
                     // prints the period from getPeriodXWithTPA/getPeriodYWithTPA; at or below it,
                     // the report prints the uncapped period again. The limit is computed once and
                     // shared by both directions.
-                    if (getXPeriodNoTpa > num22)
+                    if (getXPeriodNoTpa > periodLimit)
                     {
                         this.AddHeading(document, AppResources.StringTable.GetString(658) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC43) + AppResources.StringTable.GetString(238692) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC44));
                         this.AddHeading(document, AppResources.StringTable.GetString(658) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC45) + AppResources.StringTable.GetString(238666) + getPeriodXWithTPA.ToString());
@@ -264,7 +264,7 @@ namespace ReportGeneration
                         this.AddHeading(document, AppResources.StringTable.GetString(658) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC43) + AppResources.StringTable.GetString(238722) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC44));
                         this.AddHeading(document, AppResources.StringTable.GetString(658) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC45) + AppResources.StringTable.GetString(238666) + getXPeriodNoTpa.ToString());
                     }
-                    if (getYPeriodNoTpa > num22)
+                    if (getYPeriodNoTpa > periodLimit)
                     {
                         this.AddHeading(document, AppResources.StringTable.GetString(18012) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC43) + AppResources.StringTable.GetString(238692) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC44));
                         this.AddHeading(document, AppResources.StringTable.GetString(18012) + FAB2015.ProjectGlobal.TurkceKarakter(ReportTexts.ReportTexts.YC45) + AppResources.StringTable.GetString(238666) + getPeriodYWithTPA.ToString());
@@ -277,43 +277,43 @@ namespace ReportGeneration
 
                     // The X reference shear comes only from resultsX and the Y reference shear
                     // only from resultsY. The two directions are never mixed.
-                    double num23 = FAB2015.ProjectGlobal.resultsX.Vtx;
-                    double num24 = FAB2015.ProjectGlobal.resultsY.Vty;
+                    double vtx = FAB2015.ProjectGlobal.resultsX.Vtx;
+                    double vty = FAB2015.ProjectGlobal.resultsY.Vty;
                     double vtBx = FAB2015.ProjectGlobal.resultsX.VtBx;
                     double vtBy = FAB2015.ProjectGlobal.resultsY.VtBy;
-                    double num27 = 0.0;
+                    double lowerBoundFactor = 0.0;
                     // The lower-bound factor is 0.9 when either project check returns true and 0.8
                     // otherwise. The same factor is printed in the report, so the text always
                     // matches the factor used for scaling.
                     if (FAB2015.ProjectGlobal.isnbibiggerThan12() || FAB2015.ProjectGlobal.isnkiBiggerThan2())
                     {
-                        num27 = 0.9;
+                        lowerBoundFactor = 0.9;
                     }
                     else
                     {
-                        num27 = 0.8;
+                        lowerBoundFactor = 0.8;
                     }
-                    double num28 = num27 * num23;
-                    double num29 = num27 * num24;
+                    double minShearX = lowerBoundFactor * vtx;
+                    double minShearY = lowerBoundFactor * vty;
                     // Each scale factor is assigned only when the computed base shear falls below
                     // the factor times the reference shear, so it is factor * Vtx / VtBx. For
                     // example, factor 0.8, Vtx 1000 and VtBx 600 give 800 / 600 = 1.33. When the
                     // check fails, the field keeps whatever value it held before this call, and
                     // the report prints that value.
-                    if (vtBx < num28)
+                    if (vtBx < minShearX)
                     {
-                        FAB2015.ProjectGlobal.buyutmeKatsayısıX = (num27 * num23) / vtBx;
+                        FAB2015.ProjectGlobal.buyutmeKatsayısıX = (lowerBoundFactor * vtx) / vtBx;
                     }
-                    if (vtBy < num29)
+                    if (vtBy < minShearY)
                     {
-                        FAB2015.ProjectGlobal.buyutmeKatsayısıY = (num27 * num24) / vtBy;
+                        FAB2015.ProjectGlobal.buyutmeKatsayısıY = (lowerBoundFactor * vty) / vtBy;
                     }
 
                     // Builds one string holding both reference shears, both computed shears
                     // (scaled by 1/1000), the factor and both scale factors. It is appended to the
                     // totals paragraph, which is added to the document only here, after all the
                     // tables.
-                    string str6 = AppResources.StringTable.GetString(42948) + this.FormatTwoDecimals(num23 / 1000.0) + AppResources.StringTable.GetString(42970) + this.FormatTwoDecimals(num24 / 1000.0) + AppResources.StringTable.GetString(42994) + this.FormatTwoDecimals(vtBx / 1000.0) + AppResources.StringTable.GetString(43020) + this.FormatTwoDecimals(vtBy / 1000.0) + AppResources.StringTable.GetString(43046) + num27.ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıX).ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıY).ToString() + AppResources.StringTable.GetString(15408);
+                    string str6 = AppResources.StringTable.GetString(42948) + this.FormatTwoDecimals(vtx / 1000.0) + AppResources.StringTable.GetString(42970) + this.FormatTwoDecimals(vty / 1000.0) + AppResources.StringTable.GetString(42994) + this.FormatTwoDecimals(vtBx / 1000.0) + AppResources.StringTable.GetString(43020) + this.FormatTwoDecimals(vtBy / 1000.0) + AppResources.StringTable.GetString(43046) + lowerBoundFactor.ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıX).ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıY).ToString() + AppResources.StringTable.GetString(15408);
                     para2.Add(str6);
                     document.Add(para2);
                 }
@@ -326,47 +326,47 @@ namespace ReportGeneration
                     DataGridView view4 = new DataGridView();
                     view4.Columns.Add(AppResources.StringTable.GetString(41602), AppResources.StringTable.GetString(41602));
                     view4.Columns.Add(AppResources.StringTable.GetString(41618), AppResources.StringTable.GetString(41618));
-                    int num30 = 0;
-                    double num31 = 0.0;
+                    int modeNo = 0;
+                    double totalMass = 0.0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair6 in FAB2015.ProjectGlobal.results.eigenDict)
                     {
-                        double num32 = pair6.Key;
-                        string[] textArray4 = new string[] { (num30 + 1).ToString(), num32.ToString() };
+                        double modePeriod = pair6.Key;
+                        string[] textArray4 = new string[] { (modeNo + 1).ToString(), modePeriod.ToString() };
                         view4.Rows.Add(textArray4);
-                        num30++;
+                        modeNo++;
                     }
-                    num30 = 0;
+                    modeNo = 0;
                     // The counters are reset before the sum because the period loop above used the
                     // same variables.
-                    num31 = 0.0;
+                    totalMass = 0.0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair7 in FAB2015.ProjectGlobal.resultsX.eigenDict)
                     {
-                        num31 += FAB2015.ProjectGlobal.resultsX.MStari[num30];
-                        num30++;
+                        totalMass += FAB2015.ProjectGlobal.resultsX.MStari[modeNo];
+                        modeNo++;
                     }
 
                     Paragraph paragraph11 = new Paragraph();
                     paragraph11.Font = font;
-                    paragraph11.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num31, 2) + AppResources.StringTable.GetString(41640));
+                    paragraph11.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(totalMass, 2) + AppResources.StringTable.GetString(41640));
                     paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
-                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num31) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
-                    num30 = 0;
-                    num31 = 0.0;
+                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * totalMass) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
+                    modeNo = 0;
+                    totalMass = 0.0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair8 in FAB2015.ProjectGlobal.resultsY.eigenDict)
                     {
-                        num31 += FAB2015.ProjectGlobal.resultsY.MStari[num30];
-                        num30++;
+                        totalMass += FAB2015.ProjectGlobal.resultsY.MStari[modeNo];
+                        modeNo++;
                     }
 
-                    paragraph11.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(num31, 2) + AppResources.StringTable.GetString(41640));
+                    paragraph11.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(totalMass, 2) + AppResources.StringTable.GetString(41640));
                     paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.RoundScaledToString(FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
-                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * num31) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
+                    paragraph11.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded((100.0 * totalMass) / (FAB2015.ProjectGlobal.W / FAB2015.ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
                     // This branch only prints the scale factors and never recomputes them, so the
                     // values come from whatever last set them, for example an earlier
                     // ANKARA_AFAD_2013 run.
-                    double num35 = FAB2015.ProjectGlobal.resultsX.VtBx;
-                    double num36 = FAB2015.ProjectGlobal.resultsY.VtBy;
-                    string str7 = AppResources.StringTable.GetString(63458) + this.FormatTwoDecimals(num35 / 1000.0) + AppResources.StringTable.GetString(43020) + this.FormatTwoDecimals(num36 / 1000.0) + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıX).ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıY).ToString() + AppResources.StringTable.GetString(15408);
+                    double baseShearX = FAB2015.ProjectGlobal.resultsX.VtBx;
+                    double baseShearY = FAB2015.ProjectGlobal.resultsY.VtBy;
+                    string str7 = AppResources.StringTable.GetString(63458) + this.FormatTwoDecimals(baseShearX / 1000.0) + AppResources.StringTable.GetString(43020) + this.FormatTwoDecimals(baseShearY / 1000.0) + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıX).ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(FAB2015.ProjectGlobal.buyutmeKatsayısıY).ToString() + AppResources.StringTable.GetString(15408);
                     paragraph11.Add(str7);
                     // Here the totals paragraph is added before the period table, the reverse of
                     // the order used in the other branch.

@@ -31,7 +31,7 @@ namespace App.Reporting
 				dataGridView.Columns.Add(AppResources.StringTable.GetString(41602), AppResources.StringTable.GetString(41602));
 				dataGridView.Columns.Add(AppResources.StringTable.GetString(41618), AppResources.StringTable.GetString(41618));
 				int num = 0;
-				double num2 = 0.0;
+				double massSum = 0.0;
 				// The period table is built from ProjectGlobal.results, while the
 				// participating-mass sums below use resultsX and resultsY.
 				foreach (KeyValuePair<double, MatrixJagged> keyValuePair in ProjectGlobal.results.eigenDict)
@@ -47,36 +47,36 @@ namespace App.Reporting
 				}
 				// The counter and sum are reset so the X mass total starts from zero.
 				num = 0;
-				num2 = 0.0;
+				massSum = 0.0;
 				// The loop runs once per eigenDict entry and reads MStari by position, so MStari
 				// needs at least as many entries as eigenDict. With an empty dictionary the sum
 				// stays 0 and the reported percentage is 0.
 				foreach (KeyValuePair<double, MatrixJagged> keyValuePair2 in ProjectGlobal.resultsX.eigenDict)
 				{
-					num2 += ProjectGlobal.resultsX.MStari[num];
+					massSum += ProjectGlobal.resultsX.MStari[num];
 					num++;
 				}
 				Paragraph paragraph = new Paragraph();
 				paragraph.Font = font;
-				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.FormatThousands(num2, 2) + AppResources.StringTable.GetString(41640));
+				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text187 + AppResources.StringTable.GetString(15202) + this.FormatThousands(massSum, 2) + AppResources.StringTable.GetString(41640));
 				// W / 9.81 turns weight into mass. For example, W = 981000 gives 100000, which
 				// FormatThousands shows as 100.
 				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
 				// The percentage is participating mass over total mass. For example, 85000 /
 				// 100000 gives 85. A W of zero makes the division infinite or NaN rather than
 				// throwing.
-				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * num2 / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
+				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * massSum / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 				// The sum is reset again so the Y total does not include the X modes.
 				num = 0;
-				num2 = 0.0;
+				massSum = 0.0;
 				foreach (KeyValuePair<double, MatrixJagged> keyValuePair3 in ProjectGlobal.resultsY.eigenDict)
 				{
-					num2 += ProjectGlobal.resultsY.MStari[num];
+					massSum += ProjectGlobal.resultsY.MStari[num];
 					num++;
 				}
-				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.FormatThousands(num2, 2) + AppResources.StringTable.GetString(41640));
+				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.FormatThousands(massSum, 2) + AppResources.StringTable.GetString(41640));
 				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
-				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * num2 / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
+				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text191 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * massSum / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 				double xPeriodNoTpa = ProjectGlobal.getXPeriodNoTpa();
 				double yPeriodNoTpa = ProjectGlobal.getYPeriodNoTpa();
 				double periodXWithTPA = ProjectGlobal.getPeriodXWithTPA();
@@ -84,7 +84,7 @@ namespace App.Reporting
 				double hn = ProjectGlobal.getHN();
 				double tpa = ProjectGlobal.getTPA();
 				// The threshold is 1.4 times tpa. For example, tpa = 0.5 gives 0.7.
-				double num3 = 1.4*tpa;
+				double periodThreshold = 1.4*tpa;
 				this.AddTitle(fileToAppend, AppResources.StringTable.GetString(41664));
 				this.AddTitle(fileToAppend, AppResources.StringTable.GetString(41716) + xPeriodNoTpa.ToString());
 				this.AddTitle(fileToAppend, AppResources.StringTable.GetString(41774) + yPeriodNoTpa.ToString());
@@ -93,7 +93,7 @@ namespace App.Reporting
 				// When the period computed without tpa is above the threshold, the report states
 				// the tpa-based period. Otherwise it keeps the computed one. The Y branch below
 				// applies the same rule.
-				if (xPeriodNoTpa > num3)
+				if (xPeriodNoTpa > periodThreshold)
 				{
 					this.AddTitle(fileToAppend, AppResources.StringTable.GetString(41876));
 					this.AddTitle(fileToAppend, AppResources.StringTable.GetString(42106) + periodXWithTPA.ToString());
@@ -103,7 +103,7 @@ namespace App.Reporting
 					this.AddTitle(fileToAppend, AppResources.StringTable.GetString(42164));
 					this.AddTitle(fileToAppend, AppResources.StringTable.GetString(42106) + xPeriodNoTpa.ToString());
 				}
-				if (yPeriodNoTpa > num3)
+				if (yPeriodNoTpa > periodThreshold)
 				{
 					this.AddTitle(fileToAppend, AppResources.StringTable.GetString(42412));
 					this.AddTitle(fileToAppend, AppResources.StringTable.GetString(42642) + periodYWithTPA.ToString());
@@ -117,33 +117,33 @@ namespace App.Reporting
 				double vty = ProjectGlobal.resultsY.Vty;
 				double vtBx = ProjectGlobal.resultsX.VtBx;
 				double vtBy = ProjectGlobal.resultsY.VtBy;
-				double num4 = 0.0;
+				double shearFactor = 0.0;
 				// The factor is 0.9 when either project check holds and 0.8 otherwise.
 				if (ProjectGlobal.isnbibiggerThan12() || ProjectGlobal.isnkiBiggerThan2())
 				{
-					num4 = 0.9;
+					shearFactor = 0.9;
 				}
 				else
 				{
-					num4 = 0.8;
+					shearFactor = 0.8;
 				}
-				double num5 = num4 * vtx;
-				double num6 = num4 * vty;
+				double requiredShearX = shearFactor * vtx;
+				double requiredShearY = shearFactor * vty;
 				// Scaling only applies when the base shear falls below the factor times the
 				// reference shear. For example, vtx = 1000, vtBx = 700 and a factor of 0.8 give
 				// 800 / 700 ≈ 1.14. When no scaling applies, the global keeps whatever value it
 				// already held, and that value is printed below.
-				if (vtBx < num5)
+				if (vtBx < requiredShearX)
 				{
-					ProjectGlobal.buyutmeKatsayısıX = num4 * vtx / vtBx;
+					ProjectGlobal.buyutmeKatsayısıX = shearFactor * vtx / vtBx;
 				}
-				if (vtBy < num6)
+				if (vtBy < requiredShearY)
 				{
-					ProjectGlobal.buyutmeKatsayısıY = num4 * vty / vtBy;
+					ProjectGlobal.buyutmeKatsayısıY = shearFactor * vty / vtBy;
 				}
 				// Shears are divided by 1000 for display. The two scaling factors are written with
 				// the same label text, ALLREPORT_Text192.
-				string b = AppResources.StringTable.GetString(42948) + this.FormatTwoDecimals(vtx / 1000.0) + AppResources.StringTable.GetString(42970) + this.FormatTwoDecimals(vty / 1000.0) + AppResources.StringTable.GetString(42994) + this.FormatTwoDecimals(vtBx / 1000.0) + AppResources.StringTable.GetString(43020) + this.FormatTwoDecimals(vtBy / 1000.0) + AppResources.StringTable.GetString(43046) + num4.ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(ProjectGlobal.buyutmeKatsayısıX).ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(ProjectGlobal.buyutmeKatsayısıY).ToString() + AppResources.StringTable.GetString(15408);
+				string b = AppResources.StringTable.GetString(42948) + this.FormatTwoDecimals(vtx / 1000.0) + AppResources.StringTable.GetString(42970) + this.FormatTwoDecimals(vty / 1000.0) + AppResources.StringTable.GetString(42994) + this.FormatTwoDecimals(vtBx / 1000.0) + AppResources.StringTable.GetString(43020) + this.FormatTwoDecimals(vtBy / 1000.0) + AppResources.StringTable.GetString(43046) + shearFactor.ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(ProjectGlobal.buyutmeKatsayısıX).ToString() + AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text192 + AppResources.StringTable.GetString(15202) + this.FormatTwoDecimals(ProjectGlobal.buyutmeKatsayısıY).ToString() + AppResources.StringTable.GetString(15408);
 				paragraph.Add(b);
 				// The text paragraph goes into the document before the period table, even though
 				// the table was filled first.
@@ -163,12 +163,12 @@ namespace App.Reporting
 					PdfPCell cell = new PdfPCell(new Phrase(paragraph2));
 					pdfPTable.AddCell(cell);
 				}
-				foreach (object obj2 in dataGridView.Rows)
+				foreach (object rowObject in dataGridView.Rows)
 				{
-					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj2;
-					foreach (object obj3 in dataGridViewRow.Cells)
+					DataGridViewRow dataGridViewRow = (DataGridViewRow)rowObject;
+					foreach (object cellObject in dataGridViewRow.Cells)
 					{
-						DataGridViewCell dataGridViewCell = (DataGridViewCell)obj3;
+						DataGridViewCell dataGridViewCell = (DataGridViewCell)cellObject;
 						// Cells with no value are skipped, so a row with no values adds no PDF
 						// cells. The PDF table stays aligned only if every row fills all its
 						// columns.
@@ -260,12 +260,12 @@ namespace App.Reporting
 				PdfPCell cell = new PdfPCell(new Phrase(paragraph));
 				pdfPTable.AddCell(cell);
 			}
-			foreach (object obj2 in dataGridView.Rows)
+			foreach (object rowObject in dataGridView.Rows)
 			{
-				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj2;
-				foreach (object obj3 in dataGridViewRow.Cells)
+				DataGridViewRow dataGridViewRow = (DataGridViewRow)rowObject;
+				foreach (object cellObject in dataGridViewRow.Cells)
 				{
-					DataGridViewCell dataGridViewCell = (DataGridViewCell)obj3;
+					DataGridViewCell dataGridViewCell = (DataGridViewCell)cellObject;
 					if (dataGridViewCell.Value != null)
 					{
 						Paragraph paragraph2 = new Paragraph();
@@ -364,8 +364,8 @@ namespace App.Reporting
 						this.AddTitle(fileToAppend, text);
 						// The floor index is the key into the hash. A missing entry gives null and
 						// falls to MF_Text40, just as text without the marker does.
-						string text2 = (string)CCheckGucluKolonZayifKiris.hashGucluKolonKat[i];
-						if (text2 != null && text2.Contains(AppResources.StringTable.GetString(43856)))
+						string strongColumnResult = (string)CCheckGucluKolonZayifKiris.hashGucluKolonKat[i];
+						if (strongColumnResult != null && strongColumnResult.Contains(AppResources.StringTable.GetString(43856)))
 						{
 							this.AddTitle(fileToAppend, ReportTexts.ReportTexts.MF_Text39);
 						}

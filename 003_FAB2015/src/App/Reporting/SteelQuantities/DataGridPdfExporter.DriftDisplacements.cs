@@ -41,29 +41,29 @@ namespace App.Reporting.SteelQuantities
 			while (num < ProjectGlobal.deltaimaxEY1.Count<double>() - 1)
 			{
 				double zTotalLevel = ProjectGlobal.getZTotalLevel(num + 1);
-				bool flag = ProjectGlobal.nodeHasAnyFloor(zTotalLevel);
+				bool hasAnyFloor = ProjectGlobal.nodeHasAnyFloor(zTotalLevel);
 				FrameElement2Node meshedMakasOrSundurmaByZ = ProjectGlobal.getMeshedMakasOrSundurmaByZ(zTotalLevel);
-				if (flag)
+				if (hasAnyFloor)
 				{
 					// A ratio above 1 means the largest drift on the floor exceeds the average.
 					// For example, a max of 0.006 and an average of 0.004 give 1.5, which falls in
 					// the 1.2 to 2.0 band.
-					double num2 = ProjectGlobal.deltaimaxEY1[num] / ProjectGlobal.deltaiortEY1[num];
+					double driftRatio = ProjectGlobal.deltaimaxEY1[num] / ProjectGlobal.deltaiortEY1[num];
 					// The three bands are (≤1.2], (1.2, 2.0] and (>2.0]. A ratio of exactly 1.2
 					// counts as the lowest band and exactly 2.0 as the middle band.
-					if (num2 > 1.2 && num2 <= 2.0)
+					if (driftRatio > 1.2 && driftRatio <= 2.0)
 					{
 						value = ReportTexts.ReportTexts.ALLREPORT_Text183;
 					}
 					else
 					{
-						if (num2 <= 1.2)
+						if (driftRatio <= 1.2)
 						{
 							value = ReportTexts.ReportTexts.ALLREPORT_Text181;
 						}
 						else
 						{
-							if (num2 > 2.0)
+							if (driftRatio > 2.0)
 							{
 								value = ReportTexts.ReportTexts.ALLREPORT_Text182;
 							}
@@ -103,19 +103,17 @@ namespace App.Reporting.SteelQuantities
 				PdfPCell pdfPCell = new PdfPCell(new Phrase(paragraph));
 				pdfPTable.AddCell(pdfPCell);
 			}
-			foreach (object obj2 in dataGridView.Rows)
+			foreach (object rowObject in dataGridView.Rows)
 			{
-				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj2;
+				DataGridViewRow dataGridViewRow = (DataGridViewRow)rowObject;
 				IEnumerator enumerator3 = dataGridViewRow.Cells.GetEnumerator();
 				{
 					while (enumerator3.MoveNext())
 					{
-						object obj3 = enumerator3.Current;
-						DataGridViewCell dataGridViewCell = (DataGridViewCell)obj3;
+						DataGridViewCell dataGridViewCell = (DataGridViewCell)enumerator3.Current;
 						// A null cell is skipped without adding a placeholder. Skipping one would
 						// shift every later cell in the PDF table into the wrong column.
-						bool flag2 = dataGridViewCell.Value != null;
-						if (flag2)
+						if (dataGridViewCell.Value != null)
 						{
 							Paragraph paragraph2 = new Paragraph();
 							paragraph2.Font = font;
@@ -170,22 +168,22 @@ namespace App.Reporting.SteelQuantities
 				{
 					// The combination is looked up in hashLoadCombos and cast each time. A key
 					// that is missing from the table gives a null combination.
-					double num = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).DX * ProjectGlobal.buyutmeKatsayısıX;
-					double num2 = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).DY * ProjectGlobal.buyutmeKatsayısıY;
+					double dx = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).DX * ProjectGlobal.buyutmeKatsayısıX;
+					double dy = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).DY * ProjectGlobal.buyutmeKatsayısıY;
 					// DZ is not multiplied by either scale factor, unlike DX and DY.
 					double dz = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).DZ;
-					double num3 = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RX * ProjectGlobal.buyutmeKatsayısıX;
-					double num4 = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
+					double rx = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RX * ProjectGlobal.buyutmeKatsayısıX;
+					double ry = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
 					// RZ is also left unscaled, while RX uses the X factor and RY the Y factor.
 					double rz = node.GetNodalDisplacement((LoadCombination)ProjectGlobal.hashLoadCombos[AppResources.StringTable.zGovT11BYak(15010)]).RZ;
 					dataGridView.Rows.Add(new object[]
 					{
 						AppResources.StringTable.zGovT11BYak(36010) + node.Label,
-						this.ToMillimetreString(num),
-						this.ToMillimetreString(num2),
+						this.ToMillimetreString(dx),
+						this.ToMillimetreString(dy),
 						this.ToMillimetreString(dz),
-						this.ToRotationString(num3),
-						this.ToRotationString(num4),
+						this.ToRotationString(rx),
+						this.ToRotationString(ry),
 						this.ToRotationString(rz)
 					});
 				}
@@ -208,17 +206,15 @@ namespace App.Reporting.SteelQuantities
 				PdfPCell pdfPCell = new PdfPCell(new Phrase(paragraph));
 				pdfPTable.AddCell(pdfPCell);
 			}
-			foreach (object obj2 in dataGridView.Rows)
+			foreach (object rowObject in dataGridView.Rows)
 			{
-				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj2;
+				DataGridViewRow dataGridViewRow = (DataGridViewRow)rowObject;
 				IEnumerator enumerator3 = dataGridViewRow.Cells.GetEnumerator();
 				{
 					while (enumerator3.MoveNext())
 					{
-						object obj3 = enumerator3.Current;
-						DataGridViewCell dataGridViewCell = (DataGridViewCell)obj3;
-						bool flag2 = dataGridViewCell.Value != null;
-						if (flag2)
+						DataGridViewCell dataGridViewCell = (DataGridViewCell)enumerator3.Current;
+						if (dataGridViewCell.Value != null)
 						{
 							Paragraph paragraph2 = new Paragraph();
 							paragraph2.Font = font;
@@ -259,26 +255,26 @@ namespace App.Reporting.SteelQuantities
 				while (num < ProjectGlobal.deltaimaxEX1.Count<double>() - 1)
 				{
 					double zTotalLevel = ProjectGlobal.getZTotalLevel(num + 1);
-					bool flag2 = ProjectGlobal.nodeHasAnyFloor(zTotalLevel);
+					bool hasAnyFloor = ProjectGlobal.nodeHasAnyFloor(zTotalLevel);
 					FrameElement2Node meshedMakasOrSundurmaByZ = ProjectGlobal.getMeshedMakasOrSundurmaByZ(zTotalLevel);
-					if (flag2)
+					if (hasAnyFloor)
 					{
 						// The same bands as the Y report apply, for example 0.009 / 0.004 = 2.25,
 						// which is rated in the top band.
-						double num2 = ProjectGlobal.deltaimaxEX1[num] / ProjectGlobal.deltaiortEX1[num];
-						if (num2 > 1.2 && num2 <= 2.0)
+						double driftRatio = ProjectGlobal.deltaimaxEX1[num] / ProjectGlobal.deltaiortEX1[num];
+						if (driftRatio > 1.2 && driftRatio <= 2.0)
 						{
 							value = ReportTexts.ReportTexts.ALLREPORT_Text183;
 						}
 						else
 						{
-							if (num2 <= 1.2)
+							if (driftRatio <= 1.2)
 							{
 								value = ReportTexts.ReportTexts.ALLREPORT_Text181;
 							}
 							else
 							{
-								if (num2 > 2.0)
+								if (driftRatio > 2.0)
 								{
 									value = ReportTexts.ReportTexts.ALLREPORT_Text182;
 								}
@@ -311,17 +307,15 @@ namespace App.Reporting.SteelQuantities
 					PdfPCell pdfPCell = new PdfPCell(new Phrase(paragraph));
 					pdfPTable.AddCell(pdfPCell);
 				}
-				foreach (object obj2 in dataGridView.Rows)
+				foreach (object rowObject in dataGridView.Rows)
 				{
-					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj2;
+					DataGridViewRow dataGridViewRow = (DataGridViewRow)rowObject;
 					IEnumerator enumerator3 = dataGridViewRow.Cells.GetEnumerator();
 					{
 						while (enumerator3.MoveNext())
 						{
-							object obj3 = enumerator3.Current;
-							DataGridViewCell dataGridViewCell = (DataGridViewCell)obj3;
-							bool flag3 = dataGridViewCell.Value != null;
-							if (flag3)
+							DataGridViewCell dataGridViewCell = (DataGridViewCell)enumerator3.Current;
+							if (dataGridViewCell.Value != null)
 							{
 								Paragraph paragraph2 = new Paragraph();
 								paragraph2.Font = font;

@@ -474,7 +474,7 @@ namespace App.Reporting.SteelQuantities
 					paragraph.Font = font;
 					// Header text goes through TurkceKarakter before it reaches the PDF, so its
 					// characters can be drawn with the base font created above. Body cells go
-					// through the same conversion at line 475.
+					// through the same conversion below.
 					string str = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
 					paragraph.Add(str);
 					// The header paragraph is wrapped in a Phrase and a PdfPCell. Its font is kept
@@ -484,18 +484,17 @@ namespace App.Reporting.SteelQuantities
 					PdfPCell cell = new PdfPCell(new Phrase(paragraph));
 					pdfPTable.AddCell(cell);
 				}
-				foreach (object obj2 in perdonDGV.Rows)
+				foreach (object rowObject in perdonDGV.Rows)
 				{
-					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj2;
-					foreach (object obj3 in dataGridViewRow.Cells)
+					DataGridViewRow dataGridViewRow = (DataGridViewRow)rowObject;
+					foreach (object cellObject in dataGridViewRow.Cells)
 					{
-						DataGridViewCell dataGridViewCell = (DataGridViewCell)obj3;
+						DataGridViewCell dataGridViewCell = (DataGridViewCell)cellObject;
 						// Cells whose Value is null add nothing to the table. A PdfPTable fills
 						// its cells left to right and wraps by column count, so each skipped cell
 						// would shift every later cell one place and misalign the abbreviation and
 						// meaning pairs.
-						bool flag2 = dataGridViewCell.Value != null;
-						if (flag2)
+						if (dataGridViewCell.Value != null)
 						{
 							iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
 							paragraph2.Font = font;

@@ -97,8 +97,8 @@ namespace App.Reporting.SteelQuantities
                     {
                         Paragraph paragraph2 = new Paragraph();
                         paragraph2.Font = afont;
-                        string text2 = FAB2015.ProjectGlobal.TurkceKarakter(cell2.Value.ToString());
-                        paragraph2.Add(text2);
+                        string cellText = FAB2015.ProjectGlobal.TurkceKarakter(cell2.Value.ToString());
+                        paragraph2.Add(cellText);
                         // Adding a Phrase here copies DefaultCell, so body cells do get the 3 pt
                         // padding and 1 pt border.
                         pdfPTable.AddCell(paragraph2);
