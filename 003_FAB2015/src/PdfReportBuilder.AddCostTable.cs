@@ -66,8 +66,8 @@ partial class PdfReportBuilder
                 float spaceBetweenLetters = 1;
 
                 paragraph.Font = font;
-                string text = ProjectGlobal.TurkceKarakter(column.HeaderText);
-                paragraph.Add(text);
+                string headerText = ProjectGlobal.TurkceKarakter(column.HeaderText);
+                paragraph.Add(headerText);
                 iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(paragraph));
                 table.AddCell(cell);
             }
@@ -83,8 +83,8 @@ partial class PdfReportBuilder
                         float spaceBetweenLetters = 1;
 
                         paragraph.Font = font;
-                        string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                        paragraph.Add(text);
+                        string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                        paragraph.Add(cellText);
                         table.AddCell(paragraph);
                     }
                 }

@@ -12,13 +12,13 @@ internal partial class PdfReportBuilder
     private readonly ReportGeneration.ReportBuilder writer = new ReportGeneration.ReportBuilder();
 
     /// <summary>Writes a section title (the writer's AddTextParagraph).</summary>
-    public void AddTitleLine(Document document, string text) { writer.AddTextParagraph(document, text); }
+    public void AddTitleLine(Document document, string title) { writer.AddTextParagraph(document, title); }
     /// <summary>Writes a text paragraph (the writer's AddTextParagraph).</summary>
-    public void AddParagraph(Document document, string text) { writer.AddTextParagraph(document, text); }
+    public void AddParagraph(Document document, string paragraphText) { writer.AddTextParagraph(document, paragraphText); }
     /// <summary>Writes a section title (the writer's AddTextParagraph).</summary>
-    public void AddSectionTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
+    public void AddSectionTitle(Document document, string title) { writer.AddTextParagraph(document, title); }
     /// <summary>Writes a table title (the writer's AddTextParagraph).</summary>
-    public void PdfBasliklar(Document document, string text) { writer.AddTextParagraph(document, text); }
+    public void PdfBasliklar(Document document, string title) { writer.AddTextParagraph(document, title); }
 
     /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
     public DataGridView CreateGrid(int columns) { return writer.CreateEmptyGrid(columns); }

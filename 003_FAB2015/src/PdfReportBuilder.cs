@@ -31,14 +31,14 @@ internal partial class PdfReportBuilder
         datagridview1.Columns.Add(StringTable.zGovT11BYak(20204), StringTable.zGovT11BYak(20204));
         datagridview1.Columns.Add(StringTable.zGovT11BYak(36198), StringTable.zGovT11BYak(36198));
         datagridview1.Columns.Add(ReportTexts.ReportTexts.ALLREPORT_Text180, ReportTexts.ReportTexts.ALLREPORT_Text180);
-        string text = ReportTexts.ReportTexts.ALLREPORT_Text181;
+        string driftRating = ReportTexts.ReportTexts.ALLREPORT_Text181;
         // Same rules as the X table: the last entry is skipped, level i + 1 is labelled i, and a
         // NaN ratio reuses the previous rating.
         for (int i = 0; i < ProjectGlobal.deltaimaxEY1.Count() - 1; i++)
         {
-            double num = ProjectGlobal.getZTotalLevel(i + 1);
-            bool hasFloor = ProjectGlobal.nodeHasAnyFloor(num);
-            ProjectGlobal.getMeshedMakasOrSundurmaByZ(num);
+            double floorZ = ProjectGlobal.getZTotalLevel(i + 1);
+            bool hasFloor = ProjectGlobal.nodeHasAnyFloor(floorZ);
+            ProjectGlobal.getMeshedMakasOrSundurmaByZ(floorZ);
             if (hasFloor)
             {
                 // With a zero average and positive max the ratio is infinity and rates as 182.
@@ -46,25 +46,25 @@ internal partial class PdfReportBuilder
                 double driftRatio = ProjectGlobal.deltaimaxEY1[i] / ProjectGlobal.deltaiortEY1[i];
                 if (driftRatio > 1.2 && driftRatio <= 2.0)
                 {
-                    text = ReportTexts.ReportTexts.ALLREPORT_Text183;
+                    driftRating = ReportTexts.ReportTexts.ALLREPORT_Text183;
                 }
                 else
                 {
                     if (driftRatio <= 1.2)
                     {
-                        text = ReportTexts.ReportTexts.ALLREPORT_Text181;
+                        driftRating = ReportTexts.ReportTexts.ALLREPORT_Text181;
                     }
                     else
                     {
                         if (driftRatio > 2.0)
                         {
-                            text = ReportTexts.ReportTexts.ALLREPORT_Text182;
+                            driftRating = ReportTexts.ReportTexts.ALLREPORT_Text182;
                         }
                     }
                 }
                 // This row must fill all six columns. Drifts are rounded to 5 places and the ratio
                 // to 3.
-                datagridview1.Rows.Add(i.ToString(), Math.Round(ProjectGlobal.deltaimaxEY1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiminEY1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiortEY1[i], 5).ToString(), string.Format(StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEY1[i], 3)), text);
+                datagridview1.Rows.Add(i.ToString(), Math.Round(ProjectGlobal.deltaimaxEY1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiminEY1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiortEY1[i], 5).ToString(), string.Format(StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEY1[i], 3)), driftRating);
             }
         }
         iTextSharp.text.pdf.PdfPTable pdfPTable = new iTextSharp.text.pdf.PdfPTable(datagridview1.ColumnCount);
@@ -145,11 +145,11 @@ internal partial class PdfReportBuilder
                 double dX = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).DX * ProjectGlobal.buyutmeKatsayısıX;
                 double dY = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).DY * ProjectGlobal.buyutmeKatsayısıY;
                 double dZ = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).DZ;
-                double num = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RX * ProjectGlobal.buyutmeKatsayısıX;
+                double rX = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RX * ProjectGlobal.buyutmeKatsayısıX;
                 double rY = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RY * ProjectGlobal.buyutmeKatsayısıY;
                 double rZ = node.GetNodalDisplacement((BriefFiniteElementNet.LoadCombination)ProjectGlobal.hashLoadCombos[StringTable.zGovT11BYak(15010)]).RZ;
                 // Translations go through FormatMillimeters; rotations go through FormatNodeRotation.
-                datagridview1.Rows.Add(StringTable.zGovT11BYak(36010) + node.Label, FormatMillimeters(dX), FormatMillimeters(dY), FormatMillimeters(dZ), FormatNodeRotation(num), FormatNodeRotation(rY), FormatNodeRotation(rZ));
+                datagridview1.Rows.Add(StringTable.zGovT11BYak(36010) + node.Label, FormatMillimeters(dX), FormatMillimeters(dY), FormatMillimeters(dZ), FormatNodeRotation(rX), FormatNodeRotation(rY), FormatNodeRotation(rZ));
             }
         }
         iTextSharp.text.pdf.PdfPTable pdfPTable = new iTextSharp.text.pdf.PdfPTable(datagridview1.ColumnCount);
@@ -164,8 +164,8 @@ internal partial class PdfReportBuilder
         {
             iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
             paragraph.Font = font;
-            string text = ProjectGlobal.TurkceKarakter(column.HeaderText);
-            paragraph.Add(text);
+            string headerText = ProjectGlobal.TurkceKarakter(column.HeaderText);
+            paragraph.Add(headerText);
             iTextSharp.text.pdf.PdfPCell pdfPCell = new PdfPCell(new iTextSharp.text.Phrase(paragraph));
             pdfPTable.AddCell(pdfPCell);
         }
@@ -209,15 +209,15 @@ internal partial class PdfReportBuilder
         datagridview1.Columns.Add(StringTable.zGovT11BYak(36198), StringTable.zGovT11BYak(36198));
         datagridview1.Columns.Add(ReportTexts.ReportTexts.ALLREPORT_Text180, ReportTexts.ReportTexts.ALLREPORT_Text180);
         // This is the starting value, and it carries over between rows whenever no band matches.
-        string text = ReportTexts.ReportTexts.ALLREPORT_Text181;
+        string driftRating = ReportTexts.ReportTexts.ALLREPORT_Text181;
         // Only Count() - 1 entries are walked, so the last element of deltaimaxEX1 never gets a
         // row. Entry i is read at floor level i + 1, but the row is labelled with i.
         for (int i = 0; i < ProjectGlobal.deltaimaxEX1.Count() - 1; i++)
         {
-            double num = ProjectGlobal.getZTotalLevel(i + 1);
+            double floorZ = ProjectGlobal.getZTotalLevel(i + 1);
             // Levels with no floor get no row, so row labels can skip numbers.
-            bool hasFloor = ProjectGlobal.nodeHasAnyFloor(num);
-            ProjectGlobal.getMeshedMakasOrSundurmaByZ(num);
+            bool hasFloor = ProjectGlobal.nodeHasAnyFloor(floorZ);
+            ProjectGlobal.getMeshedMakasOrSundurmaByZ(floorZ);
             if (hasFloor)
             {
                 // The rating depends on max/average drift. With a zero average and positive max
@@ -229,25 +229,25 @@ internal partial class PdfReportBuilder
                 // 182. The upper bound is inclusive, so exactly 2.0 still rates 183.
                 if (driftRatio > 1.2 && driftRatio <= 2.0)
                 {
-                    text = ReportTexts.ReportTexts.ALLREPORT_Text183;
+                    driftRating = ReportTexts.ReportTexts.ALLREPORT_Text183;
                 }
                 else
                 {
                     if (driftRatio <= 1.2)
                     {
-                        text = ReportTexts.ReportTexts.ALLREPORT_Text181;
+                        driftRating = ReportTexts.ReportTexts.ALLREPORT_Text181;
                     }
                     else
                     {
                         if (driftRatio > 2.0)
                         {
-                            text = ReportTexts.ReportTexts.ALLREPORT_Text182;
+                            driftRating = ReportTexts.ReportTexts.ALLREPORT_Text182;
                         }
                     }
                 }
                 // The cell count must match the six columns. Drifts are rounded to 5 places and
                 // the ratio to 3.
-                datagridview1.Rows.Add(i.ToString(), Math.Round(ProjectGlobal.deltaimaxEX1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiminEX1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiortEX1[i], 5).ToString(), string.Format(StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEX1[i], 3)), text);
+                datagridview1.Rows.Add(i.ToString(), Math.Round(ProjectGlobal.deltaimaxEX1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiminEX1[i], 5).ToString(), Math.Round(ProjectGlobal.deltaiortEX1[i], 5).ToString(), string.Format(StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEX1[i], 3)), driftRating);
             }
         }
         // The column count is taken from the staging grid, so headers and rows must keep the same

@@ -13,13 +13,13 @@ namespace FAB2015
             if (StringTable.T0JvTHAdiZy(8924)) return;
             try
             {
-                // Post-increment: num is this tick's step, and dtindex already points to the next
+                // Post-increment: step is the step for this tick, and dtindex already points to the next
                 // one. Steps 0..numSteps inclusive are shown, so numSteps + 1 frames play before
                 // the reset branch.
-                int num = ProjectGlobal.dtindex++;
+                int step = ProjectGlobal.dtindex++;
                 // Past the last step, restore the solid view, rewind dtindex to 0 and stop the
                 // timer, so the next start replays from the first step.
-                if (num > ProjectGlobal.numSteps)
+                if (step > ProjectGlobal.numSteps)
                 {
                     toolStripProgressLabel.Text = StringTable.zGovT11BYak(167094);
                     ProjectGlobal.showDeformedShape = false;
@@ -45,9 +45,9 @@ namespace FAB2015
                 }
                 else
                 {
-                    // The label shows the elapsed time for the step. Example: num = 5 with dtt =
+                    // The label shows the elapsed time for the step. Example: step = 5 with dtt =
                     // 0.02 shows 0.1.
-                    toolStripProgressLabel.Text = StringTable.zGovT11BYak(167114) + (num * ProjectGlobal.dtt).ToString();
+                    toolStripProgressLabel.Text = StringTable.zGovT11BYak(167114) + (step * ProjectGlobal.dtt).ToString();
                     ProjectGlobal.showDeformedShape = false;
                     ProjectGlobal.showDeformedShapeNL = true;
                     ProjectGlobal.showModShape = false;
@@ -62,7 +62,7 @@ namespace FAB2015
                     ProjectGlobal.showMeshOnly = false;
                     // The deformed-shape data for this step is prepared before the redraw is
                     // invoked, so the redraw sees the current step.
-                    MoveDeformedShapeToStep(num);
+                    MoveDeformedShapeToStep(step);
                     Invoke(new System.Windows.Forms.MethodInvoker(UpdateAnimationProgress));
                 }
             }
@@ -93,8 +93,7 @@ namespace FAB2015
         }
         private void OnPanelNameLinkClicked(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            bool flag = StringTable.T0JvTHAdiZy(8928);
-            if (flag) return;
+            if (StringTable.T0JvTHAdiZy(8928)) return;
 
             // The combo text is written to every X and Y panel, not only selected ones. Null lists
             // are skipped.
@@ -221,8 +220,7 @@ namespace FAB2015
 
         private void OnAddTieBeamsYClick(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            bool flag = StringTable.T0JvTHAdiZy(8932);
-            if (flag)
+            if (StringTable.T0JvTHAdiZy(8932))
             {
 
 
@@ -241,9 +239,9 @@ namespace FAB2015
                             // The entered sizes are divided by 100 here, and the minimum check
                             // below multiplies by 1000. Example: an entry of 30 gives 0.30 here
                             // and 300 below, which just passes the 300 limit.
-                            double HBagKiris = (double)(Convert.ToDouble(textBoxWidth.Text) / 100);
-                            double WBagKiris = (double)(Convert.ToDouble(textBoxHeight.Text) / 100);
-                            double kotBagKiris = (double)(Convert.ToDouble(comboZLevel.Text));
+                            double HBagKiris = Convert.ToDouble(textBoxWidth.Text) / 100;
+                            double WBagKiris = Convert.ToDouble(textBoxHeight.Text) / 100;
+                            double kotBagKiris = Convert.ToDouble(comboZLevel.Text);
 
                             double MinBG = Math.Min(HBagKiris * 1000, WBagKiris * 1000);
 
@@ -315,9 +313,9 @@ namespace FAB2015
                         }
                         else
                         {
-                            double HBagKiris = (double)(Convert.ToDouble(textBoxWidth.Text) / 100);
-                            double WBagKiris = (double)(Convert.ToDouble(textBoxHeight.Text) / 100);
-                            double kotBagKiris = (double)(Convert.ToDouble(comboZLevel.Text));
+                            double HBagKiris = Convert.ToDouble(textBoxWidth.Text) / 100;
+                            double WBagKiris = Convert.ToDouble(textBoxHeight.Text) / 100;
+                            double kotBagKiris = Convert.ToDouble(comboZLevel.Text);
 
                             double MinBG = Math.Min(HBagKiris * 1000, WBagKiris * 1000);
 
@@ -406,8 +404,7 @@ namespace FAB2015
 
         private void OnApplyTtPlakSectionClick(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            bool flag = StringTable.T0JvTHAdiZy(8936);
-            if (flag)
+            if (StringTable.T0JvTHAdiZy(8936))
             {
 
                 if (comboTtPlakSection.Text != "")
@@ -441,8 +438,7 @@ namespace FAB2015
 
         private void OnApplyLKirisSectionClick(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            bool flag = StringTable.T0JvTHAdiZy(8940);
-            if (flag)
+            if (StringTable.T0JvTHAdiZy(8940))
             {
 
                 if (comboLKirisSection.Text != "")
@@ -509,8 +505,7 @@ namespace FAB2015
 
         private void OnApplyTtKirisSectionClick(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            bool flag = StringTable.T0JvTHAdiZy(8944);
-            if (flag) return;
+            if (StringTable.T0JvTHAdiZy(8944)) return;
 
             if (comboTtKirisSection.Text != "")
             {
@@ -569,8 +564,7 @@ namespace FAB2015
 
         private void OnAddBeamsClick(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            bool flag = StringTable.T0JvTHAdiZy(8948);
-            if (flag) return;
+            if (StringTable.T0JvTHAdiZy(8948)) return;
 
             try
             {
@@ -679,7 +673,7 @@ namespace FAB2015
 
                 sDA = StringTable.zGovT11BYak(68526) + ProjectGlobal.beamNameIndependentKiris.ToString();
                 ProjectGlobal.hashElementSections[sDA] = tkirisSection;
-                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetTKiriş(tkirisSection.h1 / 1000.0, tkirisSection.h2 / 1000.0, (double)(tkirisSection.bw / 1000.0), tkirisSection.bwl / 1000.0);
+                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetTKiriş(tkirisSection.h1 / 1000.0, tkirisSection.h2 / 1000.0, tkirisSection.bw / 1000.0, tkirisSection.bwl / 1000.0);
                 addElement6(x1, y1, z1, x2, y2, z2, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, hinged);
                 ProjectGlobal.beamNameIndependentKiris++;
             }
@@ -695,7 +689,7 @@ namespace FAB2015
 
                 sDA = StringTable.zGovT11BYak(68482) + ProjectGlobal.beamNameIndependentKiris.ToString();
                 ProjectGlobal.hashElementSections[sDA] = lkirisSection;
-                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetLleftKiriş(lkirisSection.BottomFlangeHeight / 1000.0, lkirisSection.WebHeight / 1000.0, (double)(lkirisSection.WebWidth / 1000.0), lkirisSection.BottomFlangeWidth / 1000.0);
+                BriefFiniteElementNet.PolygonYz polygonCikarilacak = KesitUret.GetLleftKiriş(lkirisSection.BottomFlangeHeight / 1000.0, lkirisSection.WebHeight / 1000.0, lkirisSection.WebWidth / 1000.0, lkirisSection.BottomFlangeWidth / 1000.0);
                 addElement6(x1, y1, z1, x2, y2, z2, polygonCikarilacak, ProjectGlobal.CKirişSınıfı, sDA, hinged);
                 ProjectGlobal.beamNameIndependentKiris++;
             }

@@ -96,13 +96,13 @@ namespace FAB2015
                 // positioning.
                 if (AppResources.StringTable.T0JvTHAdiZy(14952)) return;
                 Border tp = null;
-                foreach (object obj in Owner.MainCanvas.Children)
+                foreach (object child in Owner.MainCanvas.Children)
                 {
-                    if (obj is Border)
+                    if (child is Border)
                     {
-                        if (tagGuid.Equals(((Border)obj).Tag))
+                        if (tagGuid.Equals(((Border)child).Tag))
                         {
-                            tp = (obj as Border);
+                            tp = (child as Border);
                             break;
                         }
                     }
@@ -128,13 +128,13 @@ namespace FAB2015
                 if (AppResources.StringTable.T0JvTHAdiZy(14956))
                 {
                     Border tp = null;
-                    foreach (object obj in Owner.MainCanvas.Children)
+                    foreach (object child in Owner.MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals(((Border)obj).Tag))
+                            if (tagGuid.Equals(((Border)child).Tag))
                             {
-                                tp = (obj as Border);
+                                tp = (child as Border);
                                 break;
                             }
                         }
@@ -231,13 +231,13 @@ namespace FAB2015
             {
                 if (AppResources.StringTable.T0JvTHAdiZy(14964)) return;
                 Border tp = null;
-                foreach (object obj in Owner.MainCanvas.Children)
+                foreach (object child in Owner.MainCanvas.Children)
                 {
-                    if (obj is Border)
+                    if (child is Border)
                     {
-                        if (tagGuid.Equals(((Border)obj).Tag))
+                        if (tagGuid.Equals(((Border)child).Tag))
                         {
-                            tp = (obj as Border);
+                            tp = (child as Border);
                             break;
                         }
                     }
@@ -253,13 +253,13 @@ namespace FAB2015
                 if (AppResources.StringTable.T0JvTHAdiZy(14968))
                 {
                     Border tp = null;
-                    foreach (object obj in Owner.MainCanvas.Children)
+                    foreach (object child in Owner.MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals(((Border)obj).Tag))
+                            if (tagGuid.Equals(((Border)child).Tag))
                             {
-                                tp = (obj as Border);
+                                tp = (child as Border);
                                 break;
                             }
                         }
@@ -371,13 +371,13 @@ namespace FAB2015
             {
                 if (AppResources.StringTable.T0JvTHAdiZy(14980)) return;
                 Border tp = null;
-                foreach (object obj in Owner.MainCanvas.Children)
+                foreach (object child in Owner.MainCanvas.Children)
                 {
-                    if (obj is Border)
+                    if (child is Border)
                     {
-                        if (tagGuid.Equals(((Border)obj).Tag))
+                        if (tagGuid.Equals(((Border)child).Tag))
                         {
-                            tp = (obj as Border);
+                            tp = (child as Border);
                             break;
                         }
                     }
@@ -393,13 +393,13 @@ namespace FAB2015
                 if (AppResources.StringTable.T0JvTHAdiZy(14984))
                 {
                     Border tp = null;
-                    foreach (object obj in Owner.MainCanvas.Children)
+                    foreach (object child in Owner.MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals(((Border)obj).Tag))
+                            if (tagGuid.Equals(((Border)child).Tag))
                             {
-                                tp = (obj as Border);
+                                tp = (child as Border);
                                 break;
                             }
                         }
@@ -480,13 +480,13 @@ namespace FAB2015
             {
                 if (AppResources.StringTable.T0JvTHAdiZy(14992)) return;
                 Border tp = null;
-                foreach (object obj in Owner.MainCanvas.Children)
+                foreach (object child in Owner.MainCanvas.Children)
                 {
-                    if (obj is Border)
+                    if (child is Border)
                     {
-                        if (tagGuid.Equals(((Border)obj).Tag))
+                        if (tagGuid.Equals(((Border)child).Tag))
                         {
-                            tp = (obj as Border);
+                            tp = (child as Border);
                             break;
                         }
                     }
@@ -502,13 +502,13 @@ namespace FAB2015
                 if (AppResources.StringTable.T0JvTHAdiZy(14996))
                 {
                     Border tp = null;
-                    foreach (object obj in Owner.MainCanvas.Children)
+                    foreach (object child in Owner.MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals(((Border)obj).Tag))
+                            if (tagGuid.Equals(((Border)child).Tag))
                             {
-                                tp = (obj as Border);
+                                tp = (child as Border);
                                 break;
                             }
                         }

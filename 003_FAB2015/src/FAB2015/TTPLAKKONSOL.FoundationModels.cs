@@ -88,13 +88,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -123,13 +123,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -219,13 +219,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -249,13 +249,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -344,13 +344,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -374,13 +374,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -466,13 +466,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -496,13 +496,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.elementDeleteMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -613,13 +613,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.axisSelectMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }
@@ -642,13 +642,13 @@ namespace FAB2015
                 if (ProjectGlobalTTPLAKKonsol.axisSelectMode)
                 {
                     Border d = null;
-                    foreach (object obj in MainCanvas.Children)
+                    foreach (object child in MainCanvas.Children)
                     {
-                        if (obj is Border)
+                        if (child is Border)
                         {
-                            if (tagGuid.Equals((obj as Border).Tag))
+                            if (tagGuid.Equals((child as Border).Tag))
                             {
-                                d = (Border)obj;
+                                d = (Border)child;
                                 break;
                             }
                         }

@@ -27,9 +27,9 @@ namespace ReportGeneration
             dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(20204), AppResources.StringTable.zGovT11BYak(20204));
             dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(36198), AppResources.StringTable.zGovT11BYak(36198));
             dataGridView2.Columns.Add(ReportTexts.ALLREPORT_Text180, ReportTexts.ALLREPORT_Text180);
-            // Text is set only inside the ratio bands. A NaN ratio, from zero drifts, is given the
-            // lowest band's label.
-            string text = ReportTexts.ALLREPORT_Text181;
+            // driftRatioText is set only inside the ratio bands. A NaN ratio, from zero drifts, is
+            // given the lowest band's label.
+            string driftRatioText = ReportTexts.ALLREPORT_Text181;
             // The loop stops one entry short of the list length. The row read at index j is
             // checked against level j + 1.
             for (int j = 0; j < ProjectGlobal.deltaimaxEY1.Count() - 1; j++)
@@ -37,11 +37,11 @@ namespace ReportGeneration
                 // The level's total height is used both to test for a floor and to look up a
                 // member at that height.
                 double curFloorZ = ProjectGlobal.getZTotalLevel(j + 1);
-                bool flag = ProjectGlobal.nodeHasAnyFloor(curFloorZ);
+                bool hasFloor = ProjectGlobal.nodeHasAnyFloor(curFloorZ);
                 FrameElement2Node m = ProjectGlobal.getMeshedMakasOrSundurmaByZ(curFloorZ);
                 // A row is added only for levels where a floor exists, so the first column, which
                 // shows j, can skip numbers.
-                if (flag)
+                if (hasFloor)
                 {
                     // The ratio is the largest drift over the mean drift for the level. Up to and
                     // including 1.2 gives Text181, above 1.2 up to 2.0 gives Text183, and above
@@ -50,15 +50,15 @@ namespace ReportGeneration
                     double driftRatio = ProjectGlobal.deltaimaxEY1[j] / ProjectGlobal.deltaiortEY1[j];
                     if (driftRatio > 1.2 && driftRatio <= 2.0)
                     {
-                        text = ReportTexts.ALLREPORT_Text183;
+                        driftRatioText = ReportTexts.ALLREPORT_Text183;
                     }
                     else if (driftRatio <= 1.2 || double.IsNaN(driftRatio))
                     {
-                        text = ReportTexts.ALLREPORT_Text181;
+                        driftRatioText = ReportTexts.ALLREPORT_Text181;
                     }
                     else if (driftRatio > 2.0)
                     {
-                        text = ReportTexts.ALLREPORT_Text182;
+                        driftRatioText = ReportTexts.ALLREPORT_Text182;
                     }
                     // The array order must match the six columns added above, because cells are
                     // written to the PDF in this order.
@@ -69,7 +69,7 @@ namespace ReportGeneration
                         Math.Round(ProjectGlobal.deltaiminEY1[j], 5).ToString(),
                         Math.Round(ProjectGlobal.deltaiortEY1[j], 5).ToString(),
                         string.Format(AppResources.StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEY1[j], 3)),
-                        text
+                        driftRatioText
                     };
                     dataGridView2.Rows.Add(values);
                 }
@@ -85,8 +85,8 @@ namespace ReportGeneration
             {
                 iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
                 paragraph.Font = fntTable;
-                string Text = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
-                paragraph.Add(Text);
+                string headerText = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
+                paragraph.Add(headerText);
                 iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(paragraph));
                 pdfPTable.AddCell(cell);
             }
@@ -100,8 +100,8 @@ namespace ReportGeneration
                     {
                         iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
                         paragraph2.Font = fntTable;
-                        string Text = ProjectGlobal.TurkceKarakter(dataGridViewCell.Value.ToString());
-                        paragraph2.Add(Text);
+                        string cellText = ProjectGlobal.TurkceKarakter(dataGridViewCell.Value.ToString());
+                        paragraph2.Add(cellText);
                         pdfPTable.AddCell(paragraph2);
                     }
                 }
@@ -177,8 +177,8 @@ namespace ReportGeneration
                 {
                     iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
                     paragraph.Font = fntTable;
-                    string Text = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
-                    paragraph.Add(Text);
+                    string headerText = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
+                    paragraph.Add(headerText);
                     iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(paragraph));
                     pdfPTable.AddCell(cell);
                 }
@@ -190,8 +190,8 @@ namespace ReportGeneration
                         {
                             iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
                             paragraph2.Font = fntTable;
-                            string Text = ProjectGlobal.TurkceKarakter(dataGridViewCell.Value.ToString());
-                            paragraph2.Add(Text);
+                            string cellText = ProjectGlobal.TurkceKarakter(dataGridViewCell.Value.ToString());
+                            paragraph2.Add(cellText);
                             pdfPTable.AddCell(paragraph2);
                         }
                     }
@@ -217,30 +217,30 @@ namespace ReportGeneration
                 dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(20204), AppResources.StringTable.zGovT11BYak(20204));
                 dataGridView2.Columns.Add(AppResources.StringTable.zGovT11BYak(36198), AppResources.StringTable.zGovT11BYak(36198));
                 dataGridView2.Columns.Add(ReportTexts.ALLREPORT_Text180, ReportTexts.ALLREPORT_Text180);
-                string text = ReportTexts.ALLREPORT_Text181;
+                string driftRatioText = ReportTexts.ALLREPORT_Text181;
                 // Same loop bounds as the Y table: index j is checked against level j + 1, and the
                 // last entry is not read.
                 for (int j = 0; j < ProjectGlobal.deltaimaxEX1.Count() - 1; j++)
                 {
                     double curFloorZ = ProjectGlobal.getZTotalLevel(j + 1);
-                    bool flag = ProjectGlobal.nodeHasAnyFloor(curFloorZ);
+                    bool hasFloor = ProjectGlobal.nodeHasAnyFloor(curFloorZ);
                     FrameElement2Node m = ProjectGlobal.getMeshedMakasOrSundurmaByZ(curFloorZ);
-                    if (flag)
+                    if (hasFloor)
                     {
                         // Same banding as the Y table: up to 1.2 gives Text181, up to 2.0 gives
                         // Text183, and above 2.0 gives Text182.
                         double driftRatio = ProjectGlobal.deltaimaxEX1[j] / ProjectGlobal.deltaiortEX1[j];
                         if (driftRatio > 1.2 && driftRatio <= 2.0)
                         {
-                            text = ReportTexts.ALLREPORT_Text183;
+                            driftRatioText = ReportTexts.ALLREPORT_Text183;
                         }
                         else if (driftRatio <= 1.2 || double.IsNaN(driftRatio))
                         {
-                            text = ReportTexts.ALLREPORT_Text181;
+                            driftRatioText = ReportTexts.ALLREPORT_Text181;
                         }
                         else if (driftRatio > 2.0)
                         {
-                            text = ReportTexts.ALLREPORT_Text182;
+                            driftRatioText = ReportTexts.ALLREPORT_Text182;
                         }
                         string[] values = new string[]
                         {
@@ -249,7 +249,7 @@ namespace ReportGeneration
                             Math.Round(ProjectGlobal.deltaiminEX1[j], 5).ToString(),
                             Math.Round(ProjectGlobal.deltaiortEX1[j], 5).ToString(),
                             string.Format(AppResources.StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEX1[j], 3)),
-                            text
+                            driftRatioText
                         };
                         dataGridView2.Rows.Add(values);
                     }
@@ -263,8 +263,8 @@ namespace ReportGeneration
                 {
                     iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
                     paragraph.Font = fntTable;
-                    string Text = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
-                    paragraph.Add(Text);
+                    string headerText = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
+                    paragraph.Add(headerText);
                     iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(paragraph));
                     pdfPTable.AddCell(cell);
                 }
@@ -276,8 +276,8 @@ namespace ReportGeneration
                         {
                             iTextSharp.text.Paragraph paragraph2 = new iTextSharp.text.Paragraph();
                             paragraph2.Font = fntTable;
-                            string Text = ProjectGlobal.TurkceKarakter(dataGridViewCell.Value.ToString());
-                            paragraph2.Add(Text);
+                            string cellText = ProjectGlobal.TurkceKarakter(dataGridViewCell.Value.ToString());
+                            paragraph2.Add(cellText);
                             pdfPTable.AddCell(paragraph2);
                         }
                     }
@@ -315,7 +315,7 @@ namespace ReportGeneration
             DataGridView dataGridView2 = CreateHeaderGrid(columns);
             foreach (DictionaryEntry valorLista in CCheckGucluKolonZayifKiris.hashGucluKolonYName)
             {
-                bool flag = false;
+                bool skipCapacityCheck = false;
                 string name = valorLista.Key.ToString();
                 CGucluKolonStructureY kolon = (CGucluKolonStructureY)valorLista.Value;
                 // A missing upper column name becomes empty, so the row carries a string in that
@@ -325,9 +325,9 @@ namespace ReportGeneration
                 // capacity cells show 0.00 and the result shows the flag itself.
                 if (kolon.is01NDACFCK)
                 {
-                    flag = true;
+                    skipCapacityCheck = true;
                 }
-                if (flag)
+                if (skipCapacityCheck)
                 {
                     // Force values are divided by 1000 before formatting. For example, 250000
                     // becomes 250.00.
@@ -346,7 +346,7 @@ namespace ReportGeneration
                         FormatTwoDecimals(0.0),
                         FormatTwoDecimals(0.0),
                         FormatTwoDecimals(0.0),
-                        ProjectGlobal.yesOrNo(flag)
+                        ProjectGlobal.yesOrNo(skipCapacityCheck)
                     };
                     dataGridView2.Rows.Add(values);
                 }

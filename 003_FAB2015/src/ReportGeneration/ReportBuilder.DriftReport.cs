@@ -84,13 +84,13 @@ namespace ReportGeneration
 						{
 							continue;
 						}
-						string text;
-						text = AppResources.StringTable.GetString(532);
+						string cellText;
+						cellText = AppResources.StringTable.GetString(532);
 						foreach (BriefFiniteElementNet.FrameElement2Node item in columns)
 						{
 							// Each label is expected to contain 'n' with text after it; a label
 							// without 'n' throws IndexOutOfRangeException.
-							text = text + AppResources.StringTable.GetString(17024) + item.Label.Split(new char[1] { 'n' })[1];
+							cellText = cellText + AppResources.StringTable.GetString(17024) + item.Label.Split(new char[1] { 'n' })[1];
 						}
 						double reductionX;
 						reductionX = reductionFactor;
@@ -109,17 +109,17 @@ namespace ReportGeneration
 						// to 4 places before the limit test. Example: 0.4 * 0.013 / 3.0 = 0.0017.
 						// A zero storey height would give Infinity or NaN here.
 						driftX = Math.Round(reductionX * designDispX / storeyHeight, 4);
-						bool flag;
-						flag = false;
+						bool driftXPasses;
+						driftXPasses = false;
 						// The limit is inclusive: a drift equal to the coefficient passes.
 						if (driftX <= interstorydriftcoeefficient)
 						{
-							flag = true;
+							driftXPasses = true;
 						}
 						// This overwrites the element list built above, so that text never reaches
 						// the table. The result cell holds the rounded drift, the limit and the
 						// pass mark.
-						text = Math.Round(driftX, 4).ToString() + AppResources.StringTable.GetString(40446) + interstorydriftcoeefficient.ToString() + AppResources.StringTable.GetString(40458) + ProjectGlobal.yesOrNo(flag);
+						cellText = Math.Round(driftX, 4).ToString() + AppResources.StringTable.GetString(40446) + interstorydriftcoeefficient.ToString() + AppResources.StringTable.GetString(40458) + ProjectGlobal.yesOrNo(driftXPasses);
 						// The row must hold exactly 11 cells in the same order as driftXColumns.
 						driftXGrid.Rows.Add(new string[11]
 						{
@@ -133,7 +133,7 @@ namespace ReportGeneration
 							designDispX.ToString(),
 							driftX.ToString(),
 							interstorydriftcoeefficient.ToString(),
-							text
+							cellText
 						});
 						double reductionY;
 						reductionY = reductionFactor;
@@ -149,7 +149,7 @@ namespace ReportGeneration
 						{
 							driftYPasses = true;
 						}
-						text = Math.Round(driftY, 4).ToString() + AppResources.StringTable.GetString(40446) + interstorydriftcoeefficient.ToString() + AppResources.StringTable.GetString(40474) + ProjectGlobal.yesOrNo(driftYPasses);
+						cellText = Math.Round(driftY, 4).ToString() + AppResources.StringTable.GetString(40446) + interstorydriftcoeefficient.ToString() + AppResources.StringTable.GetString(40474) + ProjectGlobal.yesOrNo(driftYPasses);
 						driftYGrid.Rows.Add(new string[11]
 						{
 							FormatElementPairLabel(bottomElement, topElement),
@@ -162,7 +162,7 @@ namespace ReportGeneration
 							designDispY.ToString(),
 							driftY.ToString(),
 							interstorydriftcoeefficient.ToString(),
-							text
+							cellText
 						});
 						bool thetaXPasses = false;
 						// Theta is rounded to 4 places before comparison with 0.2, so a value like
@@ -177,13 +177,13 @@ namespace ReportGeneration
 						{
 							thetaXPasses = false;
 						}
-						text = AppResources.StringTable.GetString(164676) + Math.Round(thetaX, 4).ToString();
+						cellText = AppResources.StringTable.GetString(164676) + Math.Round(thetaX, 4).ToString();
 						// The row must hold 5 cells matching stabilityXColumns.
 						stabilityXGrid.Rows.Add(new string[5]
 						{
 							FormatElementPairLabel(bottomElement, topElement),
 							floorIndex.ToString(),
-							text,
+							cellText,
 							AppResources.StringTable.GetString(8600),
 							ProjectGlobal.yesOrNo(thetaX <= 0.2)
 						});
@@ -197,12 +197,12 @@ namespace ReportGeneration
 						{
 							thetaYPasses = false;
 						}
-						text = AppResources.StringTable.GetString(164714) + Math.Round(thetaY, 4).ToString();
+						cellText = AppResources.StringTable.GetString(164714) + Math.Round(thetaY, 4).ToString();
 						stabilityYGrid.Rows.Add(new string[5]
 						{
 							FormatElementPairLabel(bottomElement, topElement),
 							floorIndex.ToString(),
-							text,
+							cellText,
 							AppResources.StringTable.GetString(8600),
 							ProjectGlobal.yesOrNo(thetaY <= 0.2)
 						});

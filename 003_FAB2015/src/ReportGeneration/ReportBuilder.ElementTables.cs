@@ -56,8 +56,8 @@ namespace ReportGeneration
                 {
                     Paragraph p = new Paragraph();
                     p.Font = font;
-                    string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                    p.Add(text);
+                    string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                    p.Add(headerText);
                     PdfPCell cell = new PdfPCell(new Phrase(p));
                     tableHeaderModal1.AddCell(cell);
                 }
@@ -71,8 +71,8 @@ namespace ReportGeneration
                         {
                             Paragraph p = new Paragraph();
                             p.Font = font;
-                            string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                            p.Add(text);
+                            string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                            p.Add(cellText);
                             tableHeaderModal1.AddCell(p);
                         }
                     }
@@ -94,8 +94,8 @@ namespace ReportGeneration
                 {
                     Paragraph p = new Paragraph();
                     p.Font = font;
-                    string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                    p.Add(text);
+                    string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                    p.Add(headerText);
                     PdfPCell cell = new PdfPCell(new Phrase(p));
                     tableHeaderModal1.AddCell(cell);
                 }
@@ -107,8 +107,8 @@ namespace ReportGeneration
                         {
                             Paragraph p = new Paragraph();
                             p.Font = font;
-                            string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                            p.Add(text);
+                            string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                            p.Add(cellText);
                             tableHeaderModal1.AddCell(p);
                         }
                     }
@@ -146,8 +146,8 @@ namespace ReportGeneration
                     {
                         Paragraph p = new Paragraph();
                         p.Font = font;
-                        string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                        p.Add(text);
+                        string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                        p.Add(headerText);
                         PdfPCell cell = new PdfPCell(new Phrase(p));
                         tableHeaderModal1.AddCell(cell);
                     }
@@ -159,8 +159,8 @@ namespace ReportGeneration
                             {
                                 Paragraph p = new Paragraph();
                                 p.Font = font;
-                                string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                                p.Add(text);
+                                string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                                p.Add(cellText);
                                 tableHeaderModal1.AddCell(p);
                             }
                         }
@@ -180,8 +180,8 @@ namespace ReportGeneration
                     {
                         Paragraph p = new Paragraph();
                         p.Font = font;
-                        string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                        p.Add(text);
+                        string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                        p.Add(headerText);
                         PdfPCell cell = new PdfPCell(new Phrase(p));
                         tableHeaderModal1.AddCell(cell);
                     }
@@ -193,8 +193,8 @@ namespace ReportGeneration
                             {
                                 Paragraph p = new Paragraph();
                                 p.Font = font;
-                                string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                                p.Add(text);
+                                string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                                p.Add(cellText);
                                 tableHeaderModal1.AddCell(p);
                             }
                         }
@@ -322,8 +322,8 @@ namespace ReportGeneration
                 {
                     Paragraph p = new Paragraph();
                     p.Font = font;
-                    string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                    p.Add(text);
+                    string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                    p.Add(headerText);
                     PdfPCell cell = new PdfPCell(new Phrase(p));
                     tableHeaderModal1.AddCell(cell);
                 }
@@ -335,8 +335,8 @@ namespace ReportGeneration
                         {
                             Paragraph p = new Paragraph();
                             p.Font = font;
-                            string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                            p.Add(text);
+                            string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                            p.Add(cellText);
                             tableHeaderModal1.AddCell(p);
                         }
                     }
@@ -370,8 +370,8 @@ namespace ReportGeneration
                 {
                     Paragraph p = new Paragraph();
                     p.Font = font;
-                    string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                    p.Add(text);
+                    string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                    p.Add(headerText);
                     PdfPCell cell = new PdfPCell(new Phrase(p));
                     tableHeaderModal1.AddCell(cell);
                 }
@@ -383,8 +383,8 @@ namespace ReportGeneration
                         {
                             Paragraph p = new Paragraph();
                             p.Font = font;
-                            string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                            p.Add(text);
+                            string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                            p.Add(cellText);
                             tableHeaderModal1.AddCell(p);
                         }
                     }
@@ -436,8 +436,8 @@ namespace ReportGeneration
                 {
                     Paragraph p = new Paragraph();
                     p.Font = font;
-                    string text = ProjectGlobal.TurkceKarakter(col.HeaderText);
-                    p.Add(text);
+                    string headerText = ProjectGlobal.TurkceKarakter(col.HeaderText);
+                    p.Add(headerText);
                     PdfPCell cell = new PdfPCell(new Phrase(p));
                     tableHeaderModal1.AddCell(cell);
                 }
@@ -449,8 +449,8 @@ namespace ReportGeneration
                         {
                             Paragraph p = new Paragraph();
                             p.Font = font;
-                            string text = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
-                            p.Add(text);
+                            string cellText = ProjectGlobal.TurkceKarakter(cell.Value.ToString());
+                            p.Add(cellText);
                             tableHeaderModal1.AddCell(p);
                         }
                     }

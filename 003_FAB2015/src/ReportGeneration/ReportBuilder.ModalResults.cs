@@ -34,7 +34,7 @@ namespace ReportGeneration
                     grid_X.Columns.Add(AppResources.StringTable.GetString(238408), AppResources.StringTable.GetString(238408));
                     grid_X.Columns.Add(AppResources.StringTable.GetString(238434), AppResources.StringTable.GetString(238434));
                     grid_X.Columns.Add(AppResources.StringTable.GetString(238458), AppResources.StringTable.GetString(238458));
-                    int num = 0;
+                    int modeCounter = 0;
                     // Rows follow the enumeration order of eigenDict. The same running counter
                     // indexes MStari and Vbi, so both lists must have at least as many entries as
                     // eigenDict and must be stored in the same mode order, or the rows pair the
@@ -45,9 +45,9 @@ namespace ReportGeneration
                         // Period keys are printed with plain ToString, so their precision and
                         // decimal separator follow the current culture. Mass and shear are divided
                         // by 1000 and rounded to two places for display only.
-                        string[] values = new string[] { (num + 1).ToString(), eSTAR_VALUE.ToString(), Math.Round(FAB2015.ProjectGlobal.resultsX.MStari[num] / 1000.0, 2).ToString(), Math.Round(FAB2015.ProjectGlobal.resultsX.Vbi[num] / 1000.0, 2).ToString() };
+                        string[] values = new string[] { (modeCounter + 1).ToString(), eSTAR_VALUE.ToString(), Math.Round(FAB2015.ProjectGlobal.resultsX.MStari[modeCounter] / 1000.0, 2).ToString(), Math.Round(FAB2015.ProjectGlobal.resultsX.Vbi[modeCounter] / 1000.0, 2).ToString() };
                         grid_X.Rows.Add(values);
-                        num++;
+                        modeCounter++;
                     }
 
                     DataGridView y = new DataGridView();
@@ -55,13 +55,13 @@ namespace ReportGeneration
                     y.Columns.Add(AppResources.StringTable.GetString(238500), AppResources.StringTable.GetString(238500));
                     y.Columns.Add(AppResources.StringTable.GetString(238526), AppResources.StringTable.GetString(238526));
                     y.Columns.Add(AppResources.StringTable.GetString(238550), AppResources.StringTable.GetString(238550));
-                    num = 0;
+                    modeCounter = 0;
                     foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair2 in FAB2015.ProjectGlobal.resultsY.eigenDict)
                     {
                         double periodY = pair2.Key;
-                        string[] textArray2 = new string[] { (num + 1).ToString(), periodY.ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.MStari[num] / 1000.0, 2).ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.Vbi[num] / 1000.0, 2).ToString() };
+                        string[] textArray2 = new string[] { (modeCounter + 1).ToString(), periodY.ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.MStari[modeCounter] / 1000.0, 2).ToString(), Math.Round(FAB2015.ProjectGlobal.resultsY.Vbi[modeCounter] / 1000.0, 2).ToString() };
                         y.Rows.Add(textArray2);
-                        num++;
+                        modeCounter++;
                     }
 
                     DataGridView view3 = new DataGridView();
@@ -73,7 +73,7 @@ namespace ReportGeneration
                     view3.Columns.Add(AppResources.StringTable.GetString(238616), AppResources.StringTable.GetString(238616));
                     view3.Columns.Add(AppResources.StringTable.GetString(238632), AppResources.StringTable.GetString(238632));
                     view3.Columns.Add(AppResources.StringTable.GetString(238642), AppResources.StringTable.GetString(238642));
-                    num = 0;
+                    modeCounter = 0;
                     // The third table is filled only when vxyustList has entries. The loop walks
                     // results.eigenDict but indexes six separate lists by position, so each of
                     // those lists must be at least as long as that dictionary.
@@ -82,9 +82,9 @@ namespace ReportGeneration
                         foreach (KeyValuePair<double, ProjectAnalysis.jaggedmatrix.MatrixJagged> pair3 in FAB2015.ProjectGlobal.results.eigenDict)
                         {
                             double period = pair3.Key;
-                            string[] textArray3 = new string[] { (num + 1).ToString(), period.ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyustList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaUstList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyaltList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyList[num].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltSuperList[num].ToString() };
+                            string[] textArray3 = new string[] { (modeCounter + 1).ToString(), period.ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyustList[modeCounter].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaUstList[modeCounter].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltList[modeCounter].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyaltList[modeCounter].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.vxyList[modeCounter].ToString(), FAB2015.ProjectGlobal.resultsMultipleR.RaAltSuperList[modeCounter].ToString() };
                             view3.Rows.Add(textArray3);
-                            num++;
+                            modeCounter++;
                         }
                     }
 
@@ -119,8 +119,8 @@ namespace ReportGeneration
                             {
                                 Paragraph cell3 = new Paragraph();
                                 cell3.Font = font;
-                                string text = FAB2015.ProjectGlobal.TurkceKarakter(cell2.Value.ToString());
-                                cell3.Add(text);
+                                string cellText = FAB2015.ProjectGlobal.TurkceKarakter(cell2.Value.ToString());
+                                cell3.Add(cellText);
                                 table3.AddCell(cell3);
                             }
                         }

@@ -14,15 +14,15 @@ namespace App.Reporting
         private readonly ReportGeneration.ReportBuilder writer = new ReportGeneration.ReportBuilder();
 
         /// <summary>Writes a title (the writer's AddTextParagraph).</summary>
-        public void AddTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddTitle(Document document, string title) { writer.AddTextParagraph(document, title); }
         /// <summary>Writes a section title (the writer's AddTextParagraph).</summary>
-        public void AddSectionTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddSectionTitle(Document document, string sectionTitle) { writer.AddTextParagraph(document, sectionTitle); }
         /// <summary>Writes a text line (the writer's AddTextParagraph).</summary>
-        public void WriteLine(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void WriteLine(Document document, string line) { writer.AddTextParagraph(document, line); }
         /// <summary>Writes a text line (the writer's AddTextParagraph).</summary>
-        public void autoNewLine(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void autoNewLine(Document document, string line) { writer.AddTextParagraph(document, line); }
         /// <summary>Writes a table title (the writer's AddTextParagraph).</summary>
-        public void AddTableTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddTableTitle(Document document, string tableTitle) { writer.AddTextParagraph(document, tableTitle); }
 
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
         public DataGridView CreateGrid(int columns) { return writer.CreateEmptyGrid(columns); }

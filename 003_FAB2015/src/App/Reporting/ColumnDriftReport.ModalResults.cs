@@ -30,7 +30,7 @@ namespace App.Reporting
 				DataGridView dataGridView = new DataGridView();
 				dataGridView.Columns.Add(AppResources.StringTable.GetString(41602), AppResources.StringTable.GetString(41602));
 				dataGridView.Columns.Add(AppResources.StringTable.GetString(41618), AppResources.StringTable.GetString(41618));
-				int num = 0;
+				int modeIndex = 0;
 				double massSum = 0.0;
 				// The period table is built from ProjectGlobal.results, while the
 				// participating-mass sums below use resultsX and resultsY.
@@ -39,22 +39,22 @@ namespace App.Reporting
 					double key = keyValuePair.Key;
 					string[] values = new string[]
 					{
-						(num + 1).ToString(),
+						(modeIndex + 1).ToString(),
 						key.ToString()
 					};
 					dataGridView.Rows.Add(values);
-					num++;
+					modeIndex++;
 				}
 				// The counter and sum are reset so the X mass total starts from zero.
-				num = 0;
+				modeIndex = 0;
 				massSum = 0.0;
 				// The loop runs once per eigenDict entry and reads MStari by position, so MStari
 				// needs at least as many entries as eigenDict. With an empty dictionary the sum
 				// stays 0 and the reported percentage is 0.
 				foreach (KeyValuePair<double, MatrixJagged> keyValuePair2 in ProjectGlobal.resultsX.eigenDict)
 				{
-					massSum += ProjectGlobal.resultsX.MStari[num];
-					num++;
+					massSum += ProjectGlobal.resultsX.MStari[modeIndex];
+					modeIndex++;
 				}
 				Paragraph paragraph = new Paragraph();
 				paragraph.Font = font;
@@ -67,12 +67,12 @@ namespace App.Reporting
 				// throwing.
 				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text189 + AppResources.StringTable.GetString(15202) + this.FormatRounded(100.0 * massSum / (ProjectGlobal.W / ProjectGlobal.gAcc), 2) + AppResources.StringTable.GetString(41654));
 				// The sum is reset again so the Y total does not include the X modes.
-				num = 0;
+				modeIndex = 0;
 				massSum = 0.0;
 				foreach (KeyValuePair<double, MatrixJagged> keyValuePair3 in ProjectGlobal.resultsY.eigenDict)
 				{
-					massSum += ProjectGlobal.resultsY.MStari[num];
-					num++;
+					massSum += ProjectGlobal.resultsY.MStari[modeIndex];
+					modeIndex++;
 				}
 				paragraph.Add(AppResources.StringTable.GetString(15408) + ReportTexts.ReportTexts.ALLREPORT_Text190 + AppResources.StringTable.GetString(15202) + this.FormatThousands(massSum, 2) + AppResources.StringTable.GetString(41640));
 				paragraph.Add(ReportTexts.ReportTexts.ALLREPORT_Text188 + AppResources.StringTable.GetString(15202) + this.FormatThousands(ProjectGlobal.W / ProjectGlobal.gAcc, 2) + AppResources.StringTable.GetString(41640));
@@ -153,9 +153,9 @@ namespace App.Reporting
 				pdfPTable.WidthPercentage = 100f;
 				pdfPTable.HorizontalAlignment = 0;
 				pdfPTable.DefaultCell.BorderWidth = 1f;
-				foreach (object obj in dataGridView.Columns)
+				foreach (object columnObject in dataGridView.Columns)
 				{
-					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
+					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)columnObject;
 					Paragraph paragraph2 = new Paragraph();
 					paragraph2.Font = font;
 					string content = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
@@ -250,9 +250,9 @@ namespace App.Reporting
 			pdfPTable.WidthPercentage = 100f;
 			pdfPTable.HorizontalAlignment = 0;
 			pdfPTable.DefaultCell.BorderWidth = 1f;
-			foreach (object obj in dataGridView.Columns)
+			foreach (object columnObject in dataGridView.Columns)
 			{
-				DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
+				DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)columnObject;
 				Paragraph paragraph = new Paragraph();
 				paragraph.Font = font;
 				string content = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
@@ -360,8 +360,8 @@ namespace App.Reporting
 					double zTotalLevel = ProjectGlobal.getZTotalLevel(i);
 					if (ProjectGlobal.nodeHasAnyFloor(zTotalLevel))
 					{
-						string text = ReportTexts.ReportTexts.MF_Text38 + AppResources.StringTable.GetString(15202) + i.ToString();
-						this.AddTitle(fileToAppend, text);
+						string floorTitle = ReportTexts.ReportTexts.MF_Text38 + AppResources.StringTable.GetString(15202) + i.ToString();
+						this.AddTitle(fileToAppend, floorTitle);
 						// The floor index is the key into the hash. A missing entry gives null and
 						// falls to MF_Text40, just as text without the marker does.
 						string strongColumnResult = (string)CCheckGucluKolonZayifKiris.hashGucluKolonKat[i];

@@ -20,9 +20,9 @@ namespace FAB2015.design
         static readonly List<string> messages = new List<string>();
 
         /// <summary>Keeps a message for the window that started the design (see <see cref="takeMessages"/>).</summary>
-        public static void note(string text)
+        public static void note(string message)
         {
-            lock (messages) messages.Add(text);
+            lock (messages) messages.Add(message);
         }
 
         /// <summary>The messages left since the last call, oldest first; the list is emptied.</summary>
@@ -315,7 +315,7 @@ namespace FAB2015.design
         /// the given list) that fits with 25 mm cover each side and a clear spacing of
         /// max(dia, 25); false when none fits.
         /// </summary>
-        public static bool bars(double As, double b, int[] diameters, out int dia, out int num)
+        public static bool bars(double As, double b, int[] diameters, out int dia, out int barCount)
         {
             foreach (int d in diameters)
             {
@@ -324,12 +324,12 @@ namespace FAB2015.design
                 if (need <= b || b <= 0)
                 {
                     dia = d;
-                    num = n;
+                    barCount = n;
                     return true;
                 }
             }
             dia = diameters[diameters.Length - 1];
-            num = Math.Max(2, (int)Math.Ceiling(As / barArea(dia)));
+            barCount = Math.Max(2, (int)Math.Ceiling(As / barArea(dia)));
             return false;
         }
 

@@ -31,12 +31,12 @@ namespace FAB2015.design
         /// <paramref name="kapasiteTasarimi"/> is set, and not less than the rigid support moment of
         /// the beam (Mdyrigid, N·mm, from its design record) over the lever arm z (mm).
         /// </summary>
-        private static double kuvvet(double z, string label, int dia, int num, bool kapasiteTasarimi)
+        private static double kuvvet(double z, string label, int dia, int barCount, bool kapasiteTasarimi)
         {
             double fyd = 420.0 / 1.15;
             if (ProjectAnalysis.materials.CElemanSteelClasses.kirisBoyunaClass != null && ProjectAnalysis.materials.CElemanSteelClasses.kirisBoyunaClass.fyd > 0)
                 fyd = ProjectAnalysis.materials.CElemanSteelClasses.kirisBoyunaClass.fyd;
-            double capacity = num * Math.PI * dia * dia / 4.0 * fyd;
+            double capacity = barCount * Math.PI * dia * dia / 4.0 * fyd;
             double demand = z > 0 ? Math.Abs(supportMoment(label)) / z : 0;
             return kapasiteTasarimi ? Math.Max(capacity, demand) : demand;
         }
@@ -65,14 +65,14 @@ namespace FAB2015.design
         /// each bar takes its share of the force over one or two weld lines (<paramref name="ciftTarafli"/>),
         /// and the length is at least 5·d welded on both sides or 10·d on one (TS EN ISO 17660-1).
         /// </summary>
-        public void donatıPlakaKaynakHesap(double z, string label, int dia, int num, bool ciftTarafli, bool kapasiteTasarimi, double plakaKalinligi)
+        public void donatıPlakaKaynakHesap(double z, string label, int dia, int barCount, bool ciftTarafli, bool kapasiteTasarimi, double plakaKalinligi)
         {
             a_donatiplaka = 0;
             finalKaynakLengthdonatıPlaka = 0;
-            if (dia <= 0 || num <= 0) return;
+            if (dia <= 0 || barCount <= 0) return;
             double t = plakaKalinligi > 0 ? plakaKalinligi : dia;
             a_donatiplaka = Math.Max(3.0, Math.Min(0.3 * dia, 0.7 * t));
-            double perBar = kuvvet(z, label, dia, num, kapasiteTasarimi) / num;
+            double perBar = kuvvet(z, label, dia, barCount, kapasiteTasarimi) / barCount;
             int lines = ciftTarafli ? 2 : 1;
             double required = perBar / (lines * a_donatiplaka * fvwd());
             finalKaynakLengthdonatıPlaka = length(Math.Max(required, (ciftTarafli ? 5.0 : 10.0) * dia), a_donatiplaka);
@@ -82,15 +82,15 @@ namespace FAB2015.design
         /// Sizes the fillet welds of the end plate onto the support plate for the whole bar force:
         /// throat a = 0.7·t (at least 3 mm), the force shared by one or two weld lines.
         /// </summary>
-        public void plakaPlakaKaynakHesap(double z, string label, int dia, int num, bool ciftTarafli, bool kapasiteTasarimi, double plakaKalinligi)
+        public void plakaPlakaKaynakHesap(double z, string label, int dia, int barCount, bool ciftTarafli, bool kapasiteTasarimi, double plakaKalinligi)
         {
             a_plakaplaka = 0;
             finallkhesapPlakaPlaka = 0;
-            if (dia <= 0 || num <= 0) return;
+            if (dia <= 0 || barCount <= 0) return;
             double t = plakaKalinligi > 0 ? plakaKalinligi : dia;
             a_plakaplaka = Math.Max(3.0, 0.7 * t);
             int lines = ciftTarafli ? 2 : 1;
-            double required = kuvvet(z, label, dia, num, kapasiteTasarimi) / (lines * a_plakaplaka * fvwd());
+            double required = kuvvet(z, label, dia, barCount, kapasiteTasarimi) / (lines * a_plakaplaka * fvwd());
             finallkhesapPlakaPlaka = length(required, a_plakaplaka);
         }
     }

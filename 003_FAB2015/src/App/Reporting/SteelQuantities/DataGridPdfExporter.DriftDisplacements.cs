@@ -34,13 +34,13 @@ namespace App.Reporting.SteelQuantities
 			// ratio matches no band, as a NaN from 0/0 would, the row reuses the previous floor's
 			// label.
 			string value = ReportTexts.ReportTexts.ALLREPORT_Text181;
-			int num = 0;
+			int floorIndex = 0;
 			// The loop stops one short of the array length, so the last entry of deltaimaxEY1 is
-			// never tabulated, and the storey level is looked up at num + 1 while the drift arrays
-			// are read at num.
-			while (num < ProjectGlobal.deltaimaxEY1.Count<double>() - 1)
+			// never tabulated, and the storey level is looked up at floorIndex + 1 while the drift arrays
+			// are read at floorIndex.
+			while (floorIndex < ProjectGlobal.deltaimaxEY1.Count<double>() - 1)
 			{
-				double zTotalLevel = ProjectGlobal.getZTotalLevel(num + 1);
+				double zTotalLevel = ProjectGlobal.getZTotalLevel(floorIndex + 1);
 				bool hasAnyFloor = ProjectGlobal.nodeHasAnyFloor(zTotalLevel);
 				FrameElement2Node meshedMakasOrSundurmaByZ = ProjectGlobal.getMeshedMakasOrSundurmaByZ(zTotalLevel);
 				if (hasAnyFloor)
@@ -48,7 +48,7 @@ namespace App.Reporting.SteelQuantities
 					// A ratio above 1 means the largest drift on the floor exceeds the average.
 					// For example, a max of 0.006 and an average of 0.004 give 1.5, which falls in
 					// the 1.2 to 2.0 band.
-					double driftRatio = ProjectGlobal.deltaimaxEY1[num] / ProjectGlobal.deltaiortEY1[num];
+					double driftRatio = ProjectGlobal.deltaimaxEY1[floorIndex] / ProjectGlobal.deltaiortEY1[floorIndex];
 					// The three bands are (≤1.2], (1.2, 2.0] and (>2.0]. A ratio of exactly 1.2
 					// counts as the lowest band and exactly 2.0 as the middle band.
 					if (driftRatio > 1.2 && driftRatio <= 2.0)
@@ -74,15 +74,15 @@ namespace App.Reporting.SteelQuantities
 					// each row stays aligned with the six columns.
 					dataGridView.Rows.Add(new object[]
 					{
-						num,
-						Math.Round(ProjectGlobal.deltaimaxEY1[num], 5).ToString(),
-						Math.Round(ProjectGlobal.deltaiminEY1[num], 5).ToString(),
-						Math.Round(ProjectGlobal.deltaiortEY1[num], 5).ToString(),
-						string.Format(AppResources.StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEY1[num], 3)),
+						floorIndex,
+						Math.Round(ProjectGlobal.deltaimaxEY1[floorIndex], 5).ToString(),
+						Math.Round(ProjectGlobal.deltaiminEY1[floorIndex], 5).ToString(),
+						Math.Round(ProjectGlobal.deltaiortEY1[floorIndex], 5).ToString(),
+						string.Format(AppResources.StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEY1[floorIndex], 3)),
 						value
 					});
 				}
-				num++;
+				floorIndex++;
 			}
 			// The DataGridView is only a staging area. The PDF table takes its column count from
 			// it, so columns and row values must be added in matching order.
@@ -91,9 +91,9 @@ namespace App.Reporting.SteelQuantities
 			pdfPTable.WidthPercentage = 100f;
 			pdfPTable.HorizontalAlignment = 0;
 			pdfPTable.DefaultCell.BorderWidth = 1f;
-			foreach (object obj in dataGridView.Columns)
+			foreach (object columnObject in dataGridView.Columns)
 			{
-				DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
+				DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)columnObject;
 				Paragraph paragraph = new Paragraph();
 				paragraph.Font = font;
 				// Header text passes through TurkceKarakter before it reaches the PDF, the same as
@@ -163,8 +163,7 @@ namespace App.Reporting.SteelQuantities
 			foreach (Node node in ProjectGlobal.model.Nodes)
 			{
 				// Nodes whose label contains this text are left out of the table.
-				bool flag = !node.Label.Contains(AppResources.StringTable.zGovT11BYak(36378));
-				if (flag)
+				if (!node.Label.Contains(AppResources.StringTable.zGovT11BYak(36378)))
 				{
 					// The combination is looked up in hashLoadCombos and cast each time. A key
 					// that is missing from the table gives a null combination.
@@ -196,9 +195,9 @@ namespace App.Reporting.SteelQuantities
 			// The header row repeats on each page because the nodal table can span several pages.
 			// The drift tables do not set this property.
 			pdfPTable.HeaderRows = 1;
-			foreach (object obj in dataGridView.Columns)
+			foreach (object columnObject in dataGridView.Columns)
 			{
-				DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
+				DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)columnObject;
 				Paragraph paragraph = new Paragraph();
 				paragraph.Font = font;
 				string value = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);
@@ -235,8 +234,7 @@ namespace App.Reporting.SteelQuantities
 		{
 			// The body runs only when this check is true. The Y report returns early on a true
 			// result instead.
-			bool flag = AppResources.StringTable.T0JvTHAdiZy(740L);
-			if (flag)
+			if (AppResources.StringTable.T0JvTHAdiZy(740L))
 			{
 				global::iTextSharp.text.pdf.BaseFont baseFont = global::iTextSharp.text.pdf.BaseFont.CreateFont(AppResources.StringTable.zGovT11BYak(15114), AppResources.StringTable.zGovT11BYak(15170), true);
 				global::iTextSharp.text.Font font = new global::iTextSharp.text.Font(baseFont, 8f, 0);
@@ -249,19 +247,19 @@ namespace App.Reporting.SteelQuantities
 				dataGridView.Columns.Add(AppResources.StringTable.zGovT11BYak(36198), AppResources.StringTable.zGovT11BYak(36198));
 				dataGridView.Columns.Add(ReportTexts.ReportTexts.ALLREPORT_Text180, ReportTexts.ReportTexts.ALLREPORT_Text180);
 				string value = ReportTexts.ReportTexts.ALLREPORT_Text181;
-				int num = 0;
-				// This loop uses the same Count - 1 bound and num + 1 level lookup as the Y
+				int floorIndex = 0;
+				// This loop uses the same Count - 1 bound and floorIndex + 1 level lookup as the Y
 				// report, but reads the EX1 arrays.
-				while (num < ProjectGlobal.deltaimaxEX1.Count<double>() - 1)
+				while (floorIndex < ProjectGlobal.deltaimaxEX1.Count<double>() - 1)
 				{
-					double zTotalLevel = ProjectGlobal.getZTotalLevel(num + 1);
+					double zTotalLevel = ProjectGlobal.getZTotalLevel(floorIndex + 1);
 					bool hasAnyFloor = ProjectGlobal.nodeHasAnyFloor(zTotalLevel);
 					FrameElement2Node meshedMakasOrSundurmaByZ = ProjectGlobal.getMeshedMakasOrSundurmaByZ(zTotalLevel);
 					if (hasAnyFloor)
 					{
 						// The same bands as the Y report apply, for example 0.009 / 0.004 = 2.25,
 						// which is rated in the top band.
-						double driftRatio = ProjectGlobal.deltaimaxEX1[num] / ProjectGlobal.deltaiortEX1[num];
+						double driftRatio = ProjectGlobal.deltaimaxEX1[floorIndex] / ProjectGlobal.deltaiortEX1[floorIndex];
 						if (driftRatio > 1.2 && driftRatio <= 2.0)
 						{
 							value = ReportTexts.ReportTexts.ALLREPORT_Text183;
@@ -282,24 +280,24 @@ namespace App.Reporting.SteelQuantities
 						}
 						dataGridView.Rows.Add(new object[]
 						{
-							num,
-							Math.Round(ProjectGlobal.deltaimaxEX1[num], 5).ToString(),
-							Math.Round(ProjectGlobal.deltaiminEX1[num], 5).ToString(),
-							Math.Round(ProjectGlobal.deltaiortEX1[num], 5).ToString(),
-							string.Format(AppResources.StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEX1[num], 3)),
+							floorIndex,
+							Math.Round(ProjectGlobal.deltaimaxEX1[floorIndex], 5).ToString(),
+							Math.Round(ProjectGlobal.deltaiminEX1[floorIndex], 5).ToString(),
+							Math.Round(ProjectGlobal.deltaiortEX1[floorIndex], 5).ToString(),
+							string.Format(AppResources.StringTable.zGovT11BYak(20288), Math.Round(ProjectGlobal.deltanbiEX1[floorIndex], 3)),
 							value
 						});
 					}
-					num++;
+					floorIndex++;
 				}
 				PdfPTable pdfPTable = new PdfPTable(dataGridView.ColumnCount);
 				pdfPTable.DefaultCell.Padding = 3f;
 				pdfPTable.WidthPercentage = 100f;
 				pdfPTable.HorizontalAlignment = 0;
 				pdfPTable.DefaultCell.BorderWidth = 1f;
-				foreach (object obj in dataGridView.Columns)
+				foreach (object columnObject in dataGridView.Columns)
 				{
-					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
+					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)columnObject;
 					Paragraph paragraph = new Paragraph();
 					paragraph.Font = font;
 					string value2 = ProjectGlobal.TurkceKarakter(dataGridViewColumn.HeaderText);

@@ -14,17 +14,17 @@ namespace App.Reporting.SteelQuantities
         private readonly ReportGeneration.ReportBuilder writer = new ReportGeneration.ReportBuilder();
 
         /// <summary>Writes a title (the writer's AddTextParagraph).</summary>
-        public void AddTitleLine(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddTitleLine(Document document, string title) { writer.AddTextParagraph(document, title); }
         /// <summary>Writes a text line (the writer's AddTextParagraph).</summary>
-        public void AddContentLine(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddContentLine(Document document, string line) { writer.AddTextParagraph(document, line); }
         /// <summary>Writes a table title (the writer's AddTextParagraph).</summary>
-        public void addHeaderForTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void addHeaderForTitle(Document document, string tableTitle) { writer.AddTextParagraph(document, tableTitle); }
         /// <summary>Writes a section title (the writer's AddTextParagraph).</summary>
-        public void AddSectionTitle(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddSectionTitle(Document document, string sectionTitle) { writer.AddTextParagraph(document, sectionTitle); }
         /// <summary>Writes a heading (the writer's AddTextParagraph).</summary>
-        public void AddHeading(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void AddHeading(Document document, string heading) { writer.AddTextParagraph(document, heading); }
         /// <summary>Writes a page caption (the writer's AddTextParagraph).</summary>
-        public void PageCaptionAdd(Document document, string text) { writer.AddTextParagraph(document, text); }
+        public void PageCaptionAdd(Document document, string caption) { writer.AddTextParagraph(document, caption); }
 
         /// <summary>A grid of <paramref name="columns"/> unnamed columns (the writer's CreateEmptyGrid).</summary>
         public DataGridView CreateGrid(int columns) { return writer.CreateEmptyGrid(columns); }

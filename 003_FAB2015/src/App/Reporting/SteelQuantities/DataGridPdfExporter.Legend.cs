@@ -17,8 +17,7 @@ namespace App.Reporting.SteelQuantities
 		{
 			// The legend section is written only when this option is set. Otherwise the document
 			// gets nothing from this method.
-			bool flag = StringTable.GetFlag(728);
-			if (flag)
+			if (StringTable.GetFlag(728))
 			{
 				// The third argument embeds the font in the PDF, so the output does not depend on
 				// fonts installed on the reading machine. The name and encoding come from
@@ -467,9 +466,9 @@ namespace App.Reporting.SteelQuantities
 				pdfPTable.DefaultCell.BorderWidth = 1f;
 				// The Columns collection is non-generic, so each item is cast back to
 				// DataGridViewColumn.
-				foreach (object obj in perdonDGV.Columns)
+				foreach (object columnObject in perdonDGV.Columns)
 				{
-					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
+					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)columnObject;
 					iTextSharp.text.Paragraph paragraph = new iTextSharp.text.Paragraph();
 					paragraph.Font = font;
 					// Header text goes through TurkceKarakter before it reaches the PDF, so its

@@ -430,9 +430,9 @@ namespace ProjectAnalysis.posttension.forms
         {
         }
 
-        private void AppendLogMessage(string text)
+        private void AppendLogMessage(string message)
         {
-            rtbOutput.AppendText(text + "\n");
+            rtbOutput.AppendText(message + "\n");
         }
 
         private void PlaceholderEventHandler12(object sender, LinkLabelLinkClickedEventArgs e)
@@ -444,9 +444,9 @@ namespace ProjectAnalysis.posttension.forms
             showPerformance();
         }
 
-        private void AppendSecondaryLogMessage(string text)
+        private void AppendSecondaryLogMessage(string message)
         {
-            rtbSecondaryOutput.AppendText(text + "\n");
+            rtbSecondaryOutput.AppendText(message + "\n");
         }
 
         private void PlaceholderEventHandler13(object sender, LinkLabelLinkClickedEventArgs e)

@@ -390,14 +390,14 @@ namespace ProjectAnalysis.posttension.forms
         // ------------------------------------------------------------------ OpenSees runs
 
         /// <summary>Adds a line to the OpenSees log (from any thread).</summary>
-        void appendOpenseesLog(string text)
+        void appendOpenseesLog(string message)
         {
             if (txtOpenseesLog.InvokeRequired)
             {
-                txtOpenseesLog.BeginInvoke(new Action<string>(appendOpenseesLog), text);
+                txtOpenseesLog.BeginInvoke(new Action<string>(appendOpenseesLog), message);
                 return;
             }
-            txtOpenseesLog.AppendText(text + Environment.NewLine);
+            txtOpenseesLog.AppendText(message + Environment.NewLine);
         }
 
         List<double[]> runOpensees(Model model, LoadCase lc, bool vertical, COpenSeesTimeHistory.Variant variant)
