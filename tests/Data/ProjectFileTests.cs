@@ -106,6 +106,18 @@ namespace FAB2015.Tests.Data
             Assert.Empty(back.listSteelTrussMakasTersV);
         }
 
+        // A file holding a type a project never holds (here a StringBuilder in a table) is refused
+        // before that object is made.
+        [Fact]
+        public void BinderRefusesForeignTypes()
+        {
+            MyData data = new MyData { hashSurtunmeliSarkacIsolator = new System.Collections.Hashtable { { "a", new System.Text.StringBuilder("x") } } };
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, data);
+            ms.Position = 0;
+            Assert.Throws<SerializationException>(() => new BinaryFormatter { Binder = new FemNetSerializationBinderFAB() }.Deserialize(ms));
+        }
+
         // No licence verifies on this machine, so the loader's guard answers no and opening a
         // project file reads nothing.
         [Fact]

@@ -322,7 +322,8 @@ namespace ProjectAnalysis.main
     /// original program's types were saved under (FAB2018, ALTAVO, ZALVOZO2018) become
     /// ProjectAnalysis, and each assembly is looked up among the loaded ones by its simple name,
     /// whatever version, culture or key the file names (also inside generic arguments). A type
-    /// found nowhere stops the load with a SerializationException naming it.
+    /// found nowhere, or one a project never holds (see <see cref="isAllowed"/>), stops the load
+    /// with a SerializationException naming it.
     /// </summary>
     public class FemNetSerializationBinderFAB : SerializationBinder
     {
@@ -335,7 +336,32 @@ namespace ProjectAnalysis.main
             if (type == null) type = findType(null, name, false);
             if (type == null)
                 throw new SerializationException("Type not found: " + typeName + ", " + assemblyName);
+            if (!isAllowed(type))
+                throw new SerializationException("Type not allowed in a project file: " + typeName + ", " + assemblyName);
             return type;
+        }
+
+        static readonly string[] ownAssemblies = { "FAB2015", "BriefFiniteElementNet", "BriefFiniteElementNonlinear" };
+        static readonly Type[] plainTypes = { typeof(object), typeof(string), typeof(decimal), typeof(DateTime), typeof(TimeSpan), typeof(Guid),
+            typeof(Nullable<>), typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>), typeof(Hashtable), typeof(ArrayList) };
+
+        /// <summary>
+        /// The types a project file holds: this program's and its finite-element libraries' own,
+        /// plain values, and the framework's lists and tables of them (with the equality comparers
+        /// a table stores). Any other type could run code while it is read.
+        /// </summary>
+        static bool isAllowed(Type t)
+        {
+            if (t.IsArray) return isAllowed(t.GetElementType());
+            if (t.IsGenericType && !t.IsGenericTypeDefinition)
+            {
+                foreach (Type a in t.GetGenericArguments())
+                    if (!isAllowed(a)) return false;
+                t = t.GetGenericTypeDefinition();
+            }
+            if (t.IsPrimitive || t.IsEnum || Array.IndexOf(plainTypes, t) >= 0) return true;
+            if (Array.IndexOf(ownAssemblies, t.Assembly.GetName().Name) >= 0) return true;
+            return t.Assembly == typeof(object).Assembly && t.Namespace == "System.Collections.Generic" && t.Name.EndsWith("EqualityComparer`1");
         }
 
         /// <summary>The type name with the original program's namespaces replaced by ProjectAnalysis.</summary>

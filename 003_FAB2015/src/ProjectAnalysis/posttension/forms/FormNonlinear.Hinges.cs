@@ -183,7 +183,7 @@ namespace ProjectAnalysis.posttension.forms
                 bppath = openDataDialog.FileName;
                 using (System.IO.FileStream fs = System.IO.File.OpenRead(bppath)) {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    f.Binder = new BriefFiniteElementNet.FemNetSerializationBinder();
+                    f.Binder = new ProjectAnalysis.main.FemNetSerializationBinderFAB();
 
                     MyMAB2ClassValues settings = (MyMAB2ClassValues)f.Deserialize(fs);
                     prestressSteelComboBox.Text = settings.prestressMatType;
