@@ -268,9 +268,7 @@ namespace ProjectAnalysis.posttension.forms
             }
 
             this.pdfSaveDialog.Filter = ProjectAnalysis.posttension.messages.CPTMessages.msg_pdf_files;
-            this.pdfSaveDialog.ShowDialog();
-
-            if (string.IsNullOrEmpty(this.pdfSaveDialog.FileName))
+            if (this.pdfSaveDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK || string.IsNullOrEmpty(this.pdfSaveDialog.FileName))
                 return;
 
             using (System.IO.FileStream stream = new System.IO.FileStream(this.pdfSaveDialog.FileName, System.IO.FileMode.Create)) {

@@ -167,7 +167,7 @@ namespace ProjectAnalysis.posttension.forms
             {
                 foreach (DataGridViewCell cel in rw.Cells)
                 {
-                    // Null cells add no table cell. Only cells with a value become PDF cells.
+                    // A null cell becomes an empty PDF cell, so the cells after it stay in their columns.
                     if (cel.Value != null)
                     {
                         iTextSharp.text.Paragraph ppp = new iTextSharp.text.Paragraph();
@@ -176,14 +176,13 @@ namespace ProjectAnalysis.posttension.forms
                         ppp.Add(txtTurkish);
                         ptable.AddCell(ppp);
                     }
+                    else ptable.AddCell("");
                 }
             }
 
             pdfSaveDialog.Filter = "PDF (*.pdf) |  *.pdf*";
-            pdfSaveDialog.ShowDialog();
-            // The dialog result is not checked. An empty FileName is what stops the export when
-            // nothing was chosen.
-            if (string.IsNullOrEmpty(pdfSaveDialog.FileName))
+            // A cancelled dialog, or no file name, stops the export.
+            if (pdfSaveDialog.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(pdfSaveDialog.FileName))
             {
                 return;
             }
