@@ -27,7 +27,8 @@ namespace FAB2015.Tests.Calc
             object cache = typeof(BaseFont).GetField("FontCache", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             PropertyInfo item = cache.GetType().GetProperty("Item");
             foreach (string key in new[] { StringTable.GetString(15114) + "\n" + StringTable.GetString(15170) + "\nTrue",
-                StringTable.GetString(68264) + "\n" + StringTable.GetString(68286) + "\nFalse", "c://windows/fonts/arial.ttf\nIdentity-H\nTrue" })
+                StringTable.GetString(68264) + "\n" + StringTable.GetString(68286) + "\nFalse", "c://windows/fonts/arial.ttf\nIdentity-H\nTrue",
+                "c:\\windows\\fonts\\trebuc.ttf\nCp1252\nTrue", "c:/windows/fonts/arial.ttf\nCp1254\nTrue", "c:/WINDOWS/Fonts/arial.ttf\nIdentity-H\nTrue" })
                 item.SetValue(cache, own, new object[] { key });
         }
 
@@ -90,6 +91,22 @@ namespace FAB2015.Tests.Calc
                 typeof(FAB2015ENTEGREFORM).GetMethod("setReportItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
             }
             Assert.Contains("(Md=123.4)", Pdf(d => new App.Reporting.SteelQuantities.DataGridPdfExporter().AddScissorReports(d)));
+        }
+
+        // The Y strong-column tables, headed Y+, print the +Y moments in both reports (Mra and
+        // Mra + Mrü 80 kNm, not the −Y 10 kNm); the confined-column tables stand under their own
+        // direction headings.
+        [Fact]
+        public void YColumnTablesUnderTheirHeadings()
+        {
+            CCheckGucluKolonZayifKiris.hashGucluKolonYName.Clear();
+            CCheckGucluKolonZayifKiris.hashGucluKolonYName["kolon1"] = new CGucluKolonStructureY { kolonName = "kolon1", MraPlusY = 80000, MraMinusY = 10000 };
+            ReportGeneration.ReportBuilder rb = new ReportGeneration.ReportBuilder();
+            string text = Pdf(d => { rb.AppendColumnYReport(d); new App.Reporting.ColumnDriftReport().WriteStrongColumnYTable(d); rb.AppendKusatilmisResultTables(d); });
+            Assert.Equal(4, Count(text, "(80)"));
+            Assert.DoesNotContain("(10)", text);
+            Assert.DoesNotContain("(KUSAT -X)", text);
+            Assert.True(text.IndexOf("(KUSAT +Y)") < text.IndexOf("(KUSAT -Y)"));
         }
 
         // R3 page header over two pages: its second row holds the page text with the page-count

@@ -66,7 +66,7 @@ namespace ReportGeneration
                 dataGridViewkusatilmisMinusX.Rows.Add(rowStringKusatilmis);
             }
             AddDataGridViewToDocument(dataGridViewkusatilmisMinusX, MyDocument);
-            addChapterAtLeast(MyDocument, "KUSAT -X");
+            addChapterAtLeast(MyDocument, "KUSAT +Y");
             DataGridView dataGridViewKusatilmisPlusY = CreateDataGridView(headerKusatilmis);
             foreach (DictionaryEntry var in FAB2015.CKusatilmisGlobal.hashKusatilmisPlusY)
             {
@@ -81,7 +81,7 @@ namespace ReportGeneration
                 dataGridViewKusatilmisPlusY.Rows.Add(rowStringKusatilmis);
             }
             AddDataGridViewToDocument(dataGridViewKusatilmisPlusY, MyDocument);
-            addChapterAtLeast(MyDocument, "KUSAT +Y");
+            addChapterAtLeast(MyDocument, "KUSAT -Y");
             DataGridView dataGridViewKusatilmisMinusY = CreateDataGridView(headerKusatilmis);
             foreach (DictionaryEntry var in FAB2015.CKusatilmisGlobal.hashKusatilmisMinusY)
             {
@@ -313,8 +313,8 @@ namespace ReportGeneration
                 else
                 {
                     if (myValue.ustKolonName == null) myValue.ustKolonName = "";
-                    // The moment cells and the result column come from the MinusY fields and
-                    // diffMinusY. For example, MrjMinusY = 50000 and MriMinusY = 25000 give 1.2 *
+                    // The moment cells and the result column come from the PlusY fields and
+                    // diffPlusY. For example, MrjPlusY = 50000 and MriPlusY = 25000 give 1.2 *
                     // 75000 / 1000 = 90.00.
                     string[] rowString =
                     {
@@ -325,13 +325,13 @@ namespace ReportGeneration
                         FormatTwoDecimals(myValue.Ndmin/1000),
                         FormatTwoDecimals(myValue.ustNdmin/1000),
                         ProjectGlobal.yesOrNo(myValue.is01NDACFCK),
-                        FormatTwoDecimals(myValue.MraMinusY/1000),
-                        FormatTwoDecimals(myValue.MrüMinusY/1000),
-                        FormatTwoDecimals(myValue.MriMinusY/1000),
-                        FormatTwoDecimals(myValue.MrjMinusY/1000),
-                        FormatTwoDecimals((myValue.MraMinusY + myValue.MrüMinusY)/1000),
-                        FormatTwoDecimals(1.2 * (myValue.MrjMinusY + myValue.MriMinusY)/1000),
-                        ProjectGlobal.yesOrNo(myValue.diffMinusY)
+                        FormatTwoDecimals(myValue.MraPlusY/1000),
+                        FormatTwoDecimals(myValue.MrüPlusY/1000),
+                        FormatTwoDecimals(myValue.MriPlusY/1000),
+                        FormatTwoDecimals(myValue.MrjPlusY/1000),
+                        FormatTwoDecimals((myValue.MraPlusY + myValue.MrüPlusY)/1000),
+                        FormatTwoDecimals(1.2 * (myValue.MrjPlusY + myValue.MriPlusY)/1000),
+                        ProjectGlobal.yesOrNo(myValue.diffPlusY)
                     };
                     dataGridView1Plus.Rows.Add(rowString);
                 }

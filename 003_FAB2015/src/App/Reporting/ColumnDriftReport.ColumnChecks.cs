@@ -390,7 +390,7 @@ namespace App.Reporting
                 {
                     if (value.ustKolonName == null) value.ustKolonName = "";
                     string[] cellValue;
-                    // The last cell copies the precomputed diffMinusY flag. It is not recomputed
+                    // The last cell copies the precomputed diffPlusY flag. It is not recomputed
                     // from the sums shown in the two cells before it.
                     cellValue = new string[14]{value.kolonName,
                                               value.ustKolonName,
@@ -399,13 +399,13 @@ namespace App.Reporting
                                               FormatTwoDecimals(value.Ndmin/1000.0),
                                               FormatTwoDecimals(value.ustNdmin/1000.0),
                                               FAB2015.ProjectGlobal.yesOrNo(value.is01NDACFCK),
-                                              FormatTwoDecimals(value.MraMinusY/1000.0),
-                                              FormatTwoDecimals(value.MrüMinusY/1000.0),
-                                              FormatTwoDecimals(value.MriMinusY/1000.0),
-                                              FormatTwoDecimals(value.MrjMinusY/1000.0),
-                                              FormatTwoDecimals((value.MraMinusY+value.MrüMinusY)/1000.0),
-                                              FormatTwoDecimals((1.2*(value.MrjMinusY+value.MriMinusY)/1000.0)),
-                                              FAB2015.ProjectGlobal.yesOrNo(value.diffMinusY) };
+                                              FormatTwoDecimals(value.MraPlusY/1000.0),
+                                              FormatTwoDecimals(value.MrüPlusY/1000.0),
+                                              FormatTwoDecimals(value.MriPlusY/1000.0),
+                                              FormatTwoDecimals(value.MrjPlusY/1000.0),
+                                              FormatTwoDecimals((value.MraPlusY+value.MrüPlusY)/1000.0),
+                                              FormatTwoDecimals((1.2*(value.MrjPlusY+value.MriPlusY)/1000.0)),
+                                              FAB2015.ProjectGlobal.yesOrNo(value.diffPlusY) };
                     dg.Rows.Add(cellValue);
                 }
 
