@@ -272,5 +272,37 @@ namespace FAB2015.Tests.Engine
             }
             Assert.Equal(logs[1], logs[0]);
         }
+
+        // A row of two Y-direction rectangular beams on the independent frames, 8 m and 4 m (far
+        // ends fixed) under 20 kN/m, over a column at their joint: the 4 m beam's Sol end keeps the
+        // bars chosen at the joint from the larger (8 m) side, as the 8 m beam's Sag end has them.
+        [Fact]
+        public void LastBeamOfARowKeepsItsJointBars()
+        {
+            EngineTests.Setup(new double[] { 0 }, new double[] { 0, 8, 4 }, new double[] { 0, 5 });
+            ProjectGlobal.projeMetraj = null;
+            CDesignCommon.metraj();
+            Model m = ProjectGlobal.model;
+            Node a = new Node(0, 0, 5) { Constraints = Constraint.Fixed }, b = new Node(0, 8, 5), c = new Node(0, 12, 5) { Constraints = Constraint.Fixed }, d = new Node(0, 8, 0) { Constraints = Constraint.Fixed };
+            m.Nodes.Add(a, b, c, d);
+            LoadCase g = new LoadCase("G", LoadType.Dead);
+            m.Elements.Add(new FrameElement2Node(d, b) { Label = "kolon1", A = 0.16, Iy = 0.002133, Iz = 0.002133, J = 0.0036, E = 3e10, G = 1.2e10 });
+            FrameElement2Node[] beams = { new FrameElement2Node(a, b) { Label = "B1" }, new FrameElement2Node(b, c) { Label = "B2" } };
+            foreach (FrameElement2Node e in beams)
+            {
+                e.A = 0.18; e.Iy = 0.0054; e.Iz = 0.00135; e.J = 0.003; e.E = 3e10; e.G = 1.2e10;
+                e.Loads.Add(new UniformLoad1D(-20000, LoadDirection.Z, CoordinationSystem.Global, g));
+                m.Elements.Add(e);
+                ProjectGlobal.projeMetraj.dkirişler[e.Label] = new Element_Dikdortgen { name = e.Label };
+                ProjectGlobal.hashElementSections[e.Label] = new CDikdortgenKiris { name = e.Label, b = 300, h = 600 };
+            }
+            m.ReIndexNodes();
+            m.ReIndexElements();
+            ProjectGlobal.hashLoadCombos["G"] = new LoadCombination { [g] = 1 };
+            CContinousBeamsYDirectionBagımsızDikdortgenKirisler.findMaxMomentsInRow(new System.Collections.Generic.List<System.Collections.Generic.List<FrameElement2Node>> { new System.Collections.Generic.List<FrameElement2Node>(beams) });
+            Element_Dikdortgen k1 = (Element_Dikdortgen)ProjectGlobal.projeMetraj.dkirişler["B1"], k2 = (Element_Dikdortgen)ProjectGlobal.projeMetraj.dkirişler["B2"];
+            Assert.True(k1.numAs_SagUst > 0);
+            Assert.Equal(k1.numAs_SagUst * k1.diaAs_SagUst * k1.diaAs_SagUst, k2.numAs_SolUst * k2.diaAs_SolUst * k2.diaAs_SolUst);
+        }
     }
 }

@@ -281,12 +281,15 @@ namespace FAB2015
                 CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSagUst(MmaxJA, dkirisLast);
                 CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSagAlt(MminJA, dkirisLast);
 
-                // These Sol-end calls run after the loop, so for the last beam they replace the
-                // bars chosen at its joint with values taken from CRijitKirisMx.
+                // A one-beam row has no joint, so its Sol end takes its own flag-true moments;
+                // in a longer row the last beam keeps the bars chosen at its joint.
                 MmaxJO = CRijitKirisMx.getMaximumCekmeUstte(last, true);
                 MminJO = CRijitKirisMx.getMaximumCekmeAltta(last, true);
-                CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSolUst(MmaxJO, dkirisLast);
-                CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSolAlt(MminJO, dkirisLast);
+                if (row.Count == 1)
+                {
+                    CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSolUst(MmaxJO, dkirisLast);
+                    CContinousBeamsYDirectionBagımsızDikdortgenKirisler.setRebarsBeamSolAlt(MminJO, dkirisLast);
+                }
             }
         }
 
