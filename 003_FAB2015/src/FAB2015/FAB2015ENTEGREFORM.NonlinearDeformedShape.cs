@@ -310,6 +310,8 @@ namespace FAB2015
 
 
             string nodeResult = cmbDeformedShapeCase.Text;
+            // A case name without a step ("…-step") has no displacements to draw.
+            if (nodeResult.IndexOf('-') < 0) return;
             int dtIndex = Convert.ToInt32(nodeResult.Split(new char[] { '-' })[1]);
 
             double[] dsps = new double[1];

@@ -545,7 +545,7 @@ namespace FAB2015
 
                                 addElementSteel6(start_X1, start_Y1, start_Z1, end_X1, end_Y1, elm.Nodes[1].Location.Z, elm.Geometry, elm.Label, elm.HingedAtEnd);
                             }
-                            if (elm.Label.Contains("м"))
+                            if (elm.Label.Contains("м") && elm.Label.Contains("x"))
                             {
                                 int cntX = Convert.ToInt32(elm.Label.Split('x')[1]); //elm number
                                 if (cntX > n_Kiris)
@@ -560,7 +560,7 @@ namespace FAB2015
 
                                 addElementSteel6(start_X1, start_Y1, start_Z1, end_X1, end_Y1, elm.Nodes[1].Location.Z, elm.Geometry, elm.Label, elm.HingedAtEnd);
                             }
-                            if (elm.Label.Contains("м"))
+                            if (elm.Label.Contains("м") && elm.Label.Contains("y"))
                             {
                                 int cntX = Convert.ToInt32(elm.Label.Split('y')[1]); //elm number
                                 if (cntX > n_Kiris)
