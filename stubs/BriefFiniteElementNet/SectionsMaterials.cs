@@ -74,17 +74,6 @@ namespace BriefFiniteElementNet
             return s;
         }
     }
-
-    /// <summary>Finds the types of saved files by name, so files written by other builds still load.</summary>
-    public class FemNetSerializationBinder : SerializationBinder
-    {
-        public override Type BindToType(string assemblyName, string typeName)
-        {
-            return Type.GetType(typeName + ", " + assemblyName, false)
-                ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName, false)).FirstOrDefault(t => t != null)
-                ?? Type.GetType(typeName, true);
-        }
-    }
 }
 
 namespace BriefFiniteElementNet.Sections

@@ -27,7 +27,7 @@ namespace FAB2015.Tests.Calc
                 using (FileStream fs = File.OpenWrite(file))
                     new BinaryFormatter().Serialize(fs, data);
                 using (FileStream fs = File.OpenRead(file))
-                    return (T)new BinaryFormatter { Binder = new FemNetSerializationBinder() }.Deserialize(fs);
+                    return (T)new BinaryFormatter { Binder = new FemNetSerializationBinderFAB() }.Deserialize(fs);
             }
             finally { File.Delete(file); }
         }
