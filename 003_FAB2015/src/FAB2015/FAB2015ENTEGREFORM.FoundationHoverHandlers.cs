@@ -532,10 +532,12 @@ namespace FAB2015
 
 			internal void DeleteElementOnClick(object sender, MouseButtonEventArgs args)
 			{
-				// In delete mode the element is removed and only UpdateUi is called afterwards.
+				// In delete mode the element is removed, history is recorded and the UI is refreshed.
 				if (ProjectGlobal.elementDeleteMode)
 				{
 					Owner.removeElementBirlesikTemelY(elm);
+
+					Owner.updateHistoryForward();
 
 					Owner.UpdateUi();
 				}

@@ -718,7 +718,7 @@ namespace FAB2015
                                 addElement6(start_X1, start_Y1, start_Z1, end_X1, end_Y1, elm.Nodes[1].Location.Z, elm.Geometry, cls, elm.Label, elm.HingedAtEnd);
                             }
 
-                            if (elm.Label.Contains("s") || elm.Label.Contains("∙s"))
+                            if ((elm.Label.Contains("s") || elm.Label.Contains("∙s")) && !elm.Label.Contains("[kirisT]"))
                             {
                                 int cntİM = Convert.ToInt32(elm.Label.Split('s')[1]);
                                 if (cntİM > n_KirisIMesnetsiz)
@@ -789,7 +789,7 @@ namespace FAB2015
                                 addElement6(start_X1, start_Y1, start_Z1, end_X1, end_Y1, elm.Nodes[1].Location.Z, elm.Geometry, cls, elm.Label, elm.HingedAtEnd);
                             }
 
-                            if (elm.Label.Contains("к") && elm.StartNode.Location.Z == 0)
+                            if (elm.Label.Contains("к") && !elm.Label.Contains("Вк") && elm.StartNode.Location.Z == 0)
                             {
                                 int cntcolon1 = Convert.ToInt32(elm.Label.Split('n')[1]);
                                 if (cntcolon1 > n_kColon)
@@ -806,7 +806,7 @@ namespace FAB2015
                                 addElement6(start_X17, start_Y17, start_Z17, end_X17, end_Y17, elm.Nodes[1].Location.Z, elm.Geometry, cls, elm.Label, elm.HingedAtEnd);
                             }
 
-                            if (elm.Label.Contains("к") && elm.StartNode.Location.Z != 0)
+                            if (elm.Label.Contains("к") && !elm.Label.Contains("Вк") && elm.StartNode.Location.Z != 0)
                             {
                                 int cntcolon33 = Convert.ToInt32(elm.Label.Split('n')[1]);
                                 if (cntcolon33 > yazilanİnverted)

@@ -125,7 +125,7 @@ namespace ProjectAnalysis.posttension.forms
             {
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    // Cells with a null value add nothing to the table.
+                    // A null cell becomes an empty PDF cell, so the cells after it stay in their columns.
                     if (cell.Value != null)
                     {
                         var phrase = new iTextSharp.text.Paragraph();
@@ -134,6 +134,7 @@ namespace ProjectAnalysis.posttension.forms
                         phrase.Add(title);
                         GridTable.AddCell(phrase);
                     }
+                    else GridTable.AddCell("");
                 }
             }
             
